@@ -1,0 +1,10 @@
+// Stand-in for the host's runtime (VL.Core.CompilerServices): written from the library's callers.
+namespace VL.Core.CompilerServices
+{
+    [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true, Inherited = false)]
+    public sealed class NameAttribute : System.Attribute
+    {
+        public NameAttribute(string name) { Name = name; }
+        public string Name { get; }
+    }
+}

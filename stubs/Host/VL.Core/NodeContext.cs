@@ -1,0 +1,44 @@
+// Stand-in for the host's runtime (VL.Core): written from the library's callers.
+using System.Collections.Immutable;
+
+namespace VL.Core
+{
+    /// <summary>
+    /// Where a node lives: its app host and the path of element ids from the root down to it.
+    /// </summary>
+    public sealed class NodeContext
+    {
+        private NodeContext(AppHost appHost, ImmutableStack<string> path, string definitionId, bool isImmutable)
+        {
+            AppHost = appHost;
+            Path = path;
+            DefinitionId = definitionId;
+            IsImmutable = isImmutable;
+        }
+
+        /// <summary>A root context of the current app host (or the global one).</summary>
+        public static NodeContext Default => AppHost.CurrentOrGlobal.RootContext;
+
+        /// <summary>The root context of the current app host (or the global one).</summary>
+        public static NodeContext CurrentRoot => AppHost.CurrentOrGlobal.RootContext;
+
+        internal static NodeContext Create(AppHost appHost) => new NodeContext(appHost, ImmutableStack<string>.Empty, null, false);
+
+        public AppHost AppHost { get; }
+
+        /// <summary>The element ids from the root down to this node, innermost first.</summary>
+        public ImmutableStack<string> Path { get; }
+
+        /// <summary>The id of the definition whose instance this context belongs to.</summary>
+        public string DefinitionId { get; }
+
+        /// <summary>Whether nodes of this context copy themselves instead of changing their fields.</summary>
+        public bool IsImmutable { get; }
+
+        public NodeContext CreateSubContext(string documentId, string persistentId)
+            => new NodeContext(AppHost, Path.Push(documentId + "/" + persistentId), null, IsImmutable);
+
+        public NodeContext WithDefinitionId(string documentId, string persistentId)
+            => new NodeContext(AppHost, Path, documentId + "/" + persistentId, IsImmutable);
+    }
+}
