@@ -5,14 +5,22 @@ namespace VL.Core.CompilerServices
     public sealed class PinAttribute : System.Attribute
     {
         public PinAttribute() { }
-        public PinAttribute(string name, VL.Model.PinVisibility visibility = VL.Model.PinVisibility.Visible, bool isState = false, VL.Model.PinGroupKind pinGroupKind = VL.Model.PinGroupKind.None, int pinGroupDefaultCount = 0)
+        public PinAttribute(string name, VL.Model.PinVisibility visibility = VL.Model.PinVisibility.Visible, bool isState = false, VL.Model.PinGroupKind pinGroupKind = VL.Model.PinGroupKind.None, int pinGroupDefaultCount = 0, bool noTransport = false)
         {
             Name = name; Visibility = visibility; IsState = isState; PinGroupKind = pinGroupKind; PinGroupDefaultCount = pinGroupDefaultCount;
         }
         public string Name { get; set; }
+        public string Description { get; set; }
+        public bool IsTypeFilterEnabled { get; set; }
         public VL.Model.PinVisibility Visibility { get; set; }
         public bool IsState { get; set; }
         public VL.Model.PinGroupKind PinGroupKind { get; set; }
         public int PinGroupDefaultCount { get; set; }
+        public bool RawVisibility { get; set; }
+        public VL.Model.PinGroupKind Group { get => PinGroupKind; set => PinGroupKind = value; }
+        public int InitialGroupCapacity { get => PinGroupDefaultCount; set => PinGroupDefaultCount = value; }
+        public bool IsFillPin { get; set; }
+        public string DefaultValue { get; set; }
+        public bool IsIOTerminal { get; set; }
     }
 }

@@ -4,7 +4,7 @@ namespace VL.Core.CompilerServices
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class ShowCategoryAttribute : System.Attribute
     {
-        public ShowCategoryAttribute(bool show) { Show = show; }
+        public ShowCategoryAttribute(bool show = true) { Show = show; }
         public bool Show { get; }
     }
 }

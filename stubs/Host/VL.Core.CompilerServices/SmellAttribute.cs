@@ -4,7 +4,9 @@ namespace VL.Core.CompilerServices
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class SmellAttribute : System.Attribute
     {
-        public SmellAttribute(VL.Core.SymbolSmell smell) { Smell = smell; }
-        public VL.Core.SymbolSmell Smell { get; }
+        public SmellAttribute(VL.Core.SymbolSmell symbolSmell) { Smell = symbolSmell; }
+        public SmellAttribute() { }
+        public VL.Core.SymbolSmell Smell { get; private set; }
+        public VL.Core.SymbolSmell Value { get => Smell; set => Smell = value; }
     }
 }

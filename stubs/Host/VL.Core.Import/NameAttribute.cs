@@ -4,7 +4,8 @@ namespace VL.Core.Import
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class NameAttribute : System.Attribute
     {
+        public NameAttribute() { }
         public NameAttribute(string name) { Name = name; }
-        public string Name { get; }
+        public string Name { get; set; }
     }
 }

@@ -62,19 +62,22 @@ namespace VL.Core
             initializationOrder.Add(initializer);
         }
 
-        public IDisposable MakeCurrent()
+        /// <summary>Makes this app host current on this thread until the returned frame is disposed.</summary>
+        public Frame MakeCurrent()
         {
             var previous = s_current;
             s_current = this;
-            return new Restore(previous);
+            return new Frame(previous);
         }
 
-        public IDisposable MakeCurrentIfNone() => s_current == null ? MakeCurrent() : new Restore(s_current);
+        /// <summary>Makes this app host current unless one already is; disposing the frame restores the previous one.</summary>
+        public Frame MakeCurrentIfNone() => s_current == null ? MakeCurrent() : new Frame(s_current);
 
-        private sealed class Restore : IDisposable
+        /// <summary>A span of time in which an app host is current on this thread.</summary>
+        public readonly struct Frame : IDisposable
         {
             private readonly AppHost previous;
-            public Restore(AppHost previous) { this.previous = previous; }
+            internal Frame(AppHost previous) { this.previous = previous; }
             public void Dispose() => s_current = previous;
         }
     }

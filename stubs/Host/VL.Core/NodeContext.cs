@@ -38,7 +38,19 @@ namespace VL.Core
         public NodeContext CreateSubContext(string documentId, string persistentId)
             => new NodeContext(AppHost, Path.Push(documentId + "/" + persistentId), null, IsImmutable);
 
+        /// <summary>A sub-context; the tracing id only names the element for diagnostics.</summary>
+        public NodeContext CreateSubContext(string DocumentId, string PersistentId, uint tracingId = 0)
+            => CreateSubContext(DocumentId, PersistentId);
+
+        /// <summary>A sub-context, for callers that name the document id definitionId.</summary>
+        public NodeContext CreateSubContext(string definitionId, string persistentId, int tracingId = 0)
+            => CreateSubContext(definitionId, persistentId);
+
         public NodeContext WithDefinitionId(string documentId, string persistentId)
             => new NodeContext(AppHost, Path, documentId + "/" + persistentId, IsImmutable);
+
+        /// <summary>The same context with nodes that copy themselves (true) or change in place (false).</summary>
+        public NodeContext WithIsImmutable(bool isImmutable)
+            => isImmutable == IsImmutable ? this : new NodeContext(AppHost, Path, DefinitionId, isImmutable);
     }
 }

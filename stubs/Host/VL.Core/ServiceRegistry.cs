@@ -22,7 +22,18 @@ namespace VL.Core
 
         public T GetService<T>() where T : class => GetService(typeof(T)) as T;
 
+        /// <summary>The services of the current app host, or of the global one.</summary>
+        public static ServiceRegistry CurrentOrGlobal => AppHost.CurrentOrGlobal.Services;
+
         /// <summary>Makes the owning app host current on this thread unless one already is.</summary>
-        public IDisposable MakeCurrentIfNone() => AppHost.MakeCurrentIfNone();
+        public CurrentSubscription MakeCurrentIfNone() => new CurrentSubscription(AppHost.MakeCurrentIfNone());
+
+        /// <summary>A span of time in which these services are current; disposing it restores the previous ones.</summary>
+        public readonly struct CurrentSubscription : IDisposable
+        {
+            private readonly AppHost.Frame frame;
+            internal CurrentSubscription(AppHost.Frame frame) { this.frame = frame; }
+            public void Dispose() => frame.Dispose();
+        }
     }
 }

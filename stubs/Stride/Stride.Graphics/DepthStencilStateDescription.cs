@@ -8,10 +8,13 @@ namespace Stride.Graphics
         {
             DepthBufferEnable = depthBufferEnable;
             DepthBufferWriteEnable = depthBufferWriteEnable;
+            DepthBufferFunction = CompareFunction.LessEqual;
         }
 
         public bool DepthBufferEnable;
 
         public bool DepthBufferWriteEnable;
+
+        public CompareFunction DepthBufferFunction;
     }
 }

@@ -13,6 +13,9 @@ namespace VL.Stride.Core
         {
             var registry = appHost.NodeFactoryRegistry;
             Graphics.GraphicsNodes.Register(registry);
+            Rendering.RenderingNodes.Register(registry);
+            Rendering.Materials.MaterialNodes.Register(registry);
+            Engine.WindowingNodes.Register(registry);
         }
     }
 }

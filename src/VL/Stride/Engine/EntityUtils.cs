@@ -11,6 +11,8 @@ using VL.AppServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using _VL_Collections_.Collections.Trees.Patching;
 using ChildrenManagerOperations = _VL_Collections_.Collections.Trees.Patching.TreeNodeChildrenManager._Operations_;
 

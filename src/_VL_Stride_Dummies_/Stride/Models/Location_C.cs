@@ -6,6 +6,9 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using VL.Model;
 
 #pragma warning disable CS0169, CS0414, CS1998, CS0219

@@ -4,6 +4,9 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using VL.Lib.Collections;
 using CompilationHelper = VL.AppServices.CompilationHelper;
 

@@ -10,6 +10,9 @@ using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Model;
 using StrideBuffer = Stride.Graphics.Buffer;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 namespace _VL_Stride_Graphics_.Stride.Buffers
 {

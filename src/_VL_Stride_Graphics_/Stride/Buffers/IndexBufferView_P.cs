@@ -13,6 +13,9 @@ using VL.Model;
 
 using Buffer = Stride.Graphics.Buffer;
 using BufferViewDescription = VL.Stride.Graphics.BufferViewDescription;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 namespace _VL_Stride_Graphics_.Stride.Buffers
 {

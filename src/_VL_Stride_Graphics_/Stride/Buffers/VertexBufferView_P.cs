@@ -7,6 +7,9 @@ using VL.Lib.IO;
 using VL.Core.CompilerServices;
 using VL.AppServices;
 using CompilerServices = VL.AppServices.CompilerServices;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 namespace _VL_Stride_Graphics_.Stride.Buffers
 {
     [System.Serializable]

@@ -32,7 +32,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures {
 		[VL.Core.Import.SmellAttribute(@VL.Core.SymbolSmell.State)]
 		[ElementAttribute(@DocumentId = "Dky5PMnuvcKN4CxmfNs7Uv", @PersistentId = "TjtvMM7vVC5NnGB3YOG1j3")]
 		[return: VL.Core.Import.PinAttribute(@IsState = true)]
-		[ShowCategoryAttribute(@true)]
+		[ShowCategoryAttribute(true)]
 		public static CloneTexture_P Create([VL.Core.Import.PinAttribute(@Name = "Node Context", @Visibility = VL.Model.PinVisibility.Hidden)] NodeContext Node_Context) {
 			Node_Context = Node_Context.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "LP7V6egJ829ZvdyroSCTcx");
 			var return_v = new CloneTexture_P(Node_Context, NewIdentity());
@@ -43,7 +43,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures {
 		[VL.Core.Import.SmellAttribute(@VL.Core.SymbolSmell.State)]
 		[ElementAttribute()]
 		[return: VL.Core.Import.PinAttribute(@IsState = true)]
-		[ShowCategoryAttribute(@true)]
+		[ShowCategoryAttribute(true)]
 		public static CloneTexture_P CreateDefault() {
 			// Guards against a default instance whose construction ends up asking for another
 			// default of the same type; the thread-static field marks the instance in progress.
@@ -62,9 +62,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures {
 
 		[ElementAttribute(@DocumentId = "Dky5PMnuvcKN4CxmfNs7Uv", @PersistentId = "AaGJuAu7cwzPs6mr7fjb8l")]
 		[return: VL.Core.Import.PinAttribute(@Name = "State Output", @IsState = true)]
-		[ShowCategoryAttribute(@true)]
+		[ShowCategoryAttribute(true)]
 		[VL.Core.Import.SmellAttribute(@VL.Core.SymbolSmell.State)]
-		public CloneTexture_P Update([VL.Core.Import.PinAttribute(@Name = "Input")] global::Stride.Graphics.Texture Input_In, [VL.Core.Import.PinAttribute(@Name = "Copy Content")] bool Copy_Content_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", @false)] [VL.Core.Import.PinAttribute(@Name = "Copy Content On Clone")] bool Copy_Content_On_Clone_In, [VL.Core.Import.PinAttribute(@Name = "Force")] bool Force_In, [VL.Core.Import.PinAttribute(@Name = "Format")] global::Stride.Graphics.PixelFormat Format_In, [VL.Core.Import.PinAttribute(@Name = "Flags")] global::Stride.Graphics.TextureFlags Flags_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", @false)] bool Dispose_Cached_Texture_In, [VL.Core.Import.PinAttribute(@Name = "Options")] global::Stride.Graphics.TextureOptions Options_In, [VL.Core.Import.PinAttribute(@Name = "Output")] out global::Stride.Graphics.Texture Output_Out) {
+		public CloneTexture_P Update([VL.Core.Import.PinAttribute(@Name = "Input")] global::Stride.Graphics.Texture Input_In, [VL.Core.Import.PinAttribute(@Name = "Copy Content")] bool Copy_Content_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)] [VL.Core.Import.PinAttribute(@Name = "Copy Content On Clone")] bool Copy_Content_On_Clone_In, [VL.Core.Import.PinAttribute(@Name = "Force")] bool Force_In, [VL.Core.Import.PinAttribute(@Name = "Format")] global::Stride.Graphics.PixelFormat Format_In, [VL.Core.Import.PinAttribute(@Name = "Flags")] global::Stride.Graphics.TextureFlags Flags_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] bool Dispose_Cached_Texture_In, [VL.Core.Import.PinAttribute(@Name = "Options")] global::Stride.Graphics.TextureOptions Options_In, [VL.Core.Import.PinAttribute(@Name = "Output")] out global::Stride.Graphics.Texture Output_Out) {
 			var nodeContext = __GetContext__();
 			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)Input_In, out bool isAssigned, out bool isNotAssigned);
 			var state = CompilationHelper.Restore<AssignedState>(__if_FktktpFeZzCNv0TsoooZjw, nodeContext);

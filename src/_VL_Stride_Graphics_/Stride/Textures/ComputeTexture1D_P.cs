@@ -8,6 +8,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
     using global::VL.Core;
     using global::VL.Core.CompilerServices;
     using global::VL.Core.Import;
+    using Import = global::VL.Core.Import;
     using global::VL.Model;
     using global::VL.AppServices;
     using global::VL.AppServices.CompilerServices;

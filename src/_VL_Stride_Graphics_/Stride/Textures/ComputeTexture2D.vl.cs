@@ -7,6 +7,9 @@ using VL.Model;
 using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 #pragma warning disable 219, 162
 
 namespace _VL_Stride_Graphics_.Stride.Textures

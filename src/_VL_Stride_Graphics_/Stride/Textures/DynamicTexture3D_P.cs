@@ -10,6 +10,9 @@ using VL.AppServices.CompilerServices;
 
 using _VL_Stride_Graphics_.Stride.Utils;
 using VLObject = VL.Core.PatchedObject<_VL_Stride_Graphics_.Stride.Textures.DynamicTexture3D_P>;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 
 namespace _VL_Stride_Graphics_.Stride.Textures

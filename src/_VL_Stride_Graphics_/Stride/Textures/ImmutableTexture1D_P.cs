@@ -13,6 +13,9 @@ using VL.AppServices.CompilerServices.Intrinsics;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 #pragma warning restore 105
 

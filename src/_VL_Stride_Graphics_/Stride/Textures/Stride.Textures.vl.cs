@@ -6,6 +6,9 @@ using VL.Core.Import;
 using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 namespace _VL_Stride_Graphics_.Stride.Textures
 {

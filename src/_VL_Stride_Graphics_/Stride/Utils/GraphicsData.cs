@@ -85,7 +85,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
                 var rowPitch = 0;
                 var slicePitch = 0;
                 var slices = 0;
-                setter.SetGraphicsData(provider, Input_In, Offset_In_Bytes_In, elementSizeInBytes, rowPitch, slicePitch, slices, out VL.Stride.Graphics.MemoryDataProvider updatedProvider);
+                TAdaptive.SetGraphicsData(provider, Input_In, Offset_In_Bytes_In, elementSizeInBytes, rowPitch, slicePitch, slices, out VL.Stride.Graphics.MemoryDataProvider updatedProvider);
 
                 // The cache is updated only after the upload, so an exception in SetGraphicsData
                 // leaves the old inputs cached and the next call retries.

@@ -10,6 +10,9 @@ using global::VL.Core.CompilerServices;
 using global::VL.Core.Import;
 using global::VL.Lib.Collections;
 using _VL_Stride_Graphics_.Stride.Utils;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 
 namespace _VL_Stride_Graphics_.Stride.Windowing
 {

@@ -7,30 +7,30 @@ namespace _VL_Stride_Input_.Stride.Input
     [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 322039u, DocumentId = "HWRqGEFJG2aNE9pYb5Pg0w", PersistentId = "OmYnj7TSQvtQcPyOpDWlmU", Name = "KeyBang")]
     [VL.Core.CompilerServices.NameAttribute("KeyBang")]
     [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
-    public sealed class KeyBang : VL.Core.PatchedObject, IDisposable
+    public sealed class KeyBang_P : VL.Core.PatchedObject, IDisposable
     {
         [VL.Core.CompilerServices.CreateNewAttribute()]
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "HWRqGEFJG2aNE9pYb5Pg0w", PersistentId = "F2HEErUF5j1OoGlte1GnXK", Name = "Create")]
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
-        public static KeyBang Create([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, VL.Model.PinGroupKind.None, 0)] VL.Core.NodeContext Node_Context)
+        public static KeyBang_P Create([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, VL.Model.PinGroupKind.None, 0)] VL.Core.NodeContext Node_Context)
         {
-            var fNewInstance = new KeyBang(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            var fNewInstance = new KeyBang_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
             return fNewInstance.__Create__(Node_Context);
         }
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
         [VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault")]
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
-        public static KeyBang CreateDefault()
+        public static KeyBang_P CreateDefault()
         {
-            var fNewInstance = new KeyBang(VL.Core.NodeContext.Default, VL.Core.PatchedObject.NewIdentity());
+            var fNewInstance = new KeyBang_P(VL.Core.NodeContext.Default, VL.Core.PatchedObject.NewIdentity());
             return fNewInstance.__CreateDefault__();
         }
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "HWRqGEFJG2aNE9pYb5Pg0w", PersistentId = "Dx8vElnbUjDOLLiVDMXo2j", Name = "Update")]
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
-        public KeyBang Update(global::Stride.Input.IKeyboardDevice Keyboard_Device_In, [VL.Core.CompilerServices.PinAttribute("Key", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] global::Stride.Input.Keys Key_In, [VL.Core.CompilerServices.PinAttribute("Result", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] out bool Result_Out)
+        public KeyBang_P Update(global::Stride.Input.IKeyboardDevice Keyboard_Device_In, [VL.Core.CompilerServices.PinAttribute("Key", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] global::Stride.Input.Keys Key_In, [VL.Core.CompilerServices.PinAttribute("Result", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] out bool Result_Out)
         {
             var @__context__ = this.__GetContext__();
             // IsKeyPressed is used here instead of IsKeyDown, which is the only difference from
@@ -43,14 +43,14 @@ namespace _VL_Stride_Input_.Stride.Input
         }
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
-        public KeyBang __Create__([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, VL.Model.PinGroupKind.None, 0)] VL.Core.NodeContext Node_Context)
+        public KeyBang_P __Create__([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, VL.Model.PinGroupKind.None, 0)] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             return this;
         }
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
-        public KeyBang __CreateDefault__()
+        public KeyBang_P __CreateDefault__()
         {
             VL.Core.NodeContext __nodeContext__ = VL.Core.NodeContext.Default;
             return this;
@@ -67,13 +67,13 @@ namespace _VL_Stride_Input_.Stride.Input
                 Dispose();
             }
         }
-        public KeyBang()
+        public KeyBang_P()
         {
         }
-        public KeyBang(VL.Core.NodeContext context, uint identity) : base(context, identity)
+        public KeyBang_P(VL.Core.NodeContext context, uint identity) : base(context, identity)
         {
         }
-        public KeyBang(KeyBang other) : base(other)
+        public KeyBang_P(KeyBang_P other) : base(other)
         {
         }
         protected override VL.Core.IVLObject __With__(IReadOnlyDictionary<string, object> values)
@@ -82,7 +82,7 @@ namespace _VL_Stride_Input_.Stride.Input
             // itself.
             return this.__WITH__();
         }
-        internal KeyBang __WITH__()
+        internal KeyBang_P __WITH__()
         {
             return this;
         }

@@ -1,6 +1,9 @@
 using VL.Core;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using VL.Model;
 using Stride.Core.Mathematics;
 using System;

@@ -8,6 +8,7 @@ using VL.Core.CompilerServices;
 using VL.Model;
 using VL.Stride.Shaders.ShaderFX;
 using CompilationHelper = VL.AppServices.CompilationHelper;
+using Intrinsics = VL.AppServices.CompilerServices.Intrinsics;
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
 {

@@ -116,7 +116,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                     _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(setVar, out var flag2, out var flag3);
                     _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(@value, out var flag4, out var flag5);
                     _CoreLibBasics_.Primitive.Boolean._Operations_.AND(flag4, flag2, out var flag6);
-                    var @material1 = @value;
+                    var @inputMaterial = @value;
                     __NKNBuMQzQ6SNAIUj8gYBEM attributeState = global::VL.AppServices.CompilationHelper.Restore<__NKNBuMQzQ6SNAIUj8gYBEM>(cacheState.__if_K5gLT33CVZnPywGOmoo8nH, vLContext);
                     // The attribute is written only when both the input material and the
                     // translucency map are assigned; if either is missing, the input material
@@ -160,7 +160,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                         };
                         // The helper node rebuilds the material from the changed descriptor; its
                         // output, not the input material, becomes this node's result.
-                        setMaterialAttribute = setMaterialAttribute.Update(@material1, func, out var material2);
+                        setMaterialAttribute = setMaterialAttribute.Update(@inputMaterial, func, out var material2);
                         @material = material2;
                         // In an immutable context the state object is replaced rather than
                         // mutated, and a new one is made only when a held node instance changed,
@@ -189,7 +189,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                     }
                     else
                     {
-                        @material = @material1;
+                        @material = @inputMaterial;
                     }
                     // The same copy-on-change rule is applied one level up: the cache state stores
                     // the attribute state so it survives between cache hits and is disposed with

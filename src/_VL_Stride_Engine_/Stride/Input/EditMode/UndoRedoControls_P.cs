@@ -195,7 +195,7 @@ namespace _VL_Stride_Engine_.Stride.Input.EditMode
             var p_GPcFFaR5aEjMY6GtdHuZ7n = __p_GPcFFaR5aEjMY6GtdHuZ7n;
             // Each child gets its own sub context keyed by its persistent id, so identities stay
             // stable across reloads as long as the ids do not change.
-            p_GPcFFaR5aEjMY6GtdHuZ7n = _VL_Stride_Engine_.Stride.Input.EditMode.Keyboard_P.Create(_context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "GPoTSqV8jQfFH9VawTtO3n"));
+            p_GPcFFaR5aEjMY6GtdHuZ7n = _VL_Stride_Engine_.Stride.Input.Keyboard_P.Create(_context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "GPoTSqV8jQfFH9VawTtO3n"));
             var p_JxyQ2ZgJ5eGOAqV0RNuJOb = __p_JxyQ2ZgJ5eGOAqV0RNuJOb;
             p_JxyQ2ZgJ5eGOAqV0RNuJOb = _VL_Stride_Input_.Stride.Input.KeyBang_P.Create(_context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "JxiS7UnH9hHYTkQ6PIyMGq"));
             var p_LOf6YPrfWQ3MkKSmnBEZBT = __p_LOf6YPrfWQ3MkKSmnBEZBT;
@@ -226,7 +226,7 @@ namespace _VL_Stride_Engine_.Stride.Input.EditMode
         public UndoRedoControls_P __CreateDefault__()
         {
             var instance = this;
-            __p_GPcFFaR5aEjMY6GtdHuZ7n = _VL_Stride_Engine_.Stride.Input.EditMode.Keyboard_P.CreateDefault();
+            __p_GPcFFaR5aEjMY6GtdHuZ7n = _VL_Stride_Engine_.Stride.Input.Keyboard_P.CreateDefault();
             __p_JxyQ2ZgJ5eGOAqV0RNuJOb = _VL_Stride_Input_.Stride.Input.KeyBang_P.CreateDefault();
             __p_LOf6YPrfWQ3MkKSmnBEZBT = _VL_Stride_Input_.Stride.Input.KeyPressed_P.CreateDefault();
             __p_HPfTBCdUFKcOsJMsL4bJZz = _VL_Stride_Input_.Stride.Input.KeyPressed_P.CreateDefault();
@@ -299,7 +299,7 @@ namespace _VL_Stride_Engine_.Stride.Input.EditMode
             return __WITH__(VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_GPoTSqV8jQfFH9VawTtO3n", ref __p_GPcFFaR5aEjMY6GtdHuZ7n), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_JxiS7UnH9hHYTkQ6PIyMGq", ref __p_JxyQ2ZgJ5eGOAqV0RNuJOb), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_LOc3ZIttBL2UrJDfgFCMXA", ref __p_LOf6YPrfWQ3MkKSmnBEZBT), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_HPeEENjTXWpGlBHnC5mTCx", ref __p_HPfTBCdUFKcOsJMsL4bJZz), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_HOQi0iO2ou4QSMKspHFczD", ref __p_HOHg8fC3hh5PTPHomWPyqC), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_U8Ui3A3MbtcQYfN15eWpOn", ref __p_U8Ve1K8WbsoQWuD05rOnSi), VL.AppServices.CompilationHelper.GetValueOrExisting(values, "__p_R4sHPY7B2jOPwhLfp4mwis", ref __p_R4aESM8W3aWLwoNrd1ezfz));
         }
 
-        internal UndoRedoControls_P __WITH__(_VL_Stride_Engine_.Stride.Input.EditMode.Keyboard_P __p_GPcFFaR5aEjMY6GtdHuZ7n, _VL_Stride_Input_.Stride.Input.KeyBang_P __p_JxyQ2ZgJ5eGOAqV0RNuJOb, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_LOf6YPrfWQ3MkKSmnBEZBT, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_HPfTBCdUFKcOsJMsL4bJZz, _VL_Stride_Input_.Stride.Input.KeyBang_P __p_HOHg8fC3hh5PTPHomWPyqC, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_U8Ve1K8WbsoQWuD05rOnSi, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_R4aESM8W3aWLwoNrd1ezfz)
+        internal UndoRedoControls_P __WITH__(_VL_Stride_Engine_.Stride.Input.Keyboard_P __p_GPcFFaR5aEjMY6GtdHuZ7n, _VL_Stride_Input_.Stride.Input.KeyBang_P __p_JxyQ2ZgJ5eGOAqV0RNuJOb, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_LOf6YPrfWQ3MkKSmnBEZBT, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_HPfTBCdUFKcOsJMsL4bJZz, _VL_Stride_Input_.Stride.Input.KeyBang_P __p_HOHg8fC3hh5PTPHomWPyqC, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_U8Ve1K8WbsoQWuD05rOnSi, _VL_Stride_Input_.Stride.Input.KeyPressed_P __p_R4aESM8W3aWLwoNrd1ezfz)
         {
             var _this = this;
             if (__GetContext__().IsImmutable)

@@ -4,6 +4,8 @@ using static _CoreLibBasics_.Primitive.Object._Operations_;
 using VL.AppServices.CompilerServices;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using PinAttribute = VL.Core.Import.PinAttribute;
 
 #pragma warning disable IDE0060 // Unused parameter warning
 // ReSharper disable All // Remove ReSharper warnings because of "never used"

@@ -13,6 +13,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     using VL.Core;
     using VL.Core.CompilerServices;
     using VL.Core.Import;
+    using PinAttribute = VL.Core.Import.PinAttribute;
+    using SmellAttribute = VL.Core.Import.SmellAttribute;
+    using NameAttribute = VL.Core.Import.NameAttribute;
     using VL.Model;
     
     #pragma warning disable 162

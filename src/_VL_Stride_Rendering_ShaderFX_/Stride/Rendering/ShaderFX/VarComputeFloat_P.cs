@@ -12,6 +12,7 @@ using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Model;
+using Import = VL.Core.Import; // Import.Pin and Import.Smell below
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
 {

@@ -5,6 +5,7 @@ using VL.AppServices.CompilerServices;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Core;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
 {

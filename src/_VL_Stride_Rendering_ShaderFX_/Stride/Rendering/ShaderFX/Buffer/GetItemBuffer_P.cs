@@ -23,6 +23,7 @@ using VL.Stride.Shaders.ShaderFX;
 using Stride.Graphics;
 using Stride.Shaders;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer

@@ -12,6 +12,7 @@ using _CoreLibBasics_.Control;
 using CreateDefaultAttribute = VL.Core.CompilerServices.CreateDefaultAttribute;
 using CreateNewAttribute = VL.Core.CompilerServices.CreateNewAttribute;
 using NameAttribute = VL.Core.CompilerServices.NameAttribute;
+using PinAttribute = VL.Core.CompilerServices.PinAttribute;
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer
 {

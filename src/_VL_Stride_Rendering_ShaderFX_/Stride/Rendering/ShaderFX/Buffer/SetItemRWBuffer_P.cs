@@ -22,6 +22,7 @@ using VL.Stride;
 using VL.Stride.Shaders.ShaderFX;
 using Stride.Graphics;
 using Stride.Shaders;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 
 

@@ -9,6 +9,7 @@ using VL.Lib.Reactive;
 using VL.Model;
 
 using Stride.Core.Mathematics;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 #pragma warning disable 1591
 

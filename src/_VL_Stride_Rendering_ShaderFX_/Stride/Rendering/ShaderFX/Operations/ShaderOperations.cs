@@ -11,6 +11,7 @@ using VL.Model;
 using VL.Stride.Shaders.ShaderFX;
 using Int2 = Stride.Core.Mathematics.Int2;
 using static _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 {

@@ -11,6 +11,7 @@ using VL.Stride.Shaders.ShaderFX;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
 {

@@ -10,6 +10,7 @@ using VL.Core.CompilerServices;
 using VL.Core.Import;
 using VL.Model;
 using VL.Stride.Shaders.ShaderFX;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture.SampleTexture
 {

@@ -9,6 +9,7 @@ using VL.AppServices;
 using VL.AppServices.CompilerServices;
 using VL.AppServices.CompilerServices.Intrinsics;
 using VL.Lib.Basics.Resources;using System.Runtime.CompilerServices;
+using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.TransformationKeys
 {
     /// <summary>

@@ -1,0 +1,36 @@
+// Stand-in for the host's own library (_CoreLibBasics_.Control): written from the library's callers.
+namespace _CoreLibBasics_.Control
+{
+    using global::System.Collections.Generic;
+    using global::VL.Core;
+
+    /// <summary>
+    /// Tells whether the value differs from the one of the last update. The first update counts as a change only
+    /// when the node was created with Changed On Create. Both outputs report the change.
+    /// </summary>
+    public sealed class Changed_A8JGbead2bxNdnPybiEqVS<T>
+    {
+        private readonly bool changedOnCreate;
+        private bool hasValue;
+        private T last;
+
+        private Changed_A8JGbead2bxNdnPybiEqVS(bool changedOnCreate)
+        {
+            this.changedOnCreate = changedOnCreate;
+        }
+
+        public static Changed_A8JGbead2bxNdnPybiEqVS<T> Create<AdM>(NodeContext Node_Context, bool Changed_On_Create = false) where AdM : struct
+            => new Changed_A8JGbead2bxNdnPybiEqVS<T>(Changed_On_Create);
+
+        public static Changed_A8JGbead2bxNdnPybiEqVS<T> CreateDefault<AdM>() where AdM : struct => new Changed_A8JGbead2bxNdnPybiEqVS<T>(false);
+
+        public Changed_A8JGbead2bxNdnPybiEqVS<T> Update(T Value_In, out bool Result_Out, out bool Changed_Out)
+        {
+            Result_Out = hasValue ? !EqualityComparer<T>.Default.Equals(last, Value_In) : changedOnCreate;
+            Changed_Out = Result_Out;
+            last = Value_In;
+            hasValue = true;
+            return this;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+// Stand-in for the engine (Stride.Graphics): written from the library's callers.
+using System;
+
+namespace Stride.Graphics
+{
+    /// <summary>Facts about pixel formats.</summary>
+    public static class PixelFormatExtensions
+    {
+        /// <summary>The size of one pixel of the format, in bytes.</summary>
+        public static int SizeInBytes(this PixelFormat format)
+        {
+            switch (format)
+            {
+                case PixelFormat.None: return 0;
+                case PixelFormat.R32G32B32A32_Float: return 16;
+                case PixelFormat.R32G32B32_Float: return 12;
+                case PixelFormat.R16G16B16A16_Float:
+                case PixelFormat.R16G16B16A16_UNorm:
+                case PixelFormat.R32G32_Float: return 8;
+                case PixelFormat.R8G8_UNorm:
+                case PixelFormat.R16_Float:
+                case PixelFormat.R16_UInt: return 2;
+                case PixelFormat.R8_UNorm: return 1;
+                default: return 4;
+            }
+        }
+
+        /// <summary>The size of one block of the format, in bytes (a pixel for the formats known here).</summary>
+        public static int BlockSize(this PixelFormat format) => SizeInBytes(format);
+
+        public static bool IsSRgb(this PixelFormat format) =>
+            format == PixelFormat.R8G8B8A8_UNorm_SRgb || format == PixelFormat.B8G8R8A8_UNorm_SRgb;
+
+        public static PixelFormat ToSRgb(this PixelFormat format) => format switch
+        {
+            PixelFormat.R8G8B8A8_UNorm => PixelFormat.R8G8B8A8_UNorm_SRgb,
+            PixelFormat.B8G8R8A8_UNorm => PixelFormat.B8G8R8A8_UNorm_SRgb,
+            _ => format,
+        };
+
+        public static PixelFormat ToNonSRgb(this PixelFormat format) => format switch
+        {
+            PixelFormat.R8G8B8A8_UNorm_SRgb => PixelFormat.R8G8B8A8_UNorm,
+            PixelFormat.B8G8R8A8_UNorm_SRgb => PixelFormat.B8G8R8A8_UNorm,
+            _ => format,
+        };
+    }
+}

@@ -1,0 +1,8 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    public interface IInputDevice
+    {
+        string Name { get; }
+    }
+}

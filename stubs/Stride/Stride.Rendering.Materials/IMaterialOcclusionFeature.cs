@@ -1,0 +1,8 @@
+// Stand-in for the engine (Stride.Rendering.Materials): written from the library's callers.
+namespace Stride.Rendering.Materials
+{
+    /// <summary>The occlusion slot of a material's attributes.</summary>
+    public interface IMaterialOcclusionFeature
+    {
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the engine (Stride.Rendering): written from the library's callers.
+namespace Stride.Rendering
+{
+    /// <summary>How a mesh's surface is shaded: the parameters its shaders are given. Compiles no shader.</summary>
+    public class Material
+    {
+        public ParameterCollection Parameters { get; } = new ParameterCollection();
+
+        /// <summary>What the material was made from (null for one made otherwise).</summary>
+        public Materials.MaterialDescriptor Descriptor { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the engine (Stride.Shaders): written from the library's callers.
+namespace Stride.Shaders
+{
+    /// <summary>A shader class known by name only (its code lives in a shader file).</summary>
+    public sealed class ShaderClassSource : ShaderClassCode
+    {
+        public ShaderClassSource(string className) { ClassName = className; }
+    }
+}
