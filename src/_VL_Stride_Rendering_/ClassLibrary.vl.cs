@@ -405,7 +405,7 @@ namespace _VL_Stride_Rendering_.Stride
         [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((int)(VL.Core.SymbolSmell.Empty | VL.Core.SymbolSmell.Stateful)))]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public static VL_Stride_RenderingApplication_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Core.Import.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
+        public static VL_Stride_RenderingApplication_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             // The incoming context is re-tagged with this definition's ids before the instance is
             // built, so the instance and __Create__ both receive the tagged context rather than
@@ -461,7 +461,7 @@ namespace _VL_Stride_Rendering_.Stride
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((int)(VL.Core.SymbolSmell.Empty | VL.Core.SymbolSmell.Stateful)))]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public VL_Stride_RenderingApplication_P __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Core.Import.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
+        public VL_Stride_RenderingApplication_P __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             // Throws InsufficientExecutionStackException when the stack is nearly exhausted,
             // turning deep nested creation into a catchable error instead of a process-ending

@@ -3,6 +3,7 @@
 namespace Stride.Rendering.Materials.ComputeColors { internal static class NamespaceMarker { } }
 namespace Stride.Graphics.Data { internal static class NamespaceMarker { } }
 namespace g3 { internal static class NamespaceMarker { } }
-namespace Stride.VirtualReality { internal static class NamespaceMarker { } }
 namespace Stride.Rendering.Shadows { internal static class NamespaceMarker { } }
 namespace Stride.Physics { internal static class NamespaceMarker { } }
+namespace Stride.Rendering.ProceduralModels { internal static class NamespaceMarker { } }
+namespace Stride.Extensions { internal static class NamespaceMarker { } }

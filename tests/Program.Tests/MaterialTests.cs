@@ -1,8 +1,12 @@
+using System.Linq;
 using Stride.Core.Mathematics;
 using Stride.Graphics;
 using Stride.Rendering;
 using Stride.Rendering.Materials;
+using Stride.Shaders;
 using VL.AppServices;
+using VL.Core;
+using VL.Lib.Collections;
 using VL.Stride.Shaders.ShaderFX;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Materials;
 
@@ -14,6 +18,33 @@ namespace Program.Tests
             => ShaderFXUtils.DeclAndSetVar<T>(name, new InputValue<T> { Input = value });
 
         sealed class Blend : IMaterialTransparencyFeature { }
+
+        /// <summary>How the host's compiler lets a generic node write a spread of T into a buffer.</summary>
+        struct SpreadData<T> : _VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<Spread<T>>, _System_Memory_.System.IAdaptiveAsReadOnlyMemory<Spread<T>, T>
+            where T : struct
+        {
+            public static void SetGraphicsData(VL.Stride.Graphics.MemoryDataProvider Input_In, Spread<T> Data_In, int Offset_In_Bytes_In, int Size_In_Bytes_In, int Element_Size_In_Bytes_In, int Row_Size_In_Bytes_In, int Slice_Size_In_Bytes_In, out VL.Stride.Graphics.MemoryDataProvider Output_Out)
+                => _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData<Spread<T>, T, SpreadData<T>>(Input_In, Data_In, Offset_In_Bytes_In, Size_In_Bytes_In, Element_Size_In_Bytes_In, Row_Size_In_Bytes_In, Slice_Size_In_Bytes_In, out Output_Out);
+
+            public static void AsReadOnlyMemory(Spread<T> Input_In, out System.ReadOnlyMemory<T> Result_Out)
+                => Result_Out = Input_In.ToArray();
+        }
+
+        static Spread<T> SpreadOf<T>(params T[] items)
+        {
+            var builder = new SpreadBuilder<T>();
+            builder.AddRange(items);
+            return builder.ToSpread();
+        }
+
+        /// <summary>The shader source of a variable, and the buffer it reads, as generating the shader gives them.</summary>
+        static (string Source, Buffer Buffer) Generate(IComputeNode node)
+        {
+            var generator = new ShaderGeneratorContext();
+            var source = ((ShaderClassString)node.GenerateShaderSource(generator, null)).ShaderSourceCode;
+            var key = generator.Parameters.Keys.OfType<ObjectParameterKey<Buffer>>().SingleOrDefault();
+            return (source, key is null ? null : generator.Parameters.Get(key));
+        }
 
         [Fact]
         public void PBRMaterials_TheDescriptorCarriesEachAttributeWithTheValuesAndInputsGiven()
@@ -77,6 +108,191 @@ namespace Program.Tests
             Assert.True(emission.UseAlpha);
             // The attributes that no setter touched are still those of the PBR material.
             Assert.Same(diffuse, Assert.IsType<MaterialDiffuseMapFeature>(result.Diffuse).DiffuseMap);
+
+            // PBRMaterial (Metallic): metalness and roughness start at 1, given as input parameters of the shader.
+            var metallic = PBRMaterial_Metallic_C.Create(context.CreateSubContext("test", "metallic"));
+            metallic.SetDiffuse(diffuse).Update(out var metal);
+            var metalAttributes = metal.Descriptor.Attributes;
+            Assert.Same(diffuse, Assert.IsType<MaterialDiffuseMapFeature>(metalAttributes.Diffuse).DiffuseMap);
+            var metalness = Assert.IsType<SetVar<float>>(Assert.IsType<MaterialMetalnessMapFeature>(metalAttributes.Specular).MetalnessMap);
+            Assert.Equal(1f, Assert.IsType<InputValue<float>>(metalness.Value).Input);
+            var metalRoughness = Assert.IsType<MaterialGlossinessMapFeature>(metalAttributes.MicroSurface);
+            Assert.True(metalRoughness.Invert);
+            Assert.Equal(1f, Assert.IsType<InputValue<float>>(Assert.IsType<SetVar<float>>(metalRoughness.GlossinessMap).Value).Input);
+            Assert.IsType<MaterialSpecularMicrofacetModelFeature>(metalAttributes.SpecularModel);
+
+            // SetMetalness on it replaces the metalness map.
+            var half = Var("Metalness", 0.5f);
+            SetMetalness_SkMOchnl5FNQTEBxYS6a8B.Create(context.CreateSubContext("test", "metalness")).Update(metal, half, true, out var halfMetal);
+            Assert.Same(half, Assert.IsType<MaterialMetalnessMapFeature>(halfMetal.Descriptor.Attributes.Specular).MetalnessMap);
+        }
+        [Fact]
+        public void SRgbToLinear_GivesAVariableWhoseShaderConvertsTheColorWithTheSRgbCurve()
+        {
+            using var host = new Host();
+            var node = CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", "srgb"), "SRgbToLinear", "Stride.Rendering.Experimental.ShaderFX");
+            var color = Var("Color", new Vector4(0.5f, 0.25f, 1, 1));
+            CompilationHelper.WritePin(node.Inputs[0], ref color);
+            CompilationHelper.ReadPin(node.Outputs[0], out SetVar<Vector4> linear);
+
+            var source = Assert.IsType<ShaderClassString>(linear.GenerateShaderSource(new ShaderGeneratorContext(), null)).ShaderSourceCode;
+            Assert.Contains("float4 SRgbToLinear(float4 c)", source);
+            Assert.Contains("pow(abs((c.rgb + 0.055) / 1.055), 2.4)", source);
+            Assert.Matches(@"LinearColor\w* = SRgbToLinear\(Color\w*\);", source);
+
+            // Read again with the same input, the node hands out the same variable; a new input gives a new one.
+            CompilationHelper.ReadPin(node.Outputs[0], out SetVar<Vector4> again);
+            Assert.Same(linear, again);
+            var other = Var("Other", new Vector4(1));
+            CompilationHelper.WritePin(node.Inputs[0], ref other);
+            CompilationHelper.ReadPin(node.Outputs[0], out SetVar<Vector4> changed);
+            Assert.NotSame(linear, changed);
+            Assert.Same(other, Assert.IsType<GetVar<Vector4>>(Assert.IsType<VL.Stride.Rendering.Materials.SRgbToLinear>(changed.Value).Color).Var);
+        }
+        [Fact]
+        public void MaterialInputs_EachYieldsTheComputeNodeThatFeedsTheGivenValueTextureOrBuffer()
+        {
+            using var host = new Host();
+            var context = host.Context;
+
+            // ValueIn: a float parameter of the named constant buffer, starting at the default.
+            var valueIn = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueIn.Create(context.CreateSubContext("test", "valueIn"), "PerMaterial", 0.5f);
+            valueIn.Update(out var value);
+            var input = Assert.IsType<InputValue<float>>(value.Value);
+            Assert.Equal("PerMaterial", input.ConstantBufferName);
+            Assert.Equal(0.5f, input.Input);
+            valueIn.SetValue(0.8f).Update(out var sameValue);
+            Assert.Same(value, sameValue);
+            var generator = new ShaderGeneratorContext();
+            var source = ((ShaderClassString)value.GenerateShaderSource(generator, null)).ShaderSourceCode;
+            Assert.Contains("cbuffer PerMaterial", source);
+            Assert.Contains("float " + input.MemberName, source);
+            Assert.Equal(0.8f, generator.Parameters.Get(input.Key));
+
+            // ColorIn: a color parameter, given in the device's color space (linear here) and premultiplied.
+            var colorIn = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorIn_T2iy60yYGgPPEaHgTUxRyG.Create(context.CreateSubContext("test", "colorIn"), "PerMaterial");
+            var color = new Color4(1, 0.5f, 0, 0.5f);
+            colorIn.SetValue(color, true).Update(out var colorVar);
+            var linear = color.ToLinear();
+            Assert.Equal(new Vector4(linear.R * 0.5f, linear.G * 0.5f, 0, 0.5f), Assert.IsType<InputValue<Vector4>>(colorVar.Value).Input);
+
+            // ValuePerInstance: a float of a buffer holding the input, read at the index of the drawn instance.
+            var valuePerInstance = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValuePerInstance_C3O7jTdZIFEN0KbBEzwujR<Spread<float>>.Create(context.CreateSubContext("test", "valuePerInstance"));
+            valuePerInstance.Update<SpreadData<float>>(SpreadOf(1f, 2f, 3f), true, out var perInstanceValue);
+            var values = Generate(perInstanceValue);
+            Assert.Equal(new[] { 1f, 2f, 3f }, values.Buffer.GetData<float>(null));
+            Assert.Contains("SV_InstanceID", values.Source);
+
+            // ColorPerInstance: the same for colors, converted from sRGB to linear when the device is linear.
+            var colorPerInstance = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorPerInstance_NQz5iCetoSRM02WL9XZlpq<Spread<Vector4>>.Create(context.CreateSubContext("test", "colorPerInstance"));
+            colorPerInstance.Update<SpreadData<Vector4>>(SpreadOf(new Vector4(1, 0, 0, 1), new Vector4(0, 1, 0, 1)), true, true, out var perInstanceColor);
+            var colors = Generate(perInstanceColor);
+            Assert.Equal(new[] { new Vector4(1, 0, 0, 1), new Vector4(0, 1, 0, 1) }, colors.Buffer.GetData<Vector4>(null));
+            Assert.Contains("SRgbToLinear(", colors.Source);
+            colorPerInstance.Update<SpreadData<Vector4>>(SpreadOf(new Vector4(1, 0, 0, 1)), true, false, out var deviceColor);
+            Assert.DoesNotContain("SRgbToLinear(", Generate(deviceColor).Source);
+        }
+        [Fact]
+        public void ASetterThatIsDisabledOrHasNoInput_PassesTheMaterialOnUnchanged()
+        {
+            using var host = new Host();
+            var pbr = PBRMaterial_Specular_P.Create(host.Context.CreateSubContext("test", "pbr"));
+            pbr.Update(out var material);
+            var diffuse = Var("Diffuse", new Color4(1));
+            var setDiffuse = SetDiffuse_P.Create(host.Context.CreateSubContext("test", "diffuse"));
+
+            setDiffuse.Update(material, diffuse, false, out var disabled);
+            Assert.Same(material, disabled);
+            setDiffuse.Update(material, null, true, out var withoutInput);
+            Assert.Same(material, withoutInput);
+            Assert.Null(((MaterialDiffuseMapFeature)material.Descriptor.Attributes.Diffuse).DiffuseMap);
+
+            // Enabled with an input, it gives a new material of the same descriptor, which it has changed.
+            setDiffuse.Update(material, diffuse, true, out var changed);
+            Assert.NotSame(material, changed);
+            Assert.Same(material.Descriptor, changed.Descriptor);
+            Assert.Same(diffuse, ((MaterialDiffuseMapFeature)material.Descriptor.Attributes.Diffuse).DiffuseMap);
+            // The same inputs again give the same material.
+            setDiffuse.Update(material, diffuse, true, out var again);
+            Assert.Same(changed, again);
+        }
+
+        [Fact]
+        public void TheMaterialNodes_BuildTheirOutputWhenReadAfterAnInputChanged()
+        {
+            using var host = new Host();
+            IVLNode Node(string name, string category) => CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", name), name, category);
+            var material = Node("Material", "Stride.Advanced.Materials");
+            var shading = Node("ShadingAttributes", "Stride.Advanced.Materials");
+            var diffuse = Node("Diffuse", "Stride.Advanced.Materials.ShadingAttributes");
+
+            var color = Var("Color", new Vector4(1));
+            CompilationHelper.WritePin(diffuse.Inputs[0], ref color);
+            CompilationHelper.ReadPin(diffuse.Outputs[0], out IMaterialDiffuseFeature feature);
+            CompilationHelper.WritePin(shading.Inputs[0], ref feature);
+            CompilationHelper.ReadPin(shading.Outputs[0], out VL.Stride.Rendering.Materials.ShadingAttributes attributes);
+            CompilationHelper.WritePin(material.Inputs[1], ref attributes);
+            CompilationHelper.ReadPin(material.Outputs[0], out Material first);
+            Assert.Same(feature, first.Descriptor.Attributes.Diffuse);
+            Assert.Equal(CullMode.Back, first.Descriptor.Attributes.CullMode);
+
+            // Unchanged inputs: the same material, also after an update.
+            material.Update();
+            CompilationHelper.ReadPin(material.Outputs[0], out Material second);
+            Assert.Same(first, second);
+
+            // A new color makes a new feature, new attributes and a new material; the old one is left as it was.
+            var other = Var("Other", new Vector4(0));
+            CompilationHelper.WritePin(diffuse.Inputs[0], ref other);
+            CompilationHelper.ReadPin(diffuse.Outputs[0], out IMaterialDiffuseFeature otherFeature);
+            CompilationHelper.WritePin(shading.Inputs[0], ref otherFeature);
+            CompilationHelper.ReadPin(shading.Outputs[0], out VL.Stride.Rendering.Materials.ShadingAttributes otherAttributes);
+            CompilationHelper.WritePin(material.Inputs[1], ref otherAttributes);
+            CompilationHelper.ReadPin(material.Outputs[0], out Material third);
+            Assert.NotSame(first, third);
+            Assert.Same(other, ((MaterialDiffuseMapFeature)third.Descriptor.Attributes.Diffuse).DiffuseMap);
+            Assert.Same(color, ((MaterialDiffuseMapFeature)first.Descriptor.Attributes.Diffuse).DiffuseMap);
+
+            // An output is computed, not written.
+            Assert.Throws<System.InvalidOperationException>(() => material.Outputs[0].BoxedValue = third);
+        }
+        [Fact]
+        public void TheOtherVersionsOfPBRMaterialAndTheSetters_SetTheSameSlots()
+        {
+            using var host = new Host();
+            var context = host.Context;
+            var diffuse = Var("Diffuse", new Vector4(1, 0, 0, 1));
+            var pbr = PBRMaterial_Specular_A7CvmwppwA5NxsyZyRArZ7.Create(context.CreateSubContext("test", "pbr"));
+            pbr.SetDiffuse(diffuse).SetCullMode(CullMode.None);
+            pbr.Update(out var material);
+            Assert.Same(diffuse, ((MaterialDiffuseMapFeature)material.Descriptor.Attributes.Diffuse).DiffuseMap);
+            Assert.Equal(CullMode.None, material.Descriptor.Attributes.CullMode);
+
+            var otherDiffuse = Var("Diffuse", new Vector4(0, 0, 1, 1));
+            var normal = Var("Normal", new Vector4(0, 0, 1, 0));
+            var occlusion = Var("Occlusion", 0.5f);
+            var roughness = Var("Roughness", 0.3f);
+            var displacement = Var("Displacement", 0.2f);
+            var transparency = new Blend();
+            SetDiffuse_BtWcAinwfMxPAAt5VM96Uj.Create(context.CreateSubContext("test", "diffuse")).Update(material, otherDiffuse, true, out var m1);
+            SetNormal_LvIXSEbtD7pQXscx8kIKgR.Create(context.CreateSubContext("test", "normal")).Update(m1, normal, false, true, true, out var m2);
+            SetOcclusion_QXtW9kBuvp2PE8UUwBqV6r.Create(context.CreateSubContext("test", "occlusion")).Update(m2, occlusion, occlusion, occlusion, occlusion, occlusion, true, out var m3);
+            SetRoughness_DiNi3f0iRgzQI7Bi3Q5zGd.Create(context.CreateSubContext("test", "roughness")).Update(m3, roughness, true, out var m4);
+            SetSubsurfaceScattering_R0jbImIZHbwLHE0QqT9mQr.Create(context.CreateSubContext("test", "subsurface")).Update(m4, 0.1f, 0.2f, occlusion, true, out var m5);
+            SetTransparency_HdBWZW0vOLYPIhzqAWs6fx.Create(context.CreateSubContext("test", "transparency")).Update(m5, transparency, true, out var m6);
+            SetDisplacement_U3mIjEjSexYQXOMVq0SnrL.Create(context.CreateSubContext("test", "displacement")).Update(m6, displacement, occlusion, false, DisplacementMapStage.Vertex, true, out var m7);
+
+            var attributes = m7.Descriptor.Attributes;
+            Assert.Same(otherDiffuse, ((MaterialDiffuseMapFeature)attributes.Diffuse).DiffuseMap);
+            var normalMap = (MaterialNormalMapFeature)attributes.Surface;
+            Assert.Same(normal, normalMap.NormalMap);
+            Assert.False(normalMap.ScaleAndBias);
+            Assert.Same(occlusion, ((MaterialOcclusionMapFeature)attributes.Occlusion).CavityMap);
+            Assert.Same(roughness, ((MaterialGlossinessMapFeature)attributes.MicroSurface).GlossinessMap);
+            Assert.True(((MaterialGlossinessMapFeature)attributes.MicroSurface).Invert);
+            Assert.Equal(0.1f, ((MaterialSubsurfaceScatteringFeature)attributes.SubsurfaceScattering).ScatteringWidth);
+            Assert.Same(transparency, attributes.Transparency);
+            Assert.Same(displacement, ((MaterialDisplacementMapFeature)attributes.Displacement).DisplacementMap);
         }
     }
 }

@@ -75,9 +75,8 @@ namespace Program.Tests
             source.Mouse.SetButton(MouseButton.Left, true);
             var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
             camera.Transform.Position = new Vector3(0, 0, 5);
-            var cameraComponent = camera.Get<Stride.Engine.CameraComponent>();
 
-            SplitMouseDevice_P.Create(host.Context).Update(source.Mouse, cameraComponent,
+            SplitMouseDevice_P.Create(host.Context).Update(source.Mouse, camera,
                 out var positionInWorld, out var ray, out var positionInProjection, out var position,
                 out var left, out var middle, out var right, out _, out _, out _, out _, out var surfaceSize, out var aspect, out var events);
 
@@ -136,6 +135,240 @@ namespace Program.Tests
             Assert.Equal("Render", title);
             node.Update("Render", false, out title);
             Assert.Equal("Render [Disabled]", title);
+        }
+            [Fact]
+        public void DefaultVRSettingsCarryTheInputs()
+        {
+            using var host = new Host();
+            var node = _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.Create(host.Context);
+            var overlay = new Stride.Rendering.Compositing.VROverlayRenderer();
+            node.Update(false, true, true, false, Stride.VirtualReality.VRApi.OpenVR, 1.5f, new[] { overlay }, true, true, out var settings);
+            Assert.False(settings.IgnoreCameraRotation);
+            Assert.True(settings.CopyMirror);
+            Assert.True(settings.IgnoreDeviceRotation);
+            Assert.False(settings.IgnoreDevicePosition);
+            Assert.True(settings.RequestPassthrough);
+            Assert.True(settings.Enabled);
+            var api = Assert.Single(settings.RequiredApis);
+            Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, api.Api);
+            Assert.Equal(1.5f, api.ResolutionScale);
+            Assert.Same(overlay, Assert.Single(settings.Overlays));
+
+            node.Update(true, true, false, false, Stride.VirtualReality.VRApi.OpenXR, 1f, new Stride.Rendering.Compositing.VROverlayRenderer[0], false, false, out settings);
+            Assert.Equal(Stride.VirtualReality.VRApi.OpenXR, Assert.Single(settings.RequiredApis).Api);
+            Assert.Empty(settings.Overlays);
+            Assert.False(settings.Enabled);
+        }
+
+        [Fact]
+        public void VRServiceHandsOnTheReportedDeviceAndPassthroughStartsOnlyWhereSupported()
+        {
+            using var host = new Host();
+            var service = _VL_Stride_Engine_.Stride.VirtualReality.VRService_P.Create(host.Context);
+            service.Update(out var device);
+            Assert.Null(device);
+            var passthrough = _VL_Stride_Engine_.Stride.VirtualReality.Passthrough_P.Create(host.Context);
+            passthrough.Update(true, out var supported, out var enabled);
+            Assert.False(supported);
+            Assert.False(enabled);
+
+            var headset = new Stride.VirtualReality.VRDevice(Stride.VirtualReality.VRApi.OpenXR) { SupportsPassthrough = true };
+            var game = VL.Stride.Games.VLGame.GetOrCreate(host.Context);
+            game.Services.GetService<Stride.VirtualReality.VRDeviceSystem>().Device = headset;
+            service.Update(out device);
+            Assert.Same(headset, device);
+            passthrough.Update(true, out supported, out enabled);
+            Assert.True(supported);
+            Assert.True(enabled);
+            Assert.True(headset.IsPassthroughRunning);
+            passthrough.Update(false, out supported, out enabled);
+            Assert.False(enabled);
+            Assert.False(headset.IsPassthroughRunning);
+        }
+            [Fact]
+        public void PostFXHoldsTheEffectsGivenAndAddsTheDefaultToneMap()
+        {
+            using var host = new Host();
+            var postFX = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.Create(host.Context);
+            var bloom = new Stride.Rendering.Images.Bloom();
+            var fog = new Stride.Rendering.Images.Fog();
+            postFX.SetBloom(bloom).SetFog(fog).SetColorTransforms(VL.Lib.Collections.Spread<Stride.Rendering.Images.ColorTransform>.Empty, true);
+            postFX.Update(out var effects);
+            Assert.Same(bloom, effects.Bloom);
+            Assert.Same(fog, effects.Fog);
+            Assert.Null(effects.DepthOfField);
+            // No tone map given: the default one is added, a Hejl2 tone map at half resolution with key value 1.01.
+            var toneMap = Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(effects.ColorTransforms));
+            Assert.IsType<Stride.Rendering.Images.ToneMapHejl2Operator>(toneMap.Operator);
+            Assert.True(toneMap.HalfResolution);
+            Assert.False(toneMap.AutoKeyValue);
+            Assert.Equal(1.01f, toneMap.KeyValue);
+
+            // A tone map given is used as it is, with no default added.
+            var own = new Stride.Rendering.Images.ToneMap();
+            var builder = new VL.Lib.Collections.SpreadBuilder<Stride.Rendering.Images.ColorTransform>();
+            builder.Add(own);
+            postFX.SetColorTransforms(builder.ToSpread(), true).Update(out effects);
+            Assert.Same(own, Assert.Single(effects.ColorTransforms));
+        }
+            [Fact]
+        public void UndoRedoControlsReactToCtrlZAndCtrlYOfTheWindowKeyboard()
+        {
+            using var host = new Host();
+            var controls = _VL_Stride_Engine_.Stride.Input.EditMode.UndoRedoControls_P.Create(host.Context);
+            controls.Update(out var entity, out var undo, out var redo);
+            Assert.False(undo);
+            // The window drawing the entity's scene hands its input source to the entity's component.
+            var source = new InputSourceStandIn(new Vector2(800, 600));
+            entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource = source;
+
+            source.Keyboard.Press(Keys.LeftCtrl);
+            source.Keyboard.Press(Keys.Z);
+            controls.Update(out _, out undo, out redo);
+            Assert.True(undo);
+            Assert.False(redo);
+
+            source.NextFrame();
+            controls.Update(out _, out undo, out redo);
+            Assert.False(undo);
+
+            source.Keyboard.Release(Keys.Z);
+            source.Keyboard.Press(Keys.Y);
+            controls.Update(out _, out undo, out redo);
+            Assert.False(undo);
+            Assert.True(redo);
+        }
+            [Fact]
+        public void CompositorNodesHoldTheStagesAndHandTheWindowInputToTheCamera()
+        {
+            using var host = new Host();
+            const string category = "Stride.Rendering.Advanced.Compositing";
+            var cameraInput = CompilationHelper.CreateNodeById(host.Context, "CameraInputSourceComponent", "Stride.Experimental.Input.Advanced");
+            CompilationHelper.ReadPin(cameraInput.Outputs[0], out VL.Stride.Input.CameraInputSourceComponent component);
+            var inputRenderer = CompilationHelper.CreateNodeById(host.Context, "CameraInputSourceSceneRenderer", "Stride.Experimental.Input.Advanced");
+            CompilationHelper.WritePin(inputRenderer.Inputs[0], ref component);
+            CompilationHelper.ReadPin(inputRenderer.Outputs[0], out Stride.Rendering.Compositing.ISceneRenderer first);
+
+            var collection = CompilationHelper.CreateNodeById(host.Context, "SceneRendererCollection", category);
+            System.Collections.Generic.IReadOnlyList<Stride.Rendering.Compositing.ISceneRenderer> children = new[] { first };
+            CompilationHelper.WritePin(collection.Inputs[0], ref children);
+            CompilationHelper.ReadPin(collection.Outputs[0], out Stride.Rendering.Compositing.ISceneRenderer game);
+
+            var compositorNode = CompilationHelper.CreateNodeById(host.Context, "GraphicsCompositor", category);
+            CompilationHelper.WritePin(compositorNode.Inputs[0], ref game);
+            System.Collections.Generic.IReadOnlyList<Stride.Rendering.RenderStage> stages = new[] { new Stride.Rendering.RenderStage("Opaque", "Main") };
+            CompilationHelper.WritePin(compositorNode.Inputs[2], ref stages);
+            CompilationHelper.ReadPin(compositorNode.Outputs[0], out Stride.Rendering.Compositing.GraphicsCompositor compositor);
+            Assert.Same(game, compositor.Game);
+            Assert.Equal("Opaque", Assert.Single(compositor.RenderStages).Name);
+
+            // Drawn for a window, the camera's component gets the window's input; disabled, it gets none.
+            var source = new InputSourceStandIn(new Vector2(800, 600));
+            var renderContext = new Stride.Rendering.RenderContext();
+            VL.Stride.Input.InputExtensions.SetWindowInputSource(renderContext, source);
+            compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
+            CompilationHelper.ReadPin(cameraInput.Outputs[1], out IInputSource handed);
+            Assert.Same(source, handed);
+            var disabled = false;
+            CompilationHelper.WritePin(cameraInput.Inputs[0], ref disabled);
+            CompilationHelper.ReadPin(cameraInput.Outputs[1], out handed);
+            Assert.Null(handed);
+        }
+            [Fact]
+        public void MouseNodeGivesTheButtonsAndARayThroughTheCameraOnceTheWindowHandsItsInput()
+        {
+            using var host = new Host();
+            var mouseNode = _VL_Stride_Engine_.Stride.Input.Mouse_P.Create(host.Context);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
+            camera.Transform.Position = new Vector3(0, 0, 5);
+            mouseNode.Update(camera, out var entity, out _, out _, out _, out _, out var left, out _, out _, out _, out _, out _, out _, out _, out var device);
+            Assert.Null(device);
+            Assert.False(left);
+
+            var source = new InputSourceStandIn(new Vector2(800, 400));
+            entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource = source;
+            source.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
+            source.Mouse.SetButton(MouseButton.Left, true);
+            mouseNode.Update(camera, out _, out var inWorld, out var ray, out var inProjection, out _, out left, out _, out var right, out _, out _, out _, out _, out var aspect, out device);
+            Assert.Same(source.Mouse, device);
+            Assert.True(left);
+            Assert.False(right);
+            Assert.Equal(2f, aspect);
+            Assert.Equal(Vector2.Zero, inProjection);
+            Assert.Equal(-1, ray.Direction.Z, 4);
+            Assert.Equal(Vector2.Zero, inWorld);
+        }
+            [Fact]
+        public void GraphicsCompositorHoldsTheRenderStagesAndDrawsThroughTheCamera()
+        {
+            using var host = new Host();
+            var stages = _VL_Stride_Engine_.Stride.Rendering.RenderStages_C.Create(host.Context);
+            stages.AllStages(out var allStages);
+            Assert.Equal(9, allStages.Count);
+            Assert.Equal("Opaque", allStages[1].Name);
+            Assert.IsType<Stride.Rendering.BackToFrontSortMode>(allStages[2].SortMode);
+
+            // The scene renderer records the view it is drawn with.
+            var scene = new ViewRecorder();
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
+            camera.Transform.Position = new Vector3(0, 0, 3);
+            var node = _VL_Stride_Engine_.Stride.Rendering.GraphicsCompositor_P.Create(host.Context);
+            node.Update(scene, camera, null, allStages, new Stride.Rendering.RootRenderFeature[0],
+                VL.Lib.Collections.Spread<Stride.Rendering.Compositing.ISceneRenderer>.Empty, true);
+            node.Compositor(out var compositor);
+            Assert.Equal(9, compositor.RenderStages.Count);
+            Assert.Same(allStages[0], compositor.RenderStages[0]);
+
+            var source = new InputSourceStandIn(new Vector2(800, 600));
+            var renderContext = new Stride.Rendering.RenderContext();
+            VL.Stride.Input.InputExtensions.SetWindowInputSource(renderContext, source);
+            compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
+            Assert.NotNull(scene.View);
+            Assert.Equal(-3, scene.View.View.M43, 4);
+            Assert.Same(source, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
+        }
+
+        private sealed class ViewRecorder : Stride.Rendering.Compositing.ISceneRenderer
+        {
+            public Stride.Rendering.RenderView View;
+            public void Draw(Stride.Rendering.RenderDrawContext context) => View = context.RenderContext.RenderView;
+        }
+            [Fact]
+        public void RenderWindowTakesTitleSizeAndClearColorAndDrawsTheCompositorWithItsInput()
+        {
+            using var host = new Host();
+            var window = _VL_Stride_Engine_.Stride.Rendering.RenderWindow_P.Create(host.Context, new RectangleF(100, 40, 640, 360), false, false, false, false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt, Stride.Graphics.MultisampleCount.None, 0);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
+            var scene = new ViewRecorder();
+            var compositorNode = _VL_Stride_Engine_.Stride.Rendering.GraphicsCompositor_P.Create(host.Context);
+            compositorNode.Update(scene, camera, null, new Stride.Rendering.RenderStage[0], new Stride.Rendering.RootRenderFeature[0],
+                VL.Lib.Collections.Spread<Stride.Rendering.Compositing.ISceneRenderer>.Empty, true);
+            compositorNode.Compositor(out var compositor);
+
+            var red = new Color4(1, 0, 0, 1);
+            window.Update(compositor.Game, null, "Scene", 0, Stride.Rendering.ClearRendererFlags.ColorAndDepth, red, 1f, 0, true,
+                _VL_Stride_Engine_.Stride.Utils.IEditMode._Operations_.CreateDefault(), null, true, true, out var gameWindow);
+            Assert.Equal("Scene", gameWindow.Title);
+            Assert.Equal(640, gameWindow.ClientBounds.Width);
+            Assert.Equal(360, gameWindow.ClientBounds.Height);
+            Assert.Equal(red, window.Window.Clear.Color);
+            Assert.Equal(1, window.Window.DrawnFrames);
+            Assert.NotNull(scene.View);
+            window.BackBuffer(out var backBuffer).ClientBounds(out var clientBounds).InputSource(out var input);
+            Assert.Equal(640, backBuffer.Width);
+            Assert.Equal(new RectangleF(100, 40, 640, 360), clientBounds);
+            // The camera got the window's input: a key pressed in the window reaches it.
+            Assert.Same(input, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
+
+            // Disabled, or hidden, the window draws no frame but still takes the title.
+            window.Update(compositor.Game, null, "Off", 0, Stride.Rendering.ClearRendererFlags.ColorAndDepth, red, 1f, 0, true,
+                null, null, true, false, out gameWindow);
+            gameWindow.Visible = false;
+            window.Update(compositor.Game, null, "Hidden", 0, Stride.Rendering.ClearRendererFlags.ColorAndDepth, red, 1f, 0, true,
+                null, null, true, true, out gameWindow);
+            Assert.Equal("Hidden", gameWindow.Title);
+            Assert.Equal(1, window.Window.DrawnFrames);
         }
     }
 }

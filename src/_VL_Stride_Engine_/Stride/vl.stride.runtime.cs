@@ -324,7 +324,7 @@ namespace _VL_Stride_Engine_.Stride
                 // The new outputs have to be stored together with the inputs they came from. If
                 // they were not, the next frame would compare against stale inputs and hand back a
                 // mismatched colour space and format.
-                __cache = __cache.Update(__cache_inputs, context.IsImmutable, __cache_isDirty, cache: null, outputs: __cache_outputs);
+                __cache = __cache.Update(__cache_inputs, context.IsImmutable, __cache_isDirty, null, __cache_outputs);
             }
             else
             {

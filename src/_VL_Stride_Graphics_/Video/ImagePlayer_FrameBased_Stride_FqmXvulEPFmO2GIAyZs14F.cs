@@ -179,7 +179,7 @@ namespace _VL_Stride_Graphics_.Video
                 var Key_304440 = VL.Core.Utils.CollectionBuilders.GetBuilder<System.Int32>(if_113931.DisplayFramePins, 1);
                 Key_304440.Add(result_304457_26535);
                 VL.Lib.Collections.Spread<System.Int32> result_304437 = Key_304440.Commit();
-                _VL_Collections_.Collections.Spread._Operations_.FromValue(result_304437, out var result_304437_26534);
+                _VL_Collections_.Collections.Spread._Operations_.FromValue<System.Int32>(result_304437, out var result_304437_26534);
                 var output_304437 = result_304437_26534 as System.Collections.Generic.IEnumerable<System.Int32>;
                 // Neighbour frames to preload around the displayed frame, computed from the same
                 // loop bounds and step sizes so preloading follows the playback direction inside

@@ -8,7 +8,7 @@ using VL.Core;
 using VL.Lib.Collections;
 using _VL_Stride_Graphics_.Stride.Textures;
 
-[assembly: System.Reflection.AssemblyVersion("0.0.0.0")]
+// (The assembly version is set by the build, not here.)
 namespace _VL_Stride_Graphics_.Video
 {
     

@@ -38,11 +38,11 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         public object State { get; private set; }
 
         /// <summary>Whether the inputs differ from the ones recorded by the last Update (always true before the first).</summary>
-        public bool InputsChanged(TInputs inputs)
+        public bool InputsChanged(in TInputs inputs)
             => !hasInputs || !EqualityComparer<TInputs>.Default.Equals(this.inputs, inputs);
 
         /// <summary>Records the inputs of this call; outputs and state stay as they are.</summary>
-        public CacheManager<TInputs, TOutputs> Update(TInputs inputs, bool isImmutable, bool disposeOutputs)
+        public CacheManager<TInputs, TOutputs> Update(in TInputs inputs, bool isImmutable, bool disposeOutputs)
         {
             this.inputs = inputs;
             hasInputs = true;
@@ -55,7 +55,7 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         /// ones are disposed, and the cache disposes its outputs when it is disposed. In an immutable context a new
         /// cache is returned and this one is left unchanged.
         /// </summary>
-        public CacheManager<TInputs, TOutputs> Update(TInputs inputs, bool isImmutable, bool disposeOutputs, object state, TOutputs outputs)
+        public CacheManager<TInputs, TOutputs> Update(in TInputs inputs, bool isImmutable, bool disposeOutputs, object state, in TOutputs outputs)
         {
             var target = isImmutable ? new CacheManager<TInputs, TOutputs>(this) : this;
             if (disposeOutputs && !isImmutable && !outputsDisposed)

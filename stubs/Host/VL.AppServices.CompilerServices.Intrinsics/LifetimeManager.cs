@@ -10,7 +10,7 @@ namespace VL.AppServices.CompilerServices.Intrinsics
     /// Keeps the states of a loop's iterations from frame to frame, by position. The default value holds no list
     /// (IsDefault); a loop then starts with a new manager on an empty list.
     /// </summary>
-    public struct LifetimeManager : IDisposable
+    public struct LifetimeManager : IDisposable, IEquatable<LifetimeManager>
     {
         private readonly List<object> states;
 
@@ -20,6 +20,17 @@ namespace VL.AppServices.CompilerServices.Intrinsics
         }
 
         public bool IsDefault => states == null;
+
+        /// <summary>Two managers are the same when they keep the same list of states.</summary>
+        public static bool operator ==(LifetimeManager a, LifetimeManager b) => ReferenceEquals(a.states, b.states);
+
+        public static bool operator !=(LifetimeManager a, LifetimeManager b) => !(a == b);
+
+        public bool Equals(LifetimeManager other) => this == other;
+
+        public override bool Equals(object obj) => obj is LifetimeManager other && this == other;
+
+        public override int GetHashCode() => states?.GetHashCode() ?? 0;
 
         /// <summary>Walks the stored states in order for one run of the loop.</summary>
         public Iterator GetIterator(NodeContext context) => new Iterator(this, states ?? new List<object>());

@@ -6,7 +6,11 @@ namespace VL.AppServices.CompilerServices
     public sealed class SerializedDefaultValueAttribute : System.Attribute
     {
         public SerializedDefaultValueAttribute() { }
-        public SerializedDefaultValueAttribute(string value, bool isNull = false) { Value = value; IsNull = isNull; }
+        public SerializedDefaultValueAttribute(string value, bool isNull = false, bool useCSharpTyping = false) { Value = value; IsNull = isNull; UseCSharpTyping = useCSharpTyping; }
+        /// <summary>Whether the value is written in C# rather than in the document's notation.</summary>
+        public bool UseCSharpTyping { get; }
+        /// <summary>Whether the default is written even where it equals the type's default.</summary>
+        public bool Always { get; set; }
         // For callers that name the value: (serializedDefaultValue: "...").
         public SerializedDefaultValueAttribute(bool isNull = false, string serializedDefaultValue = null) { Value = serializedDefaultValue; IsNull = isNull; }
         public string Value { get; private set; }

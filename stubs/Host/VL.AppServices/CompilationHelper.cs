@@ -45,7 +45,8 @@ namespace VL.AppServices
             => GetValueOrExisting(values, name, ref existing);
 
         /// <summary>Disposes a managed field if it is disposable; an exception is logged, not thrown, so the rest still get disposed.</summary>
-        public static void ShieldedDisposeForManagedFields(object field)
+        /// <returns>Whether the field was disposed without an exception.</returns>
+        public static bool ShieldedDisposeForManagedFields(object field)
         {
             if (field is IDisposable disposable)
             {
@@ -56,13 +57,15 @@ namespace VL.AppServices
                 catch (Exception e)
                 {
                     Trace.TraceError($"Disposing {field.GetType()} failed: {e}");
+                    return false;
                 }
             }
+            return true;
         }
 
         /// <summary>Reads a value as the host stores it in a document: invariant text, comma separated for structs and spreads, or XML.</summary>
-        public static T Deserialize<T>(string value, bool isXml, string documentId, string persistentId)
-            => (T)ValueParser.Parse(typeof(T), value, isXml);
+        public static T Deserialize<T>(string value, bool isStructuralType, string documentId, string persistentId)
+            => (T)ValueParser.Parse(typeof(T), value, isStructuralType);
 
         /// <summary>The state stored by an earlier update, or default when there is none of type T.</summary>
         public static T Restore<T>(object state, NodeContext context) => state is T typed ? typed : default;

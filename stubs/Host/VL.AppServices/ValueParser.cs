@@ -80,11 +80,20 @@ namespace VL.AppServices
             if (type.IsValueType)
             {
                 var value = Activator.CreateInstance(type);
-                foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+                foreach (var field in FieldsInTextOrder(type))
                     field.SetValue(value, Read(field.FieldType, tokens, ref index));
                 return value;
             }
             throw new NotSupportedException($"The host reads no stored value of type {type}.");
+        }
+
+        /// <summary>The public fields in declaration order; matrix cells (M11..M44) row by row, as matrices are written.</summary>
+        private static IEnumerable<FieldInfo> FieldsInTextOrder(Type type)
+        {
+            var fields = type.GetFields(BindingFlags.Public | BindingFlags.Instance);
+            if (fields.Length > 0 && fields.All(f => f.Name.Length == 3 && f.Name[0] == 'M' && char.IsDigit(f.Name[1]) && char.IsDigit(f.Name[2])))
+                return fields.OrderBy(f => f.Name, StringComparer.Ordinal);
+            return fields;
         }
 
         private static Type ItemType(Type type)

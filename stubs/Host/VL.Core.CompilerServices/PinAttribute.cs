@@ -17,10 +17,15 @@ namespace VL.Core.CompilerServices
         public VL.Model.PinGroupKind PinGroupKind { get; set; }
         public int PinGroupDefaultCount { get; set; }
         public bool RawVisibility { get; set; }
+        public bool IsNodeDefault { get; set; }
         public VL.Model.PinGroupKind Group { get => PinGroupKind; set => PinGroupKind = value; }
         public int InitialGroupCapacity { get => PinGroupDefaultCount; set => PinGroupDefaultCount = value; }
         public bool IsFillPin { get; set; }
         public string DefaultValue { get; set; }
         public bool IsIOTerminal { get; set; }
+        /// <summary>Whether the pin shows as an IO box.</summary>
+        public bool IsIOBox { get; set; }
+        /// <summary>The same as PinGroupKind, when set by this name.</summary>
+        public VL.Model.PinGroupKind Kind { get => PinGroupKind; set => PinGroupKind = value; }
     }
 }

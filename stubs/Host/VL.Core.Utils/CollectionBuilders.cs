@@ -7,7 +7,7 @@ namespace VL.Core.Utils
     /// <summary>Builders with which generated code makes a spread each frame, keeping the previous one when nothing changed.</summary>
     public static class CollectionBuilders
     {
-        public static SpreadBuilder<T> GetBuilder<T>(Spread<T> previous, int capacity) => new SpreadBuilder<T>(previous, capacity);
+        public static SpreadBuilder<T> GetBuilder<T>(Spread<T> previous, int count) => new SpreadBuilder<T>(previous, count);
 
         /// <summary>Collects items; Commit hands back the previous spread when the items equal its items.</summary>
         public sealed class SpreadBuilder<T>

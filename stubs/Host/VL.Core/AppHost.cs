@@ -73,6 +73,9 @@ namespace VL.Core
         /// <summary>Makes this app host current unless one already is; disposing the frame restores the previous one.</summary>
         public Frame MakeCurrentIfNone() => s_current == null ? MakeCurrent() : new Frame(s_current);
 
+        /// <summary>Makes the given app host current unless one already is.</summary>
+        public static Frame MakeCurrentIfNone(AppHost appHost) => appHost.MakeCurrentIfNone();
+
         /// <summary>A span of time in which an app host is current on this thread.</summary>
         public readonly struct Frame : IDisposable
         {

@@ -8,5 +8,7 @@ namespace VL.Core
         uint Identity { get; }
         IVLObject With(System.Collections.Generic.IReadOnlyDictionary<string, object> values);
         object ReadProperty(string key);
+        NodeContext __GetContext__();
+        AppHost __GetAppHost__();
     }
 }

@@ -49,6 +49,14 @@ namespace VL.Core
         public NodeContext WithDefinitionId(string documentId, string persistentId)
             => new NodeContext(AppHost, Path, documentId + "/" + persistentId, IsImmutable);
 
+        /// <summary>The same, for callers that name the document id DocumentId.</summary>
+        public NodeContext WithDefinitionId(string DocumentId, string PersistentId, uint tracingId = 0)
+            => WithDefinitionId(DocumentId, PersistentId);
+
+        /// <summary>The same, for callers that name the document id definitionId.</summary>
+        public NodeContext WithDefinitionId(string definitionId, string persistentId, int tracingId = 0)
+            => WithDefinitionId(definitionId, persistentId);
+
         /// <summary>The same context with nodes that copy themselves (true) or change in place (false).</summary>
         public NodeContext WithIsImmutable(bool isImmutable)
             => isImmutable == IsImmutable ? this : new NodeContext(AppHost, Path, DefinitionId, isImmutable);

@@ -43,6 +43,10 @@ namespace VL.Core
 
         protected virtual object __ReadProperty__(string key) => null;
 
+        /// <summary>The value named in values when it has the field's type, else the field's value.</summary>
+        protected static T __GetPinValueOrExisting__<T>(IReadOnlyDictionary<string, object> values, string name, ref T existing)
+            => VL.AppServices.CompilationHelper.GetValueOrExisting(values, name, ref existing);
+
         public IVLObject With(IReadOnlyDictionary<string, object> values) => __With__(values);
 
         public object ReadProperty(string key) => __ReadProperty__(key);

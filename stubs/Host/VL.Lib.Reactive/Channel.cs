@@ -21,6 +21,12 @@ namespace VL.Lib.Reactive
             }
         }
 
+        object IChannel.Object
+        {
+            get => Value;
+            set => Value = (T)value;
+        }
+
         public IDisposable Subscribe(IObserver<T> observer)
         {
             observers.Add(observer);

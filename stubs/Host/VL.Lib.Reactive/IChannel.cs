@@ -5,7 +5,7 @@ using VL.Core;
 namespace VL.Lib.Reactive
 {
     /// <summary>A value that can be read, written and observed; writing it tells all subscribers.</summary>
-    public interface IChannel<T> : IMonadicValue<T>, IObservable<T>
+    public interface IChannel<T> : IChannel, IMonadicValue<T>, IObservable<T>
     {
     }
 }

@@ -13,7 +13,7 @@ namespace _CoreLibBasics_.IO.Path
     {
         public static Path CreateDefault() => Path.Default;
 
-        public static void ToString(Path Input_In, out string Output_Out) => Output_Out = Input_In?.Value ?? "";
+        public static void ToString(in Path Input_In, out string Output_Out) => Output_Out = Input_In?.Value ?? "";
 
         /// <summary>Whether a file or directory exists at the path.</summary>
         public static void Exists(in Path Input_In, out bool Exists_Out)

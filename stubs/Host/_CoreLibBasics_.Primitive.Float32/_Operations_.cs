@@ -28,7 +28,8 @@ namespace _CoreLibBasics_.Primitive.Float32
             => Output_Out = Input_2_In == 0 ? 0 : Input_In - Input_2_In * MathF.Floor(Input_In / Input_2_In);
         /// <summary>The whole part, cut towards zero.</summary>
         public static void ToInt32(float Input_In, out int Output_Out) => Output_Out = (int)Input_In;
-        public static void Round(float Input_In, out float Output_Out) => Output_Out = MathF.Round(Input_In);
+        /// <summary>The nearest whole number (halves to even).</summary>
+        public static void Round(float Input_In, out int Output_Out) => Output_Out = (int)MathF.Round(Input_In);
         public static void Pow(float Input_In, float Exponent_In, out float Output_Out) => Output_Out = MathF.Pow(Input_In, Exponent_In);
         /// <summary>Lerp does not clamp: a scalar of 2 extrapolates.</summary>
         public static void Lerp(float Input_In, float Input_2_In, float Scalar_In, out float Output_Out) => Output_Out = Input_In + (Input_2_In - Input_In) * Scalar_In;

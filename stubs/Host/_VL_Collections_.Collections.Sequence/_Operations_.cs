@@ -27,6 +27,14 @@ namespace _VL_Collections_.Collections.Sequence
                 }
         }
 
+        /// <summary>FirstOrDefault for a sequence of a concrete type, which is handed through as it is.</summary>
+        public static void FirstOrDefault<TSequence, T>(TSequence Input_In, T Default_In, out TSequence Output_Out, out T First_Out)
+            where TSequence : IEnumerable<T>
+        {
+            FirstOrDefault<T>(Input_In, Default_In, out _, out First_Out);
+            Output_Out = Input_In;
+        }
+
         /// <summary>Every item followed by its descendants (depth first), as the children function finds them.</summary>
         public static void Expand<T>(IEnumerable<T> Input_In, Func<T, IEnumerable<T>> Children_In, out IEnumerable<T> Output_Out)
         {
@@ -45,6 +53,10 @@ namespace _VL_Collections_.Collections.Sequence
         }
 
         public static void Where<T>(IEnumerable<T> Input_In, Func<T, bool> Predicate_In, out IEnumerable<T> Output_Out)
+            => Output_Out = (Input_In ?? Array.Empty<T>()).Where(Predicate_In).ToArray();
+
+        /// <summary>The items for which the predicate, given item and index, holds.</summary>
+        public static void Where<T>(IEnumerable<T> Input_In, Func<T, int, bool> Predicate_In, out IEnumerable<T> Output_Out)
             => Output_Out = (Input_In ?? Array.Empty<T>()).Where(Predicate_In).ToArray();
 
         public static void ToList<T>(IEnumerable<T> Input_In, out List<T> Output_Out) => Output_Out = Input_In?.ToList() ?? new List<T>();

@@ -12,9 +12,12 @@ namespace _VL_Collections_.Collections.Spread
         public static Spread<T> CreateDefault<T>() => Spread<T>.Empty;
 
         /// <summary>The spread of a pin group's items.</summary>
-        public static void Cons<T>(Spread<T> Input_In, out Spread<T> Output_Out) => Output_Out = Input_In ?? Spread<T>.Empty;
+        public static void Cons<T>(Spread<T> list, out Spread<T> result) => result = list ?? Spread<T>.Empty;
 
         public static void FromValue<T>(T Input_In, out Spread<T> Output_Out) => Output_Out = Spread<T>.FromArray(new[] { Input_In });
+
+        /// <summary>FromValue whose input is a pin group: the spread of the group's values.</summary>
+        public static void FromValue<T>(Spread<T> Input_In, out Spread<T> Output_Out) => Output_Out = Input_In ?? Spread<T>.Empty;
 
         public static void FromSequence<T>(IEnumerable<T> Input_In, out Spread<T> Output_Out)
             => Output_Out = Input_In as Spread<T> ?? Spread<T>.FromArray(Input_In?.ToArray() ?? Array.Empty<T>());

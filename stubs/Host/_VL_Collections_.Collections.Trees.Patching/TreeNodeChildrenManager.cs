@@ -16,7 +16,7 @@ namespace _VL_Collections_.Collections.Trees.Patching
     {
         private readonly Func<TChild, TreeNodeParentManager<TParent, TChild>> getParentManager;
         private readonly bool keepChildrenOnDispose;
-        private TChild[] children = Array.Empty<TChild>();
+        private TChild[] children = global::System.Array.Empty<TChild>();
 
         public TreeNodeChildrenManager(VL.Core.NodeContext nodeContext, TParent parent, bool keepChildrenOnDispose, Func<TChild, TreeNodeParentManager<TParent, TChild>> getParentManager)
         {
@@ -51,7 +51,7 @@ namespace _VL_Collections_.Collections.Trees.Patching
             if (!keepChildrenOnDispose)
                 foreach (var child in children)
                     getParentManager(child)?.DetachFrom(Parent);
-            children = Array.Empty<TChild>();
+            children = global::System.Array.Empty<TChild>();
         }
     }
 }

@@ -18,6 +18,15 @@ namespace Stride.Rendering
 
         public void Add(Mesh mesh) => Meshes.Add(mesh);
 
+        /// <summary>A new model with the same meshes and materials and the same bounds.</summary>
+        public Model Instantiate()
+        {
+            var model = new Model { BoundingBox = BoundingBox, BoundingSphere = BoundingSphere };
+            model.Meshes.AddRange(Meshes);
+            model.Materials.AddRange(Materials);
+            return model;
+        }
+
         public void Add(MaterialInstance material) => Materials.Add(material);
 
         IEnumerator IEnumerable.GetEnumerator() => Meshes.GetEnumerator();

@@ -23,12 +23,19 @@ namespace Stride.Rendering
 
         public void Set<T>(ValueParameterKey<T> key, T value) where T : struct => values[key] = value;
 
+        public void Set<T>(ValueParameterKey<T> key, ref T value) where T : struct => values[key] = value;
+
         public void Set<T>(ObjectParameterKey<T> key, T value) => values[key] = value;
 
         public T Get<T>(ValueParameterKey<T> key) where T : struct
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
         public T Get<T>(ObjectParameterKey<T> key)
+            => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
+
+        public void Set<T>(PermutationParameterKey<T> key, T value) => values[key] = value;
+
+        public T Get<T>(PermutationParameterKey<T> key)
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
         public bool ContainsKey(ParameterKey key) => values.ContainsKey(key);

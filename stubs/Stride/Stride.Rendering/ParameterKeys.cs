@@ -14,6 +14,9 @@ namespace Stride.Rendering
         public static ObjectParameterKey<T> NewObject<T>(T defaultValue = default, string name = null)
             => Register(new ObjectParameterKey<T>(name ?? NewName(), defaultValue));
 
+        public static PermutationParameterKey<T> NewPermutation<T>(T defaultValue = default, string name = null)
+            => Register(new PermutationParameterKey<T>(name ?? NewName(), defaultValue));
+
         public static ParameterKey TryFindByName(string name)
             => name != null && keysByName.TryGetValue(name, out var key) ? key : null;
 

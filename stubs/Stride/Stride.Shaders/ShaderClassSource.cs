@@ -5,5 +5,14 @@ namespace Stride.Shaders
     public sealed class ShaderClassSource : ShaderClassCode
     {
         public ShaderClassSource(string className) { ClassName = className; }
+
+        /// <summary>A generic shader class with its arguments, e.g. ComputeColorConstant&lt;float4&gt;.</summary>
+        public ShaderClassSource(string className, params object[] genericArguments)
+        {
+            ClassName = className;
+            GenericArguments = genericArguments;
+        }
+
+        public object[] GenericArguments { get; }
     }
 }

@@ -13,9 +13,11 @@ namespace VL.Stride.Core
         {
             var registry = appHost.NodeFactoryRegistry;
             Graphics.GraphicsNodes.Register(registry);
+            Effects.TextureFX.TextureFXNodes.Register(registry);
             Rendering.RenderingNodes.Register(registry);
             Rendering.Materials.MaterialNodes.Register(registry);
             Engine.WindowingNodes.Register(registry);
+            Engine.EngineNodes.Register(registry);
         }
     }
 }

@@ -12,14 +12,51 @@ namespace VL.Stride.Graphics
     {
         public const string Category = "Stride.Graphics.Advanced";
 
+        /// <summary>
+        /// A node whose output is computed when it is read (the documents write the inputs and then read
+        /// the outputs, without calling Update), and also on Update.
+        /// </summary>
+        private static Node Make<T>(NodeContext context, OutputPin<T> output, IVLPin[] inputs, IVLPin[] outputs, Action update, Action dispose = null)
+        {
+            output.Compute = update;
+            return new Node(context, inputs, outputs, update, dispose);
+        }
+
+        /// <summary>An output pin that runs its node's update before it hands out its value.</summary>
+        private sealed class OutputPin<T> : IVLPin<T>
+        {
+            public Action Compute;
+
+            /// <summary>The value as the update last wrote it.</summary>
+            public T Stored;
+
+            public T Value
+            {
+                get
+                {
+                    Compute?.Invoke();
+                    return Stored;
+                }
+                set => Stored = value;
+            }
+
+            public Type Type => typeof(T);
+
+            public object BoxedValue
+            {
+                get => Value;
+                set => Stored = (T)value;
+            }
+        }
+
         public static void Register(NodeFactoryRegistry registry)
         {
             registry.Register("DepthStencilStateDescription", Category, context =>
             {
                 var depthBufferEnable = new Pin<bool>(true);
-                var output = new Pin<DepthStencilStateDescription>();
-                return new Node(context, new IVLPin[] { depthBufferEnable }, new IVLPin[] { output },
-                    () => output.Value = new DepthStencilStateDescription(depthBufferEnable.Value, depthBufferEnable.Value));
+                var output = new OutputPin<DepthStencilStateDescription>();
+                return Make(context, output, new IVLPin[] { depthBufferEnable }, new IVLPin[] { output },
+                    () => output.Stored = new DepthStencilStateDescription(depthBufferEnable.Value, depthBufferEnable.Value));
             });
 
             registry.Register("TextureDescription", Category, context =>
@@ -35,15 +72,15 @@ namespace VL.Stride.Graphics
                 var usage = new Pin<GraphicsResourceUsage>(GraphicsResourceUsage.Default);
                 var flags = new Pin<TextureFlags>(TextureFlags.ShaderResource);
                 var options = new Pin<TextureOptions>(TextureOptions.None);
-                var output = new Pin<TextureDescription>();
-                return new Node(context,
+                var output = new OutputPin<TextureDescription>();
+                return Make(context, output,
                     new IVLPin[] { dimension, width, height, depth, arraySize, mipLevels, format, multisampleCount, usage, flags, options },
                     new IVLPin[] { output },
                     () =>
                     {
                         if (multisampleCount.Value > 1)
                             throw new NotSupportedException("Multisampled textures are not supported.");
-                        output.Value = new TextureDescription
+                        output.Stored = new TextureDescription
                         {
                             Dimension = dimension.Value,
                             Width = width.Value,
@@ -66,11 +103,11 @@ namespace VL.Stride.Graphics
                 var arraySlice = new Pin<int>(0);
                 var flags = new Pin<TextureFlags>(TextureFlags.None);
                 var viewType = new Pin<ViewType>(ViewType.Full);
-                var output = new Pin<TextureViewDescription>();
-                return new Node(context,
+                var output = new OutputPin<TextureViewDescription>();
+                return Make(context, output,
                     new IVLPin[] { format, mipLevel, arraySlice, flags, viewType },
                     new IVLPin[] { output },
-                    () => output.Value = new TextureViewDescription
+                    () => output.Stored = new TextureViewDescription
                     {
                         Format = format.Value,
                         MipLevel = mipLevel.Value,
@@ -86,18 +123,18 @@ namespace VL.Stride.Graphics
                 var viewDescription = new Pin<TextureViewDescription>();
                 var initialData = new Pin<IGraphicsDataProvider[]>();
                 var recreate = new Pin<bool>(false);
-                var output = new Pin<Texture>();
+                var output = new OutputPin<Texture>();
                 var made = default((TextureDescription, TextureViewDescription));
-                return new Node(context,
+                return Make(context, output,
                     new IVLPin[] { description, viewDescription, initialData, recreate },
                     new IVLPin[] { output },
                     () =>
                     {
                         var key = (description.Value, viewDescription.Value);
-                        if (output.Value != null && !recreate.Value && made.Equals(key))
+                        if (output.Stored != null && !recreate.Value && made.Equals(key))
                             return;
-                        output.Value?.Dispose();
-                        output.Value = null;
+                        output.Stored?.Dispose();
+                        output.Stored = null;
                         made = key;
                         var d = description.Value;
                         if (d.Width <= 0 || d.Height <= 0 || d.Depth <= 0 || d.Format == PixelFormat.None)
@@ -106,9 +143,9 @@ namespace VL.Stride.Graphics
                         var view = viewDescription.Value;
                         if (view.Flags == TextureFlags.None)
                             view.Flags = d.Flags;
-                        output.Value = TextureExtensions.New(device, d, view, initialData.Value);
+                        output.Stored = TextureExtensions.New(device, d, view, initialData.Value);
                     },
-                    () => output.Value?.Dispose());
+                    () => output.Stored?.Dispose());
             });
 
             registry.Register("TextureView", Category, context =>
@@ -116,24 +153,24 @@ namespace VL.Stride.Graphics
                 var input = new Pin<Texture>();
                 var viewDescription = new Pin<TextureViewDescription>();
                 var recreate = new Pin<bool>(false);
-                var output = new Pin<Texture>();
+                var output = new OutputPin<Texture>();
                 var made = default((Texture, TextureViewDescription));
-                return new Node(context,
+                return Make(context, output,
                     new IVLPin[] { input, viewDescription, recreate },
                     new IVLPin[] { output },
                     () =>
                     {
                         var key = (input.Value, viewDescription.Value);
-                        if (!recreate.Value && made.Equals(key) && (output.Value != null || input.Value is null))
+                        if (!recreate.Value && made.Equals(key) && (output.Stored != null || input.Value is null))
                             return;
-                        output.Value?.Dispose();
+                        output.Stored?.Dispose();
                         made = key;
                         var view = viewDescription.Value;
                         if (input.Value != null && view.Flags == TextureFlags.None)
                             view.Flags = input.Value.Flags;
-                        output.Value = input.Value?.ToTextureView(view);
+                        output.Stored = input.Value?.ToTextureView(view);
                     },
-                    () => output.Value?.Dispose());
+                    () => output.Stored?.Dispose());
             });
 
             registry.Register("BufferDescription", Category, context =>
@@ -142,22 +179,22 @@ namespace VL.Stride.Graphics
                 var structureByteStride = new Pin<int>(0);
                 var usage = new Pin<GraphicsResourceUsage>(GraphicsResourceUsage.Default);
                 var flags = new Pin<BufferFlags>(BufferFlags.None);
-                var output = new Pin<BufferDescription>();
-                return new Node(context,
+                var output = new OutputPin<BufferDescription>();
+                return Make(context, output,
                     new IVLPin[] { sizeInBytes, structureByteStride, usage, flags },
                     new IVLPin[] { output },
-                    () => output.Value = new BufferDescription(sizeInBytes.Value, flags.Value, usage.Value, structureByteStride.Value));
+                    () => output.Stored = new BufferDescription(sizeInBytes.Value, flags.Value, usage.Value, structureByteStride.Value));
             });
 
             registry.Register("BufferViewDescription", Category, context =>
             {
                 var flags = new Pin<BufferFlags>(BufferFlags.None);
                 var format = new Pin<PixelFormat>(PixelFormat.None);
-                var output = new Pin<BufferViewDescription>();
-                return new Node(context,
+                var output = new OutputPin<BufferViewDescription>();
+                return Make(context, output,
                     new IVLPin[] { flags, format },
                     new IVLPin[] { output },
-                    () => output.Value = new BufferViewDescription { Flags = flags.Value, Format = format.Value });
+                    () => output.Stored = new BufferViewDescription { Flags = flags.Value, Format = format.Value });
             });
 
             registry.Register("Buffer", Category, context =>
@@ -166,27 +203,27 @@ namespace VL.Stride.Graphics
                 var viewDescription = new Pin<BufferViewDescription>();
                 var initialData = new Pin<IGraphicsDataProvider>();
                 var recreate = new Pin<bool>(false);
-                var output = new Pin<Buffer>();
+                var output = new OutputPin<Buffer>();
                 var made = default((BufferDescription, BufferViewDescription));
-                return new Node(context,
+                return Make(context, output,
                     new IVLPin[] { description, viewDescription, initialData, recreate },
                     new IVLPin[] { output },
                     () =>
                     {
                         var key = (description.Value, viewDescription.Value);
-                        if (output.Value != null && !recreate.Value && made.Equals(key))
+                        if (output.Stored != null && !recreate.Value && made.Equals(key))
                             return;
-                        output.Value?.Dispose();
-                        output.Value = null;
+                        output.Stored?.Dispose();
+                        output.Stored = null;
                         made = key;
                         if (description.Value.SizeInBytes <= 0)
                             return;
                         var device = Resources.GetDevice(context);
                         var view = viewDescription.Value;
                         var buffer = Buffer.New(device, description.Value, view.Flags, view.Format);
-                        output.Value = buffer.SetDataFromProvider(null, initialData.Value);
+                        output.Stored = buffer.SetDataFromProvider(null, initialData.Value);
                     },
-                    () => output.Value?.Dispose());
+                    () => output.Stored?.Dispose());
             });
 
             registry.Register("BufferView", Category, context =>
@@ -194,21 +231,21 @@ namespace VL.Stride.Graphics
                 var input = new Pin<Buffer>();
                 var viewDescription = new Pin<BufferViewDescription>();
                 var recreate = new Pin<bool>(false);
-                var output = new Pin<Buffer>();
+                var output = new OutputPin<Buffer>();
                 var made = default((Buffer, BufferViewDescription));
-                return new Node(context,
+                return Make(context, output,
                     new IVLPin[] { input, viewDescription, recreate },
                     new IVLPin[] { output },
                     () =>
                     {
                         var key = (input.Value, viewDescription.Value);
-                        if (!recreate.Value && made.Equals(key) && (output.Value != null || input.Value is null))
+                        if (!recreate.Value && made.Equals(key) && (output.Stored != null || input.Value is null))
                             return;
-                        output.Value?.Dispose();
+                        output.Stored?.Dispose();
                         made = key;
-                        output.Value = input.Value?.ToBufferView(viewDescription.Value.Flags, viewDescription.Value.Format);
+                        output.Stored = input.Value?.ToBufferView(viewDescription.Value.Flags, viewDescription.Value.Format);
                     },
-                    () => output.Value?.Dispose());
+                    () => output.Stored?.Dispose());
             });
 
             registry.Register("SamplerState", Category, context =>
@@ -218,9 +255,9 @@ namespace VL.Stride.Graphics
                 var addressV = new Pin<TextureAddressMode>(TextureAddressMode.Clamp);
                 var addressW = new Pin<TextureAddressMode>(TextureAddressMode.Clamp);
                 var borderColor = new Pin<Color4>(new Color4(0, 0, 0, 1));
-                var output = new Pin<SamplerState>();
+                var output = new OutputPin<SamplerState>();
                 var made = default(SamplerStateDescription);
-                return new Node(context,
+                return Make(context, output,
                     new IVLPin[] { filter, addressU, addressV, addressW, borderColor },
                     new IVLPin[] { output },
                     () =>
@@ -231,13 +268,13 @@ namespace VL.Stride.Graphics
                             AddressW = addressW.Value,
                             BorderColor = borderColor.Value,
                         };
-                        if (output.Value != null && made.Equals(d))
+                        if (output.Stored != null && made.Equals(d))
                             return;
-                        output.Value?.Dispose();
+                        output.Stored?.Dispose();
                         made = d;
-                        output.Value = SamplerState.New(Resources.GetDevice(context), d);
+                        output.Stored = SamplerState.New(Resources.GetDevice(context), d);
                     },
-                    () => output.Value?.Dispose());
+                    () => output.Stored?.Dispose());
             });
         }
     }

@@ -7,11 +7,11 @@ namespace VL.Stride.Input
     /// Runs in a compositor before the camera's scene is drawn: it hands the input source of the window
     /// being drawn into to the camera's CameraInputSourceComponent (none while the component is disabled).
     /// </summary>
-    public class CameraInputSourceSceneRenderer : ISceneRenderer
+    public class CameraInputSourceSceneRenderer : SceneRendererBase
     {
         public CameraInputSourceComponent Component { get; set; }
 
-        public void Draw(RenderDrawContext context)
+        protected override void DrawCore(RenderDrawContext context)
         {
             var component = Component;
             if (component != null)

@@ -12,6 +12,8 @@ namespace VL.Stride.Rendering
     /// The rendering nodes that the documents create by name: the renderers that wrap another
     /// renderer (with a render view, a render target, a common space), the clear renderer, and the
     /// draw shaders whose output is an effect carrying the parameters written to their inputs.
+    /// Their callers write the inputs and read the output without updating the node in between,
+    /// so each input sets its value on the node's output object as it is written.
     /// </summary>
     public static class RenderingNodes
     {
@@ -21,129 +23,137 @@ namespace VL.Stride.Rendering
         {
             registry.Register("WithRenderTargetAndViewPort", "Stride.Rendering", context =>
             {
-                var input = new Pin<IGraphicsRendererBase>();
-                var renderTarget = new Pin<Texture>();
-                var depthBuffer = new Pin<Texture>();
                 var renderer = new WithRenderTargetAndViewPort();
-                var output = new Pin<WithRenderTargetAndViewPort>(renderer);
-                return new Node(context, new IVLPin[] { input, renderTarget, depthBuffer }, new IVLPin[] { output }, () =>
-                {
-                    renderer.Input = input.Value;
-                    renderer.RenderTarget = renderTarget.Value;
-                    renderer.DepthBuffer = depthBuffer.Value;
-                    output.Value = renderer;
-                });
+                return NewNode(context, renderer,
+                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new PropertyPin<Texture>(() => renderer.RenderTarget, v => renderer.RenderTarget = v),
+                    new PropertyPin<Texture>(() => renderer.DepthBuffer, v => renderer.DepthBuffer = v));
             });
 
             registry.Register("WithRenderView", "Stride.Rendering.Advanced", context =>
             {
-                var input = new Pin<IGraphicsRendererBase>();
-                var renderView = new Pin<RenderView>();
                 var renderer = new WithRenderView();
-                var output = new Pin<WithRenderView>(renderer);
-                return new Node(context, new IVLPin[] { input, renderView }, new IVLPin[] { output }, () =>
-                {
-                    renderer.Input = input.Value;
-                    renderer.RenderView = renderView.Value;
-                    output.Value = renderer;
-                });
+                return NewNode(context, renderer,
+                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new PropertyPin<RenderView>(() => renderer.RenderView, v => renderer.RenderView = v));
             });
 
             registry.Register("WithinCommonSpace", "Stride.Rendering.Advanced", context =>
             {
-                var input = new Pin<IGraphicsRendererBase>();
-                var space = new Pin<CommonSpace>(CommonSpace.Normalized);
                 var renderer = new WithinCommonSpace();
-                var output = new Pin<WithinCommonSpace>(renderer);
-                return new Node(context, new IVLPin[] { input, space }, new IVLPin[] { output }, () =>
-                {
-                    renderer.Input = input.Value;
-                    renderer.CommonSpace = space.Value;
-                    output.Value = renderer;
-                });
+                return NewNode(context, renderer,
+                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new PropertyPin<CommonSpace>(() => renderer.CommonSpace, v => renderer.CommonSpace = v));
             });
 
+            // Clear Flags (0), Clear Color (1), Clear Depth (2), Clear Stencil (3), Enabled (4)
             registry.Register("ClearRenderer", "Stride.Rendering.Advanced.Compositing", context =>
             {
-                var flags = new Pin<ClearRendererFlags>(ClearRendererFlags.ColorAndDepth);
-                var color = new Pin<Color4>(new Color4(0, 0, 0, 1));
-                var depth = new Pin<float>(1f);
-                var stencil = new Pin<byte>();
-                var enabled = new Pin<bool>(true);
                 var renderer = new ClearRenderer();
-                var output = new Pin<ClearRenderer>(renderer);
-                Action update = () =>
-                {
-                    renderer.ClearFlags = flags.Value;
-                    renderer.Color = color.Value;
-                    renderer.Depth = depth.Value;
-                    renderer.Stencil = stencil.Value;
-                    renderer.Enabled = enabled.Value;
-                };
-                update();
-                return new Node(context, new IVLPin[] { flags, color, depth, stencil, enabled }, new IVLPin[] { output }, update);
+                return NewNode(context, renderer,
+                    new PropertyPin<ClearRendererFlags>(() => renderer.ClearFlags, v => renderer.ClearFlags = v),
+                    new PropertyPin<Color4>(() => renderer.Color, v => renderer.Color = v),
+                    new PropertyPin<float>(() => renderer.Depth, v => renderer.Depth = v),
+                    new PropertyPin<byte>(() => renderer.Stencil, v => renderer.Stencil = v),
+                    new PropertyPin<bool>(() => renderer.Enabled, v => renderer.Enabled = v));
             });
 
             // Color (0), World (1)
-            RegisterShader(registry, "ConstantColorShader", (effect, inputs) =>
+            RegisterShader(registry, "ConstantColorShader", effect => new IVLPin[]
             {
-                effect.Parameters.Set(DrawEffect.ColorKey, ((Pin<Color4>)inputs[0]).Value);
-                effect.World = ((Pin<Matrix>)inputs[1]).Value;
-            }, () => new IVLPin[] { new Pin<Color4>(new Color4(1f)), new Pin<Matrix>(Matrix.Identity) });
+                ParameterPin(effect, DrawEffect.ColorKey),
+                WorldPin(effect),
+            });
 
             // Sampler (0), Texture (1), Color (2), World (3)
-            RegisterShader(registry, "ConstantColorTexturedShader", (effect, inputs) =>
+            RegisterShader(registry, "ConstantColorTexturedShader", effect => new IVLPin[]
             {
-                effect.Parameters.Set(DrawEffect.SamplerKey, inputs[0].BoxedValue);
-                effect.Parameters.Set(DrawEffect.TextureKey, ((Pin<Texture>)inputs[1]).Value);
-                effect.Parameters.Set(DrawEffect.ColorKey, ((Pin<Color4>)inputs[2]).Value);
-                effect.World = ((Pin<Matrix>)inputs[3]).Value;
-            }, () => new IVLPin[] { new Pin<object>(), new Pin<Texture>(), new Pin<Color4>(new Color4(1f)), new Pin<Matrix>(Matrix.Identity) });
+                ObjectPin<object>(effect, DrawEffect.SamplerKey),
+                ObjectPin(effect, DrawEffect.TextureKey),
+                ParameterPin(effect, DrawEffect.ColorKey),
+                WorldPin(effect),
+            });
 
-            // World (0); the color of a vertex is in the w of its position.
-            RegisterShader(registry, "WColorShader", (effect, inputs) =>
+            // World (0); the color of each vertex is in the w of its position.
+            RegisterShader(registry, "WColorShader", effect => new IVLPin[]
             {
-                effect.World = ((Pin<Matrix>)inputs[0]).Value;
-            }, () => new IVLPin[] { new Pin<Matrix>(Matrix.Identity) });
+                WorldPin(effect),
+            });
 
-            // Color input (0), World (1)
-            RegisterShader(registry, "QuadRendererShader (Advanced)", (effect, inputs) =>
+            // Color (0), World (1)
+            RegisterShader(registry, "QuadRendererShader (Advanced)", effect => new IVLPin[]
             {
-                SetColorInput(effect, inputs[0].BoxedValue);
-                effect.World = ((Pin<Matrix>)inputs[1]).Value;
-            }, () => new IVLPin[] { new Pin<object>(), new Pin<Matrix>(Matrix.Identity) });
+                ColorInputPin(effect),
+                WorldPin(effect),
+            });
 
-            // Sampler (0), Texture (1), Texture Transform (2), Texture Size (3), Color input (4), World (5)
-            RegisterShader(registry, "QuadRendererTexturedShader (Advanced)", (effect, inputs) =>
+            // Sampler (0), Texture (1), Texture Transform (2), Texture Size (3), Color (4), World (5)
+            RegisterShader(registry, "QuadRendererTexturedShader (Advanced)", effect => new IVLPin[]
             {
-                effect.Parameters.Set(DrawEffect.SamplerKey, inputs[0].BoxedValue);
-                effect.Parameters.Set(DrawEffect.TextureKey, ((Pin<Texture>)inputs[1]).Value);
-                effect.Parameters.Set(DrawEffect.TextureTransformKey, ((Pin<Matrix>)inputs[2]).Value);
-                effect.Parameters.Set(DrawEffect.TextureSizeKey, ((Pin<Vector2>)inputs[3]).Value);
-                SetColorInput(effect, inputs[4].BoxedValue);
-                effect.World = ((Pin<Matrix>)inputs[5]).Value;
-            }, () => new IVLPin[] { new Pin<object>(), new Pin<Texture>(), new Pin<Matrix>(Matrix.Identity), new Pin<Vector2>(), new Pin<object>(), new Pin<Matrix>(Matrix.Identity) });
+                ObjectPin<object>(effect, DrawEffect.SamplerKey),
+                ObjectPin(effect, DrawEffect.TextureKey),
+                ParameterPin(effect, DrawEffect.TextureTransformKey),
+                ParameterPin(effect, DrawEffect.TextureSizeKey),
+                ColorInputPin(effect),
+                WorldPin(effect),
+            });
         }
 
-        /// <summary>A color given as a value is the color; any other input (a shader graph) is carried as it is.</summary>
-        private static void SetColorInput(DrawEffect effect, object color)
-        {
-            effect.Parameters.Set(DrawEffect.ColorInputKey, color);
-            if (color is Color4 value)
-                effect.Parameters.Set(DrawEffect.ColorKey, value);
-        }
-
-        private static void RegisterShader(NodeFactoryRegistry registry, string name, Action<DrawEffect, IVLPin[]> setParameters, Func<IVLPin[]> makeInputs)
+        private static void RegisterShader(NodeFactoryRegistry registry, string name, Func<DrawEffect, IVLPin[]> makeInputs)
         {
             registry.Register(name, DrawShadersCategory, context =>
             {
-                var nodeInputs = makeInputs();
                 var effect = new DrawEffect(name);
-                var output = new Pin<IEffect>(effect);
-                Action update = () => setParameters(effect, nodeInputs);
-                update();
-                return new Node(context, nodeInputs, new IVLPin[] { output }, update);
+                return new Node(context, makeInputs(effect), new IVLPin[] { new Pin<IEffect>(effect) }, () => { });
             });
+        }
+
+        private static IVLNode NewNode<T>(NodeContext context, T output, params IVLPin[] inputs)
+            => new Node(context, inputs, new IVLPin[] { new Pin<T>(output) }, () => { });
+
+        private static IVLPin WorldPin(DrawEffect effect)
+            => new PropertyPin<Matrix>(() => effect.World, v => effect.World = v);
+
+        private static IVLPin ParameterPin<T>(DrawEffect effect, ValueParameterKey<T> key) where T : struct
+            => new PropertyPin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
+
+        private static IVLPin ObjectPin<T>(DrawEffect effect, ObjectParameterKey<T> key)
+            => new PropertyPin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
+
+        /// <summary>A color given as a value is the color; any other input (a shader graph) is carried as it is.</summary>
+        private static IVLPin ColorInputPin(DrawEffect effect)
+            => new PropertyPin<object>(() => effect.Parameters.Get(DrawEffect.ColorInputKey), v =>
+            {
+                effect.Parameters.Set(DrawEffect.ColorInputKey, v);
+                if (v is Color4 color)
+                    effect.Parameters.Set(DrawEffect.ColorKey, color);
+            });
+
+        /// <summary>An input whose value is that of a property of the node's output object.</summary>
+        private sealed class PropertyPin<T> : IVLPin<T>
+        {
+            private readonly Func<T> get;
+            private readonly Action<T> set;
+
+            public PropertyPin(Func<T> get, Action<T> set)
+            {
+                this.get = get;
+                this.set = set;
+            }
+
+            public T Value
+            {
+                get => get();
+                set => set(value);
+            }
+
+            public Type Type => typeof(T);
+
+            public object BoxedValue
+            {
+                get => Value;
+                set => Value = (T)value;
+            }
         }
     }
 }

@@ -6,6 +6,9 @@ using System.Runtime.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using static _CoreLibBasics_.Primitive.Object._Operations_;
 #nullable enable
 

@@ -12,7 +12,7 @@ using PinAttribute = VL.Core.Import.PinAttribute;
 using NameAttribute = VL.Core.Import.NameAttribute;
 using VL.Lib.Collections;
 using VL.Model;
-using VL.Stride.Engine.EntityUtils;
+using static VL.Stride.Engine.EntityUtils;
 
 namespace _VL_Stride_Engine_.Stride.Models
 {

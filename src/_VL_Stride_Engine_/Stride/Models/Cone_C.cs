@@ -490,7 +490,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             // later SetComponents call goes to the entity node, not to this field.
             var invalue_components_1 = (System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent>)outvalue_moreComponents;
             var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=_VL_Stride_Engine_.Stride.Models.Entity_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DE6HOcQ2xXgPfxbpuPokxz"), invalue_name, invalue_components_1);
+            p_DE6HOcQ2xXgPfxbpuPokxz=_VL_Stride_Engine_.Stride.Entity_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DE6HOcQ2xXgPfxbpuPokxz"), invalue_name, invalue_components_1);
             this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
             var p_FAJfHqJ8ZJIMKMkGfBZxJq = this.__p_FAJfHqJ8ZJIMKMkGfBZxJq;
             p_FAJfHqJ8ZJIMKMkGfBZxJq=_CoreLibBasics_.Control.OnOpen_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "FAZwHzB7IICWVBuUzJPjNj"));

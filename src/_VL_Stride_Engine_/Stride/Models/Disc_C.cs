@@ -167,7 +167,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             // instance it returns. The stored field must be replaced by that result, not left as
             // it was.
             System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity> Node = Children_In;
-            _VL_Stride_Engine_.Stride.Models.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
+            _VL_Stride_Engine_.Stride.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             x4_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A.SetEntities(Node);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A;
             
@@ -185,7 +185,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         )
         {
             VL.Lib.Collections.Spread<global::Stride.Engine.EntityComponent> Node = Components_In;
-            _VL_Stride_Engine_.Stride.Models.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
+            _VL_Stride_Engine_.Stride.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             x4_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A.SetComponents(Node);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A;
             
@@ -203,7 +203,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         )
         {
             global::Stride.Core.Mathematics.Matrix Node = Transformation_In;
-            _VL_Stride_Engine_.Stride.Models.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
+            _VL_Stride_Engine_.Stride.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             x4_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A.SetTransformation(Node);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A;
             
@@ -221,7 +221,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         )
         {
             string Node = Name_In;
-            _VL_Stride_Engine_.Stride.Models.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
+            _VL_Stride_Engine_.Stride.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             x4_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A.SetName(Node);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A;
             
@@ -239,7 +239,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         )
         {
             bool Node = Enabled_In;
-            _VL_Stride_Engine_.Stride.Models.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
+            _VL_Stride_Engine_.Stride.Entity_P x4_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             x4_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A.SetEnabled(Node);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = x4_HeEPjDu56FwOg9zs2Oa02A;
             
@@ -464,7 +464,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Each key missing from values keeps the field's current value.
             return this.__WITH__(
             VL.AppServices.CompilationHelper.GetValueOrExisting<bool>(values, "Initialized", ref this.Initialized)
-            , VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Engine_.Stride.Models.Entity_P>(values, "__p_HeHOgPn28HwDg6tu2Po91O", ref this.__p_HeEPjDu56FwOg9zs2Oa02A)
+            , VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Engine_.Stride.Entity_P>(values, "__p_HeHOgPn28HwDg6tu2Po91O", ref this.__p_HeEPjDu56FwOg9zs2Oa02A)
             , VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values, "__p_H2r1TSA0no3IuUNCCY0LGC", ref this.__p_H2h4LWB0rp3PbJESXY2OEN)
             , VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_.Stride.Models.MeshModel_P>(values, "__p_GJzEJawI2J2MLLNhla7UFB", ref this.__p_GJpMBezA7G1MGFLrxv2AIM)
             , VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values, "__p_SLOYEzxmbD6TUjhjXvGTZc", ref this.__p_SLJVPhiytP8LHywtXuOPQi)
@@ -478,7 +478,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         /// This assigns every field on this instance and returns it. No new object is made, so
         /// callers holding this instance see the change.
         /// </summary>
-        internal Disc_C __WITH__(bool Initialized, _VL_Stride_Engine_.Stride.Models.Entity_P __p_HeEPjDu56FwOg9zs2Oa02A, VL.Core.IVLNode __p_H2h4LWB0rp3PbJESXY2OEN, _VL_Stride_Rendering_.Stride.Models.MeshModel_P __p_GJpMBezA7G1MGFLrxv2AIM, VL.Core.IVLNode __p_SLJVPhiytP8LHywtXuOPQi, _CoreLibBasics_.Control.OnOpen_P __p_TlOGt0EdjKzPZOWOfjM0Vi, object __if_TfwXCtIrshQN6OPdilPBGP, Spread<global::Stride.Engine.ModelComponent> __pin_group_Input_In_RqYr2ij8TDrMrC9boI4uDN)
+        internal Disc_C __WITH__(bool Initialized, _VL_Stride_Engine_.Stride.Entity_P __p_HeEPjDu56FwOg9zs2Oa02A, VL.Core.IVLNode __p_H2h4LWB0rp3PbJESXY2OEN, _VL_Stride_Rendering_.Stride.Models.MeshModel_P __p_GJpMBezA7G1MGFLrxv2AIM, VL.Core.IVLNode __p_SLJVPhiytP8LHywtXuOPQi, _CoreLibBasics_.Control.OnOpen_P __p_TlOGt0EdjKzPZOWOfjM0Vi, object __if_TfwXCtIrshQN6OPdilPBGP, Spread<global::Stride.Engine.ModelComponent> __pin_group_Input_In_RqYr2ij8TDrMrC9boI4uDN)
         {
             var result = this;
             result.Initialized = Initialized;
@@ -566,7 +566,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             var c2_HeEPjDu56FwOg9zs2Oa02A = this.__p_HeEPjDu56FwOg9zs2Oa02A;
             // The entity is created with the name held in the static slot and with the single
             // model component.
-            c2_HeEPjDu56FwOg9zs2Oa02A = _VL_Stride_Engine_.Stride.Models.Entity_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "HeHOgPn28HwDg6tu2Po91O"),
+            c2_HeEPjDu56FwOg9zs2Oa02A = _VL_Stride_Engine_.Stride.Entity_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "HeHOgPn28HwDg6tu2Po91O"),
             c2_CaqBOfahZRGOnUJrBTEyl8,
             c2_ezy1bYuxGNgO9rW3nDK4gp);
             this.__p_HeEPjDu56FwOg9zs2Oa02A = c2_HeEPjDu56FwOg9zs2Oa02A;
@@ -589,7 +589,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Only the entity, model and open trigger get default instances here. Both IVLNode
             // fields stay null. SetupModel and SetIsShadowCaster index into those nodes, so they
             // need an instance built through Create.
-            this.__p_HeEPjDu56FwOg9zs2Oa02A = _VL_Stride_Engine_.Stride.Models.Entity_P.CreateDefault();
+            this.__p_HeEPjDu56FwOg9zs2Oa02A = _VL_Stride_Engine_.Stride.Entity_P.CreateDefault();
             this.__p_H2h4LWB0rp3PbJESXY2OEN = default;
             this.__p_GJpMBezA7G1MGFLrxv2AIM = _VL_Stride_Rendering_.Stride.Models.MeshModel_P.CreateDefault();
             this.__p_SLJVPhiytP8LHywtXuOPQi = default;

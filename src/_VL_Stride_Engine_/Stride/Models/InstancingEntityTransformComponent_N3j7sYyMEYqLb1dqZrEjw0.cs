@@ -1,3 +1,4 @@
+using InstancingComponent_NzMUORvn6NiPUi5ZZDf0LW = _VL_Stride_Engine_.Stride.Models.InstancingComponent_P;
 namespace _VL_Stride_Engine_.Stride.Models
 {
     [System.Serializable]

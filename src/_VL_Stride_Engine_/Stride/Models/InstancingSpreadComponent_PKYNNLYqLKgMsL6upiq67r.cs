@@ -1,3 +1,4 @@
+using InstancingComponent_NzMUORvn6NiPUi5ZZDf0LW = _VL_Stride_Engine_.Stride.Models.InstancingComponent_P;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 

@@ -8,7 +8,7 @@ using VL.Core;
 using VL.Lib.Collections;
 using VL.Core.Import;
 using VL.Core.CompilerServices;
-using VL.Stride.Engine.EntityUtils;
+using static VL.Stride.Engine.EntityUtils;
 using _VL_Stride_Rendering_.Stride.Models;
 
 #pragma warning disable 108, 1573, 1591

@@ -1,3 +1,5 @@
+using InstancingComponent_NzMUORvn6NiPUi5ZZDf0LW = _VL_Stride_Engine_.Stride.Models.InstancingComponent_P;
+using ComponentManager_Mp1an8YjRmjLSMhA4AMi5G = _VL_Stride_Engine_.Stride.Utils.ComponentManager_P<Stride.Engine.EntityComponent>;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -12,7 +12,7 @@ using VL.Core.Import;
 using SmellAttribute = VL.Core.Import.SmellAttribute;
 using PinAttribute = VL.Core.Import.PinAttribute;
 using NameAttribute = VL.Core.Import.NameAttribute;
-using VL.Stride.Engine.EntityUtils;
+using static VL.Stride.Engine.EntityUtils;
 using VL.Lib.Animation;
 using VL.Lib.Basics.Resources;
 using VL.Lib.Collections;
@@ -422,10 +422,10 @@ var onOpen_P = __p_Sd4naLRQ9p4P6Yul7rhdik;
             // Each field keeps its current value unless the dictionary holds an entry under its
             // exact field name.
             return __WITH__(
-                CompilationHelper.GetValueOrExisting<bool>(values,"Initialized", ref Initialized), CompilationHelper.GetValueOrExisting<_VL_Stride_Engine_.Stride.Models.Entity_P>(values,"__p_KcOjXX2zW2ZPxjfUoqaCPA", ref __p_KcTdCM1wY8NOazfYqpwPQF), CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values,"__p_DSQXAPMKmJvLekF9ZExdXy", ref __p_DSEZQDPBvOnNgjP1HEmrRy), CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_.Stride.Models.MeshModel_P>(values,"__p_B1SEXagrrBxMdaqLEgiVoA", ref __p_B1SEXagrrBxMdaqLEgiVoA), CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values,"__p_UWesGBbEo9TUBanGh58dUe", ref __p_UWnpMNbUu4JOZgpGa53gIk), CompilationHelper.GetValueOrExisting<_CoreLibBasics_.Control.OnOpen_P>(values,"__p_Sd0rzTWG2r7P7Zdv2ckegl", ref __p_Sd4naLRQ9p4P6Yul7rhdik), CompilationHelper.GetValueOrExisting<object>(values,"__if_LGRFevRnfswPFdQLbNNof3", ref __if_LGRFevRnfswPFdQLbNNof3), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent>>(values,"__pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2", ref __pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2));
+                CompilationHelper.GetValueOrExisting<bool>(values,"Initialized", ref Initialized), CompilationHelper.GetValueOrExisting<_VL_Stride_Engine_.Stride.Entity_P>(values,"__p_KcOjXX2zW2ZPxjfUoqaCPA", ref __p_KcTdCM1wY8NOazfYqpwPQF), CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values,"__p_DSQXAPMKmJvLekF9ZExdXy", ref __p_DSEZQDPBvOnNgjP1HEmrRy), CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_.Stride.Models.MeshModel_P>(values,"__p_B1SEXagrrBxMdaqLEgiVoA", ref __p_B1SEXagrrBxMdaqLEgiVoA), CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values,"__p_UWesGBbEo9TUBanGh58dUe", ref __p_UWnpMNbUu4JOZgpGa53gIk), CompilationHelper.GetValueOrExisting<_CoreLibBasics_.Control.OnOpen_P>(values,"__p_Sd0rzTWG2r7P7Zdv2ckegl", ref __p_Sd4naLRQ9p4P6Yul7rhdik), CompilationHelper.GetValueOrExisting<object>(values,"__if_LGRFevRnfswPFdQLbNNof3", ref __if_LGRFevRnfswPFdQLbNNof3), CompilationHelper.GetValueOrExisting<VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent>>(values,"__pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2", ref __pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2));
         }
 
-        internal Plane_C __WITH__( bool Initialized,  _VL_Stride_Engine_.Stride.Models.Entity_P __p_KcTdCM1wY8NOazfYqpwPQF,  VL.Core.IVLNode __p_DSEZQDPBvOnNgjP1HEmrRy,  _VL_Stride_Rendering_.Stride.Models.MeshModel_P __p_B1SEXagrrBxMdaqLEgiVoA,  VL.Core.IVLNode __p_UWnpMNbUu4JOZgpGa53gIk,  _CoreLibBasics_.Control.OnOpen_P __p_Sd4naLRQ9p4P6Yul7rhdik,  object __if_LGRFevRnfswPFdQLbNNof3,  VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent> __pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2)
+        internal Plane_C __WITH__( bool Initialized,  _VL_Stride_Engine_.Stride.Entity_P __p_KcTdCM1wY8NOazfYqpwPQF,  VL.Core.IVLNode __p_DSEZQDPBvOnNgjP1HEmrRy,  _VL_Stride_Rendering_.Stride.Models.MeshModel_P __p_B1SEXagrrBxMdaqLEgiVoA,  VL.Core.IVLNode __p_UWnpMNbUu4JOZgpGa53gIk,  _CoreLibBasics_.Control.OnOpen_P __p_Sd4naLRQ9p4P6Yul7rhdik,  object __if_LGRFevRnfswPFdQLbNNof3,  VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent> __pin_group_Input_In_OhquqhsaT0TLa0nOWlx7m2)
         {
 // This writes the values into this instance and returns it, so no new object is created and
 // callers holding the old reference see the change.

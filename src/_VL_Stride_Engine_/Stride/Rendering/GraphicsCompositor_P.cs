@@ -260,13 +260,13 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             var x7 = x34.Item1;
             var x35 = x34.Item2;
             var x36 = Single_View_In;
-            var x37 = x7;
+            global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer> x37 = x7;
             var x38 = @__p_RUcAzL3EUueMstgjrDjQib;
             // The renderer list, cached or fresh, is wrapped in a SceneRendererCollection every
             // frame.
             VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer>>(x38.Inputs[0], ref x37);
             VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.SceneRendererCollection>(x38.Outputs[0], out var x39);
-            var x40 = x39;
+            global::Stride.Rendering.Compositing.ISceneRenderer x40 = x39;
             var x41 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
             // Input 0 takes the scene renderer collection and input 1 takes Single View. Stages
             // and features follow on inputs 2 and 3 and are passed through on every frame,

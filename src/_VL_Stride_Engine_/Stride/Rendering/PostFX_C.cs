@@ -4,6 +4,9 @@ using System.Runtime.CompilerServices;
 
 using VL.Core;
 using VL.Core.Import;
+using PinAttribute = VL.Core.Import.PinAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using NameAttribute = VL.Core.Import.NameAttribute;
 using VL.Core.CompilerServices;
 using VL.AppServices.CompilerServices;
 using VL.Model;

@@ -141,7 +141,7 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
                         // the node is unchanged.
                         if (__GetContext__().IsImmutable)
                         {
-                            @global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I breach_Receive0;
+                            global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I breach_Receive0;
                             if (object.Equals(n1, c.__p_AKB2M7lnWA3N4iuCgIE1jR))
                             {
                                 breach_Receive0 = c;
@@ -237,7 +237,7 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
             // and this is returned.
             if (__GetContext__().IsImmutable)
             {
-                @global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P breach_Receive1;
+                global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P breach_Receive1;
                 // Reference equality on all three fields keeps the same instance when nothing
                 // changed, so no copy is made per frame.
                 if (object.Equals(n, __p_K05abP6eT3eL4L4b3Js6Bl) && object.Equals(cacheBox_State, this.__cache_SVQGmVfqJGzL8mew29HbmZ) && object.Equals(cacheBox_State_2, this.__cache_OdkDFaiI791NQbYI8r2DnD))

@@ -157,7 +157,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 // unordered access, render target, then depth stencil and shared nested as an
                 // inner pair. The inputs are compared as a whole, so a change to any single field
                 // counts as a change.
-                ValueTuple<global::Stride.Core.Mathematics.Int2, Int32, Int32, global::Stride.Graphics.PixelFormat, global::Stride.Graphics.PixelFormat, Boolean, Boolean, global::System.ValueTuple<Boolean, Boolean>> __inputs__ = (__local_Size_In, Array_Size_In_x1, Mip_Levels_In_x2, Format_In_x3, View_Format_In_x4, Is_Unordered_Access_In_x5, Is_Render_Target_In_x6, (Is_Depth_Stencil_In_x7, Is_Shared_In_x8));
+                ValueTuple<global::Stride.Core.Mathematics.Int2, Int32, Int32, global::Stride.Graphics.PixelFormat, global::Stride.Graphics.PixelFormat, Boolean, Boolean, global::System.ValueTuple<Boolean, Boolean>> __inputs__ = new(__local_Size_In, Array_Size_In_x1, Mip_Levels_In_x2, Format_In_x3, View_Format_In_x4, Is_Unordered_Access_In_x5, Is_Render_Target_In_x6, (Is_Depth_Stencil_In_x7, Is_Shared_In_x8));
                 var __outputs__ = __cache__.Outputs;
                 // Recreate forces the rebuild branch even when every cached input is equal, so a
                 // texture can be rebuilt without changing any setting. Initial data is not part of

@@ -117,7 +117,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 CompilationHelper.WritePin<TextureDimension>(state.TextureDescriptionNode.Inputs[0], ref dimension);
                 // EnsureOne keeps the width at one or more, so a Size of zero or below still
                 // yields a valid one-texel texture instead of a failing allocation.
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, AdaptiveImplementations>(Size_In, out int width);
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Size_In, out int width);
                 CompilationHelper.WritePin<int>(state.TextureDescriptionNode.Inputs[1], ref width);
                 // A 1D texture still carries a height in its description; it is fixed to one so
                 // the texture is Size by 1.

@@ -5,8 +5,8 @@ namespace _VL_Stride_Input_.Stride.Input
 {
     /// <summary>
     /// Splits a mouse into its state of this frame: where it is (normalized, in projection space, in the
-    /// camera's world and as a ray through the camera), which buttons are down, its movement, wheel,
-    /// surface and events. A missing mouse gives defaults; a missing camera gives the default ray.
+    /// world and as a ray through the camera of the camera entity), which buttons are down, its movement,
+    /// wheel, surface and events. A missing mouse gives defaults; no camera gives the default ray.
     /// </summary>
     [System.Serializable]
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "HWRqGEFJG2aNE9pYb5Pg0w", PersistentId = "NVfomf0AapPPGXo2RcefKg", Name = "SplitMouseDevice")]
@@ -26,7 +26,7 @@ namespace _VL_Stride_Input_.Stride.Input
             var fNewInstance = new SplitMouseDevice_P(VL.Core.NodeContext.Default, VL.Core.PatchedObject.NewIdentity());
             return fNewInstance.__CreateDefault__();
         }
-        public SplitMouseDevice_P Update(global::Stride.Input.IMouseDevice Mouse_Device_In, global::Stride.Engine.CameraComponent Camera_In,
+        public SplitMouseDevice_P Update(global::Stride.Input.IMouseDevice Mouse_Device_In, global::Stride.Engine.Entity Camera_In,
             out global::Stride.Core.Mathematics.Vector2 Position_in_World_Out, out global::Stride.Core.Mathematics.Ray Ray_Out,
             out global::Stride.Core.Mathematics.Vector2 Position_in_Projection_Out, out global::Stride.Core.Mathematics.Vector2 Position_Out,
             out bool Left_Pressed_Out, out bool Middle_Pressed_Out, out bool Right_Pressed_Out, out bool Extended_1_Pressed_Out, out bool Extended_2_Pressed_Out,
@@ -49,14 +49,15 @@ namespace _VL_Stride_Input_.Stride.Input
             Position_in_Projection_Out = projection;
             Position_Out = new global::Stride.Core.Mathematics.Vector2(projection.X * aspect, projection.Y);
             Delta_Out = new global::Stride.Core.Mathematics.Vector2(mouse.Delta.X * 2 * aspect, -mouse.Delta.Y * 2);
-            if (Camera_In is null)
+            var camera = Camera_In?.Get<global::Stride.Engine.CameraComponent>();
+            if (camera is null)
             {
                 Ray_Out = default;
                 Position_in_World_Out = default;
             }
             else
             {
-                Ray_Out = global::VL.Stride.Utils.CameraUtils.ScreenToWorldRay(Camera_In, mouse.Position, aspect == 0 ? 1 : 1 / aspect);
+                Ray_Out = global::VL.Stride.Utils.CameraUtils.ScreenToWorldRay(camera, mouse.Position, aspect == 0 ? 1 : 1 / aspect);
                 // Where the ray meets the camera's focal plane z = 0 of the world; the ray's origin when it runs parallel to it.
                 var plane = new global::Stride.Core.Mathematics.Plane(global::Stride.Core.Mathematics.Vector3.UnitZ, 0);
                 var ray = Ray_Out;

@@ -10,6 +10,8 @@ using System.Reactive.Disposables;
 using VL.Core;
 using VL.Core.Diagnostics;
 using VL.Core.Import;
+using NameAttribute = VL.Core.Import.NameAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
 using VL.Core.Reactive;
 using VL.Core.CompilerServices;
 using VL.AppServices;
@@ -40,7 +42,7 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
 	[VL.AppServices.CompilerServices.Element(DocumentId = "UkmmXsBghGFMCsgR01w34Y", PersistentId = "ATe2VhCieSmKrpvxItOT4z")]
 	[Name("GizmoControlsState")]
 	[Smell(SymbolSmell.State)]
-	public sealed class GizmoControlsState_R<T4, T3, T2, T> : PatchedObject<GizmoControlsState_R<T4, T3, T2, T>>, IDisposable
+	public sealed partial class GizmoControlsState_R<T4, T3, T2, T> : PatchedObject<GizmoControlsState_R<T4, T3, T2, T>>, IDisposable
 	{
 		/// <summary>
 		/// Creates a state with a fresh identity under the given node context. AdM supplies the

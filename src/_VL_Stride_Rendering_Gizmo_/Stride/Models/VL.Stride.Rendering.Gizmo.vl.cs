@@ -7,6 +7,9 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using NameAttribute = VL.Core.Import.NameAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using PinAttribute = VL.Core.Import.PinAttribute;
 using VL.Lib.Collections;
 using VL.Model;
 

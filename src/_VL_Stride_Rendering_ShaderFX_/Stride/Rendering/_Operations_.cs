@@ -10,7 +10,7 @@ using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering
 {
-    public static class _Operations_
+    public static partial class _Operations_
     {
         [ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="TcKMRl1HJm8POckbrDKtIy")]
         [ShowCategory(false)]

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using Stride.Core.Mathematics;
 using Stride.Graphics;
 using Stride.Rendering;
 using Stride.Rendering.Materials;
 using VL.Core;
 using VL.Stride.Core;
+using VL.Stride.Shaders.ShaderFX;
 
 namespace VL.Stride.Rendering.Materials
 {
@@ -179,6 +181,19 @@ namespace VL.Stride.Rendering.Materials
                 var translucencyMap = new Pin<IComputeNode>();
                 return Create(context, new IVLPin[] { scatteringWidth, translucency, translucencyMap },
                     () => new MaterialSubsurfaceScatteringFeature { ScatteringWidth = scatteringWidth.Value, Translucency = translucency.Value, TranslucencyMap = translucencyMap.Value });
+            });
+
+            RegisterShaderFX(registry);
+        }
+
+        /// <summary>The node that converts a color variable of a shader graph from sRGB to linear space.</summary>
+        static void RegisterShaderFX(NodeFactoryRegistry registry)
+        {
+            registry.Register("SRgbToLinear", "Stride.Rendering.Experimental.ShaderFX", context =>
+            {
+                var color = new Pin<SetVar<Vector4>>();
+                return Create(context, new IVLPin[] { color }, () => color.Value is null ? null
+                    : ShaderFXUtils.DeclAndSetVar<Vector4>("LinearColor", new SRgbToLinear(new GetVar<Vector4>(color.Value))));
             });
         }
 

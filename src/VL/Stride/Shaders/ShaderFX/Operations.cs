@@ -125,9 +125,9 @@ namespace VL.Stride.Shaders.ShaderFX
     /// <summary>
     /// A function of one value giving a value of another type (Length, ...).
     /// </summary>
-    public sealed class UnaryOperation<TIn, TOut> : ComputeValue<TOut>
+    public sealed class UnaryOperation2<TIn, TOut> : ComputeValue<TOut>
     {
-        public UnaryOperation(string operatorName, IComputeValue<TIn> value)
+        public UnaryOperation2(string operatorName, IComputeValue<TIn> value)
         {
             OperatorName = operatorName;
             Value = value;
@@ -140,6 +140,32 @@ namespace VL.Stride.Shaders.ShaderFX
 
         internal override string GetExpression(ShaderFXWriter writer)
             => OperationWriter.Call(writer, OperatorName, new[] { writer.Expression(Value) }, ShaderTypes.GetTypeName<TIn>(), ShaderTypes.GetTypeName<TOut>());
+    }
+
+    /// <summary>
+    /// Transforms a value by a matrix; a float3 is transformed as a point.
+    /// </summary>
+    public sealed class Transform<TMatrix, T> : ComputeValue<T>
+    {
+        public Transform(string operatorName, IComputeValue<T> value, IComputeValue<TMatrix> matrix)
+        {
+            OperatorName = operatorName;
+            Value = value;
+            Matrix = matrix;
+        }
+
+        public string OperatorName { get; }
+        public IComputeValue<T> Value { get; }
+        public IComputeValue<TMatrix> Matrix { get; }
+
+        public override IEnumerable<IComputeNode> GetChildren(object context = null) => new IComputeNode[] { Value, Matrix };
+
+        internal override string GetExpression(ShaderFXWriter writer)
+        {
+            var value = writer.Expression(Value);
+            var matrix = writer.Expression(Matrix);
+            return ShaderTypes.GetTypeName<T>() == "float3" ? $"mul(float4({value}, 1.0), {matrix}).xyz" : $"mul({value}, {matrix})";
+        }
     }
 
     /// <summary>

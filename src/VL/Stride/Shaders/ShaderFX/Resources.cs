@@ -197,7 +197,7 @@ namespace VL.Stride.Shaders.ShaderFX
     /// </summary>
     public sealed class SetItemRWBuffer<T> : ComputeVoid
     {
-        public SetItemRWBuffer(DeclBuffer buffer, IComputeValue<uint> index, IComputeValue<T> value, bool isStructured = false)
+        public SetItemRWBuffer(DeclBuffer buffer, IComputeValue<T> value, IComputeValue<uint> index, bool isStructured = false)
         {
             Buffer = buffer;
             Index = index;

@@ -285,9 +285,13 @@ namespace VL.Stride.Shaders.ShaderFX
                 text.Append("    ").AppendLine(resource.Declaration);
             foreach (var member in members)
                 text.Append("    ").AppendLine(member);
+            var first = constantBuffers.Count == 0 && resources.Count == 0 && members.Count == 0;
             foreach (var method in methods)
             {
-                text.AppendLine().Append("    ").AppendLine(method.Signature).AppendLine("    {");
+                if (!first)
+                    text.AppendLine();
+                first = false;
+                text.Append("    ").AppendLine(method.Signature).AppendLine("    {");
                 foreach (var local in method.Locals)
                     text.Append("        ").AppendLine(local);
                 foreach (var statement in method.Statements)

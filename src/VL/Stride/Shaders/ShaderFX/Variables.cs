@@ -1,14 +1,16 @@
+using System;
 using System.Collections.Generic;
 using System.Threading;
 using Stride.Core.Mathematics;
 using Stride.Rendering;
 using Stride.Rendering.Materials;
+using VL.Core;
 
 namespace VL.Stride.Shaders.ShaderFX
 {
     /// <summary>
     /// Declares a shader variable. A local variable lives in the method that uses it, a non-local one is a
-    /// static member of the shader.
+    /// static member of the shader, and one with a semantic is the stream of that semantic.
     /// </summary>
     public sealed class DeclVar<T>
     {
@@ -18,18 +20,34 @@ namespace VL.Stride.Shaders.ShaderFX
             IsLocal = isLocal;
         }
 
+        public DeclVar(string name, string semantic)
+        {
+            VarName = name;
+            Semantic = semantic;
+        }
+
         public string VarName { get; }
 
         public bool IsLocal { get; }
 
+        /// <summary>The semantic of the stream (POSITION, NORMAL, TEXCOORD0, SV_Depth, ...), or null.</summary>
+        public string Semantic { get; }
+
         /// <summary>The name of the variable in the shader, declaring it where needed.</summary>
         public string GetName(ShaderFXWriter writer)
         {
+            var typeName = ShaderTypes.GetTypeName<T>();
+            if (Semantic != null)
+            {
+                var stream = writer.NameOf("stream:" + Semantic, Semantic);
+                writer.AddMember($"stage stream {typeName} {stream} : {Semantic};");
+                return "streams." + stream;
+            }
             var name = writer.NameOf(this, VarName);
             if (IsLocal)
-                writer.DeclareLocal(ShaderTypes.GetTypeName<T>(), name, this);
+                writer.DeclareLocal(typeName, name, this);
             else
-                writer.AddMember($"static {ShaderTypes.GetTypeName<T>()} {name};");
+                writer.AddMember($"static {typeName} {name};");
             return name;
         }
 
@@ -40,8 +58,29 @@ namespace VL.Stride.Shaders.ShaderFX
     /// Assigns a value to a declared variable. The assignment is written once per method, at the place the
     /// graph first needs it.
     /// </summary>
-    public sealed class SetVar<T> : ComputeVoid
+    public sealed class SetVar<T> : ComputeVoid, IMonadicValue<T>
     {
+        /// <summary>
+        /// The variable the host makes for a pin that carries a plain T (a default or a typed-in value): it reads an
+        /// input parameter, and the pin's value is that parameter's.
+        /// </summary>
+        public SetVar()
+            : this((IComputeValue<T>)Activator.CreateInstance(typeof(InputValue<>).MakeGenericType(typeof(T)), null, null, false), new DeclVar<T>("Input"))
+        {
+        }
+
+        T IMonadicValue<T>.Value
+        {
+            get => Value is IMonadicValue<T> input ? input.Value : default;
+            set
+            {
+                if (Value is IMonadicValue<T> input)
+                    input.Value = value;
+                else
+                    throw new InvalidOperationException($"The variable {Declaration?.VarName} is computed by the graph; it holds no value to set.");
+            }
+        }
+
         public SetVar(IComputeValue<T> value, DeclVar<T> declaration, bool evaluateChain = true)
         {
             Value = value;
@@ -137,7 +176,7 @@ namespace VL.Stride.Shaders.ShaderFX
     /// Without a key it makes its own. A global input (for example a transformation of the view) is set by the
     /// renderer, not by the graph.
     /// </summary>
-    public sealed class InputValue<T> : ComputeValue<T>, IShaderParameterSource where T : struct
+    public sealed class InputValue<T> : ComputeValue<T>, IShaderParameterSource, IMonadicValue<T> where T : struct
     {
         static int counter;
         readonly bool ownsKey;
@@ -187,6 +226,8 @@ namespace VL.Stride.Shaders.ShaderFX
             return name;
         }
 
+        T IMonadicValue<T>.Value { get => Input; set => Input = value; }
+
         public void SetParameters(ParameterCollection parameters)
         {
             if (!IsGlobal && (ownsKey || inputSet))
@@ -194,30 +235,6 @@ namespace VL.Stride.Shaders.ShaderFX
         }
 
         public override string ToString() => Key.Name;
-    }
-
-    /// <summary>
-    /// A stream of the shader with a semantic (POSITION, NORMAL, TEXCOORD0, SV_VertexID, ...).
-    /// </summary>
-    public sealed class SemanticValue<T> : ComputeValue<T>
-    {
-        public SemanticValue(string semantic, string name = null)
-        {
-            Semantic = semantic;
-            Name = name;
-        }
-
-        public string Semantic { get; }
-
-        public string Name { get; }
-
-        internal override string GetExpression(ShaderFXWriter writer)
-        {
-            var baseName = string.IsNullOrEmpty(Name) || Name == "SemanticValue" ? Semantic : Name;
-            var name = writer.NameOf("stream:" + Semantic, baseName);
-            writer.AddMember($"stage stream {ShaderTypes.GetTypeName<T>()} {name} : {Semantic};");
-            return "streams." + name;
-        }
     }
 
     /// <summary>
@@ -295,7 +312,11 @@ namespace VL.Stride.Shaders.ShaderFX
 
         /// <summary>A variable holding the stream of the given semantic.</summary>
         public static SetVar<T> Semantic<T>(string semantic, string name = "SemanticValue")
-            => DeclAndSetVar(name, new SemanticValue<T>(semantic, name));
+            => DeclAndSetVar(name, new GetVar<T>(new DeclVar<T>(name, semantic)));
+
+        /// <summary>Writes a value into the stream of the given semantic.</summary>
+        public static SetVar<T> SetSemantic<T>(IComputeValue<T> value, string semantic, string name = "SemanticValue")
+            => new SetVar<T>(value, new DeclVar<T>(name, semantic), true);
 
         /// <summary>The semantic of a texture coordinate: TEXCOORD0, TEXCOORD1, ...</summary>
         public static string GetTexCoordSemantic(TextureCoordinate textureCoordinate)

@@ -106,7 +106,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             // Radius goes through EnsureOne before use, so a Radius of 0 or below is turned into a
             // positive value. The same adjusted radius feeds the cache key, the grid and the axis
             // length, so they always agree.
-            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, global::_VL_Stride_Rendering_.Stride.Models.Meshes.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Radius_In, out radius);
+            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, global::_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Radius_In, out radius);
             int alwaysRecompute = 0;
             bool disposeOutputs = true;
             VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<bool, bool, global::Stride.Core.Mathematics.Color4, int>, System.ValueTuple<global::Stride.Rendering.Mesh>> cache = this.__cache_FngBTv3PuVjQA8DCq55MgH;
@@ -224,7 +224,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 var dynamicMesh = state.Mesh;
                 if (callUpdate != 0)
                 {
-                    dynamicMesh = state.Mesh.Update<global::_VL_Stride_Rendering_.Stride.Models.Meshes.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, apply, vertexDeclaration, topology);
+                    dynamicMesh = state.Mesh.Update<global::_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, apply, vertexDeclaration, topology);
                 }
                 
                 var updatedMesh = dynamicMesh.GetMesh(out global::Stride.Rendering.Mesh builtMesh);

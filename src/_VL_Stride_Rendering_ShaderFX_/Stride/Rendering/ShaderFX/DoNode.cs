@@ -74,7 +74,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 // guarantees the cast succeeds.
                 var __Before_var03__ = (VL.Stride.Shaders.ShaderFX.IComputeVoid)(Before_In);
                 // The default is created on every rebuild, even when Input has a value.
-                __AdM__.CreateDefault(out var __local__thatplaceholder03__);
+                __AdM__.CreateDefault(out T __local__thatplaceholder03__);
                 _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Input_In, __local__thatplaceholder03__, out var __Input_var02__);
                 var __Do_var02__ = new VL.Stride.Shaders.ShaderFX.Control.Do<T>(__Before_var03__, __Input_var02__);
                 _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<VL.Stride.Shaders.ShaderFX.Control.Do<T>, T>(__SlotValue_MLw7htJ74fNO0cG0VilO8W__, __Do_var02__, out var __Output_Out__var02__);

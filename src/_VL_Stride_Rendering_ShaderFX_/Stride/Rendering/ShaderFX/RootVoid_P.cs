@@ -15,6 +15,7 @@ using global::VL.Lib.Collections;
 using global::VL.Lib.IO;
 using global::VL.Lib.IO.Notifications;
 using global::VL.Core.Import;
+using global::VL.AppServices; // CompilationHelper below
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
 {
     /// <summary>

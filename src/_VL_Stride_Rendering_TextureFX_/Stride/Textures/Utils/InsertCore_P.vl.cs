@@ -8,6 +8,9 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
     using VL.Core;
     using VL.Core.CompilerServices;
     using VL.Core.Import;
+    using NameAttribute = VL.Core.Import.NameAttribute;
+    using SmellAttribute = VL.Core.Import.SmellAttribute;
+    using PinAttribute = VL.Core.Import.PinAttribute;
     using VL.Core.Utils;
     using VL.Lib.Basics.Imaging;
     using VL.Lib.Collections;

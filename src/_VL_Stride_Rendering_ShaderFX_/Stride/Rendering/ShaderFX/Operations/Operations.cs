@@ -75,9 +75,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 				var _ = __slot_DqOiTECHN9jMZT6XI0YKoG;
 				// The default value from the adaptive type is the fallback passed to GetVarValue
 				// for Input.
-				__cm__.CreateDefault(out var __value_0_A_0__);
+				__cm__.CreateDefault(out T __value_0_A_0__);
 				VariableOps.GetVarValue(Input_In, __value_0_A_0__, out var ValueState_0_A_1);
-				__cm__.CreateDefault(out var __value_2_A_0__);
+				__cm__.CreateDefault(out T __value_2_A_0__);
 				VariableOps.GetVarValue(Input_2_In, __value_2_A_0__, out var ValueState_2_A_1);
 				// The slot string "Distance" names the shader operation, and its result is always
 				// a float whatever T is.
@@ -256,7 +256,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 			{
 				if (__immutable__) __cache__.DisposeOutputs();
 				var _ = __slot_PAkAS8atsmxP4967mRgwZw;
-				__cm__.CreateDefault(out var __value_0_A_0__);
+				__cm__.CreateDefault(out T __value_0_A_0__);
 				VariableOps.GetVarValue(Input_In, __value_0_A_0__, out var ValueState_0_A_1);
 				// The matrix fallback comes from the matrix library's default, not from the
 				// adaptive type, because the second input is always a Matrix.

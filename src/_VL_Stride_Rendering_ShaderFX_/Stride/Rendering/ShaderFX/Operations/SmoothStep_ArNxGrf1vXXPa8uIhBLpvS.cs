@@ -85,15 +85,15 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 				var __pin_first_slice = IsFunction;
 				// A default value of T from the adaptive AdM serves as the fallback source when an
 				// input SetVar carries no value of its own.
-				ez.CreateDefault(out var __pin_ivalue_Min_In_value_source_VIiHIU9LEBQPy6MMDTv39H);
+				ez.CreateDefault(out T __pin_ivalue_Min_In_value_source_VIiHIU9LEBQPy6MMDTv39H);
 				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN;
 				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Min_In, __pin_ivalue_Min_In_value_source_VIiHIU9LEBQPy6MMDTv39H, out __pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN);
 				var __slot_Min_In_value_Min_In_RcI8Z8WM8fRPsiArPCmpl0 = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN, __pin_group_Input_Value_min_name);
-				ez.CreateDefault(out var __pin_ivalue_Max_In_value_source_5zpPXlXW8izOMR3hIfZ7Tf);
+				ez.CreateDefault(out T __pin_ivalue_Max_In_value_source_5zpPXlXW8izOMR3hIfZ7Tf);
 				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4;
 				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Max_In, __pin_ivalue_Max_In_value_source_5zpPXlXW8izOMR3hIfZ7Tf, out __pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4);
 				var __slot_Max_In_value_Max_In_QO9QmjDBE9sM2m1HM6TFFq = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4, __pin_group_Input_Value_max_name);
-				ez.CreateDefault(out var __pin_ivalue_X_In_value_source_9cbnyaariTqLuT2fnmdaq0);
+				ez.CreateDefault(out T __pin_ivalue_X_In_value_source_9cbnyaariTqLuT2fnmdaq0);
 				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i;
 				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(X_In, __pin_ivalue_X_In_value_source_9cbnyaariTqLuT2fnmdaq0, out __pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i);
 				var __slot_X_In_value_X_In_R4NiBFH299xQCVquRwmJEH = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i, __pin_group_Input_Value_x_name);

@@ -67,7 +67,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                     if(__dispose__)
                         ___CACHE____.DisposeOutputs();
                     // The default T is the fallback handed to GetVarValue alongside Value.
-                    _.CreateDefault(out var value);
+                    _.CreateDefault(out T value);
                     _Operations_.GetVarValue<T>(Value_In, value, out var valueVar);
                     // Only the declaration of Input is kept; its value is replaced, so Input must
                     // not be null when the body runs.

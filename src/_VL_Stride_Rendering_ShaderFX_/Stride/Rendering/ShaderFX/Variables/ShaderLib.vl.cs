@@ -103,7 +103,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 }
                 // Declares a Vector4 semantic read from the "SV_Position" semantic, which gives
                 // the screen position of the current pixel.
-                global::_Operations_.Semantic<global::Stride.Core.Mathematics.Vector4>(global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_Position_P.__slot_Us5syXBsPoQOunZc8nToar, "SemanticValue", out var fbyfd16);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.Semantic<global::Stride.Core.Mathematics.Vector4>(global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_Position_P.__slot_Us5syXBsPoQOunZc8nToar, "SemanticValue", out var fbyfd16);
                 var fbyfd17 = global::System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4>>(fbyfd16);
                 fbyfd14 = fbyfd17;
                 // Storing the new tuple keeps the built node for later frames, so the semantic
@@ -381,10 +381,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 }
                 // Reads the value of Input, falling back to 1 when the variable has none. For
                 // example, an unset input yields a depth of 1f.
-                global::_Operations_.GetVarValue<float>(fbyfd53, global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SetDepth_P.__slot_DIUfWFJcasuMyZb8Kz2u7D, out var fbyfd60);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<float>(fbyfd53, global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SetDepth_P.__slot_DIUfWFJcasuMyZb8Kz2u7D, out var fbyfd60);
                 // Writes the value obtained above to the "SV_Depth" semantic. The name must match
                 // that semantic for the value to reach the depth output.
-                global::_Operations_.SetSemantic<float>(fbyfd60, global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SetDepth_P.__slot_VlFTFEFaQJXMY9osntRUcW, "SemanticValue", out var fbyfd62);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.SetSemantic<float>(fbyfd60, global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SetDepth_P.__slot_VlFTFEFaQJXMY9osntRUcW, "SemanticValue", out var fbyfd62);
                 var fbyfd63 = global::System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<float>>(fbyfd62);
                 fbyfd58 = fbyfd63;
                 // The rebuilt output tuple is passed in so that the cache stores it. The next call

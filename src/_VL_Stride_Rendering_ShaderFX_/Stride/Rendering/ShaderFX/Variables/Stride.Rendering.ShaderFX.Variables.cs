@@ -121,7 +121,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 __outputs__ = System.ValueTuple.Create(__tmp2__);
                 // On a rebuild, the manager returned by Update replaces the local one, and only
                 // that returned instance holds the new inputs and outputs.
-                __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, output: __outputs__);
+                __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, null, __outputs__);
             }
             else
             {
@@ -347,7 +347,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 __outputs__ = System.ValueTuple.Create(__tmp2__);
                 // The manager returned by Update must replace the local one, because it alone
                 // carries the new slot and output.
-                __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, output: __outputs__);
+                __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, null, __outputs__);
             }
             else
             {

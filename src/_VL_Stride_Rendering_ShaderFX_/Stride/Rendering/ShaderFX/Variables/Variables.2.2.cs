@@ -79,7 +79,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 var VARGET_k2SNE16iYi5QLFoW7xvhlV_Output = __slot_KWaukV13jseQH2iQa75sV6;
                 // AdM supplies the default value of T that GetVarValue receives alongside the
                 // input variable.
-                adaptive_ReferenceType.CreateDefault(out var defaultpinsource_WkVODhZEDTWO2BYkhl0zgg_VarType);
+                adaptive_ReferenceType.CreateDefault(out T defaultpinsource_WkVODhZEDTWO2BYkhl0zgg_VarType);
                 VL.Stride.Shaders.ShaderFX.IComputeValue<T> Varcomputed_value_MwsAnunz1z8NP0MgX9Q8TD;
                 _Operations_.GetVarValue<T>(Input_In, defaultpinsource_WkVODhZEDTWO2BYkhl0zgg_VarType, out Varcomputed_value_MwsAnunz1z8NP0MgX9Q8TD);
                 // Reads the member named by the slot ("r") from the input value as a float.
@@ -294,7 +294,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 var VARGET_e89Cpb06TUPNym77LbJzNA_Output = __slot_AsFuE6yHInILF9YMWPNf6x;
                 // AdM supplies the default value of T that GetVarValue receives alongside the
                 // input variable.
-                adaptive_ReferenceType.CreateDefault(out var defaultpinsource_97YUyUmZ1VFMm7zcGksNv1_VarType);
+                adaptive_ReferenceType.CreateDefault(out T defaultpinsource_97YUyUmZ1VFMm7zcGksNv1_VarType);
                 VL.Stride.Shaders.ShaderFX.IComputeValue<T> Varcomputed_value_0AKZ0N5zjTIPkGOLg51Cl0;
                 _Operations_.GetVarValue<T>(Input_In, defaultpinsource_97YUyUmZ1VFMm7zcGksNv1_VarType, out Varcomputed_value_0AKZ0N5zjTIPkGOLg51Cl0);
                 // Reads the member named by the slot ("g") from the input value as a float.

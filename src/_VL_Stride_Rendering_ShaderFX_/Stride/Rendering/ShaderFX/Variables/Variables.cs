@@ -11,6 +11,7 @@ using global::VL.Core.CompilerServices;
 using global::VL.Core.Diagnostics;
 using global::VL.Core.Import;
 using PinAttribute = VL.Core.Import.PinAttribute; using SmellAttribute = VL.Core.Import.SmellAttribute; using NameAttribute = VL.Core.Import.NameAttribute; // both namespaces hold these attributes
+using global::VL.AppServices; // GetValueOrExisting below
 
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables

@@ -97,7 +97,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 
                 // The adaptive default of T is the fallback value GetVarValue uses when reading
                 // the input variable.
-                adaptive.CreateDefault(out var defaultValue);
+                adaptive.CreateDefault(out T defaultValue);
                 _Operations_.GetVarValue<T>(Input_In, defaultValue, out var value);
                 var member = new VL.Stride.Shaders.ShaderFX.GetMember<T, float>(value, componentName);
                 // The declared variable is named after the component, so the float variable takes

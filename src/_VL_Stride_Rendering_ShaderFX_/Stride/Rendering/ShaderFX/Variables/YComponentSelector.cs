@@ -89,12 +89,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                     // is not read here.
                     adaptive.CreateDefault(out _CurrentType);
                     global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> getMemberOperationParent_0;
-                    global::_Operations_.GetVarValue<T>(Input_In, _CurrentType, out getMemberOperationParent_0);
+                    global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Input_In, _CurrentType, out getMemberOperationParent_0);
                     // GetMember reads the named component from the input's value and types the
                     // result as float, whatever T is.
                     global::VL.Stride.Shaders.ShaderFX.GetMember<T, float> GetMemberOperation = new global::VL.Stride.Shaders.ShaderFX.GetMember<T, float>(getMemberOperationParent_0, __Slot);
                     global::VL.Stride.Shaders.ShaderFX.SetVar<float> decl_GetMemberOperation;
-                    global::_Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GetMember<T, float>, float>(__Slot, GetMemberOperation, out decl_GetMemberOperation);
+                    global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GetMember<T, float>, float>(__Slot, GetMemberOperation, out decl_GetMemberOperation);
                     outputs = System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<float>>(decl_GetMemberOperation);
                     // The returned manager replaces cacheLocal because in an immutable context
                     // Update may hand back a new manager rather than change this one.

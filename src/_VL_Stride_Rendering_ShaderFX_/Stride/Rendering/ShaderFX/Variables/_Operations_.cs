@@ -45,6 +45,24 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
         }
 
         /// <summary>
+        /// Writes a value into the stream of the given semantic.
+        /// </summary>
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Advanced)]
+        public static void SetSemantic<T>(IComputeValue<T> Input, string Semantic, string Name, out SetVar<T> Output)
+        {
+            Output = ShaderFXUtils.SetSemantic<T>(Input, Semantic, Name);
+        }
+
+        /// <summary>
+        /// A variable holding a constant.
+        /// </summary>
+        [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Advanced)]
+        public static void Constant<T>(T Value, out SetVar<T> Output)
+        {
+            Output = ShaderFXUtils.DeclAndSetVar<T>("Constant", new Constant<T>(Value));
+        }
+
+        /// <summary>
         /// A composition entry: the value of the variable (or the default) under the given name.
         /// </summary>
         [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Advanced)]

@@ -1,5 +1,5 @@
 #pragma warning disable 1591
-[assembly: System.Reflection.AssemblyVersion("0.0.0.0")]
+// (The assembly version is set by the build, not here.)
 
 namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
 {

@@ -648,7 +648,7 @@ __cache_D7UkcWcwcmnLNJIucijSuC: VL.AppServices.CompilationHelper.GetValueOrExist
                     __cache_IPWpgcu6yaqMe7jlUOcNTW_inputs,
                     __context__.IsImmutable,
                     __cache_IPWpgcu6yaqMe7jlUOcNTW_update,
-                    userData: null,
+                    null,
                     __cache_IPWpgcu6yaqMe7jlUOcNTW_outputs);
             }
             else

@@ -10,5 +10,11 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils
             AdM.One(out var one);
             AdM.Max(Input_In, one, out Output_Out);
         }
+
+        /// <summary>The input, or the fallback's value when the input is null (the fallback runs only then).</summary>
+        public static void AvoidNull<T>(T Input_In, System.Func<T> Fallback_In, out T Output_Out) where T : class
+        {
+            Output_Out = Input_In ?? Fallback_In?.Invoke();
+        }
     }
 }

@@ -130,7 +130,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model
                     var builder12 = VL.Core.Utils.CollectionBuilders.GetBuilder(restoredState10.InputMaterials, 1);
                     builder12.Add(Material_In);
                     var materialList13 = builder12.Commit();
-                    _VL_Collections_.Collections.Spread._Operations_.FromValue<global::Stride.Rendering.Material>(materialList13,  out var arg0_14);
+                    _VL_Collections_.Collections.Spread._Operations_.FromSequence<global::Stride.Rendering.Material>(materialList13,  out var arg0_14);
                     System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Material> material15 = arg0_14;
                     // Materials are replaced first and indices are applied to the returned model,
                     // so the index 0 always refers to the single material just set.

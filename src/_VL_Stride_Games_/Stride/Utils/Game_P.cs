@@ -1,0 +1,28 @@
+using VL.Core;
+
+namespace _VL_Stride_Games_.Stride.Utils
+{
+    /// <summary>The game of the app the node runs in (one per app host, made on first use).</summary>
+    [System.Serializable]
+    [VL.Core.CompilerServices.NameAttribute("Game")]
+    public sealed class Game_P : PatchedObject, System.IDisposable
+    {
+        public static Game_P Create(NodeContext Node_Context) => new Game_P(Node_Context, NewIdentity());
+
+        public static Game_P CreateDefault() => new Game_P(NodeContext.Default, NewIdentity());
+
+        public Game_P Update(out global::Stride.Engine.Game GameInternal_Out)
+        {
+            GameInternal_Out = VL.Stride.Games.VLGame.GetOrCreate(__GetContext__());
+            return this;
+        }
+
+        public void Dispose() { }
+
+        public Game_P() { }
+
+        public Game_P(NodeContext context, uint identity) : base(context, identity) { }
+
+        protected override IVLObject __With__(System.Collections.Generic.IReadOnlyDictionary<string, object> values) => this;
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the host's runtime (VL.Lib.Primitive): written from the library's callers.
+namespace VL.Lib.Primitive
+{
+    using global::System;
+    using global::System.Globalization;
+
+    public static class StringNodes
+    {
+        /// <summary>The format filled with the arguments, in invariant culture.</summary>
+        public static string Format(string format, params object[] args) => string.Format(CultureInfo.InvariantCulture, format ?? "", args ?? Array.Empty<object>());
+    }
+}

@@ -1,0 +1,225 @@
+// Stand-in for the engine (Stride.Graphics.GeometricPrimitives): written from the library's callers.
+using System;
+using System.Collections.Generic;
+using Stride.Core.Mathematics;
+
+namespace Stride.Graphics.GeometricPrimitives
+{
+    /// <summary>
+    /// Generators of primitive meshes: real vertices (position, normal, texture coordinate) and
+    /// triangle indices computed from the size and tessellation asked for. Triangles are wound
+    /// counter-clockwise seen from the side their normals point to (right-handed).
+    /// </summary>
+    public static class GeometricPrimitive
+    {
+        /// <summary>A box centered at the origin; each face is a grid of tessellation x tessellation quads.</summary>
+        public static class Cube
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(Vector3 size, int tessellation = 1)
+            {
+                if (tessellation < 1) tessellation = 1;
+                var b = new Builder();
+                // Each face: normal n and in-plane axes u, v with u x v = n.
+                var faces = new[]
+                {
+                    (n: Vector3.UnitX, u: -Vector3.UnitZ, v: Vector3.UnitY),
+                    (n: -Vector3.UnitX, u: Vector3.UnitZ, v: Vector3.UnitY),
+                    (n: Vector3.UnitY, u: Vector3.UnitX, v: -Vector3.UnitZ),
+                    (n: -Vector3.UnitY, u: Vector3.UnitX, v: Vector3.UnitZ),
+                    (n: Vector3.UnitZ, u: Vector3.UnitX, v: Vector3.UnitY),
+                    (n: -Vector3.UnitZ, u: -Vector3.UnitX, v: Vector3.UnitY),
+                };
+                foreach (var f in faces)
+                {
+                    b.Grid(tessellation, tessellation, (row, col) =>
+                    {
+                        var p = (f.n * 0.5f + f.u * ((float)col / tessellation - 0.5f) + f.v * ((float)row / tessellation - 0.5f)) * size;
+                        return new VertexPositionNormalTexture(p, f.n, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
+                    });
+                }
+                return b.ToData();
+            }
+        }
+
+        /// <summary>A flat rectangle centered at the origin, facing along the normal direction, optionally with a back face.</summary>
+        public static class Plane
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float sizeX = 1.0f, float sizeY = 1.0f, int tessellationX = 1, int tessellationY = 1,
+                bool generateBackFace = false, NormalDirection normalDirection = NormalDirection.UpZ)
+            {
+                tessellationX = Math.Max(1, tessellationX);
+                tessellationY = Math.Max(1, tessellationY);
+                var (n, u, v) = Axes(normalDirection);
+                var b = new Builder();
+                b.Grid(tessellationY, tessellationX, (row, col) => new VertexPositionNormalTexture(
+                    u * (((float)col / tessellationX - 0.5f) * sizeX) + v * (((float)row / tessellationY - 0.5f) * sizeY),
+                    n, new Vector2((float)col / tessellationX, 1 - (float)row / tessellationY)), generateBackFace);
+                return b.ToData();
+            }
+
+            /// <summary>The normal and the in-plane axes (u x v = normal) of a normal direction.</summary>
+            public static (Vector3 Normal, Vector3 U, Vector3 V) Axes(NormalDirection normalDirection) => normalDirection switch
+            {
+                NormalDirection.UpX => (Vector3.UnitX, -Vector3.UnitZ, Vector3.UnitY),
+                NormalDirection.UpY => (Vector3.UnitY, Vector3.UnitX, -Vector3.UnitZ),
+                _ => (Vector3.UnitZ, Vector3.UnitX, Vector3.UnitY),
+            };
+        }
+
+        /// <summary>A sphere of latitude rings: tessellation rings from pole to pole, twice as many segments around.</summary>
+        public static class Sphere
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float diameter = 1.0f, int tessellation = 16)
+            {
+                if (tessellation < 3) throw new ArgumentOutOfRangeException(nameof(tessellation), "A sphere needs a tessellation of at least 3.");
+                var rows = tessellation;
+                var cols = tessellation * 2;
+                var b = new Builder();
+                b.Grid(rows, cols, (row, col) =>
+                {
+                    var n = Ring(MathUtil.Pi * row / rows - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
+                    return new VertexPositionNormalTexture(n * (diameter / 2), n, new Vector2((float)col / cols, 1 - (float)row / rows));
+                });
+                return b.ToData();
+            }
+        }
+
+        /// <summary>A cylinder of the given length along Y with two half-sphere ends of the given radius.</summary>
+        public static class Capsule
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float length = 1.0f, float radius = 0.5f, int tessellation = 8)
+            {
+                if (tessellation < 2) throw new ArgumentOutOfRangeException(nameof(tessellation), "A capsule needs a tessellation of at least 2.");
+                var half = tessellation / 2 * 2 == tessellation ? tessellation / 2 : tessellation / 2 + 1;
+                var rings = half * 2; // rows of quads: one half-sphere each side of the equator plus the cylinder between
+                var cols = tessellation * 2;
+                var b = new Builder();
+                b.Grid(rings + 1, cols, (row, col) =>
+                {
+                    // Rows 0..half run over the lower half-sphere, rows half+1..2*half+1 over the upper one.
+                    var upper = row > half;
+                    var k = upper ? row - 1 : row;
+                    var n = Ring(MathUtil.Pi * k / rings - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
+                    var p = n * radius + new Vector3(0, upper ? length / 2 : -length / 2, 0);
+                    return new VertexPositionNormalTexture(p, n, new Vector2((float)col / cols, 1 - (float)row / (rings + 1)));
+                });
+                return b.ToData();
+            }
+        }
+
+        /// <summary>A ring in the XZ plane: radius to the center of the tube, thickness is the tube's radius.</summary>
+        public static class Torus
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float radius = 0.5f, float thickness = 0.25f, int tessellation = 16)
+            {
+                if (tessellation < 3) throw new ArgumentOutOfRangeException(nameof(tessellation), "A torus needs a tessellation of at least 3.");
+                var b = new Builder();
+                b.Grid(tessellation, tessellation, (row, col) =>
+                {
+                    var outer = MathUtil.TwoPi * col / tessellation;
+                    var inner = MathUtil.TwoPi * row / tessellation;
+                    var e = new Vector3(MathF.Sin(outer), 0, MathF.Cos(outer));
+                    var n = e * MathF.Cos(inner) + Vector3.UnitY * MathF.Sin(inner);
+                    return new VertexPositionNormalTexture(e * radius + n * thickness, n, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
+                });
+                return b.ToData();
+            }
+        }
+
+        /// <summary>
+        /// A cylinder or cone along Y from y = bottom to y = bottom + height, with the given radii at the
+        /// bottom and top, swept from fromAngle to toAngle (in turns, 0..1), optionally capped.
+        /// </summary>
+        public static class Cylinder
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float height = 1.0f, float baseRadius = 0.5f, float topRadius = 0.5f,
+                int tessellation = 16, int verticalTessellation = 1, float fromAngle = 0, float toAngle = 1, bool capped = true,
+                bool generateBackFace = false, float bottom = -0.5f)
+            {
+                if (tessellation < 1) throw new ArgumentOutOfRangeException(nameof(tessellation), "A cylinder needs a tessellation of at least 1.");
+                verticalTessellation = Math.Max(1, verticalTessellation);
+                var b = new Builder();
+                var slope = height != 0 ? (baseRadius - topRadius) / height : 0;
+                b.Grid(verticalTessellation, tessellation, (row, col) =>
+                {
+                    var a = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * col / tessellation);
+                    var e = new Vector3(MathF.Sin(a), 0, MathF.Cos(a));
+                    var t = (float)row / verticalTessellation;
+                    var r = baseRadius + (topRadius - baseRadius) * t;
+                    var n = Vector3.Normalize(e + Vector3.UnitY * slope);
+                    return new VertexPositionNormalTexture(e * r + Vector3.UnitY * (bottom + height * t), n, new Vector2((float)col / tessellation, 1 - t));
+                }, generateBackFace);
+                if (capped)
+                {
+                    if (topRadius > 0) b.Fan(bottom + height, topRadius, tessellation, fromAngle, toAngle, true);
+                    if (baseRadius > 0) b.Fan(bottom, baseRadius, tessellation, fromAngle, toAngle, false);
+                }
+                return b.ToData();
+            }
+        }
+
+        /// <summary>The point of the unit sphere at a latitude (from -pi/2 to pi/2) and longitude (0 at +Z, growing towards +X).</summary>
+        private static Vector3 Ring(float latitude, float longitude)
+            => new Vector3(MathF.Cos(latitude) * MathF.Sin(longitude), MathF.Sin(latitude), MathF.Cos(latitude) * MathF.Cos(longitude));
+
+        private sealed class Builder
+        {
+            private readonly List<VertexPositionNormalTexture> vertices = new();
+            private readonly List<int> indices = new();
+
+            /// <summary>
+            /// A grid of rows x cols quads. The column step crossed with the row step points to the front.
+            /// With generateBackFace the grid is added again, facing the other way.
+            /// </summary>
+            public void Grid(int rows, int cols, Func<int, int, VertexPositionNormalTexture> vertex, bool generateBackFace = false)
+            {
+                AddGrid(rows, cols, vertex, false);
+                if (generateBackFace)
+                    AddGrid(rows, cols, (r, c) => { var v = vertex(r, c); v.Normal = -v.Normal; return v; }, true);
+            }
+
+            private void AddGrid(int rows, int cols, Func<int, int, VertexPositionNormalTexture> vertex, bool flip)
+            {
+                var start = vertices.Count;
+                for (var row = 0; row <= rows; row++)
+                    for (var col = 0; col <= cols; col++)
+                        vertices.Add(vertex(row, col));
+                var stride = cols + 1;
+                for (var row = 0; row < rows; row++)
+                    for (var col = 0; col < cols; col++)
+                    {
+                        var a = start + row * stride + col;
+                        var b = a + 1;
+                        var c = a + stride;
+                        var d = c + 1;
+                        if (flip)
+                            indices.AddRange(new[] { a, c, b, b, c, d });
+                        else
+                            indices.AddRange(new[] { a, b, c, b, d, c });
+                    }
+            }
+
+            /// <summary>A disc cap at height y facing up (+Y) or down (-Y): a center and a ring of segments.</summary>
+            public void Fan(float y, float radius, int segments, float fromAngle, float toAngle, bool up)
+            {
+                var n = up ? Vector3.UnitY : -Vector3.UnitY;
+                var center = vertices.Count;
+                vertices.Add(new VertexPositionNormalTexture(new Vector3(0, y, 0), n, new Vector2(0.5f, 0.5f)));
+                for (var i = 0; i <= segments; i++)
+                {
+                    var a = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * i / segments);
+                    var e = new Vector3(MathF.Sin(a), 0, MathF.Cos(a));
+                    vertices.Add(new VertexPositionNormalTexture(e * radius + new Vector3(0, y, 0), n, new Vector2(0.5f + e.X / 2, 0.5f - e.Z / 2)));
+                }
+                for (var i = 0; i < segments; i++)
+                {
+                    var r0 = center + 1 + i;
+                    if (up) indices.AddRange(new[] { center, r0, r0 + 1 });
+                    else indices.AddRange(new[] { center, r0 + 1, r0 });
+                }
+            }
+
+            public GeometricMeshData<VertexPositionNormalTexture> ToData() => new(vertices.ToArray(), indices.ToArray(), false);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+// Stand-in for the engine (Stride.Graphics): written from the library's callers.
+using System.Runtime.InteropServices;
+using Stride.Core.Mathematics;
+
+namespace Stride.Graphics
+{
+    /// <summary>A vertex with a position, a normal and a texture coordinate.</summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct VertexPositionNormalTexture
+    {
+        public VertexPositionNormalTexture(Vector3 position, Vector3 normal, Vector2 textureCoordinate)
+        {
+            Position = position;
+            Normal = normal;
+            TextureCoordinate = textureCoordinate;
+        }
+
+        public Vector3 Position;
+
+        public Vector3 Normal;
+
+        public Vector2 TextureCoordinate;
+
+        public static readonly int Size = 32;
+
+        public static readonly VertexDeclaration Layout = new VertexDeclaration(
+            new VertexElement("POSITION", PixelFormat.R32G32B32_Float),
+            new VertexElement("NORMAL", PixelFormat.R32G32B32_Float),
+            new VertexElement("TEXCOORD0", PixelFormat.R32G32_Float));
+
+        public override string ToString() => $"Position: {Position}, Normal: {Normal}, Texcoord: {TextureCoordinate}";
+    }
+}

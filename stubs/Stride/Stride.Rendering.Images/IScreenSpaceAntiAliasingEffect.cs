@@ -1,0 +1,8 @@
+// Stand-in for the engine (Stride.Rendering.Images): written from the library's callers. Draws nothing.
+namespace Stride.Rendering.Images
+{
+    /// <summary>The antialiasing at the end of the post effects.</summary>
+    public interface IScreenSpaceAntiAliasingEffect
+    {
+    }
+}

@@ -1,0 +1,350 @@
+using System.Linq;
+using Stride.Core.Mathematics;
+using Stride.Engine;
+using Stride.Rendering;
+using Stride.Rendering.Lights;
+using VL.AppServices;
+using VL.Core;
+using VL.Lib.Collections;
+using _VL_Stride_Engine_.Stride;
+
+namespace Program.Tests
+{
+    /// <summary>The scene half of the engine document: entities, groups, scenes, models, cameras and lights, run as the host runs them.</summary>
+    public class SceneTests
+    {
+        private static Spread<T> SpreadOf<T>(params T[] items)
+        {
+            var builder = new SpreadBuilder<T>();
+            foreach (var item in items) builder.Add(item);
+            return builder.ToSpread();
+        }
+
+        private static Entity EntityOf(Entity_P node)
+        {
+            node.GetEntity(out var entity);
+            return entity;
+        }
+
+        [Fact]
+        public void SceneGraph_ChildrenEndUpInOrderWithTheirTransformAndComponents_AndRemovedOnesLeave()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var a = Entity_P.Create(ctx.CreateSubContext("test", "a"), "A", null);
+            var b = Entity_P.Create(ctx.CreateSubContext("test", "b"), "B", null);
+            var c = Entity_P.Create(ctx.CreateSubContext("test", "c"), "C", null);
+            var group = Group_P.Create(ctx.CreateSubContext("test", "group"));
+
+            var model = new ModelComponent();
+            a = a.SetComponents(SpreadOf<EntityComponent>(model));
+            a = a.SetTransformation(Matrix.Translation(1, 2, 3));
+            group = group.SetChildren(SpreadOf(EntityOf(b), EntityOf(a), EntityOf(c)));
+            group = group.Update(out var groupEntity);
+
+            Assert.Equal(new[] { "B", "A", "C" }, groupEntity.GetChildren().Select(e => e.Name));
+            Assert.Same(groupEntity, EntityOf(a).GetParent());
+            Assert.Same(EntityOf(a), model.Entity);
+            EntityOf(a).Transform.UpdateWorldMatrix();
+            Assert.Equal(new Vector3(1, 2, 3), EntityOf(a).Transform.WorldMatrix.TranslationVector);
+
+            // Leaving A out detaches it; the others keep their order.
+            group = group.SetChildren(SpreadOf(EntityOf(c), EntityOf(b)));
+            Assert.Equal(new[] { "C", "B" }, groupEntity.GetChildren().Select(e => e.Name));
+            Assert.Null(EntityOf(a).GetParent());
+
+            // A scene takes the group as a root entity; the entity can't be in the group and the scene at once.
+            var scene = Scene_P.Create(ctx.CreateSubContext("test", "scene"));
+            scene = scene.SetChildren(SpreadOf(groupEntity, EntityOf(a)));
+            scene = scene.Update(out var sceneOut);
+            Assert.Equal(new[] { groupEntity, EntityOf(a) }, sceneOut.Entities.ToArray());
+            Assert.Same(sceneOut, EntityOf(c).Scene);
+
+            scene = scene.SetChildren(SpreadOf(groupEntity));
+            Assert.Null(EntityOf(a).Scene);
+            Assert.Equal(new[] { groupEntity }, sceneOut.Entities.ToArray());
+
+            // Disposing the group lets go of its children.
+            group.Dispose();
+            Assert.Empty(groupEntity.GetChildren());
+        }
+
+        [Fact]
+        public void Entity_SetEnabledFalseHidesTheEntity_AndComponentsReplacedLeaveTheEntity()
+        {
+            using var host = new Host();
+            var node = Entity_P.Create(host.Context.CreateSubContext("test", "e"), "E", null);
+            var entity = EntityOf(node);
+            var first = new ModelComponent();
+            var second = new LightComponent();
+            node = node.SetComponents(SpreadOf<EntityComponent>(first));
+            node = node.SetComponents(SpreadOf<EntityComponent>(second));
+            Assert.Null(first.Entity);
+            Assert.Same(entity, second.Entity);
+            Assert.Same(entity.Transform, entity.Components[0]);
+
+            node = node.SetEnabled(false);
+            Assert.Null(EntityOf(node));
+            node = node.SetEnabled(true);
+            Assert.Same(entity, EntityOf(node));
+        }
+
+        [Fact]
+        public void Engine_ATransformCantBecomeItsOwnAncestor_AndAComponentBelongsToOneEntity()
+        {
+            var parent = new Entity("parent");
+            var child = new Entity("child");
+            parent.AddChild(child);
+            Assert.Throws<System.InvalidOperationException>(() => child.AddChild(parent));
+            var component = new ModelComponent();
+            parent.Add(component);
+            Assert.Throws<System.InvalidOperationException>(() => child.Add(component));
+            Assert.Throws<System.InvalidOperationException>(() => parent.Remove(parent.Transform));
+        }
+
+        private static IVLNode Create(Host host, string name, string category)
+            => CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", name), name, category);
+
+        private static T Read<T>(IVLPin pin)
+        {
+            CompilationHelper.ReadPin(pin, out T value);
+            return value;
+        }
+
+        private static void Write<T>(IVLPin pin, T value) => CompilationHelper.WritePin(pin, ref value);
+
+        [Fact]
+        public void Meshes_HaveTheVertexAndIndexCountsTheirSizeAndTessellationAskFor()
+        {
+            using var host = new Host();
+            var box = Create(host, "BoxMesh", "Stride.Models.Meshes");
+            Write(box.Inputs[0], new Vector3(2, 4, 6));
+            Write(box.Inputs[1], 2);
+            box.Update();
+            var mesh = Read<Mesh>(box.Outputs[0]);
+            Assert.Equal(6 * 9, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(6 * 2 * 2 * 6, mesh.Draw.DrawCount);
+            Assert.Equal(new Vector3(-1, -2, -3), mesh.BoundingBox.Minimum);
+            Assert.Equal(new Vector3(1, 2, 3), mesh.BoundingBox.Maximum);
+
+            // The vertex buffer holds the vertices: read back, every position lies on the box.
+            var vertices = mesh.Draw.VertexBuffers[0].Buffer.GetData<Stride.Graphics.VertexPositionNormalTexture>(null);
+            Assert.All(vertices, v => Assert.True(System.Math.Abs(System.Math.Abs(Vector3.Dot(v.Position, v.Normal)) - System.Math.Abs(Vector3.Dot(new Vector3(1, 2, 3), v.Normal))) < 1e-5));
+
+            var sphere = Create(host, "SphereMesh", "Stride.Models.Meshes");
+            Write(sphere.Inputs[0], 2f);
+            Write(sphere.Inputs[1], 8);
+            sphere.Update();
+            mesh = Read<Mesh>(sphere.Outputs[0]);
+            Assert.Equal(9 * 17, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(8 * 16 * 6, mesh.Draw.IndexBuffer.Count);
+            Assert.Equal(2f, mesh.BoundingBox.Maximum.Y, 4);
+
+            var plane = Create(host, "PlaneMesh", "Stride.Models.Meshes");
+            Write(plane.Inputs[0], new Vector2(10, 4));
+            Write(plane.Inputs[1], new Int2(5, 2));
+            Write(plane.Inputs[3], true);
+            plane.Update();
+            mesh = Read<Mesh>(plane.Outputs[0]);
+            Assert.Equal(2 * 6 * 3, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(new Vector3(5, 2, 0), mesh.BoundingBox.Maximum);
+
+            // Unchanged inputs keep the mesh; a changed one makes a new one.
+            var before = mesh;
+            plane.Update();
+            Assert.Same(before, Read<Mesh>(plane.Outputs[0]));
+            Write(plane.Inputs[3], false);
+            plane.Update();
+            Assert.Equal(6 * 3, Read<Mesh>(plane.Outputs[0]).Draw.VertexBuffers[0].Count);
+        }
+
+        [Fact]
+        public void Meshes_ClosedPrimitivesAreWoundOutwards()
+        {
+            using var host = new Host();
+            foreach (var (name, setup) in new (string, System.Action<IVLNode>)[]
+            {
+                ("BoxMesh", n => { }),
+                ("SphereMesh", n => { }),
+                ("CapsuleMesh", n => { Write(n.Inputs[0], 1f); Write(n.Inputs[1], 0.5f); }),
+                ("TorusMesh", n => { }),
+                ("CylinderMesh", n => { }),
+                ("ConeMesh", n => { }),
+            })
+            {
+                var node = Create(host, name, "Stride.Models.Meshes");
+                setup(node);
+                node.Update();
+                var mesh = Read<Mesh>(node.Outputs[0]);
+                var v = mesh.Draw.VertexBuffers[0].Buffer.GetData<Stride.Graphics.VertexPositionNormalTexture>(null);
+                var i = mesh.Draw.IndexBuffer.Buffer.GetData<int>(null);
+                // The signed volume (divergence theorem) of a closed, outward-wound mesh is positive.
+                var volume = 0f;
+                for (var t = 0; t < i.Length; t += 3)
+                    volume += Vector3.Dot(v[i[t]].Position, Vector3.Cross(v[i[t + 1]].Position, v[i[t + 2]].Position)) / 6;
+                Assert.True(volume > 0, $"{name}: {volume}");
+            }
+        }
+
+        [Fact]
+        public void Instancing_TheInstancesWorldMatricesAreThoseGiven()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var matrices = new[] { Matrix.Translation(1, 0, 0), Matrix.Scaling(2), Matrix.RotationY(1) };
+
+            // InstancingArray: the count limits the matrices used; -1 takes them all.
+            var array = _VL_Stride_Engine_.Stride.Models.InstancingArray_C.Create(ctx.CreateSubContext("test", "array"));
+            array = array.UpdateWorldMatrices(matrices, 2);
+            array.GetInstancing(out var userArray);
+            Assert.Equal(2, userArray.InstanceCount);
+            Assert.Equal(matrices[1], userArray.WorldMatrices[1]);
+            array.UpdateWorldMatrices(matrices, -1);
+            Assert.Equal(3, userArray.InstanceCount);
+
+            // InstancingSpreadComponent: the component's type holds the matrices.
+            var spread = _VL_Stride_Engine_.Stride.Models.InstancingSpreadComponent_P.Create(ctx.CreateSubContext("test", "spread"));
+            spread = spread.UpdateWorldMatrices(matrices, -1);
+            spread.GetComponent(out var component);
+            var type = Assert.IsType<InstancingUserArray>(component.Type);
+            Assert.Equal(matrices, type.WorldMatrices.Take(type.InstanceCount));
+
+            // InstancingEntityTransform: instances are the entities whose instance component names the
+            // instancing component as parent; their world matrices are taken in order.
+            var byEntities = _VL_Stride_Engine_.Stride.Models.InstancingEntityTransformComponent_P.Create(ctx.CreateSubContext("test", "entities"));
+            byEntities.GetComponent(out var instancing);
+            var entities = new[] { new Entity("a", new Vector3(1, 2, 3)), new Entity("b", new Vector3(4, 5, 6)) };
+            foreach (var (entity, i) in entities.Select((e, i) => (e, i)))
+            {
+                var instance = _VL_Stride_Engine_.Stride.Models.InstanceComponent_P.Create(ctx.CreateSubContext("test", "instance" + i));
+                instance = instance.SetParent(instancing);
+                instance.GetComponent(out var instanceComponent);
+                entity.Add(instanceComponent);
+            }
+            instancing.Type.Update();
+            var transforms = Assert.IsType<InstancingEntityTransform>(instancing.Type);
+            Assert.Equal(new[] { new Vector3(1, 2, 3), new Vector3(4, 5, 6) }, transforms.WorldMatrices.Select(m => m.TranslationVector));
+        }
+
+        [Fact]
+        public void Location_KeepsThePositionRotationAndScaleGiven_AndTheEnabledFlagsAsSet()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var rotation = Quaternion.RotationY(MathUtil.PiOverTwo);
+            var state = _VL_Stride_Dummies_.Stride.Models.LocationState_R.Create(ctx.CreateSubContext("test", "state"), new Vector3(1, 2, 3), new Vector3(2, 2, 2), rotation);
+            var channel = new VL.Lib.Reactive.Channel<_VL_Stride_Dummies_.Stride.Models.LocationState_R> { Value = state };
+            var location = _VL_Stride_Dummies_.Stride.Models.Location_C.Create(ctx.CreateSubContext("test", "location"), channel);
+
+            location = location.Update(true, false, true, out var entity, out var position);
+            Assert.NotNull(entity);
+            Assert.Equal(new Vector3(1, 2, 3), position);
+            location.SplitForEditMode(out var peg, out _, out var rotationOut, out var translationEnabled, out var rotationEnabled, out var scaleEnabled);
+            Assert.Same(channel, peg);
+            Assert.Equal(rotation, rotationOut);
+            Assert.True(translationEnabled);
+            Assert.False(rotationEnabled);
+            Assert.True(scaleEnabled);
+
+            // The transformation is scale, then rotation, then translation.
+            location.GetTransformation(out var transformation);
+            Assert.True(transformation.Decompose(out var scale, out Quaternion rot, out var translation));
+            Assert.Equal(new Vector3(2, 2, 2), scale, new VectorComparer());
+            Assert.Equal(new Vector3(1, 2, 3), translation, new VectorComparer());
+            Assert.True(System.Math.Abs(Quaternion.Dot(rotation, rot)) > 0.9999f);
+
+            // A new state pushed into the channel is what the next update reads.
+            channel.Value = state.SetPosition(new Vector3(5, 0, 0));
+            location.Update(true, true, true, out _, out position);
+            Assert.Equal(new Vector3(5, 0, 0), position);
+        }
+
+        private sealed class VectorComparer : System.Collections.Generic.IEqualityComparer<Vector3>
+        {
+            public bool Equals(Vector3 a, Vector3 b) => (a - b).Length() < 1e-4f;
+            public int GetHashCode(Vector3 v) => 0;
+        }
+
+        [Fact]
+        public void Lights_ComponentColorIntensityAndShadowFollowTheInputs_AndTheLightPointsWhereAsked()
+        {
+            using var host = new Host();
+            var pcf = Create(host, "LightShadowMapFilterTypePcf", "Stride.Lights.Advanced.ShadowMaps");
+            Write(pcf.Inputs[0], LightShadowMapFilterTypePcfSize.Filter7x7);
+            pcf.Update();
+            var shadowNode = Create(host, "LightDirectionalShadowMap", "Stride.Lights.Advanced.ShadowMaps");
+            Write<ILightShadowMapFilterType>(shadowNode.Inputs[4], Read<LightShadowMapFilterTypePcf>(pcf.Outputs[0]));
+            Write(shadowNode.Inputs[5], LightShadowMapSize.Large);
+            shadowNode.Update();
+            var directional = Create(host, "LightDirectional", "Stride.Lights.Advanced.LightTypes");
+            Write(directional.Inputs[0], new Color4(1, 0.5f, 0, 1));
+            Write(directional.Inputs[1], Read<LightDirectionalShadowMap>(shadowNode.Outputs[0]));
+            directional.Update();
+            var component = Create(host, "LightComponent", "Stride.Lights.Advanced");
+            Write<ILight>(component.Inputs[0], Read<LightDirectional>(directional.Outputs[0]));
+            Write(component.Inputs[1], 3f);
+            component.Update();
+
+            var light = Read<LightComponent>(component.Outputs[0]);
+            Assert.Equal(3f, light.Intensity);
+            var type = Assert.IsType<LightDirectional>(light.Type);
+            Assert.Equal(new Color4(1, 0.5f, 0, 1), type.Color);
+            Assert.True(type.Shadow.Enabled);
+            Assert.Equal(LightShadowMapSize.Large, type.Shadow.Size);
+            Assert.Equal(LightShadowMapFilterTypePcfSize.Filter7x7, Assert.IsType<LightShadowMapFilterTypePcf>(type.Shadow.Filter).FilterSize);
+
+            // A directional shadow has 1, 2 or 4 cascades.
+            Write(shadowNode.Inputs[1], 3);
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => shadowNode.Update());
+
+            // The look-at helper places the light's entity at the eye, pointing at the target.
+            var lookAt = _VL_Stride_Engine_.Stride.Lights.LookAtHelper_P.Create(host.Context.CreateSubContext("test", "lookAt"));
+            lookAt.Update(new Vector3(0, 5, 0), new Vector3(0, 0, 0), out var transformation);
+            var entity = new Entity("light");
+            entity.Add(light);
+            entity.Transform.UseTRS = false;
+            entity.Transform.LocalMatrix = transformation;
+            Assert.Equal(new Vector3(0, 5, 0), transformation.TranslationVector, new VectorComparer());
+            Assert.Equal(-Vector3.UnitY, light.Direction, new VectorComparer());
+        }
+
+        [Fact]
+        public void Cameras_ComponentProjectionFieldOfViewClipPlanesAndViewFollowTheInputs()
+        {
+            using var host = new Host();
+            var node = Create(host, "CameraComponent", "Stride.Cameras");
+            Write(node.Inputs[3], 0.25);
+            Write(node.Inputs[5], true);
+            Write(node.Inputs[6], 2f);
+            Write(node.Inputs[7], 0.5f);
+            Write(node.Inputs[8], 50f);
+            node.Update();
+            var camera = Read<CameraComponent>(node.Outputs[0]);
+            Assert.Equal(90f, camera.VerticalFieldOfView, 3);
+            Assert.Equal(Matrix.PerspectiveFovRH(MathUtil.PiOverTwo, 2f, 0.5f, 50f), camera.ProjectionMatrix);
+
+            // Without a custom view matrix the view is the inverse of the camera entity's place.
+            var entity = new Entity("camera", new Vector3(0, 0, 10));
+            entity.Add(camera);
+            Write(node.Inputs[0], false);
+            node.Update();
+            Assert.Equal(new Vector3(0, 0, -10), camera.ViewMatrix.TranslationVector, new VectorComparer());
+
+            // A custom view matrix is taken as it is; orthographic projection uses the size.
+            Write(node.Inputs[0], true);
+            Write(node.Inputs[1], Matrix.Translation(1, 2, 3));
+            Write(node.Inputs[2], Stride.Engine.Processors.CameraProjectionMode.Orthographic);
+            Write(node.Inputs[4], 4f);
+            node.Update();
+            Assert.Equal(Matrix.Translation(1, 2, 3), camera.ViewMatrix);
+            Assert.Equal(Matrix.OrthoRH(8f, 4f, 0.5f, 50f), camera.ProjectionMatrix);
+
+            // A projection set on the component is kept while the pins don't change.
+            camera.UseCustomProjectionMatrix = true;
+            camera.ProjectionMatrix = Matrix.Scaling(3);
+            Write(node.Inputs[9], true);
+            node.Update();
+            Assert.Equal(Matrix.Scaling(3), camera.ProjectionMatrix);
+        }
+    }
+}

@@ -1,0 +1,230 @@
+using System;
+using Stride.Core.Mathematics;
+using Stride.Graphics;
+using Buffer = Stride.Graphics.Buffer;
+using Stride.Rendering;
+using Stride.Rendering.Materials;
+using Stride.Shaders;
+using VL.Core;
+using VL.Stride.Shaders.ShaderFX;
+using _VL_Stride_Rendering_ShaderFX_;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.TransformationKeys;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions;
+using AdM = _VL_Stride_Rendering_ShaderFX_.__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp;
+
+namespace Program.Tests
+{
+    public class ShaderGraphTests
+    {
+        static NodeContext Sub(Host host, string id) => host.Context.CreateSubContext("ShaderGraphTests", id);
+
+        static SetVar<T> Constant<T>(Host host, T value)
+        {
+            Constant_P<T>.Create(Sub(host, "Constant")).Update(value, out var output);
+            return output;
+        }
+
+        /// <summary>The shader class a graph builds from its root variable, as the RootVar node hands it on.</summary>
+        static (string Source, ShaderGeneratorContext Context) Generate<T, TAdaptive>(Host host, SetVar<T> root)
+            where TAdaptive : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>
+        {
+            RootVarNode<T>.Create(Sub(host, "RootVar")).Update<TAdaptive>(root, out var value);
+            var context = new ShaderGeneratorContext();
+            var shader = Assert.IsType<ShaderClassString>(value.GenerateShaderSource(context, new MaterialComputeColorKeys()));
+            Assert.StartsWith("shader " + shader.ClassName, shader.ShaderSourceCode);
+            return (shader.ShaderSourceCode, context);
+        }
+
+        [Fact]
+        public void Operations_WriteEachStepOnceIntoTheShader()
+        {
+            using var host = new Host();
+            var a = Constant(host, new Vector4(1, 2, 3, 4));
+            var b = Constant(host, new Vector4(0.5f, 0, 0, 1));
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector4>.Create(Sub(host, "Plus")).Update<AdM>(a, b, out var sum);
+            OperatorMultiply_VBMyNtatVpwMyhKFHrKpuZ<Vector4>.Create(Sub(host, "Multiply")).Update<AdM>(sum, sum, out var product);
+
+            var (source, _) = Generate<Vector4, AdM>(host, product);
+
+            Assert.Contains("float4 Constant;", source);
+            Assert.Contains("Constant = float4(1.0, 2.0, 3.0, 4.0);", source);
+            Assert.Contains("Constant_1 = float4(0.5, 0.0, 0.0, 1.0);", source);
+            Assert.Contains("Plus = (Constant + Constant_1);", source);
+            Assert.Contains("Multiply = (Plus * Plus);", source);
+            // The sum is used twice but computed once, before the product.
+            Assert.Single(source.Split("Plus = ").AsSpan(1).ToArray());
+            Assert.True(source.IndexOf("Plus = ") < source.IndexOf("Multiply = "));
+        }
+
+        [Fact]
+        public void VariablesAndSemantics_ReadStreamsAndTransformationKeys()
+        {
+            using var host = new Host();
+            POSITION_AB8gsyg9BisLCAUXi4HUfn.Create(Sub(host, "POSITION")).Update(out var position);
+            WorldViewProjection_P.Create(Sub(host, "WorldViewProjection")).Update("PerDraw", out var worldViewProjection);
+            Transform_A8kd66GYo7COkrlNmdH1Tu<Vector4>.Create(Sub(host, "Transform")).Update<AdM>(position, worldViewProjection, out var transformed);
+            // The result assigned to an existing variable; that variable read back after the assignment ran.
+            var target = Constant(host, Vector4.Zero);
+            SetVarNode<Vector4>.Create(Sub(host, "SetVar")).Update<AdM>(target, transformed, out var set);
+            GetExistingVar_P<Vector4>.Create(Sub(host, "GetExistingVar")).Update(set, out var existing);
+            DoNode<SetVar<Vector4>, Vector4>.Create(Sub(host, "Do")).Update<AdM>(existing, set, out var result);
+
+            var (source, context) = Generate<Vector4, AdM>(host, result);
+
+            Assert.Contains("stage stream float4 POSITION : POSITION;", source);
+            Assert.Contains("= streams.POSITION;", source);
+            Assert.Contains("cbuffer PerDraw", source);
+            Assert.Contains("float4x4 WorldViewProjection;", source);
+            // The local named after the slot keeps clear of the constant-buffer member.
+            Assert.Contains("WorldViewProjection_1 = WorldViewProjection;", source);
+            Assert.Contains("Transform = mul(SemanticValue, WorldViewProjection_1);", source);
+            Assert.Contains("Constant = Transform;", source);
+            Assert.True(source.IndexOf("Constant = Transform;") < source.IndexOf("ExistingVar = Constant;"));
+            // The transformation is the renderer's to set: the graph sets no value for it.
+            Assert.False(context.Parameters.ContainsKey(TransformationKeys.WorldViewProjection));
+        }
+
+        [Fact]
+        public void VertexAndInstanceIds_AreSystemValueStreams()
+        {
+            using var host = new Host();
+            SV_VertexId_P.Create(Sub(host, "SV_VertexId")).Update(out var vertexId);
+            SV_InstanceId_P.Create(Sub(host, "SV_InstanceId")).Update(out var instanceId);
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<uint>.Create(Sub(host, "Plus")).Update<UIntAdaptive>(vertexId, instanceId, out var sum);
+
+            var (source, _) = Generate<uint, UIntAdaptive>(host, sum);
+
+            Assert.Contains("stage stream uint SV_VertexID : SV_VertexID;", source);
+            Assert.Contains("stage stream uint SV_InstanceID : SV_InstanceID;", source);
+            Assert.Contains("(SemanticValue + SemanticValue_1)", source);
+        }
+
+        static VL.Lib.Collections.Spread<T> SpreadOf<T>(params T[] items)
+        {
+            var builder = new VL.Lib.Collections.SpreadBuilder<T>();
+            builder.AddRange(items);
+            _VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.ToSpread(builder, out _, out var spread);
+            return spread;
+        }
+
+        static GraphicsDevice NewDevice() => new GraphicsDevice(new GraphicsAdapter("test", "0", 0, new GraphicsOutput[0]));
+
+        [Fact]
+        public void TextureSamplerAndBuffer_AreDeclaredAndSetAsParameters()
+        {
+            using var host = new Host();
+            var device = NewDevice();
+            var texture = Texture.New(device, new TextureDescription { Dimension = TextureDimension.Texture2D, Width = 4, Height = 4, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.ShaderResource }, new TextureViewDescription());
+            var sampler = SamplerState.New(device, new SamplerStateDescription(TextureFilter.Linear, TextureAddressMode.Wrap));
+            var buffer = Buffer.New(device, new BufferDescription(64, BufferFlags.ShaderResource | BufferFlags.UnorderedAccess, GraphicsResourceUsage.Default, 4), BufferFlags.None, PixelFormat.None);
+
+            var textureIn = TextureIn_OypDfnSaGa1OvYqvLU5EVc.Create(Sub(host, "TextureIn"), "PerMaterial");
+            textureIn.Update(out var declTexture);
+            textureIn.SetValue(texture);
+            var samplerIn = SamplerIn.Create(Sub(host, "SamplerIn"));
+            samplerIn.Update("PerMaterial", out var declSampler);
+            samplerIn.SetValue(sampler);
+            BufferIn.Create(Sub(host, "BufferIn")).Update(buffer, out var declBuffer);
+
+            var uv = Constant(host, new Vector2(0.25f, 0.75f));
+            SampleTexture_P<Vector4>.Create(Sub(host, "SampleTexture")).Update(declTexture, declSampler, uv, SampleMode.Sampler, out var sampled);
+            SampleLevelTexture_V47lZfFzfmCMnrmXfj7mGR<Vector4>.Create(Sub(host, "SampleLevelTexture")).Update(declTexture, declSampler, uv, Constant(host, 2f), out var sampledLevel);
+            LoadTexture_P<Vector4>.Create(Sub(host, "LoadTexture")).Update(declTexture, Constant(host, new Int2(1, 2)), out var loaded);
+            GetItemBuffer_P<float>.Create(Sub(host, "GetItemBuffer")).Update(declBuffer, Constant(host, 3u), out var item);
+            SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<float>.Create(Sub(host, "SetItemRWBuffer")).Update<UIntAdaptive>(declBuffer, item, Constant(host, 5u), out var write);
+
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector4>.Create(Sub(host, "Plus")).Update<AdM>(sampled, sampledLevel, out var sum);
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector4>.Create(Sub(host, "Plus2")).Update<AdM>(sum, loaded, out var all);
+            DoNode<IComputeVoid, Vector4>.Create(Sub(host, "Do")).Update<AdM>(all, write, out var result);
+
+            var (source, context) = Generate<Vector4, AdM>(host, result);
+
+            var textureName = declTexture.Key.Name.Substring("ShaderFX.".Length);
+            var samplerName = declSampler.Key.Name.Substring("ShaderFX.".Length);
+            var bufferName = declBuffer.Key.Name.Substring("ShaderFX.".Length);
+            Assert.Contains("rgroup PerMaterial", source);
+            Assert.Contains($"Texture2D {textureName};", source);
+            Assert.Contains($"SamplerState {samplerName};", source);
+            Assert.Contains("Constant_2 = float2(0.25, 0.75);", source);
+            Assert.Contains($"TextureValue = {textureName}.Sample({samplerName}, Constant_2);", source);
+            Assert.Contains($"TextureValue_1 = {textureName}.SampleLevel({samplerName}, Constant_2, Constant_3);", source);
+            Assert.Contains($"TextureLoad = {textureName}.Load(int3(Constant_4, 0));", source);
+            // Read and written: the buffer is declared read-write; the write runs before the value is used.
+            Assert.Contains($"RWBuffer<float> {bufferName};", source);
+            Assert.Contains($"BufferItem = {bufferName}[Constant_1];", source);
+            Assert.Contains($"{bufferName}[Constant] = BufferItem;", source);
+            Assert.True(source.IndexOf($"{bufferName}[Constant] = BufferItem;") < source.IndexOf("Do = Plus_1;"));
+            // The resources reach the parameters the shader is drawn with.
+            Assert.Same(texture, context.Parameters.Get(declTexture.Key));
+            Assert.Same(sampler, context.Parameters.Get(declSampler.Key));
+            Assert.Same(buffer, context.Parameters.Get(declBuffer.Key));
+        }
+
+        [Fact]
+        public void Control_SwitchIfThenAndOrder_RunStepsInTheirOrder()
+        {
+            using var host = new Host();
+            var condition = Constant(host, true);
+            var whenFalse = Constant(host, new Vector4(0, 0, 0, 1));
+            var whenTrue = Constant(host, new Vector4(1, 1, 1, 1));
+            Switch_BnxNdjmq0MkQEmCue6feE9<Vector4>.Create(Sub(host, "Switch")).Update<AdM>(condition, whenFalse, whenTrue, out var switched);
+
+            // IfThen runs a step only when its condition holds; Order runs steps one after the other.
+            var target = Constant(host, Vector4.Zero);
+            SetVarNode<Vector4>.Create(Sub(host, "SetVar")).Update<AdM>(target, switched, out var assign);
+            IfThen2.Create(Sub(host, "IfThen")).Update(assign, condition, out var ifThen);
+            Order.Create(Sub(host, "Order")).Update(SpreadOf<IComputeVoid>(switched, ifThen), out var order);
+            GetExistingVar_P<Vector4>.Create(Sub(host, "GetExistingVar")).Update(assign, out var existing);
+            DoNode<IComputeVoid, Vector4>.Create(Sub(host, "Do")).Update<AdM>(existing, order, out var result);
+
+            var (source, _) = Generate<Vector4, AdM>(host, result);
+
+            // Switch: the false value first, overwritten by the true value when the condition holds;
+            // then the IfThen assigns the result; then the variable is read.
+            var steps = new[] { "SwitchResult = Constant;", "Constant_1 = true;", "if (Constant_1)", "SwitchResult = Constant_2;", "if (Constant_1)", "Constant_3 = SwitchResult;", "ExistingVar = Constant_3;" };
+            var at = 0;
+            foreach (var step in steps)
+            {
+                at = source.IndexOf(step, at);
+                Assert.True(at >= 0, step);
+                at += step.Length;
+            }
+        }
+
+        /// <summary>A shader function that doubles its argument.</summary>
+        sealed class Double : VL.Stride.Shaders.ShaderFX.Functions.IFunk1In1OutDefinition<float, float>
+        {
+            public SetVar<float> BuildFunk(SetVar<float> arg)
+                => ShaderFXUtils.DeclAndSetVar("Doubled", new BinaryOperation<float>("Multiply", new GetVar<float>(arg), new Constant<float>(2)));
+        }
+
+        [Fact]
+        public void FunkBuilder_WritesTheFunctionOnceAndCallsIt()
+        {
+            using var host = new Host();
+            FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<float, float>.Create(Sub(host, "FunkBuilder")).Update<Double, UIntAdaptive>(new Double(), out var funk);
+            Invoke_KnW8E12q8UNLxq1dxB37ta<float, float>.Create(Sub(host, "Invoke")).Update<UIntAdaptive>(funk, Constant(host, 3f), out var first);
+            Invoke_KnW8E12q8UNLxq1dxB37ta<float, float>.Create(Sub(host, "Invoke2")).Update<UIntAdaptive>(funk, first, out var second);
+
+            var (source, _) = Generate<float, UIntAdaptive>(host, second);
+
+            Assert.Contains("float Funk(float Arg)", source);
+            Assert.Contains("Doubled = (Arg * 2.0);", source);
+            Assert.Contains("return Doubled;", source);
+            Assert.Single(source.Split("float Funk(").AsSpan(1).ToArray());
+            Assert.Contains("Invoke1In1Out = Funk(Constant);", source);
+            Assert.Contains("Invoke1In1Out_1 = Funk(Invoke1In1Out);", source);
+        }
+
+        public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>
+        {
+            public static void CreateDefault(out uint Output_Out) => Output_Out = 0;
+            public static void CreateDefault(out float Output_Out) => Output_Out = 0;
+        }
+    }
+}
