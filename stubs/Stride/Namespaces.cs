@@ -1,8 +1,6 @@
 // Stand-in for the engine: namespaces that the library's using directives name. Each holds one
 // internal marker and nothing else; a marker goes once a real type of its namespace is written.
-namespace Stride.Rendering.Materials.ComputeColors { internal static class NamespaceMarker { } }
 namespace Stride.Graphics.Data { internal static class NamespaceMarker { } }
-namespace g3 { internal static class NamespaceMarker { } }
 namespace Stride.Rendering.Shadows { internal static class NamespaceMarker { } }
 namespace Stride.Physics { internal static class NamespaceMarker { } }
 namespace Stride.Rendering.ProceduralModels { internal static class NamespaceMarker { } }

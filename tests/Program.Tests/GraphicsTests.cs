@@ -207,6 +207,10 @@ namespace Program.Tests
 
             reader.Update(new VL.Lib.IO.Path(Path.Combine(directory, "missing.png")), false, false, out var none);
             Assert.Null(none);
+
+            // Is sRGB on a device that renders linear: the texture is read as sRGB.
+            reader.Update(new VL.Lib.IO.Path(file), true, false, out var srgb);
+            Assert.Equal(PixelFormat.R8G8B8A8_UNorm_SRgb, srgb.Format);
         }
 
         private static T[] ReadBack<T>(Host host, Buffer buffer, int count) where T : unmanaged
@@ -355,6 +359,205 @@ namespace Program.Tests
             reader.Update(new VL.Lib.IO.Path(Path.Combine(directory, "missing.png")), false, fallback, out var stillDefault);
             Assert.Null(none);
             Assert.Same(fallback, stillDefault);
+        }
+
+        [Fact]
+        public void ImagePlayer_PlaysAFolderOfImagesIntoTexturesFrameByFrame()
+        {
+            using var host = new Host();
+            var directory = NewDirectory();
+            var frames = Enumerable.Range(0, 4).Select(f => new uint[] { 0xFF000000u | (uint)(f * 40 + 10), 0xFF000000u | (uint)(f * 40 + 20) }).ToArray();
+            for (int f = 0; f < frames.Length; f++)
+                WriteImage(directory, $"frame{f:D3}.png", frames[f], 2, 1);
+            File.WriteAllText(Path.Combine(directory, "notes.txt"), "not an image");
+
+            var player = _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride_P.Create(host.Context);
+            foreach (var frame in new[] { 0, 2, 1 })
+            {
+                Texture output = null;
+                int frameCount = 0;
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                do
+                {
+                    player.Update(new VL.Lib.IO.Path(directory), "*.png", false, 0, 3, Array.Empty<int>(), 1, 1, 2, false, frame, out output, out _, out frameCount, out _);
+                    if (output != null && output.GetData<uint>(Commands(host)).SequenceEqual(frames[frame]))
+                        break;
+                    System.Threading.Thread.Sleep(10);
+                }
+                while (DateTime.UtcNow < deadline);
+                Assert.Equal(4, frameCount);
+                Assert.NotNull(output);
+                Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
+            }
+        }
+
+        [Fact]
+        public void TypeForwards_VertexDeclarationsSetMaterialsAndRenderGroupSelector_ServeTheirCallers()
+        {
+            using var host = new Host();
+            string Layout(VertexDeclaration d) => string.Join(" ", d.VertexElements.Select(e => $"{e.SemanticName}:{e.Format}")) + $" /{d.VertexStride}";
+
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration.Pos4_P.Create(host.Context).Update(out var pos4);
+            Assert.Equal("POSITION:R32G32B32A32_Float /16", Layout(pos4));
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration.Pos3Norm3Tex2_P.Create(host.Context).Update(out var pos3Norm3Tex2);
+            Assert.Equal("POSITION:R32G32B32_Float NORMAL:R32G32B32_Float TEXCOORD0:R32G32_Float /32", Layout(pos3Norm3Tex2));
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration.Pos3Norm3Tang4Tex2_P.Create(host.Context).Update(out var withTangents);
+            Assert.Equal("POSITION:R32G32B32_Float NORMAL:R32G32B32_Float TANGENT:R32G32B32A32_Float TEXCOORD0:R32G32_Float /48", Layout(withTangents));
+
+            // SetMaterials changes the model it is given: its materials, then its meshes' material slots.
+            var model = new Stride.Rendering.Model();
+            model.Add(new Stride.Rendering.Mesh());
+            model.Add(new Stride.Rendering.Mesh());
+            var red = new Stride.Rendering.Material();
+            var blue = new Stride.Rendering.Material();
+            var setMaterials = _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_P.Create(host.Context);
+            setMaterials = setMaterials.Update(model, out var passed);
+            setMaterials = setMaterials.SetMaterials(SpreadOf(red, blue));
+            setMaterials.SetMeshMaterialIndices(SpreadOf(1, 0));
+            Assert.Same(model, passed);
+            Assert.Equal(new[] { red, blue }, model.Materials.Select(m => m.Material));
+            Assert.Equal(new[] { 1, 0 }, model.Meshes.Select(m => m.MaterialIndex));
+
+            // RenderGroupSelector: the union of the masks, None on the up edge of Reset.
+            var selector = _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.RenderGroupSelector_P.Create(host.Context);
+            var masks = SpreadOf(Stride.Rendering.RenderGroupMask.Group1, Stride.Rendering.RenderGroupMask.Group3);
+            selector.Update(masks, false, out var union);
+            Assert.Equal(Stride.Rendering.RenderGroupMask.Group1 | Stride.Rendering.RenderGroupMask.Group3, union);
+            selector.Update(masks, true, out var reset);
+            Assert.Equal(Stride.Rendering.RenderGroupMask.None, reset);
+            selector.Update(masks, true, out var held);
+            Assert.Equal(union, held);
+        }
+
+        [Fact]
+        public void AdaptiveLookups_ServeTheOperationsTheHostResolvesThroughThem()
+        {
+            using var host = new Host();
+            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorBitwiseOr(BufferFlags.VertexBuffer, BufferFlags.ShaderResource, out var flags);
+            Assert.Equal(BufferFlags.VertexBuffer | BufferFlags.ShaderResource, flags);
+            var description = new TextureDescription { Width = 4, Height = 4, Format = PixelFormat.R8G8B8A8_UNorm };
+            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorEquals(description, description, out var same);
+            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorEquals(description, new TextureDescription { Width = 8, Height = 4, Format = PixelFormat.R8G8B8A8_UNorm }, out var wider);
+            Assert.True(same);
+            Assert.False(wider);
+            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.NE(new BufferDescription(16, BufferFlags.None, GraphicsResourceUsage.Default), new BufferDescription(32, BufferFlags.None, GraphicsResourceUsage.Default), out var differ);
+            Assert.True(differ);
+            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.CreateDefault(out PixelFormat noFormat);
+            Assert.Equal(PixelFormat.None, noFormat);
+
+            // The graphics document's lookup writes data into a provider.
+            _VL_Stride_Graphics_.__AdaptiveNodeLookup__Dky5PMnuvcKN4CxmfNs7Uv.SetGraphicsData<float>(null, new float[] { 1f, 2f, 3f }, 4, 0, 0, 0, 0, out var provider);
+            Assert.Equal((8, 4), (provider.SizeInBytes, provider.ElementSizeInBytes));
+            Assert.Equal(new float[] { 2f, 3f }, System.Runtime.InteropServices.MemoryMarshal.Cast<byte, float>(provider.Bytes).ToArray());
+        }
+
+        [Fact]
+        public void TextureNode_MakesNothingForAnInvalidDescription_AndOnRecreateReplacesAndDisposesItsTexture()
+        {
+            using var host = new Host();
+            var description = VL.AppServices.CompilationHelper.CreateNodeById(host.Context, "TextureDescription", "Stride.Graphics.Advanced");
+            var texture = VL.AppServices.CompilationHelper.CreateNodeById(host.Context, "Texture", "Stride.Graphics.Advanced");
+            void Write<T>(VL.Core.IVLPin pin, T value) => VL.AppServices.CompilationHelper.WritePin(pin, ref value);
+            T Read<T>(VL.Core.IVLPin pin) { VL.AppServices.CompilationHelper.ReadPin(pin, out T value); return value; }
+
+            Write(description.Inputs[1], 4);
+            Write(description.Inputs[2], 4);
+            Write(description.Inputs[6], PixelFormat.None);
+            Write(texture.Inputs[0], Read<TextureDescription>(description.Outputs[0]));
+            Assert.Null(Read<Texture>(texture.Outputs[0]));
+
+            Write(description.Inputs[6], PixelFormat.R8G8B8A8_UNorm);
+            Write(texture.Inputs[0], Read<TextureDescription>(description.Outputs[0]));
+            var first = Read<Texture>(texture.Outputs[0]);
+            Assert.Same(first, Read<Texture>(texture.Outputs[0]));
+            Write(texture.Inputs[3], true);
+            var second = Read<Texture>(texture.Outputs[0]);
+            Assert.NotSame(first, second);
+            Assert.True(first.IsDisposed);
+            texture.Dispose();
+            Assert.True(second.IsDisposed);
+        }
+
+        [Fact]
+        public void BufferLayout_FollowsTheElementSizeOrTheData_AndTheKindOfBuffer()
+        {
+            var data = new VL.Stride.Graphics.MemoryDataProvider();
+            data.SetMemoryData<Vector3>(new Vector3[5]);
+
+            // Element size and count from the data: 5 x 12 bytes; structured buffers have a stride and no format.
+            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(0, 0, data, true, false, out var size, out var stride, out var format);
+            Assert.Equal((60, 12, PixelFormat.None), (size, stride, format));
+            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(0, 0, data, false, false, out size, out stride, out format);
+            Assert.Equal((60, 0, PixelFormat.R32G32B32_Float), (size, stride, format));
+            // A given count and element size win over the data; raw views have no format.
+            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(2, 16, data, false, true, out size, out stride, out format);
+            Assert.Equal((32, 0, PixelFormat.None), (size, stride, format));
+
+            _VL_Stride_Graphics_.Stride.Buffers._Operations_.BufferFlags(true, VL.Stride.Graphics.StructuredBufferType.AppendBuffer, false, false, true, false, false, out var flags);
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.StructuredAppendBuffer | BufferFlags.RawBuffer, flags);
+            _VL_Stride_Graphics_.Stride.Buffers._Operations_.BufferViewFlags(false, VL.Stride.Graphics.StructuredBufferType.None, false, true, false, false, out var viewFlags);
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.IndexBuffer, viewFlags);
+        }
+
+        [Fact]
+        public void TextureSetData_WritesIntoARegion_AndTextureHelpersReplaceSizesAndCopySafely()
+        {
+            using var host = new Host();
+            var cmd = Commands(host);
+            var texture = ArrayTexture(host, 1);
+            var patch = new VL.Stride.Graphics.MemoryDataProvider();
+            patch.SetMemoryData<uint>(new uint[] { 7u, 8u });
+
+            // One row of two pixels into the second row.
+            _VL_Stride_Graphics_.Stride.Textures.SetData.Create(host.Context).Update(texture, patch, 0, 0, new ResourceRegion(0, 1, 0, 2, 2, 1), true, out var written);
+            Assert.Equal(new uint[] { 0, 0x01010101u, 7u, 8u }, written.GetData<uint>(cmd));
+
+            // Replace Size: a component of 0 keeps the input's, and no component ends below 1.
+            _VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.ReplaceSize(new Int2(640, 0), new Int2(0, 480), out var replaced);
+            Assert.Equal(new Int2(640, 480), replaced);
+            _VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.ReplaceSize(new Int2(0, 0), new Int2(0, 0), out var atLeastOne);
+            Assert.Equal(new Int2(1, 1), atLeastOne);
+
+            // Copy only between textures of the same layout.
+            var same = ArrayTexture(host, 1);
+            _VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.CopyTextureSafe(cmd, texture, same, out var copied);
+            Assert.True(copied);
+            Assert.Equal(texture.GetData<uint>(cmd), same.GetData<uint>(cmd));
+            _VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.CopyTextureSafe(cmd, texture, ArrayTexture(host, 2), out var mismatched);
+            Assert.False(mismatched);
+        }
+
+        [Fact]
+        public void TimeBasedImagePlayer_ShowsTheFrameOfThePlayheadsTime()
+        {
+            using var host = new Host();
+            var directory = NewDirectory();
+            var frames = Enumerable.Range(0, 4).Select(f => new uint[] { 0xFF000000u | (uint)(f * 50 + 5) }).ToArray();
+            for (int f = 0; f < frames.Length; f++)
+                WriteImage(directory, $"f{f}.png", frames[f], 1, 1);
+            var clock = new VL.Lib.Animation.FrameClock();
+            var player = _VL_Stride_Graphics_.Video.ImagePlayer_Stride_P.Create(host.Context, clock);
+
+            // 4 images at 10 frames per second: 0.4 s long. Seeking to 0.1 s and 0.2 s shows frames 1 and 2.
+            foreach (var (seekTime, frame) in new[] { (0.1f, 1), (0.2f, 2) })
+            {
+                Texture output = null;
+                int displayed = -1, frameCount = 0;
+                float position = 0, duration = 0;
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                do
+                {
+                    player.Update(new VL.Lib.IO.Path(directory), "*.png", false, 10f, 60f, 2, 1f, false, true, seekTime, true, 0f, -1f, null,
+                        out output, out _, out position, out duration, out displayed, out frameCount, out _);
+                    if (output != null && output.GetData<uint>(Commands(host)).SequenceEqual(frames[frame]))
+                        break;
+                    System.Threading.Thread.Sleep(10);
+                }
+                while (DateTime.UtcNow < deadline);
+                Assert.Equal((4, 0.4f, frame), (frameCount, duration, displayed));
+                Assert.Equal(seekTime, position, 3);
+                Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
+            }
         }
     }
 }

@@ -9,6 +9,7 @@ using VL.Core;
 using VL.Lib.Collections;
 using VL.Stride.Shaders.ShaderFX;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Materials;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX;
 
 namespace Program.Tests
 {
@@ -40,11 +41,28 @@ namespace Program.Tests
         /// <summary>The shader source of a variable, and the buffer it reads, as generating the shader gives them.</summary>
         static (string Source, Buffer Buffer) Generate(IComputeNode node)
         {
+            var (source, parameters) = GenerateWithParameters(node);
+            return (source, Resource<Buffer>(parameters));
+        }
+
+        static (string Source, ParameterCollection Parameters) GenerateWithParameters(IComputeNode node)
+        {
             var generator = new ShaderGeneratorContext();
             var source = ((ShaderClassString)node.GenerateShaderSource(generator, null)).ShaderSourceCode;
-            var key = generator.Parameters.Keys.OfType<ObjectParameterKey<Buffer>>().SingleOrDefault();
-            return (source, key is null ? null : generator.Parameters.Get(key));
+            return (source, generator.Parameters);
         }
+
+        /// <summary>The one resource of type T that the shader's parameters hold, or null.</summary>
+        static T Resource<T>(ParameterCollection parameters) where T : class
+        {
+            var key = parameters.Keys.OfType<ObjectParameterKey<T>>().SingleOrDefault();
+            return key is null ? null : parameters.Get(key);
+        }
+
+        static Texture NewTexture(NodeContext context)
+            => Texture.New(VL.Stride.Resources.GetDevice(context),
+                new TextureDescription { Dimension = TextureDimension.Texture2D, Width = 4, Height = 4, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.ShaderResource },
+                new TextureViewDescription());
 
         [Fact]
         public void PBRMaterials_TheDescriptorCarriesEachAttributeWithTheValuesAndInputsGiven()
@@ -121,6 +139,24 @@ namespace Program.Tests
             Assert.Equal(1f, Assert.IsType<InputValue<float>>(Assert.IsType<SetVar<float>>(metalRoughness.GlossinessMap).Value).Input);
             Assert.IsType<MaterialSpecularMicrofacetModelFeature>(metalAttributes.SpecularModel);
 
+            // SetDiffusePerInstance: the diffuse color is read from a buffer at the index of the drawn instance.
+            var device = VL.Stride.Resources.GetDevice(context);
+            var colorBuffer = Buffer.New(device, new BufferDescription(32, BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, GraphicsResourceUsage.Default, 16), BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, PixelFormat.None);
+            colorBuffer.SetData(null, new[] { new Vector4(1, 0, 0, 1), new Vector4(0, 0, 1, 1) });
+            SetDiffusePerInstance_P.Create(context.CreateSubContext("test", "perInstance")).Update(metal, colorBuffer, true, out var perInstance);
+            var perInstanceDiffuse = ((MaterialDiffuseMapFeature)perInstance.Descriptor.Attributes.Diffuse).DiffuseMap;
+            var generated = Generate(perInstanceDiffuse);
+            Assert.Same(colorBuffer, generated.Buffer);
+            Assert.Contains("SV_InstanceID", generated.Source);
+
+            // TextureMaterial: the texture, sampled, is the emitted color of an unlit material.
+            var texture = NewTexture(context);
+            var textureMaterial = TextureMaterial.Create(context.CreateSubContext("test", "textureMaterial"));
+            textureMaterial.SetTexture(texture).SetCullMode(CullMode.None).Update(out var textured);
+            var emissiveMap = Assert.IsType<MaterialEmissiveMapFeature>(textured.Descriptor.Attributes.Emissive).EmissiveMap;
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(emissiveMap).Parameters));
+            Assert.Equal(CullMode.None, textured.Descriptor.Attributes.CullMode);
+
             // SetMetalness on it replaces the metalness map.
             var half = Var("Metalness", 0.5f);
             SetMetalness_SkMOchnl5FNQTEBxYS6a8B.Create(context.CreateSubContext("test", "metalness")).Update(metal, half, true, out var halfMetal);
@@ -191,6 +227,38 @@ namespace Program.Tests
             Assert.Contains("SRgbToLinear(", colors.Source);
             colorPerInstance.Update<SpreadData<Vector4>>(SpreadOf(new Vector4(1, 0, 0, 1)), true, false, out var deviceColor);
             Assert.DoesNotContain("SRgbToLinear(", Generate(deviceColor).Source);
+
+            // ColorMap: without a texture, the fallback color (a normal is not converted); with one, the texture
+            // sampled with the sampler at the texture coordinates.
+            var texture = NewTexture(context);
+            var colorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.Create(context.CreateSubContext("test", "colorMap"));
+            colorMap.SetFallbackColor(new Color4(0.5f, 0.5f, 1, 1), false, true).Update(out var fallbackColor);
+            Assert.Equal(new Vector4(0.5f, 0.5f, 1, 1), Assert.IsType<InputValue<Vector4>>(fallbackColor.Value).Input);
+            colorMap.SetTexure(texture).Update(out var sampledColor);
+            var colorSample = GenerateWithParameters(sampledColor);
+            Assert.Same(texture, Resource<Texture>(colorSample.Parameters));
+            Assert.NotNull(Resource<SamplerState>(colorSample.Parameters));
+            Assert.Contains("TEXCOORD0", colorSample.Source);
+            Assert.Contains(".Sample(", colorSample.Source);
+
+            // ValueMap: one channel of the sampled texture, or the fallback value.
+            var valueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap.Create(context.CreateSubContext("test", "valueMap"));
+            valueMap.SetFallbackValue(0.25f).Update(out var fallbackValue);
+            var fallbackValues = GenerateWithParameters(fallbackValue).Parameters;
+            Assert.Contains(0.25f, fallbackValues.Keys.OfType<ValueParameterKey<float>>().Select(k => fallbackValues.Get(k)));
+            valueMap.SetChannelAndIndex(TextureCoordinate.Texcoord1, ColorChannel.G).SetTexure(texture).Update(out var sampledValue);
+            var valueSample = GenerateWithParameters(sampledValue);
+            Assert.Same(texture, Resource<Texture>(valueSample.Parameters));
+            Assert.Contains("TEXCOORD1", valueSample.Source);
+            Assert.Contains("TextureValue.g;", valueSample.Source);
+
+            // VectorMap: the sampled texture as a vector, or the fallback vector.
+            var vectorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.VectorMap_P<Vector4>.Create<_VL_Stride_Rendering_ShaderFX_.__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(context.CreateSubContext("test", "vectorMap"));
+            vectorMap.SetFallbackValue(new Vector4(1, 2, 3, 4)).Update(out var fallbackVector);
+            var fallbackVectors = GenerateWithParameters(fallbackVector).Parameters;
+            Assert.Contains(new Vector4(1, 2, 3, 4), fallbackVectors.Keys.OfType<ValueParameterKey<Vector4>>().Select(k => fallbackVectors.Get(k)));
+            vectorMap.SetTexure(texture).Update(out var sampledVector);
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(sampledVector).Parameters));
         }
         [Fact]
         public void ASetterThatIsDisabledOrHasNoInput_PassesTheMaterialOnUnchanged()
@@ -282,6 +350,10 @@ namespace Program.Tests
             SetTransparency_HdBWZW0vOLYPIhzqAWs6fx.Create(context.CreateSubContext("test", "transparency")).Update(m5, transparency, true, out var m6);
             SetDisplacement_U3mIjEjSexYQXOMVq0SnrL.Create(context.CreateSubContext("test", "displacement")).Update(m6, displacement, occlusion, false, DisplacementMapStage.Vertex, true, out var m7);
 
+            var texture = NewTexture(context);
+            TextureMaterial_P.Create(context.CreateSubContext("test", "textureMaterial")).SetTexture(texture).Update(out var textured);
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(((MaterialEmissiveMapFeature)textured.Descriptor.Attributes.Emissive).EmissiveMap).Parameters));
+
             var attributes = m7.Descriptor.Attributes;
             Assert.Same(otherDiffuse, ((MaterialDiffuseMapFeature)attributes.Diffuse).DiffuseMap);
             var normalMap = (MaterialNormalMapFeature)attributes.Surface;
@@ -293,6 +365,20 @@ namespace Program.Tests
             Assert.Equal(0.1f, ((MaterialSubsurfaceScatteringFeature)attributes.SubsurfaceScattering).ScatteringWidth);
             Assert.Same(transparency, attributes.Transparency);
             Assert.Same(displacement, ((MaterialDisplacementMapFeature)attributes.Displacement).DisplacementMap);
+        }
+        [Fact]
+        public void OnADeviceInGammaSpace_ColorsAreGivenAsTheyAre()
+        {
+            using var host = new Host();
+            host.AppHost.Services.RegisterService(new GraphicsDevice(new GraphicsAdapter("gamma", "1", 0, new GraphicsOutput[0]), ColorSpace.Gamma));
+            var color = new Color4(1, 0.5f, 0.25f, 1);
+            var colorIn = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorIn_T2iy60yYGgPPEaHgTUxRyG.Create(host.Context.CreateSubContext("test", "colorIn"), "PerMaterial");
+            colorIn.SetValue(color, true).Update(out var colorVar);
+            Assert.Equal(color.ToVector4(), Assert.IsType<InputValue<Vector4>>(colorVar.Value).Input);
+
+            var colorPerInstance = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorPerInstance_NQz5iCetoSRM02WL9XZlpq<Spread<Vector4>>.Create(host.Context.CreateSubContext("test", "colorPerInstance"));
+            colorPerInstance.Update<SpreadData<Vector4>>(SpreadOf(color.ToVector4()), true, true, out var perInstanceColor);
+            Assert.DoesNotContain("SRgbToLinear(", Generate(perInstanceColor).Source);
         }
     }
 }

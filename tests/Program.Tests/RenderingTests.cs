@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Stride.Core.Mathematics;
 using Stride.Graphics;
 using Stride.Rendering;
@@ -311,5 +312,267 @@ namespace Program.Tests
             node.Update(Matrix.Identity, false, true, new Color4(0.2f, 0.2f, 0.2f, 1), 2, out renderer);
             Assert.Equal(5 * 4, Vertices(host, renderer).Length);
         }
+
+        /// <summary>A mesh of the host's device whose vertex buffer holds positions and normals (Pos3Norm3) and whose index buffer holds the indices.</summary>
+        static Mesh NewMesh(Host host, Vector3[] positions, Vector3[] normals, int[] indices)
+        {
+            var device = VL.Stride.Resources.GetDevice(host.Context);
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+            var declaration = new VertexDeclaration(new VertexElement("POSITION", PixelFormat.R32G32B32_Float), new VertexElement("NORMAL", PixelFormat.R32G32B32_Float));
+            var data = new Vector3[positions.Length * 2];
+            for (int i = 0; i < positions.Length; i++) { data[2 * i] = positions[i]; data[2 * i + 1] = normals[i]; }
+            var vertexBuffer = global::Stride.Graphics.Buffer.New(device, new BufferDescription(data.Length * 12, BufferFlags.VertexBuffer, GraphicsResourceUsage.Default), BufferFlags.VertexBuffer, PixelFormat.None);
+            vertexBuffer.SetData(commandList, data);
+            var indexBuffer = global::Stride.Graphics.Buffer.New(device, new BufferDescription(indices.Length * 4, BufferFlags.IndexBuffer, GraphicsResourceUsage.Default), BufferFlags.IndexBuffer, PixelFormat.None);
+            indexBuffer.SetData(commandList, indices);
+            return new Mesh
+            {
+                Draw = new MeshDraw
+                {
+                    PrimitiveType = global::Stride.Graphics.PrimitiveType.TriangleList,
+                    DrawCount = indices.Length,
+                    VertexBuffers = new[] { new VertexBufferBinding(vertexBuffer, declaration, positions.Length) },
+                    IndexBuffer = new IndexBufferBinding(indexBuffer, true, indices.Length),
+                },
+                BoundingBox = BoundingBox.FromPoints(positions),
+            };
+        }
+
+        static readonly Vector3[] QuadPositions = { new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(1, 1, 0), new Vector3(0, 1, 0) };
+        static readonly Vector3[] QuadNormals = { Vector3.UnitZ, Vector3.UnitZ, Vector3.UnitZ, Vector3.UnitZ };
+        static readonly int[] QuadIndices = { 0, 1, 2, 0, 2, 3 };
+
+        [Fact]
+        public void MeshSplitHandsOutThePositionsNormalsAndIndicesOfTheMesh()
+        {
+            using var host = new Host();
+            var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
+            var pos3 = _VL_Stride_Rendering_.Stride.Models.Meshes.MeshSplit_Pos3_P.Create(host.Context);
+            pos3.Update(mesh, false, out var positions, out var indices, out var topology);
+            Assert.Equal(QuadPositions, positions);
+            Assert.Equal(new uint[] { 0, 1, 2, 0, 2, 3 }, indices);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.TriangleList, topology);
+
+            var pos3Norm3 = _VL_Stride_Rendering_.Stride.Models.Meshes.MeshSplit_Pos3Norm3_JWKeh6jFHM3OLMw1Qcqf5y.Create(host.Context);
+            pos3Norm3.Update(mesh, true, out var positions2, out var normals, out var indices2, out _);
+            Assert.Equal(QuadPositions, positions2);
+            Assert.Equal(QuadNormals, normals);
+            Assert.Equal(6, indices2.Count);
+        }
+
+        [Fact]
+        public void GenerateNormalsPointToTheSideTheTrianglesTurnCounterclockwiseFrom()
+        {
+            using var host = new Host();
+            var builder = new VL.Lib.Collections.SpreadBuilder<Vector3>();
+            builder.AddRange(QuadPositions);
+            var indices = new VL.Lib.Collections.SpreadBuilder<int>();
+            indices.AddRange(QuadIndices);
+            var node = _VL_Stride_Rendering_.Stride.Utils.GenerateNormals_P.Create(host.Context);
+            node.Update(builder.ToSpread(), indices.ToSpread(), false, out var normals);
+            Assert.Equal(4, normals.Count);
+            Assert.All(normals, n => Assert.Equal(Vector3.UnitZ, n));
+
+            // The same corners in the other order face the other way.
+            var reversed = new VL.Lib.Collections.SpreadBuilder<int>();
+            reversed.AddRange(new[] { 0, 2, 1, 0, 3, 2 });
+            node.Update(builder.ToSpread(), reversed.ToSpread(), false, out normals);
+            Assert.All(normals, n => Assert.Equal(-Vector3.UnitZ, n));
+        }
+
+        [Fact]
+        public void CalculateVertexNormalsWeighsTheTrianglesOfACornerByTheirArea()
+        {
+            // A corner shared by a triangle facing +z and a larger one facing +x leans towards +x.
+            var positions = new[] { Vector3.Zero, new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, -2), new Vector3(0, 2, 0) };
+            var normals = new Vector3[5];
+            ModelHelpers.CalculateVertexNormals(positions, new[] { 0, 1, 2, 0, 3, 4 }, normals, false);
+            Assert.Equal(Vector3.UnitZ, normals[1]);
+            Assert.Equal(Vector3.UnitX, normals[3]);
+            Assert.True(normals[0].X > normals[0].Z && normals[0].Z > 0);
+            Assert.Equal(1f, normals[0].Length(), 5);
+        }
+
+        [Fact]
+        public void ObjWriterWritesTheVerticesAndFacesOfTheMesh()
+        {
+            using var host = new Host();
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rendering-test-" + System.Guid.NewGuid() + ".obj");
+            try
+            {
+                var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
+                var node = _VL_Stride_Rendering_.Stride.Models.Meshes.ObjWriter_P.Create(host.Context);
+                node.Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, new VL.Lib.Text.Encodings(null), true);
+                var lines = System.IO.File.ReadAllLines(file);
+                var vertices = lines.Where(l => l.StartsWith("v ")).ToArray();
+                Assert.Equal(new[] { "v 0 0 1", "v 1 0 1", "v 1 1 1", "v 0 1 1" }, vertices);
+                Assert.Equal(4, lines.Count(l => l == "vn 0 0 1"));
+                Assert.Equal(new[] { "f 1//1 2//2 3//3", "f 1//1 3//3 4//4" }, lines.Where(l => l.StartsWith("f ")).ToArray());
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void MeshDescriptionNamesTheLayoutOfTheMesh()
+        {
+            using var host = new Host();
+            var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.MeshDescription_P.Create(host.Context);
+            node.Update(mesh, false, out var description, out var topology, out var is32Bit);
+            Assert.Equal(new[] { "Pos3Norm3" }, description);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.TriangleList, topology);
+            Assert.True(is32Bit);
+
+            var other = new VL.Stride.Models.Meshes.MeshDescription();
+            other.Update(mesh, out var description2, out _, out _);
+            Assert.Equal(description, description2);
+        }
+
+        [Fact]
+        public void MeshesModelHoldsTheMeshesWithTheirMaterialsAndTheBoundsOfAll()
+        {
+            using var host = new Host();
+            var a = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
+            var b = NewMesh(host, System.Array.ConvertAll(QuadPositions, p => p + new Vector3(2, 0, 0)), QuadNormals, QuadIndices);
+            var red = new Material();
+            var green = new Material();
+            var node = _VL_Stride_Rendering_.Stride.Models.MeshesModel_KOnZfTNahQJLdCySJm4w2D.Create(host.Context);
+            node.SetMaterials(new[] { red, green });
+            node.SetMeshMaterialIndices(new[] { 1, 0 });
+            node.Update(new[] { a, b }, out var model);
+
+            Assert.Equal(2, model.Meshes.Count);
+            Assert.Same(a.Draw, model.Meshes[0].Draw);
+            Assert.Same(b.Draw, model.Meshes[1].Draw);
+            Assert.Equal(new Vector3(3, 1, 0), model.BoundingBox.Maximum);
+            Assert.Same(green, model.Materials[model.Meshes[0].MaterialIndex].Material);
+            Assert.Same(red, model.Materials[model.Meshes[1].MaterialIndex].Material);
+
+            // The other copy of the node builds the same.
+            var copy = _VL_Stride_Rendering_.Stride.Models.MeshesModel_P.Create(host.Context);
+            copy.Update(new[] { a, b }, false, out var model2);
+            Assert.Equal(2, model2.Meshes.Count);
+            Assert.Same(b.Draw, model2.Meshes[1].Draw);
+        }
+
+        [Fact]
+        public void WithMaterialsAndCloneGiveANewModelOfTheSameMeshes()
+        {
+            using var host = new Host();
+            var input = new Model();
+            input.Add(NewMesh(host, QuadPositions, QuadNormals, QuadIndices));
+            var clone = _VL_Stride_Rendering_.Stride.Models.Clone_P.Create(host.Context);
+            clone.Update(input, out var cloned);
+            Assert.NotSame(input, cloned);
+            Assert.Same(input.Meshes[0], cloned.Meshes[0]);
+
+            var blue = new Material();
+            var withMaterials = _VL_Stride_Rendering_.Stride.Models.WithMaterials_P.Create(host.Context);
+            // The materials go onto the copy the last update made, not onto the input.
+            withMaterials.Update(input, out var output);
+            withMaterials.SetMaterials(new[] { blue });
+            Assert.NotSame(input, output);
+            Assert.Empty(input.Materials);
+            Assert.Same(blue, Assert.Single(output.Materials).Material);
+        }
+
+        [Fact]
+        public void DynamicMeshWritesTheVerticesGivenIntoItsMesh()
+        {
+            using var host = new Host();
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_P.Create(host.Context);
+            var vertices = new VL.Lib.Collections.SpreadBuilder<Vector3>();
+            vertices.AddRange(QuadPositions);
+            var declaration = new VertexDeclaration(new VertexElement("POSITION", PixelFormat.R32G32B32_Float));
+            node.Update<VL.Lib.Collections.Spread<Vector3>, _VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices.ToSpread(), true, declaration, global::Stride.Graphics.PrimitiveType.LineStrip, default, false);
+            node.GetMesh(out var mesh);
+            Assert.Equal(4, mesh.Draw.DrawCount);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.LineStrip, mesh.Draw.PrimitiveType);
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+            Assert.Equal(QuadPositions, mesh.Draw.VertexBuffers[0].Buffer.GetData<Vector3>(commandList));
+            Assert.Equal(new BoundingBox(Vector3.Zero, new Vector3(1, 1, 0)), mesh.BoundingBox);
+
+            // Clear leaves the mesh without vertices.
+            node.Update<VL.Lib.Collections.Spread<Vector3>, _VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices.ToSpread(), true, declaration, global::Stride.Graphics.PrimitiveType.LineStrip, default, true);
+            node.GetMesh(out mesh);
+            Assert.Equal(0, mesh.Draw.DrawCount);
+        }
+
+        [Fact]
+        public void CameraLogicStartsAtTheInitialOrbitAndTurnsWhileTheLeftButtonDrags()
+        {
+            using var host = new Host();
+            var input = new global::Stride.Input.InputSourceStandIn(new Vector2(800, 600));
+            var node = _VL_Stride_Cameras_.Stride.Cameras.CameraLogic_P.Create(host.Context);
+            node.Update(new Vector3(1, 0, 0), 0f, 0f, 5f, 0.2f, 4f / 3f, 0.1f, 50f, input, false, out var state);
+            Assert.Equal(new Vector3(1, 0, 0), state.Interest);
+            Assert.Equal(5f, Vector3.Distance(state.Position, state.Interest), 4);
+            var yaw = state.Yaw;
+
+            input.NextFrame();
+            input.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
+            input.Mouse.SetButton(global::Stride.Input.MouseButton.Left, true);
+            input.NextFrame();
+            input.Mouse.MoveTo(new Vector2(0.6f, 0.5f));
+            node.Update(new Vector3(1, 0, 0), 0f, 0f, 5f, 0.2f, 4f / 3f, 0.1f, 50f, input, false, out state);
+            Assert.NotEqual(yaw, state.Yaw);
+            Assert.Equal(5f, Vector3.Distance(state.Position, state.Interest), 4);
+
+            // Reset brings it back to the initial orbit.
+            node.Update(new Vector3(1, 0, 0), 0f, 0f, 5f, 0.2f, 4f / 3f, 0.1f, 50f, null, true, out state);
+            Assert.Equal(yaw, state.Yaw);
+        }
+
+        [Fact]
+        public void OrbitCameraRendererDrawsItsInputWithTheCameraItHandsOut()
+        {
+            using var host = new Host();
+            var recorder = new ViewRecorder();
+            var node = _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.Create(host.Context);
+            node.Update(recorder, Vector3.Zero, 0f, 0f, 4f, 0.25f, 0.1f, 100f, false, true, out var output, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            var context = HostDrawContext(host, new RenderView());
+            context.CommandList.SetRenderTargetAndViewport(null, NewTarget(host, 400, 200));
+            output.Draw(context);
+            node.Update(recorder, Vector3.Zero, 0f, 0f, 4f, 0.25f, 0.1f, 100f, false, true, out output, out var viewProjection, out var view, out var projection, out _, out var position, out var interest, out _, out var distance, out _);
+
+            var drawnWith = Assert.Single(recorder.Views);
+            Assert.Equal(view, drawnWith.View);
+            Assert.Equal(projection, drawnWith.Projection);
+            Assert.Equal(view * projection, drawnWith.ViewProjection);
+            Assert.Equal(Vector3.Zero, interest);
+            Assert.Equal(4f, Vector3.Distance(position, interest), 4);
+            // The interest is in front of the camera: in view space it lies on the negative z axis.
+            var interestInView = Vector3.TransformCoordinate(interest, view);
+            Assert.Equal(-4f, interestInView.Z, 4);
+            Assert.Equal(0f, interestInView.X, 4);
+        }
+
+        [Fact]
+        public void FlatCameraRendererLooksAtTheInterestWithTheHeightGiven()
+        {
+            using var host = new Host();
+            var recorder = new ViewRecorder();
+            var context = HostDrawContext(host, new RenderView());
+            context.CommandList.SetRenderTargetAndViewport(null, NewTarget(host, 200, 100));
+
+            var node = _VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.Create(host.Context);
+            node.Update(recorder, new Vector2(3, 1), 4f, 0.1f, 0.02f, 200f, false, true, out var output, out _, out _, out _, out _, out _);
+            output.Draw(context);
+
+            var viewProjection = Assert.Single(recorder.Views).ViewProjection;
+            // The interest is in the middle of the target; half the height (2) above it is its top edge.
+            Assert.Equal(Vector2.Zero, Xy(Vector3.TransformCoordinate(new Vector3(3, 1, 0), viewProjection)));
+            Assert.Equal(1f, Vector3.TransformCoordinate(new Vector3(3, 3, 0), viewProjection).Y, 4);
+            // The target is twice as wide as high, so the width shown is twice the height.
+            Assert.Equal(1f, Vector3.TransformCoordinate(new Vector3(7, 1, 0), viewProjection).X, 4);
+        }
+
+        static Texture NewTarget(Host host, int width, int height)
+            => Texture.New(VL.Stride.Resources.GetDevice(host.Context), new TextureDescription { Dimension = TextureDimension.Texture2D, Width = width, Height = height, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.RenderTarget | TextureFlags.ShaderResource, Usage = GraphicsResourceUsage.Default }, new TextureViewDescription { Format = PixelFormat.R8G8B8A8_UNorm });
+
+        static Vector2 Xy(Vector3 v) => new Vector2((float)System.Math.Round(v.X, 4), (float)System.Math.Round(v.Y, 4));
 }
 }

@@ -120,7 +120,7 @@ namespace Program.Tests
             var box = Create(host, "BoxMesh", "Stride.Models.Meshes");
             Write(box.Inputs[0], new Vector3(2, 4, 6));
             Write(box.Inputs[1], 2);
-            box.Update();
+            // Callers read the output right after writing the inputs, without updating the node.
             var mesh = Read<Mesh>(box.Outputs[0]);
             Assert.Equal(6 * 9, mesh.Draw.VertexBuffers[0].Count);
             Assert.Equal(6 * 2 * 2 * 6, mesh.Draw.DrawCount);
@@ -294,8 +294,7 @@ namespace Program.Tests
             Assert.Equal(LightShadowMapFilterTypePcfSize.Filter7x7, Assert.IsType<LightShadowMapFilterTypePcf>(type.Shadow.Filter).FilterSize);
 
             // A directional shadow has 1, 2 or 4 cascades.
-            Write(shadowNode.Inputs[1], 3);
-            Assert.Throws<System.ArgumentOutOfRangeException>(() => shadowNode.Update());
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => Write(shadowNode.Inputs[1], 3));
 
             // The look-at helper places the light's entity at the eye, pointing at the target.
             var lookAt = _VL_Stride_Engine_.Stride.Lights.LookAtHelper_P.Create(host.Context.CreateSubContext("test", "lookAt"));
@@ -345,6 +344,110 @@ namespace Program.Tests
             Write(node.Inputs[9], true);
             node.Update();
             Assert.Equal(Matrix.Scaling(3), camera.ProjectionMatrix);
+        }
+
+        [Fact]
+        public void RootScene_RunsTheSceneOfItsChildren_WhileEnabled()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var root = RootScene_P.Create(ctx.CreateSubContext("test", "root"));
+            var a = new Entity("a", new Vector3(1, 0, 0));
+            var child = new Entity("child", new Vector3(0, 2, 0));
+            a.AddChild(child);
+            var b = new Entity("b");
+            var childScene = Scene_P.Create(ctx.CreateSubContext("test", "childScene"));
+            childScene = childScene.SetChildren(SpreadOf(b));
+            childScene.Update(out var childSceneOut);
+
+            root = root.Update(SpreadOf(a), SpreadOf(childSceneOut), true, out var instance);
+            Assert.Equal(new[] { a }, instance.RootScene.Entities.ToArray());
+            Assert.Same(instance.RootScene, childSceneOut.Parent);
+            Assert.Same(instance, child.EntityManager);
+            Assert.Same(instance, b.EntityManager);
+            Assert.Equal(new Vector3(1, 2, 0), child.Transform.WorldMatrix.TranslationVector);
+
+            // Disabled, the scene is not run: a new child is in the scene but not processed.
+            var c = new Entity("c");
+            root = root.Update(SpreadOf(a, c), SpreadOf(childSceneOut), false, out instance);
+            Assert.Equal(new[] { a, c }, instance.RootScene.Entities.ToArray());
+            Assert.Null(c.EntityManager);
+            root.Update(SpreadOf(c), SpreadOf<Scene>(), true, out instance);
+            Assert.Same(instance, c.EntityManager);
+            Assert.Null(a.EntityManager);
+            Assert.Null(childSceneOut.Parent);
+        }
+
+        [Fact]
+        public void LightHelpers_DrawThePointAndSpotLightsAtTheirEntity_WhileEnabled()
+        {
+            using var host = new Host();
+            var entity = new Entity("light", new Vector3(1, 2, 3));
+            var color = new Color4(1, 0, 0, 1);
+
+            var point = _VL_Stride_Engine_.Stride.Lights.PointLightHelper_C.Create(host.Context.CreateSubContext("test", "point"));
+            point = point.Update(null, color, true);
+            point.Renderer_(out var renderer);
+            Assert.Null(renderer);
+            point = point.Update(entity, color, true);
+            point.Renderer_(out renderer);
+            // Three circles of 36 segments around the light, one per axis plane.
+            var group = Assert.IsType<VL.Stride.Rendering.GraphicsRendererGroup>(renderer);
+            var circles = group.Renderers.OfType<_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C>().ToList();
+            Assert.Equal(3, circles.Count);
+            Assert.All(circles, c => Assert.Equal(36 * 2, c.Mesh.Draw.DrawCount));
+            point.Update(entity, color, false).Renderer_(out renderer);
+            Assert.Null(renderer);
+
+            var spot = _VL_Stride_Engine_.Stride.Lights.SpotLightHelper_C.Create(host.Context.CreateSubContext("test", "spot"));
+            spot = spot.Update(entity, color, true);
+            spot.Renderer_(out renderer);
+            group = Assert.IsType<VL.Stride.Rendering.GraphicsRendererGroup>(renderer);
+            Assert.Equal(2, group.Renderers.OfType<_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C>().Count());
+        }
+
+        [Fact]
+        public void OrbitCamera_LooksAtItsInterest_AndTheMouseAndKeysMoveIt()
+        {
+            using var host = new Host();
+            var orbit = _VL_Stride_Engine_.Stride.Cameras.OrbitCamera.Create(host.Context.CreateSubContext("test", "orbit"));
+            var input = new Stride.Input.InputSourceStandIn(new Vector2(100, 100));
+            var interest = new Vector3(1, 0, 0);
+            BoundingFrustum frustum;
+            CameraComponent camera;
+            Matrix view;
+            Vector3 position;
+            Entity entity;
+            void Update(bool reset = false) => orbit = orbit.Update(interest, 0, 0, 5, 0.125f, Stride.Engine.Processors.CameraProjectionMode.Perspective,
+                0.1f, 100f, true, input, 1f, false, reset, default, true, true, out entity, out position, out frustum, out view, out camera);
+
+            Update();
+            Assert.Equal(new Vector3(1, 0, -5), position, new VectorComparer());
+            Assert.Equal(new Vector3(0, 0, -5), Vector3.TransformCoordinate(interest, view), new VectorComparer());
+            Assert.Equal(45f, camera.VerticalFieldOfView, 3);
+            var interestBox = new BoundingBoxExt(interest - new Vector3(0.1f), interest + new Vector3(0.1f));
+            Assert.True(frustum.Contains(in interestBox));
+
+            // Dragging half the surface to the left with the left button turns the camera a quarter turn.
+            input.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
+            input.NextFrame();
+            input.Mouse.SetButton(Stride.Input.MouseButton.Left, true);
+            input.Mouse.MoveTo(new Vector2(0.0f, 0.5f));
+            Update();
+            Assert.Equal(5f, Vector3.Distance(position, interest), 3);
+            Assert.Equal(new Vector3(-4, 0, 0), position, new VectorComparer());
+            Assert.Equal(new Vector3(0, 0, -5), Vector3.TransformCoordinate(interest, view), new VectorComparer());
+
+            // The wheel zooms, + on the keyboard too (10% each); reset brings the initial place back.
+            input.NextFrame();
+            input.Mouse.SetButton(Stride.Input.MouseButton.Left, false);
+            input.Mouse.Scroll(1);
+            input.Keyboard.Press(Stride.Input.Keys.Add);
+            Update();
+            Assert.Equal(5f * 0.9f * 0.9f, Vector3.Distance(position, interest), 3);
+            input.NextFrame();
+            Update(reset: true);
+            Assert.Equal(new Vector3(1, 0, -5), position, new VectorComparer());
         }
     }
 }

@@ -9,6 +9,7 @@ using VL.Core;
 using VL.Stride.Shaders.ShaderFX;
 using _VL_Stride_Rendering_ShaderFX_;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX;
+using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables;
 using _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.TransformationKeys;
@@ -59,6 +60,113 @@ namespace Program.Tests
             // The sum is used twice but computed once, before the product.
             Assert.Single(source.Split("Plus = ").AsSpan(1).ToArray());
             Assert.True(source.IndexOf("Plus = ") < source.IndexOf("Multiply = "));
+        }
+
+        [Fact]
+        public void Operations_MapToOperatorsIntrinsicsAndHelperFunctions()
+        {
+            using var host = new Host();
+            var a = Constant(host, new Vector4(4, 3, 2, 1));
+            var b = Constant(host, new Vector4(1, 1, 1, 1));
+            OperatorMinus_N1eoGpnDGOTNs5bEvboYvP<Vector4>.Create(Sub(host, "Minus")).Update<AdM>(a, b, out var difference);
+            OperatorGreater_UvQXl11dTe1QTI6sexabt4<Vector4>.Create(Sub(host, "Greater")).Update<AdM>(difference, b, out var greater);
+            Frac<Vector4>.Create(Sub(host, "Frac")).Update<AdM>(greater, out var frac);
+            BlendOp_Gg4gUVHOObnLietoehvV1h.Create(Sub(host, "BlendOp")).Update(frac, a, BlendOperator.Multiply, out var blended);
+            Length_RPr57cHcBQSPEMUD8OkqCX<Vector4>.Create(Sub(host, "Length")).Update<AdM>(blended, out var length);
+            Distance_I6AGtNxs5poOQVH1qR0KZ7<Vector4>.Create(Sub(host, "Distance")).Update<AdM>(a, b, out var distance);
+            DivMod_JkegECgIw51LBaPkbbN358.Create(Sub(host, "DivMod")).Update(Constant(host, 7u), Constant(host, 2u), out var divMod);
+            Vector4Node.Create(Sub(host, "Vector4")).Update(length, distance, length, distance, out var joined);
+
+            var (source, _) = Generate<Vector4, AdM>(host, joined);
+
+            Assert.Contains("Minus = (Constant - Constant_1);", source);
+            Assert.Contains("Greater = (Minus > Constant_1);", source);
+            Assert.Contains("Frac = frac(Greater);", source);
+            Assert.Contains("float4 BlendMultiply(float4 b, float4 f) { return b * f; }", source);
+            // The variable named after the operation keeps clear of the helper function.
+            Assert.Contains("BlendMultiply_1 = BlendMultiply(Frac, Constant);", source);
+            Assert.Contains("Length = length(BlendMultiply_1);", source);
+            Assert.Contains("Distance = distance(Constant, Constant_1);", source);
+            Assert.Contains("Join = float4(Length, Distance, Length, Distance);", source);
+            // DivMod is not used by the result, so it is not in the shader.
+            Assert.DoesNotContain("DivMod", source);
+
+            var (divModSource, _) = Generate<Int2, Int2Adaptive>(host, divMod);
+            Assert.Contains("int2 DivMod(uint a, uint b) { return int2(a / b, a % b); }", divModSource);
+            Assert.Contains("DivMod_1 = DivMod(Constant, Constant_1);", divModSource);
+        }
+
+        public struct Int2Adaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Int2>
+        {
+            public static void CreateDefault(out Int2 Output_Out) => Output_Out = default;
+        }
+
+        [Fact]
+        public void GenericComputeNode_ComposesItsClassAndTakesInputValues()
+        {
+            using var host = new Host();
+            const string code = "shader Tinted : ComputeColor { float4 Tint; override float4 Compute() { return Tint; } };";
+            _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComputeNode._Operations_.FromSourceCode<Vector4>(
+                "Tinted", code, SpreadOf<System.Collections.Generic.KeyValuePair<string, IComputeNode>>(), out var output, out var node);
+
+            var (source, context) = Generate<Vector4, AdM>(host, output);
+
+            Assert.Contains("compose Tinted ComputeNode;", source);
+            Assert.Contains("Tinted_1 = ComputeNode.Compute();", source);
+            Assert.Contains(code, source);
+            Assert.Same(context.Parameters, Assert.Single(node.ParameterCollections));
+
+            // The input manager hands the setter the collections the node was generated into.
+            var setter = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComputeNode.InputValueSetter_C<Vector4>.Create<AdM>(Sub(host, "InputValueSetter"), "Tint");
+            _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComputeNode.InputParameterManager_P.Create(Sub(host, "InputParameterManager"))
+                .Update(node, SpreadOf<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComputeNode.IInputSetter_I>(setter));
+            setter.Update(new Vector4(1, 0.5f, 0, 1));
+
+            var key = Assert.IsType<ValueParameterKey<Vector4>>(ParameterKeys.TryFindByName("Tinted.Tint"));
+            Assert.Equal(new Vector4(1, 0.5f, 0, 1), context.Parameters.Get(key));
+        }
+
+        [Fact]
+        public void InputValue_ChangedAfterGeneration_ReachesTheParameters()
+        {
+            using var host = new Host();
+            var input = ShaderInputNode<Vector4>.Create(Sub(host, "In"), "PerMaterial", new Vector4(1, 2, 3, 4));
+            input.Update(out var value);
+            SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<Vector4>.Create(Sub(host, "SmoothStep")).Update<AdM>(Constant(host, Vector4.Zero), Constant(host, Vector4.One), value, false, out var smooth);
+
+            var (source, context) = Generate<Vector4, AdM>(host, smooth);
+
+            var inputValue = Assert.IsType<InputValue<Vector4>>(value.Value);
+            Assert.Contains($"float4 {inputValue.MemberName};", source);
+            Assert.Contains("cbuffer PerMaterial", source);
+            Assert.Contains($"Input = {inputValue.MemberName};", source);
+            Assert.Contains("SmoothStep = smoothstep(Constant, Constant_1, Input);", source);
+            Assert.Equal(new Vector4(1, 2, 3, 4), context.Parameters.Get(inputValue.Key));
+
+            inputValue.Input = new Vector4(5, 6, 7, 8);
+            Assert.Equal(new Vector4(5, 6, 7, 8), context.Parameters.Get(inputValue.Key));
+        }
+
+        [Fact]
+        public void UnconnectedInput_FallsBackToItsDefault()
+        {
+            using var host = new Host();
+            var a = Constant(host, new Vector4(1, 2, 3, 4));
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector4>.Create(Sub(host, "Plus")).Update<AdM>(a, null, out var sum);
+
+            var (source, _) = Generate<Vector4, AdM>(host, sum);
+
+            Assert.Contains("Plus = (Constant + float4(0.0, 0.0, 0.0, 0.0));", source);
+        }
+
+        [Fact]
+        public void ValueOfATypeWithoutShaderType_IsRefused()
+        {
+            using var host = new Host();
+            var text = Constant(host, "text");
+
+            var error = Assert.Throws<NotSupportedException>(() => text.GenerateShaderSource(new ShaderGeneratorContext(), new MaterialComputeColorKeys()));
+            Assert.Contains("String", error.Message);
         }
 
         [Fact]
@@ -219,6 +327,58 @@ namespace Program.Tests
             Assert.Single(source.Split("float Funk(").AsSpan(1).ToArray());
             Assert.Contains("Invoke1In1Out = Funk(Constant);", source);
             Assert.Contains("Invoke1In1Out_1 = Funk(Invoke1In1Out);", source);
+        }
+
+        static RenderDrawContext NewDrawContext(RenderView view)
+            => new RenderDrawContext(new RenderContext { RenderView = view }, new GraphicsContext(NewDevice()));
+
+        [Fact]
+        public void DrawFXGraph_EffectCarriesTheGraphAndItsParameters()
+        {
+            using var host = new Host();
+            POSITION_AB8gsyg9BisLCAUXi4HUfn.Create(Sub(host, "POSITION")).Update(out var position);
+            var colorIn = ShaderInputNode<Vector4>.Create(Sub(host, "In"), "PerMaterial", new Vector4(1, 0, 0, 1));
+            colorIn.Update(out var color);
+            var world = Matrix.Translation(1, 2, 3);
+            DrawFXGraph.Create(Sub(host, "DrawFXGraph")).Update(world, position, color, out var effect, out var error);
+
+            var view = new RenderView { View = Matrix.Identity, Projection = Matrix.Identity, ViewProjection = Matrix.Identity };
+            var instance = Assert.IsType<DynamicEffectInstance>(((VL.Stride.Rendering.IEffect)effect).SetParameters(view, NewDrawContext(view)));
+
+            var source = Assert.IsType<ShaderClassString>(instance.Source).ShaderSourceCode;
+            Assert.Contains("stage override void VSMain()", source);
+            Assert.Contains("streams.ShadingPosition = ", source);
+            Assert.Contains("stage override void PSMain()", source);
+            Assert.Contains("streams.ColorTarget = ", source);
+            var input = Assert.IsType<InputValue<Vector4>>(color.Value);
+            Assert.Equal(new Vector4(1, 0, 0, 1), instance.Parameters.Get(input.Key));
+            Assert.Equal(world, instance.Parameters.Get(TransformationKeys.World));
+
+            // A value given after the effect was made reaches the effect's parameters.
+            colorIn.SetValue(new Vector4(0, 1, 0, 1));
+            Assert.Equal(new Vector4(0, 1, 0, 1), instance.Parameters.Get(input.Key));
+        }
+
+        [Fact]
+        public void ComputeFXGraph_DispatchesTheGraphWithTheDispatchersGroupCount()
+        {
+            using var host = new Host();
+            var device = NewDevice();
+            var buffer = Buffer.New(device, new BufferDescription(64, BufferFlags.ShaderResource | BufferFlags.UnorderedAccess, GraphicsResourceUsage.Default, 16), BufferFlags.None, PixelFormat.None);
+            BufferIn.Create(Sub(host, "BufferIn")).Update(buffer, out var declBuffer);
+            SV_VertexId_P.Create(Sub(host, "Id")).Update(out var id);
+            SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<Vector4>.Create(Sub(host, "SetItem")).Update<AdM>(declBuffer, Constant(host, Vector4.One), id, out var write);
+            var dispatcher = new VL.Stride.Rendering.ComputeEffect.DirectComputeEffectDispatcher(Sub(host, "Dispatcher")) { ThreadGroupCount = new Int3(4, 1, 1) };
+
+            ComputeFXGraph_P.Create(Sub(host, "ComputeFXGraph")).Update(dispatcher, new Int3(64, 1, 1), SpreadOf<IComputeVoid>(write), out var shader);
+            var view = new RenderView();
+            shader.Draw(NewDrawContext(view));
+
+            var source = Assert.IsType<ShaderClassString>(shader.Source).ShaderSourceCode;
+            Assert.Contains("override void Compute()", source);
+            Assert.Contains("[SemanticValue] = Constant;", source);
+            Assert.Same(buffer, shader.Parameters.Get(declBuffer.Key));
+            Assert.Equal(new Int3(4, 1, 1), Assert.Single(shader.Dispatches));
         }
 
         public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>

@@ -285,17 +285,35 @@ namespace Program.Tests
             using var host = new Host();
             var context = host.Context;
 
-            // Translation: the x arrow is hit; dragging up and right moves along x only.
+            // The controls read the stand-in mouse (0..1, y down) into view-projection space (-1..1, y up).
+            var controls = _VL_Stride_Rendering_Gizmo_.Stride.Models.GizmoControls_P.Create(context);
+            var input = new Stride.Input.InputSourceStandIn(new Vector2(200, 100));
+            controls.Entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource = input;
+            Vector2 MouseAt(float x, float y, bool down)
+            {
+                input.Mouse.MoveTo(new Vector2(x, y));
+                input.Mouse.SetButton(Stride.Input.MouseButton.Left, down);
+                controls.Update(true, null, out var controlsState, out _);
+                controlsState.Split(out var position, out _, out var pressed, out _, out _, out _, out _, out _, out _, out _, out _);
+                Assert.Equal(down, pressed);
+                return position;
+            }
+
+            // Translation: the x arrow is hit; dragging the mouse up and right moves along x only.
             var translation = _VL_Stride_Rendering_Gizmo_.Stride.Models.TranslationManipulator_C.Create(context).Update(false);
-            Drag(translation, 0.5f, 0f);
+            var at = MouseAt(0.75f, 0.5f, true);
+            Assert.Equal(new Vector2(0.5f, 0f), at);
+            Drag(translation, at.X, at.Y);
             ((_VL_Stride_Rendering_Gizmo_.Stride.Models.IManipulator_I)translation).Hittest(out var hovered);
             Assert.True(hovered);
             Assert.Equal(new[] { true, false, false }, translation.Active_Axis.ToArray());
             translation.Move_().Split(out _);
-            Drag(translation, 0.8f, 0.3f);
+            at = MouseAt(0.9f, 0.35f, true);
+            Drag(translation, at.X, at.Y);
             translation.Move_().Split(out var moved);
             Assert.Equal(0.3f, moved.X, 4);
             Assert.Equal((0f, 0f), (moved.Y, moved.Z));
+            MouseAt(0.9f, 0.35f, false);
 
             // Rotation: the z ring (radius 1 in the xy plane) is hit; a quarter turn of the mouse around it turns about z only.
             var rotation = _VL_Stride_Rendering_Gizmo_.Stride.Models.RotationManipulator_C.Create(context).Update();

@@ -337,7 +337,7 @@ namespace Program.Tests
         public void RenderWindowTakesTitleSizeAndClearColorAndDrawsTheCompositorWithItsInput()
         {
             using var host = new Host();
-            var window = _VL_Stride_Engine_.Stride.Rendering.RenderWindow_P.Create(host.Context, new RectangleF(100, 40, 640, 360), false, false, false, false, false, false,
+            var window = _VL_Stride_Engine_.Stride.Rendering.RenderWindow_P.Create(host.Context, new RectangleF(100, 40, 640, 360), false, false, false, false, null, null,
                 Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt, Stride.Graphics.MultisampleCount.None, 0);
             var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
             var scene = new ViewRecorder();
@@ -369,6 +369,106 @@ namespace Program.Tests
                 null, null, true, true, out gameWindow);
             Assert.Equal("Hidden", gameWindow.Title);
             Assert.Equal(1, window.Window.DrawnFrames);
+        }
+            [Fact]
+        public void RenderWireframeAndOutlineComponentsCarryTheirSettings()
+        {
+            using var host = new Host();
+            var drawer = new ViewRecorder();
+            var render = _VL_Stride_Engine_.Stride.Rendering.RenderComponent_P.Create(host.Context);
+            render.SetDrawer(drawer).SetRenderStage(VL.Stride.Rendering.DrawerRenderStage.Transparent).SetEnabled(false).GetComponent(out var renderComponent);
+            Assert.Same(drawer, renderComponent.Renderer);
+            Assert.Equal(VL.Stride.Rendering.DrawerRenderStage.Transparent, renderComponent.RenderStage);
+            Assert.False(renderComponent.Enabled);
+
+            var wireframe = _VL_Stride_Engine_.Stride.Rendering.WireframeComponent_P.Create(host.Context);
+            wireframe.SetColor(new Color4(0, 1, 0, 1)).SetLineWith(2).GetComponent(out var wireComponent);
+            var wire = Assert.IsType<VL.Stride.Rendering.WireframeComponent>(wireComponent);
+            Assert.Equal(new Color4(0, 1, 0, 1), wire.Color);
+            Assert.Equal(2, wire.LineWidth);
+
+            var outline = _VL_Stride_Engine_.Stride.Rendering.MeshOutlineComponent_P.Create(host.Context);
+            outline.SetSize(0.5f).SetIntensity(3).GetComponent(out var outlineComponent);
+            var mesh = Assert.IsType<VL.Stride.Rendering.MeshOutlineComponent>(outlineComponent);
+            Assert.Equal(0.5f, mesh.Size);
+            Assert.Equal(3, mesh.Intensity);
+
+            var entity = new Stride.Engine.Entity("e") { renderComponent, wire, mesh };
+            Assert.Same(entity, wire.Entity);
+        }
+            [Fact]
+        public void ViewportGridSplitsTheRenderSizeIntoViewsOfTheCameras()
+        {
+            using var host = new Host();
+            var grid = _VL_Stride_Engine_.Stride.Rendering.Compositing.ViewportGrid_P.Create(host.Context);
+            var left = new Stride.Engine.Entity("left") { new Stride.Engine.CameraComponent() };
+            var right = new Stride.Engine.Entity("right") { new Stride.Engine.CameraComponent() };
+            right.Transform.Position = new Vector3(0, 0, 7);
+            // The cameras' matrices are up to date, as the scene's camera processing leaves them each frame.
+            left.Get<Stride.Engine.CameraComponent>().Update();
+            right.Get<Stride.Engine.CameraComponent>().Update();
+            var scene = new ViewRecorder();
+            grid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[] { scene }, new[] { left, right }, out var settings);
+            // The size drawn into is learnt when drawn: say 800 x 400.
+            settings.RenderInfo.RenderSize = new Vector2(800, 400);
+            grid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[] { scene }, new[] { left, right }, out settings);
+            Assert.Equal(2, settings.Views.Count);
+            Assert.Equal(400, settings.Views[0].Viewport.Width);
+            Assert.Equal(400, settings.Views[1].Viewport.X);
+            Assert.True(settings.Enabled);
+
+            settings.Views[1].Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), VL.Stride.Resources.GetGraphicsContext(host.Context)));
+            Assert.Equal(-7, scene.View.View.M43, 4);
+        }
+            [Fact]
+        public void AdditionalSceneWindowDrawsTheSceneThroughItsCameraWithItsOwnInput()
+        {
+            using var host = new Host();
+            var node = _VL_Stride_Engine_.Stride.Rendering.AdditionalSceneWindow_C.Create(host.Context, new RectangleF(0, 0, 320, 240), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
+            node.SetRenderStages_(_VL_Stride_Engine_.Stride.Rendering.RenderStages_C.Create(host.Context));
+            node.Update(camera, "Second", new Color4(0, 0, 1, 1), true, null, true, true, out var window);
+            Assert.Equal("Second", window.Title);
+            Assert.Equal(320, window.ClientBounds.Width);
+
+            node.GetSceneRenderer_(out var sceneRenderer);
+            Assert.NotNull(sceneRenderer);
+            var graphicsContext = VL.Stride.Resources.GetGraphicsContext(host.Context);
+            sceneRenderer.Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), graphicsContext));
+            node.InputSource(out var input);
+            Assert.NotNull(input);
+            Assert.Same(input, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
+            // It draws into the window's back buffer.
+            Assert.Equal(320, graphicsContext.CommandList.RenderTarget.Width);
+        }
+            [Fact]
+        public void TouchGivesThePointersPressedDownAndReleasedThisFrame()
+        {
+            using var host = new Host();
+            var touch = _VL_Stride_Engine_.Stride.Input.Touch_VMNMCcH8RrPQQTSDUMFlkT.Create(host.Context);
+            touch.Update(out var entity, out var pressed, out _, out _, out _, out _, out _, out var device);
+            Assert.Null(device);
+            Assert.Empty(pressed);
+
+            var source = new InputSourceStandIn(new Vector2(640, 480));
+            entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource = source;
+            source.Mouse.MoveTo(new Vector2(0.25f, 0.75f));
+            source.Mouse.SetButton(MouseButton.Left, true);
+            touch.Update(out _, out pressed, out var down, out var released, out var size, out _, out var events, out device);
+            Assert.Same(source.Mouse, device);
+            Assert.Equal(new Vector2(0.25f, 0.75f), Assert.Single(pressed).Position);
+            Assert.Single(down);
+            Assert.Empty(released);
+            Assert.Equal(new Vector2(640, 480), size);
+            Assert.Equal(PointerEventType.Pressed, ((PointerEvent)events[1]).EventType);
+
+            source.NextFrame();
+            source.Mouse.SetButton(MouseButton.Left, false);
+            touch.Update(out _, out pressed, out down, out released, out _, out _, out _, out _);
+            Assert.Empty(pressed);
+            Assert.Empty(down);
+            Assert.False(Assert.Single(released).IsDown);
         }
     }
 }

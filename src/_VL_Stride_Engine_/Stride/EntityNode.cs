@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using VL.AppServices;
 using VL.Core;
 using VL.Core.CompilerServices;
+using VL.AppServices.CompilerServices;
 using VL.Lib.Collections;
 using VL.Model;
 
@@ -16,7 +17,7 @@ namespace _VL_Stride_Engine_.Stride
 
         public global::Stride.Engine.Entity Active_Entity;
 
-        public Utils.EntityManager entityManager;
+        public global::VL.Stride.Engine.EntityManager_P entityManager;
 
         [CreateNew]
         [return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
@@ -126,7 +127,7 @@ namespace _VL_Stride_Engine_.Stride
             // The manager receives the freshly created entity and the base components, and its
             // output entity becomes both the stored and the active one, so the node starts out
             // enabled.
-            var manager = Utils.EntityManager.Create(
+            var manager = global::VL.Stride.Engine.EntityManager_P.Create(
                 Node_Context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "UMDHuhlKkorPCBI9sYnfpb", 360945u), created, Base_Components_In, out managed);
             // Entity and Active_Entity are the same object after creation; SetEnabled later
             // switches Active_Entity between this and null.
@@ -143,7 +144,7 @@ namespace _VL_Stride_Engine_.Stride
             // with a context.
             Entity = null;
             Active_Entity = null;
-            entityManager = Utils.EntityManager.CreateDefault();
+            entityManager = global::VL.Stride.Engine.EntityManager_P.CreateDefault();
             return this;
         }
 
@@ -196,10 +197,10 @@ namespace _VL_Stride_Engine_.Stride
             return __WITH__(
                 CompilationHelper.GetValueOrExisting<global::Stride.Engine.Entity>(values, "Entity", ref Entity),
                 CompilationHelper.GetValueOrExisting<global::Stride.Engine.Entity>(values, "Active_Entity", ref Active_Entity),
-                CompilationHelper.GetValueOrExisting<Utils.EntityManager>(values, "entityManager", ref entityManager));
+                CompilationHelper.GetValueOrExisting<global::VL.Stride.Engine.EntityManager_P>(values, "entityManager", ref entityManager));
         }
 
-        internal EntityNode __WITH__(global::Stride.Engine.Entity Entity, global::Stride.Engine.Entity Active_Entity, Utils.EntityManager entityManager)
+        internal EntityNode __WITH__(global::Stride.Engine.Entity Entity, global::Stride.Engine.Entity Active_Entity, global::VL.Stride.Engine.EntityManager_P entityManager)
         {
             // Returns this when all three fields are equal; otherwise builds a copy, so an
             // unchanged update never allocates.
@@ -207,7 +208,7 @@ namespace _VL_Stride_Engine_.Stride
             {
                 if (EqualityComparer<global::Stride.Engine.Entity>.Default.Equals(Entity, this.Entity)
                     && EqualityComparer<global::Stride.Engine.Entity>.Default.Equals(Active_Entity, this.Active_Entity)
-                    && EqualityComparer<Utils.EntityManager>.Default.Equals(entityManager, this.entityManager))
+                    && EqualityComparer<global::VL.Stride.Engine.EntityManager_P>.Default.Equals(entityManager, this.entityManager))
                     return this;
                 var copy = new EntityNode(this);
                 copy.Entity = Entity;
@@ -225,11 +226,11 @@ namespace _VL_Stride_Engine_.Stride
         /// Shared path for setters that only replace the manager, with the same copy-or-mutate rule
         /// as SetEnabled.
         /// </summary>
-        private EntityNode WithEntityManager(Utils.EntityManager manager)
+        private EntityNode WithEntityManager(global::VL.Stride.Engine.EntityManager_P manager)
         {
             if (__GetContext__().IsImmutable)
             {
-                if (EqualityComparer<Utils.EntityManager>.Default.Equals(manager, entityManager))
+                if (EqualityComparer<global::VL.Stride.Engine.EntityManager_P>.Default.Equals(manager, entityManager))
                     return this;
                 var copy = new EntityNode(this);
                 copy.entityManager = manager;

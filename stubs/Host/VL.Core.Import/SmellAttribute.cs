@@ -4,7 +4,8 @@ namespace VL.Core.Import
     [System.AttributeUsage(System.AttributeTargets.All, AllowMultiple = true, Inherited = false)]
     public sealed class SmellAttribute : System.Attribute
     {
+        public SmellAttribute() { }
         public SmellAttribute(VL.Core.SymbolSmell smell) { Smell = smell; }
-        public VL.Core.SymbolSmell Smell { get; }
+        public VL.Core.SymbolSmell Smell { get; set; }
     }
 }

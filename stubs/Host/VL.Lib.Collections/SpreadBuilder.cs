@@ -5,7 +5,7 @@ using System.Collections.Generic;
 namespace VL.Lib.Collections
 {
     /// <summary>A mutable list from which spreads are made.</summary>
-    public sealed class SpreadBuilder<T> : IReadOnlyList<T>
+    public sealed class SpreadBuilder<T> : IReadOnlyList<T>, ICollection
     {
         private readonly List<T> items;
 
@@ -37,5 +37,11 @@ namespace VL.Lib.Collections
         public IEnumerator<T> GetEnumerator() => items.GetEnumerator();
 
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+
+        void ICollection.CopyTo(System.Array array, int index) => ((ICollection)items).CopyTo(array, index);
+
+        bool ICollection.IsSynchronized => false;
+
+        object ICollection.SyncRoot => ((ICollection)items).SyncRoot;
     }
 }

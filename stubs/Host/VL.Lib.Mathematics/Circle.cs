@@ -4,7 +4,7 @@ namespace VL.Lib.Mathematics
     using global::Stride.Core.Mathematics;
 
     /// <summary>A circle in the plane: stored as "center x, center y, radius".</summary>
-    public struct Circle
+    public struct Circle : System.IEquatable<Circle>
     {
         public Vector2 Center;
         public float Radius;
@@ -14,5 +14,15 @@ namespace VL.Lib.Mathematics
             Center = center;
             Radius = radius;
         }
+
+        public bool Equals(Circle other) => Center == other.Center && Radius == other.Radius;
+
+        public override bool Equals(object obj) => obj is Circle other && Equals(other);
+
+        public override int GetHashCode() => System.HashCode.Combine(Center, Radius);
+
+        public static bool operator ==(Circle a, Circle b) => a.Equals(b);
+
+        public static bool operator !=(Circle a, Circle b) => !a.Equals(b);
     }
 }

@@ -9,5 +9,15 @@ namespace _CoreLibBasics_.Primitive.IDisposable
             Input_In?.Dispose();
             Output_Out = Input_In;
         }
+
+        /// <summary>Disposes every disposable item; true when none of them threw.</summary>
+        public static void TryDispose_Sequence(global::System.Collections.IEnumerable Input_In, out bool Success_Out)
+        {
+            Success_Out = true;
+            if (Input_In == null)
+                return;
+            foreach (var item in Input_In)
+                Success_Out &= global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(item);
+        }
     }
 }

@@ -3,6 +3,7 @@ namespace _CoreLibBasics_._2D.RectangleAnchor
 {
     public static class _Operations_
     {
-        public static global::VL.Lib.Mathematics.RectangleAnchor CreateDefault() => global::VL.Lib.Mathematics.RectangleAnchor.Center;
+        /// <summary>The default anchor: the top-left corner (its callers take x, y as the corner).</summary>
+        public static global::VL.Lib.Mathematics.RectangleAnchor CreateDefault() => global::VL.Lib.Mathematics.RectangleAnchor.TopLeft;
     }
 }

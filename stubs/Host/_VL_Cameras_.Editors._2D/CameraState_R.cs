@@ -6,7 +6,8 @@ namespace _VL_Cameras_.Editors._2D
     using global::VL.Core;
 
     /// <summary>
-    /// Where a 2D camera looks: the interest in the middle, shown at the scale (2 / scale units high) with the aspect ratio.
+    /// Where a 2D camera looks: the interest in the middle, shown at the scale (2 / scale units high) with the aspect ratio
+    /// (height over width, as the flat camera's callers give it: the width shown is the height over the ratio).
     /// Two states are equal when interest, scale and aspect ratio are.
     /// </summary>
     public sealed class CameraState_R : IEquatable<CameraState_R>
@@ -19,7 +20,7 @@ namespace _VL_Cameras_.Editors._2D
             WasReset = wasReset;
             ControlsApplied = controlsApplied;
             View = Matrix.Translation(-interest.X, -interest.Y, 0) * Matrix.Scaling(scale, scale, 1);
-            Projection = Matrix.Scaling(1 / AspectRatio, 1, 1);
+            Projection = Matrix.Scaling(AspectRatio, 1, 1);
         }
 
         public Vector2 Interest { get; }

@@ -29,5 +29,10 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
             Output_Out = Input_In;
             Item_Out = Input_In[Index_In];
         }
+
+        /// <summary>An image of the pixel data (width by height pixels of the format); the array is taken over when Take_Array is set, else copied.</summary>
+        public static void ToImage<T>(T[] Input_In, int Width_In, int Height_In, global::VL.Lib.Basics.Imaging.PixelFormat Format_In, string Info_In, bool Take_Array_In, out global::VL.Lib.Basics.Imaging.IImage Output_Out)
+            where T : unmanaged
+            => Output_Out = new global::VL.Lib.Basics.Imaging.ArrayImage<T>(Take_Array_In ? Input_In : (T[])Input_In.Clone(), new global::VL.Lib.Basics.Imaging.ImageInfo(Width_In, Height_In, Format_In));
     }
 }

@@ -19,7 +19,7 @@ namespace _VL_Reactive_.Reactive
 
         public static Channel_P<T> CreateDefault<AdM>() where AdM : struct => new Channel_P<T>();
 
-        public Channel_P<T> Channel_(out Channel<T> Channel_Out)
+        public Channel_P<T> Channel_(out IChannel<T> Channel_Out)
         {
             Channel_Out = channel;
             return this;

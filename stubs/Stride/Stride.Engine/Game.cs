@@ -9,5 +9,7 @@ namespace Stride.Engine
         public Game(GraphicsDevice graphicsDevice, GraphicsContext graphicsContext) : base(graphicsDevice, graphicsContext)
         {
         }
+
+        public Stride.Data.GameSettings Settings { get; } = new();
     }
 }

@@ -7,6 +7,7 @@ namespace Stride.Engine
     public sealed class SceneInstance : EntityManager
     {
         private Scene rootScene;
+        private readonly HashSet<Entity> processed = new HashSet<Entity>();
 
         public SceneInstance() { }
 
@@ -18,16 +19,23 @@ namespace Stride.Engine
             set
             {
                 if (rootScene == value) return;
-                foreach (var e in Collect(rootScene)) e.EntityManager = null;
                 rootScene = value;
                 Update();
             }
         }
 
-        /// <summary>Marks every entity of the scene tree as processed by this instance.</summary>
+        /// <summary>Marks every entity of the scene tree as processed by this instance; entities that left the tree are let go.</summary>
         public void Update()
         {
-            foreach (var e in Collect(rootScene)) e.EntityManager = this;
+            var current = new HashSet<Entity>(Collect(rootScene));
+            foreach (var e in processed)
+                if (!current.Contains(e) && e.EntityManager == this) e.EntityManager = null;
+            processed.Clear();
+            foreach (var e in current)
+            {
+                e.EntityManager = this;
+                processed.Add(e);
+            }
         }
 
         /// <summary>All entities of the scene, its child scenes and their descendants, in order.</summary>

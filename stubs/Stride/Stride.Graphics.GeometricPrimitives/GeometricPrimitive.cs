@@ -84,6 +84,57 @@ namespace Stride.Graphics.GeometricPrimitives
             }
         }
 
+        /// <summary>
+        /// A sphere made from an icosahedron whose triangles are split in four, tessellation times,
+        /// with the new points pushed out onto the sphere: 10 * 4^tessellation + 2 vertices.
+        /// </summary>
+        public static class GeoSphere
+        {
+            public static GeometricMeshData<VertexPositionNormalTexture> New(float diameter = 1.0f, int tessellation = 3)
+            {
+                if (tessellation < 0) throw new ArgumentOutOfRangeException(nameof(tessellation), "The tessellation can't be negative.");
+                var t = (1 + MathF.Sqrt(5)) / 2;
+                var points = new List<Vector3>
+                {
+                    new(-1, t, 0), new(1, t, 0), new(-1, -t, 0), new(1, -t, 0),
+                    new(0, -1, t), new(0, 1, t), new(0, -1, -t), new(0, 1, -t),
+                    new(t, 0, -1), new(t, 0, 1), new(-t, 0, -1), new(-t, 0, 1),
+                };
+                for (var i = 0; i < points.Count; i++) points[i] = Vector3.Normalize(points[i]);
+                var faces = new List<int>
+                {
+                    0, 11, 5, 0, 5, 1, 0, 1, 7, 0, 7, 10, 0, 10, 11, 1, 5, 9, 5, 11, 4, 11, 10, 2, 10, 7, 6, 7, 1, 8,
+                    3, 9, 4, 3, 4, 2, 3, 2, 6, 3, 6, 8, 3, 8, 9, 4, 9, 5, 2, 4, 11, 6, 2, 10, 8, 6, 7, 9, 8, 1,
+                };
+                for (var level = 0; level < tessellation; level++)
+                {
+                    var middles = new Dictionary<(int, int), int>();
+                    int Middle(int a, int b)
+                    {
+                        var key = a < b ? (a, b) : (b, a);
+                        if (!middles.TryGetValue(key, out var index))
+                        {
+                            index = points.Count;
+                            points.Add(Vector3.Normalize((points[a] + points[b]) / 2));
+                            middles.Add(key, index);
+                        }
+                        return index;
+                    }
+                    var next = new List<int>(faces.Count * 4);
+                    for (var f = 0; f < faces.Count; f += 3)
+                    {
+                        int a = faces[f], b = faces[f + 1], c = faces[f + 2];
+                        int ab = Middle(a, b), bc = Middle(b, c), ca = Middle(c, a);
+                        next.AddRange(new[] { a, ab, ca, b, bc, ab, c, ca, bc, ab, bc, ca });
+                    }
+                    faces = next;
+                }
+                var vertices = points.ConvertAll(n => new VertexPositionNormalTexture(n * (diameter / 2), n,
+                    new Vector2(0.5f + MathF.Atan2(n.X, n.Z) / MathUtil.TwoPi, 0.5f - MathF.Asin(Math.Clamp(n.Y, -1f, 1f)) / MathUtil.Pi)));
+                return new GeometricMeshData<VertexPositionNormalTexture>(vertices.ToArray(), faces.ToArray(), false);
+            }
+        }
+
         /// <summary>A cylinder of the given length along Y with two half-sphere ends of the given radius.</summary>
         public static class Capsule
         {

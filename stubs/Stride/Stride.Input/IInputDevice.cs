@@ -4,5 +4,8 @@ namespace Stride.Input
     public interface IInputDevice
     {
         string Name { get; }
+
+        /// <summary>The input source (window) the device belongs to.</summary>
+        IInputSource Source { get; }
     }
 }

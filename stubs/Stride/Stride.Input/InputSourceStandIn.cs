@@ -9,8 +9,8 @@ namespace Stride.Input
     {
         public InputSourceStandIn(Vector2 surfaceSize)
         {
-            Keyboard = new KeyboardStandIn();
-            Mouse = new MouseStandIn(surfaceSize);
+            Keyboard = new KeyboardStandIn { Source = this };
+            Mouse = new MouseStandIn(surfaceSize) { Source = this };
             Devices = new IInputDevice[] { Mouse, Keyboard };
         }
 

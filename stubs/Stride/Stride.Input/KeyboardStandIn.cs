@@ -9,6 +9,7 @@ namespace Stride.Input
         private readonly HashSet<Keys> down = new(), pressed = new(), released = new();
 
         public string Name => "Keyboard";
+        public IInputSource Source { get; set; }
         public IReadOnlySet<Keys> DownKeys => down;
         public IReadOnlySet<Keys> PressedKeys => pressed;
         public IReadOnlySet<Keys> ReleasedKeys => released;

@@ -1,7 +1,7 @@
 // Stand-in for the engine (Stride.Input): written from the library's callers.
 namespace Stride.Input
 {
-    /// <summary>Keyboard keys the library names (shortcuts of its edit mode and undo/redo).</summary>
+    /// <summary>Keyboard keys the library names (shortcuts of its edit mode, undo/redo and profiler).</summary>
     public enum Keys
     {
         None,
@@ -9,7 +9,14 @@ namespace Stride.Input
         RightCtrl,
         LeftShift,
         RightShift,
+        P,
         Y,
         Z,
+        F1,
+        F2,
+        Add,
+        Subtract,
+        PageUp,
+        PageDown,
     }
 }

@@ -12,6 +12,7 @@ namespace Stride.Input
         private readonly List<InputEvent> events = new();
 
         public MouseStandIn(Vector2 surfaceSize) => SurfaceSize = surfaceSize;
+        public IInputSource Source { get; set; }
 
         public string Name => "Mouse";
         public Vector2 Position { get; private set; }

@@ -31,6 +31,17 @@ namespace Stride.Rendering.Images
                 throw new ArgumentNullException(nameof(context));
             if (output is null)
                 throw new InvalidOperationException($"{GetType().Name} has no output to draw into.");
+            DrawCore(context);
+        }
+
+        /// <summary>The input texture of the slot, null when none is set.</summary>
+        protected Texture GetInput(int slot) => slot >= 0 && slot < inputs.Count ? inputs[slot] : null;
+
+        protected Texture Output => output;
+
+        /// <summary>What an effect does beyond the checks, by default nothing.</summary>
+        protected virtual void DrawCore(RenderDrawContext context)
+        {
         }
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Stride.Rendering.Images
 {
     /// <summary>The post effects a camera's image goes through, in their fixed order; a missing effect is skipped.</summary>
-    public class PostProcessingEffects
+    public class PostProcessingEffects : IPostProcessingEffects
     {
         public AmbientOcclusion AmbientOcclusion { get; set; }
         public LocalReflections LocalReflections { get; set; }

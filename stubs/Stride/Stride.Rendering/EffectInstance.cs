@@ -10,5 +10,8 @@ namespace Stride.Rendering
         }
 
         public ParameterCollection Parameters { get; }
+
+        /// <summary>Builds the effect again if what it is made from changed; true when it did. Compiles no shader.</summary>
+        public virtual bool UpdateEffect(Stride.Graphics.GraphicsDevice graphicsDevice) => false;
     }
 }

@@ -21,11 +21,21 @@ namespace Stride.Rendering
 
         public IEnumerable<ParameterKey> Keys => values.Keys;
 
-        public void Set<T>(ValueParameterKey<T> key, T value) where T : struct => values[key] = value;
+        /// <summary>Counts the changes of the layout: it goes up each time a key is added.</summary>
+        public int LayoutCounter { get; private set; }
 
-        public void Set<T>(ValueParameterKey<T> key, ref T value) where T : struct => values[key] = value;
+        public void Set<T>(ValueParameterKey<T> key, T value) where T : struct => Store(key, value);
 
-        public void Set<T>(ObjectParameterKey<T> key, T value) => values[key] = value;
+        public void Set<T>(ValueParameterKey<T> key, ref T value) where T : struct => Store(key, value);
+
+        public void Set<T>(ObjectParameterKey<T> key, T value) => Store(key, value);
+
+        void Store(ParameterKey key, object value)
+        {
+            if (!values.ContainsKey(key))
+                LayoutCounter++;
+            values[key] = value;
+        }
 
         public T Get<T>(ValueParameterKey<T> key) where T : struct
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
@@ -33,11 +43,25 @@ namespace Stride.Rendering
         public T Get<T>(ObjectParameterKey<T> key)
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
-        public void Set<T>(PermutationParameterKey<T> key, T value) => values[key] = value;
+        public void Set<T>(PermutationParameterKey<T> key, T value) => Store(key, value);
 
         public T Get<T>(PermutationParameterKey<T> key)
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
         public bool ContainsKey(ParameterKey key) => values.ContainsKey(key);
+
+        public void Set<T>(ValueParameter<T> parameter, ref T value) where T : struct => values[parameter.Key] = value;
+
+        /// <summary>Sets count values, the first being the given one and the rest following it in memory.</summary>
+        public void Set<T>(ValueParameter<T> parameter, int count, ref T firstValue) where T : struct => Set(parameter.Key, count, ref firstValue);
+
+        public void Set<T>(ValueParameterKey<T> key, int count, ref T firstValue) where T : struct
+            => values[key] = count == 1 ? firstValue : System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpan(ref firstValue, count).ToArray();
+
+        public void Set<T>(ValueParameterKey<T> key, T[] values) where T : struct => this.values[key] = values;
+
+        public void Set<T>(PermutationParameter<T> parameter, T value) => values[parameter.Key] = value;
+
+        public void Set<T>(ObjectParameterAccessor<T> accessor, T value) => values[accessor.Key] = value;
     }
 }

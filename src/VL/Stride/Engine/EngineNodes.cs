@@ -23,56 +23,99 @@ namespace VL.Stride.Engine
         public static void Register(NodeFactoryRegistry registry)
         {
             RegisterComponents(registry);
+            RegisterScenes(registry);
             RegisterLights(registry);
             RegisterMeshes(registry);
         }
 
         /// <summary>
-        /// A node that holds one object and sets its properties from its input pins. A property is set
-        /// when its pin's value changed since the last update (and on the first), so that a value set
-        /// on the object by other means is kept until the pin changes.
+        /// A node that holds one object: each input pin sets a property of the object as it is written,
+        /// since the callers write the inputs and read the output without updating the node in
+        /// between. Reading the output (or updating the node) runs the optional refresh first.
         /// </summary>
         private sealed class SetterNode<T> where T : class
         {
-            private readonly List<(IVLPin pin, Action apply, Func<object> read)> setters = new();
-            private readonly List<object> last = new();
-            public readonly T Instance;
-            public readonly Pin<T> Output;
+            private readonly List<IVLPin> inputs = new();
+            private readonly T instance;
 
-            public SetterNode(T instance)
-            {
-                Instance = instance;
-                Output = new Pin<T>(instance);
-            }
+            public SetterNode(T instance) => this.instance = instance;
 
             public SetterNode<T> In<TValue>(TValue initial, Action<T, TValue> set)
             {
-                var pin = new Pin<TValue>(initial);
-                setters.Add((pin, () => set(Instance, pin.Value), () => pin.Value));
-                last.Add(null);
+                var pin = new InputPin<TValue>(initial, v => set(instance, v));
+                set(instance, initial);
+                inputs.Add(pin);
                 return this;
             }
 
-            public IVLNode Build(NodeContext context, Action<T> afterUpdate = null)
+            public IVLNode Build(NodeContext context, Action<T> refresh = null)
             {
-                var first = true;
-                var inputs = setters.ConvertAll(s => s.pin).ToArray();
-                return new Node(context, inputs, new IVLPin[] { Output }, () =>
-                {
-                    for (var i = 0; i < setters.Count; i++)
-                    {
-                        var value = setters[i].read();
-                        if (first || !Equals(value, last[i]))
-                        {
-                            setters[i].apply();
-                            last[i] = value;
-                        }
-                    }
-                    first = false;
-                    afterUpdate?.Invoke(Instance);
-                    Output.Value = Instance;
-                });
+                var output = new OutputPin<T>(() => { refresh?.Invoke(instance); return instance; });
+                return new Node(context, inputs.ToArray(), new IVLPin[] { output }, () => refresh?.Invoke(instance));
             }
+        }
+
+        /// <summary>An input that keeps the value written to it and hands it on as it is written.</summary>
+        private sealed class InputPin<T> : IVLPin<T>
+        {
+            private readonly Action<T> written;
+            private T value;
+
+            public InputPin(T initial, Action<T> written)
+            {
+                value = initial;
+                this.written = written;
+            }
+
+            public T Value
+            {
+                get => value;
+                set { this.value = value; written(value); }
+            }
+
+            public Type Type => typeof(T);
+
+            public object BoxedValue
+            {
+                get => Value;
+                set => Value = (T)value;
+            }
+        }
+
+        /// <summary>An output whose value is computed when it is read.</summary>
+        private sealed class OutputPin<T> : IVLPin<T>
+        {
+            private readonly Func<T> compute;
+
+            public OutputPin(Func<T> compute) => this.compute = compute;
+
+            public T Value
+            {
+                get => compute();
+                set => throw new InvalidOperationException("An output of a node can't be written.");
+            }
+
+            public Type Type => typeof(T);
+
+            public object BoxedValue
+            {
+                get => Value;
+                set => Value = (T)value;
+            }
+        }
+
+        private static void RegisterScenes(NodeFactoryRegistry registry)
+        {
+            // Inputs: the root scene. Outputs: the system, and its scene instance.
+            if (!registry.IsRegistered("SceneInstanceSystem", "Stride.Advanced"))
+                registry.Register("SceneInstanceSystem", "Stride.Advanced", context =>
+                {
+                    var system = new SceneInstanceSystem();
+                    var scene = new InputPin<Scene>(null, v => system.RootScene = v);
+                    return new Node(context, new IVLPin[] { scene },
+                        new IVLPin[] { new Pin<SceneInstanceSystem>(system), new Pin<SceneInstance>(system.SceneInstance) },
+                        () => system.Update(new global::Stride.Games.GameTime()));
+                });
         }
 
         private static void RegisterComponents(NodeFactoryRegistry registry)
@@ -159,20 +202,23 @@ namespace VL.Stride.Engine
 
         /// <summary>
         /// A mesh generator node: its inputs, and a function that generates the vertices and indices
-        /// from them. The mesh is generated again when an input changes.
+        /// from them. The mesh is generated when it is read (or the node updated) after an input changed.
         /// </summary>
         private static IVLNode MeshNode(NodeContext context, IVLPin[] inputs, Func<GeometricMeshData<VertexPositionNormalTexture>> generate)
         {
-            var output = new Pin<Mesh>();
+            Mesh mesh = null;
             object[] last = null;
-            return new Node(context, inputs, new IVLPin[] { output }, () =>
+            Mesh Current()
             {
                 var current = Array.ConvertAll(inputs, p => p.BoxedValue);
-                if (last != null && ((IStructuralEquatable)current).Equals(last, EqualityComparer<object>.Default))
-                    return;
-                last = current;
-                output.Value = generate().ToMesh(VL.Stride.Resources.GetDevice(context));
-            });
+                if (last == null || !((IStructuralEquatable)current).Equals(last, EqualityComparer<object>.Default))
+                {
+                    last = current;
+                    mesh = generate().ToMesh(VL.Stride.Resources.GetDevice(context));
+                }
+                return mesh;
+            }
+            return new Node(context, inputs, new IVLPin[] { new OutputPin<Mesh>(Current) }, () => Current());
         }
 
         private static void RegisterMeshes(NodeFactoryRegistry registry)

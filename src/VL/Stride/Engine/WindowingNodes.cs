@@ -43,6 +43,7 @@ namespace VL.Stride.Engine
             RegisterVR(registry);
             RegisterPostFX(registry);
             RegisterCompositing(registry);
+            RegisterViewports(registry);
         }
 
         public const string VRCategory = "Stride.Experimental.VirtualReality";
@@ -194,6 +195,50 @@ namespace VL.Stride.Engine
                         new LivePin<IReadOnlyList<global::Stride.Rendering.RootRenderFeature>>(() => g.RenderFeatures, v => Replace(g.RenderFeatures, v)),
                     },
                     new IVLPin[] { new Pin<GraphicsCompositor>(g) }, () => { });
+            });
+        }
+
+        public const string ViewportCategory = "Stride.Rendering.Advanced.Compositing.Experimental";
+
+        private static void RegisterViewports(NodeFactoryRegistry registry)
+        {
+            // Outputs: the render info, its render target and the size drawn into (read live).
+            registry.Register("ViewportRenderInfo", ViewportCategory, context =>
+            {
+                var info = new VL.Stride.Rendering.ViewportRenderInfo();
+                return new Node(context, new IVLPin[0],
+                    new IVLPin[]
+                    {
+                        new Pin<VL.Stride.Rendering.ViewportRenderInfo>(info),
+                        new LivePin<global::Stride.Graphics.Texture>(() => info.RenderTarget),
+                        new LivePin<global::Stride.Core.Mathematics.Vector2>(() => info.RenderSize),
+                    }, () => { });
+            });
+            // Inputs: Render View, Viewport, Renderer. Outputs: the view, which the inputs write into.
+            registry.Register("ViewportView", ViewportCategory, context =>
+            {
+                var view = new VL.Stride.Rendering.ViewportView();
+                return new Node(context,
+                    new IVLPin[]
+                    {
+                        new LivePin<global::Stride.Rendering.RenderView>(() => view.RenderView, v => view.RenderView = v),
+                        new LivePin<VL.Lib.Mathematics.ViewportF>(() => view.Viewport, v => view.Viewport = v),
+                        new LivePin<global::Stride.Rendering.IGraphicsRendererBase>(() => view.Renderer, v => view.Renderer = v),
+                    },
+                    new IVLPin[] { new Pin<VL.Stride.Rendering.ViewportView>(view) }, () => { });
+            });
+            // Inputs: Render Info, Views, Enabled. Outputs: the settings, which the inputs write into.
+            registry.Register("ViewportSettings", ViewportCategory, context =>
+            {
+                var settings = new VL.Stride.Rendering.ViewportSettings();
+                return new Node(context,
+                    new IVLPin[]
+                    {
+                        new LivePin<VL.Stride.Rendering.ViewportRenderInfo>(() => settings.RenderInfo, v => settings.RenderInfo = v),
+                        new LivePin<IReadOnlyList<VL.Stride.Rendering.ViewportView>>(() => settings.Views, v => Replace(settings.Views, v)),
+                        new LivePin<bool>(() => settings.Enabled, v => settings.Enabled = v),
+                    },
+                    new IVLPin[] { new Pin<VL.Stride.Rendering.ViewportSettings>(settings) }, () => { });
             });
         }
 

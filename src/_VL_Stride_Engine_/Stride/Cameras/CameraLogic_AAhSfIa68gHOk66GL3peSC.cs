@@ -8,6 +8,8 @@ using VL.Core.CompilerServices;
 using VL.AppServices;
 using VL.Model;
 using _VL_Cameras_.Editors._3D;
+using OrbitCameraControls_PeokMlZPVnCPVfjH97Ajhq = global::_VL_Stride_Cameras_.Stride.Cameras.OrbitCameraControls_P;
+using Camera_HKLB3PgmAVIMC1vhgpaagj = global::_VL_Cameras_.Editors._3D.Camera_P;
 using _CoreLibBasics_.Control;
 using Stride.Core.Mathematics;
 using Stride.Input;

@@ -4,6 +4,9 @@ namespace _VL_Stride_Engine_.Stride.Cameras
     using VL.Core;
     using VL.Core.CompilerServices;
     using VL.Core.Import;
+    using NameAttribute = VL.Core.Import.NameAttribute;
+    using PinAttribute = VL.Core.Import.PinAttribute;
+    using SmellAttribute = VL.Core.Import.SmellAttribute;
     using VL.AppServices;
     using VL.AppServices.CompilerServices;
     using VL.Model;
@@ -11,6 +14,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
     using global::Stride.Input;
     using _CoreLibBasics_.Control;
     using _VL_Cameras_.Editors._3D;
+    using OrbitCameraControls_P = global::_VL_Stride_Cameras_.Stride.Cameras.OrbitCameraControls_P;
     
     [Serializable]
     [Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "AArKkSw11zKUw65VE3wtBQ")]

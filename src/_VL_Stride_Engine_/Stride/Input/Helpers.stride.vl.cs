@@ -67,7 +67,7 @@ namespace _VL_Stride_Engine_.Stride.Input
         public Helpers_HY5VJysqc1LQFeJlap0U05 Update([PinAttribute(Name = "Value")] out Helpers_C Value_Out)
         {
             SingleInstancePerApp<Helpers_C> _p_RLBGyPZAjvsNF8rw3QAucN;
-            _Operations_.Value(__p_RLBGyPZAjvsNF8rw3QAucN, out _p_RLBGyPZAjvsNF8rw3QAucN, out var _value);
+            _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Value(__p_RLBGyPZAjvsNF8rw3QAucN, out _p_RLBGyPZAjvsNF8rw3QAucN, out var _value);
             var _output = _value;
             Value_Out = _output;
             var _pinOutput = this;
@@ -106,7 +106,7 @@ namespace _VL_Stride_Engine_.Stride.Input
             SingleInstancePerApp<Helpers_C> _value;
             // The factory lambda only runs when the app has no shared Helpers_C yet; later nodes
             // in the same app receive the existing instance.
-            _Operations_.Create(_id_1.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RLCKcKHDlqoIV4dt4EUxiQ"), () =>
+            _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Create(_id_1.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RLCKcKHDlqoIV4dt4EUxiQ"), () =>
             {
                 // The factory may be invoked outside an app frame, so the owning app host is made
                 // current for the duration of Helpers_C creation when none is.

@@ -11,6 +11,7 @@ using VL.AppServices.CompilerServices;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Core.Import;
+using Import = VL.Core.Import;
 using VL.Model;
 
 using ISceneRenderer = global::Stride.Rendering.Compositing.ISceneRenderer;

@@ -1,4 +1,5 @@
 using _VL_Stride_Engine_.Stride.Utils;
+using ComponentManager_Mp1an8YjRmjLSMhA4AMi5G = _VL_Stride_Engine_.Stride.Utils.ComponentManager_P<Stride.Engine.EntityComponent>;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -15,7 +16,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 	[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "LYdoKoeCq7MPXOIsyysl4d", TracingId = 362820u, Name = "RenderComponent")]
 	[Name("RenderComponent")]
 	[Smell(SymbolSmell.Internal)]
-	public sealed class RenderComponent_LYdoKoeCq7MPXOIsyysl4d : PatchedObject, IDisposable
+	public sealed class RenderComponent_P : PatchedObject, IDisposable
 	{
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "LaF3M18kLS5OClQLdECLtA", TracingId = 362833u, Name = "Component")]
 		public EntityRendererComponent Component;
@@ -26,11 +27,11 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Smell(SymbolSmell.Internal)]
 		[CreateNew()]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public static RenderComponent_LYdoKoeCq7MPXOIsyysl4d Create([PinAttribute("Node Context", InitialVisibility = PinVisibility.Hidden)] NodeContext Node_Context)
+		public static RenderComponent_P Create([PinAttribute("Node Context", InitialVisibility = PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 			// A fresh identity per instance; __Create__ then fills the fields and returns the same
 			// instance.
-			var instance = new RenderComponent_LYdoKoeCq7MPXOIsyysl4d(Node_Context, NewIdentity());
+			var instance = new RenderComponent_P(Node_Context, NewIdentity());
 			return instance.__Create__(Node_Context);
 		}
 		
@@ -38,16 +39,16 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Smell(SymbolSmell.Internal)]
 		[CreateDefault()]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public static RenderComponent_LYdoKoeCq7MPXOIsyysl4d CreateDefault()
+		public static RenderComponent_P CreateDefault()
 		{
-			var instance = new RenderComponent_LYdoKoeCq7MPXOIsyysl4d(NodeContext.Default, NewIdentity());
+			var instance = new RenderComponent_P(NodeContext.Default, NewIdentity());
 			return instance.__CreateDefault__();
 		}
 		
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "KosHKcKALhDLy8izBaWikO", Name = "SetDrawer")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d SetDrawer([PinAttribute("Input")] global::Stride.Rendering.IGraphicsRendererBase Input_In)
+		public RenderComponent_P SetDrawer([PinAttribute("Input")] global::Stride.Rendering.IGraphicsRendererBase Input_In)
 		{
 			// Called for its side effect of establishing the node context; the setters below
 			// mutate the shared component directly and always return this, not a copy, even in an
@@ -61,7 +62,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "NrY4zALoMHyMv4ni5qbxTW", Name = "GetComponent")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d GetComponent([PinAttribute("Component")]out EntityRendererComponent Component_Out)
+		public RenderComponent_P GetComponent([PinAttribute("Component")]out EntityRendererComponent Component_Out)
 		{
 			__GetContext__();
 			
@@ -78,7 +79,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "MFEhrGKuVeFMPC3iU7Pz3v", Name = "SetSingleCallPerFeame")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d SetSingleCallPerFeame([PinAttribute("Single Call Per Frame")] bool Single_Call_Per_Frame_In)
+		public RenderComponent_P SetSingleCallPerFeame([PinAttribute("Single Call Per Frame")] bool Single_Call_Per_Frame_In)
 		{
 			__GetContext__();
 			
@@ -89,7 +90,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "SRzz13ev6EdOwc7F09Rm0M", Name = "SetEnabled")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d SetEnabled([SerializedDefaultValue("True", false)] [PinAttribute("Enabled")] bool Enabled_In)
+		public RenderComponent_P SetEnabled([SerializedDefaultValue("True", false)] [PinAttribute("Enabled")] bool Enabled_In)
 		{
 			__GetContext__();
 			
@@ -100,7 +101,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "AruFdPsr5U9MJU7gN5NEtm", Name = "SetRenderStage")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d SetRenderStage([SerializedDefaultValue("Opaque", false)] [PinAttribute("Render Stage")] DrawerRenderStage Render_Stage_In)
+		public RenderComponent_P SetRenderStage([SerializedDefaultValue("Opaque", false)] [PinAttribute("Render Stage")] DrawerRenderStage Render_Stage_In)
 		{
 			__GetContext__();
 			
@@ -111,7 +112,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		[Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "JMyLTaQGtoUPMytAXBWiPM", Name = "SetRenderGroup")]
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d SetRenderGroup([PinAttribute("Render Group")] global::Stride.Rendering.RenderGroup Render_Group_In)
+		public RenderComponent_P SetRenderGroup([PinAttribute("Render Group")] global::Stride.Rendering.RenderGroup Render_Group_In)
 		{
 			__GetContext__();
 			
@@ -121,7 +122,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d __Create__([PinAttribute("Node Context", InitialVisibility = PinVisibility.Hidden)] NodeContext Node_Context)
+		public RenderComponent_P __Create__([PinAttribute("Node Context", InitialVisibility = PinVisibility.Hidden)] NodeContext Node_Context)
 		{
 			// Throws InsufficientExecutionStackException early rather than overflowing the stack
 			// when patches build deeply nested nodes.
@@ -141,7 +142,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		
 		[Smell(SymbolSmell.Internal)]
 		[return: PinAttribute("Output", default(PinVisibility), true, default(PinGroupKind), 0)]
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d __CreateDefault__()
+		public RenderComponent_P __CreateDefault__()
 		{
 			_ = NodeContext.Default;
 			var c = this;
@@ -178,15 +179,15 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 				Dispose();
 			}
 		}
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d(){}
+		public RenderComponent_P(){}
 
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d(NodeContext context, uint identity) : base(context, identity) {}
+		public RenderComponent_P(NodeContext context, uint identity) : base(context, identity) {}
 
 		/// <summary>
 		/// Shallow copy: both instances share the same component and manager, so disposing one
 		/// releases the manager the other still holds.
 		/// </summary>
-		public RenderComponent_LYdoKoeCq7MPXOIsyysl4d(RenderComponent_LYdoKoeCq7MPXOIsyysl4d other) : base(other)
+		public RenderComponent_P(RenderComponent_P other) : base(other)
 		{
 			Component = other.Component;
 			ManagedComponentManager = other.ManagedComponentManager;
@@ -199,7 +200,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			return __WITH__(values.GetValueOrExisting("Component", ref Component), values.GetValueOrExisting("ManagedComponentManager", ref ManagedComponentManager));
 		}
 
-		internal RenderComponent_LYdoKoeCq7MPXOIsyysl4d __WITH__(EntityRendererComponent Component, ComponentManager_Mp1an8YjRmjLSMhA4AMi5G ManagedComponentManager)
+		internal RenderComponent_P __WITH__(EntityRendererComponent Component, ComponentManager_Mp1an8YjRmjLSMhA4AMi5G ManagedComponentManager)
 		{
 			var instance = this;
 			
@@ -209,7 +210,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			// in place and the same instance is returned.
 			if (__GetContext__().IsImmutable)
 			{
-				instance = (EqualityComparer<EntityRendererComponent>.Default.Equals(Component, this.Component) && EqualityComparer<ComponentManager_Mp1an8YjRmjLSMhA4AMi5G>.Default.Equals(ManagedComponentManager, this.ManagedComponentManager)) ? this : new RenderComponent_LYdoKoeCq7MPXOIsyysl4d(this)
+				instance = (EqualityComparer<EntityRendererComponent>.Default.Equals(Component, this.Component) && EqualityComparer<ComponentManager_Mp1an8YjRmjLSMhA4AMi5G>.Default.Equals(ManagedComponentManager, this.ManagedComponentManager)) ? this : new RenderComponent_P(this)
 				{
 					Component = Component,
 					ManagedComponentManager = ManagedComponentManager,

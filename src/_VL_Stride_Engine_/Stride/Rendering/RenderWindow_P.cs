@@ -16,7 +16,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         public global::VL.Stride.Games.RenderWindow Window;
 
         public static RenderWindow_P Create(NodeContext Node_Context, global::Stride.Core.Mathematics.RectangleF Bounds_In, bool Is_Fullscreen_In,
-            bool Bound_to_Document_In, bool Dialog_If_Document_Changed_In, bool Save_Bounds_In, bool Always_On_Top_In, bool Extend_Into_Title_Bar_In,
+            bool Bound_to_Document_In, bool Dialog_If_Document_Changed_In, bool Save_Bounds_In, global::VL.Lib.Reactive.IChannel<bool> Always_On_Top_In, global::VL.Lib.Reactive.IChannel<bool> Extend_Into_Title_Bar_In,
             global::Stride.Graphics.PixelFormat Back_Buffer_Format_In, global::Stride.Graphics.PixelFormat Depth_Buffer_Format_In,
             global::Stride.Graphics.MultisampleCount Multisample_Count_In, int Preferred_Frame_Rate_In)
         {

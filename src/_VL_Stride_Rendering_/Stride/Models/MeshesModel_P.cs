@@ -7,9 +7,6 @@ using VL.Lib.Basics.Resources;
 using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Lib.Collections;
-using _CoreLibBasics_ = global::VL.Lib.Basics;
-using _VL_Stride_Runtime_TypeForwards_ = global::VL.Stride.Runtime.TypeForwards;
-using _VL_Collections_ = global::VL.Lib.Collections;
 namespace _VL_Stride_Rendering_.Stride.Models
 {
     [System.Serializable]

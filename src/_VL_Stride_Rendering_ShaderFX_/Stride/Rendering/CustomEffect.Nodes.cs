@@ -94,7 +94,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering
             return __result__.__Create__(Node_Context, Dynamic_Effect_Instance_In);
         }
         
-        [global::ThreadStatic]
+        [global::System.ThreadStatic]
         private static CustomEffect_C __instanceBeingConstructed__;
         
         /// <summary>

@@ -33,7 +33,7 @@ namespace VL.Stride.Shaders.ShaderFX
             => GenerateClass(new ShaderFXWriter(context ?? new ShaderGeneratorContext(), baseKeys));
 
         /// <summary>Writes the graph behind this node into the writer and gives the shader class of it.</summary>
-        internal ShaderClassString GenerateClass(ShaderFXWriter writer)
+        internal virtual ShaderClassString GenerateClass(ShaderFXWriter writer)
         {
             writer.WriteEffects(this);
             return writer.ToShaderClass(ShaderFXWriter.NewClassName());
@@ -54,6 +54,14 @@ namespace VL.Stride.Shaders.ShaderFX
         internal abstract string GetExpression(ShaderFXWriter writer);
 
         internal override void WriteEffects(ShaderFXWriter writer) => GetExpression(writer);
+
+        /// <summary>The class of a value computes it and returns it.</summary>
+        internal override ShaderClassString GenerateClass(ShaderFXWriter writer)
+        {
+            writer.BeginMethod($"{ShaderTypes.GetTypeName<T>()} Compute()");
+            writer.AddStatement($"return {GetExpression(writer)};");
+            return writer.ToShaderClass(ShaderFXWriter.NewClassName());
+        }
 
         // A value used as a step is evaluated into a throw-away local so its dependencies run.
         internal override void WriteStatements(ShaderFXWriter writer)

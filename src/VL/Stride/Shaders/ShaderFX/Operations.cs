@@ -46,7 +46,10 @@ namespace VL.Stride.Shaders.ShaderFX
             if (intrinsics.TryGetValue(operation, out var function))
                 return function;
             if (helpers.TryGetValue(operation, out var helper))
+            {
+                writer.ReserveName(operation);
                 writer.AddMember(helper(inType, outType));
+            }
             return operation;
         }
     }
@@ -280,6 +283,7 @@ namespace VL.Stride.Shaders.ShaderFX
         internal override string GetExpression(ShaderFXWriter writer)
         {
             var function = "Blend" + Operator;
+            writer.ReserveName(function);
             writer.AddMember($"float4 {function}(float4 b, float4 f) {{ return {bodies[Operator]}; }}");
             return $"{function}({writer.Expression(Back)}, {writer.Expression(Front)})";
         }

@@ -25,7 +25,19 @@ namespace VL.Stride.Shaders.ShaderFX
 
         public ObjectParameterKey<T> Key { get; }
 
-        public T Resource { get; set; }
+        readonly List<ParameterCollection> collections = new List<ParameterCollection>();
+        T resource;
+
+        public T Resource
+        {
+            get => resource;
+            set
+            {
+                resource = value;
+                foreach (var parameters in collections)
+                    SetParameters(parameters);
+            }
+        }
 
         /// <summary>The name of the resource in the shader, declared with the given shader type.</summary>
         public string GetName(ShaderFXWriter writer, string typeName)
@@ -37,10 +49,13 @@ namespace VL.Stride.Shaders.ShaderFX
             return name;
         }
 
+        /// <summary>Sets the resource into the collection, and again into it whenever the resource changes.</summary>
         public void SetParameters(ParameterCollection parameters)
         {
-            if (Resource != null)
-                parameters.Set(Key, Resource);
+            if (!collections.Contains(parameters))
+                collections.Add(parameters);
+            if (resource != null)
+                parameters.Set(Key, resource);
         }
 
         public override string ToString() => Key.Name;

@@ -39,7 +39,6 @@ namespace VL.Stride.Shaders.ShaderFX
         readonly Dictionary<string, List<string>> constantBuffers = new Dictionary<string, List<string>>();
         readonly List<(string Group, string Name, string Declaration)> resources = new List<(string, string, string)>();
         readonly List<string> members = new List<string>();
-        readonly List<string> mixins = new List<string>();
         readonly List<string> extraClasses = new List<string>();
         readonly List<Method> methods = new List<Method>();
         readonly List<IShaderParameterSource> parameterSources = new List<IShaderParameterSource>();
@@ -100,6 +99,9 @@ namespace VL.Stride.Shaders.ShaderFX
                 (current, written, declaredLocals, indent) = saved;
             }
         }
+
+        /// <summary>Keeps a name (of a helper function) from being given to anything else.</summary>
+        public void ReserveName(string name) => usedNames.Add(name);
 
         /// <summary>A name not used before in this shader, made from the given one.</summary>
         public string UniqueName(string baseName)
@@ -206,12 +208,6 @@ namespace VL.Stride.Shaders.ShaderFX
                 members.Add(declaration);
         }
 
-        public void AddMixin(string className)
-        {
-            if (!mixins.Contains(className))
-                mixins.Add(className);
-        }
-
         /// <summary>Adds the source of another shader class that this one uses.</summary>
         public void AddClass(string source)
         {
@@ -269,13 +265,9 @@ namespace VL.Stride.Shaders.ShaderFX
         public string ToSource(string className, string baseClasses = null)
         {
             var text = new StringBuilder();
-            var bases = new List<string>();
-            if (!string.IsNullOrEmpty(baseClasses))
-                bases.Add(baseClasses);
-            bases.AddRange(mixins);
             text.Append("shader ").Append(className);
-            if (bases.Count > 0)
-                text.Append(" : ").Append(string.Join(", ", bases));
+            if (!string.IsNullOrEmpty(baseClasses))
+                text.Append(" : ").Append(baseClasses);
             text.AppendLine().AppendLine("{");
             foreach (var buffer in constantBuffers)
                 AppendGroup(text, "cbuffer", buffer.Key, buffer.Value);

@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Linq;
+using Stride.Core;
+using Stride.Core.Mathematics;
+using Stride.Graphics;
 using Stride.Rendering;
 using Stride.Rendering.Materials;
 using Stride.Shaders;
+using VL.Stride.Rendering.ComputeEffect;
 
 namespace VL.Stride.Shaders.ShaderFX
 {
@@ -42,6 +46,36 @@ namespace VL.Stride.Shaders.ShaderFX
         /// <summary>The graph that runs the root (for a value: all it depends on) and then the extra nodes.</summary>
         public static IComputeVoid BuildFinalShaderGraph(IComputeNode root, IEnumerable<IComputeNode> extraNodes = null)
             => new FinalShaderGraph(root, extraNodes);
+
+        /// <summary>
+        /// The effect that draws with the graphs: the vertex graph gives the position, the pixel graph the color.
+        /// Its parameters are those the graphs set, and follow their inputs when these change.
+        /// </summary>
+        public static DynamicEffectInstance ComposeDrawShader<TColor>(GraphicsDevice graphicsDevice, IComputeValue<Vector4> vertexPosition, IComputeValue<TColor> pixelColor)
+        {
+            var effect = new DynamicEffectInstance("ShaderFXEffect");
+            var writer = new ShaderFXWriter(new ShaderGeneratorContext { Parameters = effect.Parameters }, new MaterialComputeColorKeys());
+            writer.BeginMethod("stage override void VSMain()");
+            writer.AddStatement($"streams.ShadingPosition = {writer.Expression(vertexPosition)};");
+            writer.BeginMethod("stage override void PSMain()");
+            writer.AddStatement($"streams.ColorTarget = {writer.Expression(pixelColor)};");
+            effect.Source = writer.ToShaderClass(ShaderFXWriter.NewClassName(), "ShaderBase");
+            return effect;
+        }
+
+        /// <summary>
+        /// The compute shader that runs the graph once per thread. Its parameters are those the graph sets, and
+        /// follow its inputs when these change.
+        /// </summary>
+        public static VLComputeEffectShader ComposeComputeShader(GraphicsDevice graphicsDevice, IServiceRegistry services, IComputeVoid root)
+        {
+            var effect = new DynamicEffectInstance("ShaderFXCompute");
+            var writer = new ShaderFXWriter(new ShaderGeneratorContext { Parameters = effect.Parameters }, new MaterialComputeColorKeys());
+            writer.BeginMethod("override void Compute()");
+            writer.WriteEffects(root);
+            effect.Source = writer.ToShaderClass(ShaderFXWriter.NewClassName(), "ComputeShaderBase");
+            return new VLComputeEffectShader(effect);
+        }
     }
 
     /// <summary>
@@ -80,6 +114,7 @@ namespace VL.Stride.Shaders.ShaderFX
                 if (parameters != null && !ParameterCollections.Contains(parameters))
                     ParameterCollections = ParameterCollections.Add(parameters);
                 var className = ShaderClass != null ? writer.AddSource(ShaderClass) : "ComputeVoid";
+                writer.ReserveName(className);
                 var compositions = Inputs.Where(i => i.Value != null)
                     .Select(i => $"{i.Key} = {writer.GenerateClassName(i.Value)};")
                     .ToList();

@@ -180,6 +180,7 @@ namespace VL.Stride.Shaders.ShaderFX
     {
         static int counter;
         readonly bool ownsKey;
+        readonly List<ParameterCollection> collections = new List<ParameterCollection>();
         T input;
         bool inputSet;
 
@@ -204,6 +205,8 @@ namespace VL.Stride.Shaders.ShaderFX
             {
                 input = value;
                 inputSet = true;
+                foreach (var parameters in collections)
+                    SetParameters(parameters);
             }
         }
 
@@ -228,8 +231,11 @@ namespace VL.Stride.Shaders.ShaderFX
 
         T IMonadicValue<T>.Value { get => Input; set => Input = value; }
 
+        /// <summary>Sets the value into the collection, and again into it whenever the input changes.</summary>
         public void SetParameters(ParameterCollection parameters)
         {
+            if (!collections.Contains(parameters))
+                collections.Add(parameters);
             if (!IsGlobal && (ownsKey || inputSet))
                 parameters.Set(Key, input);
         }

@@ -94,7 +94,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX {
                                     newNodes.SetMaterialAttributeNode = SetMaterialAttribute_4;
                                     _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.GetItemBuffer_G2DMWenfw22Mga5eArbGWN<global::Stride.Core.Mathematics.Vector4> GetItemBuffer_4 = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.GetItemBuffer_G2DMWenfw22Mga5eArbGWN<global::Stride.Core.Mathematics.Vector4>.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "E5aZ5h2BVaoTi3fKmI6dM3", 343954u));
                                     newNodes.GetItemBufferNode = GetItemBuffer_4;
-                                    _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_LbPGVJpbBirPlbDA86HyvN BufferIn_1 = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_LbPGVJpbBirPlbDA86HyvN.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Bypigx5f59tLXl0viasOEI", 343978u));
+                                    _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_P BufferIn_1 = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_P.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Bypigx5f59tLXl0viasOEI", 343978u));
                                     newNodes.BufferInNode = BufferIn_1;
                                     _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_InstanceId_VAxZsBmCVqfOpVeG6fM1YQ SV_InstanceId_2 = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_InstanceId_VAxZsBmCVqfOpVeG6fM1YQ.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "HvT5cC9isFcVgOO9fNdupP", 343988u));
                                     newNodes.SvInstanceIdNode = SV_InstanceId_2;
@@ -134,12 +134,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX {
                                     // back the same, the existing state object is reused, so
                                     // unchanged state keeps its identity. In a mutable context the
                                     // fields are overwritten in place.
+                                    NodeState updated_state_1;
                                     if (nodeContext.IsImmutable) {
-                                        NodeState updated_state_1;
                                         // The Diffuse comparison is against itself and so always
                                         // holds; only the other four children can force a new
                                         // NodeState.
-                                        if (System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_LbPGVJpbBirPlbDA86HyvN>.Default.Equals(BufferIn_2_out_Buffer, nodes.BufferInNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_InstanceId_VAxZsBmCVqfOpVeG6fM1YQ>.Default.Equals(SV_InstanceId_3_out_EvaluatedValue, nodes.SvInstanceIdNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.GetItemBuffer_G2DMWenfw22Mga5eArbGWN<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(GetItemBuffer_5_out_Expression, nodes.GetItemBufferNode) && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(nodes.DiffuseNode, nodes.DiffuseNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Materials.SetMaterialAttribute_O8mKyh2nzQQO04VykvC7Li>.Default.Equals(SetMaterialAttribute_5_out, nodes.SetMaterialAttributeNode)) {
+                                        if (System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_P>.Default.Equals(BufferIn_2_out_Buffer, nodes.BufferInNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_InstanceId_VAxZsBmCVqfOpVeG6fM1YQ>.Default.Equals(SV_InstanceId_3_out_EvaluatedValue, nodes.SvInstanceIdNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.GetItemBuffer_G2DMWenfw22Mga5eArbGWN<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(GetItemBuffer_5_out_Expression, nodes.GetItemBufferNode) && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(nodes.DiffuseNode, nodes.DiffuseNode) && System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Materials.SetMaterialAttribute_O8mKyh2nzQQO04VykvC7Li>.Default.Equals(SetMaterialAttribute_5_out, nodes.SetMaterialAttributeNode)) {
                                             updated_state_1 = nodes;
                                         } else {
                                             updated_state_1 = new NodeState(nodes);
@@ -359,7 +359,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX {
             [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 343954u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "E5aZ5h2BVaoTi3fKmI6dM3", Name = "GetItemBuffer", IsManaged = true, IsAutoGenerated = true)]
             public _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.GetItemBuffer_G2DMWenfw22Mga5eArbGWN<global::Stride.Core.Mathematics.Vector4> GetItemBufferNode;
             [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 343978u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "Bypigx5f59tLXl0viasOEI", Name = "BufferIn", IsManaged = true, IsAutoGenerated = true)]
-            public _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_LbPGVJpbBirPlbDA86HyvN BufferInNode;
+            public _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Buffer.BufferIn_P BufferInNode;
             [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 343988u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "HvT5cC9isFcVgOO9fNdupP", Name = "SV_InstanceId", IsManaged = true, IsAutoGenerated = true)]
             public _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.SV_InstanceId_VAxZsBmCVqfOpVeG6fM1YQ SvInstanceIdNode;
             

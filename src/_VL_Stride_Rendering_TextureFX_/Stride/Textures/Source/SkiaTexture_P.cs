@@ -96,7 +96,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             // The render pass always uses a null render view, no depth clear, default clear flags,
             // depth 1 and stencil 0; only the color clear, clear color, size and format come from
             // the pins, and the depth-stencil output is discarded.
-            renderTextureNode = renderTextureNode.Update(graphScene, size, renderView, format, preserveDepthStencilTarget, depthFormat, clearDepth, flags, clearColor, depth, stencil, clear, enableSecondaryCameraRenderer, out output, out renderTexture, out depthStencil);
+            renderTextureNode = renderTextureNode.Update(graphScene, size, renderView, format, global::Stride.Graphics.PixelFormat.None, preserveDepthStencilTarget, depthFormat, clearDepth, flags, clearColor, depth, stencil, clear, enableSecondaryCameraRenderer, out output, out renderTexture, out depthStencil);
             var outputTexture = renderTexture;
             Output_Out = outputTexture;
             {

@@ -6,6 +6,7 @@ using VL.AppServices;
 using VL.AppServices.CompilerServices.Intrinsics;
 using VL.Core;
 using VL.Lib.Mathematics;
+using InsertCore = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.InsertCore_P;
 
 namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
 {

@@ -1,0 +1,11 @@
+namespace VL.Stride.Rendering
+{
+    /// <summary>The render stage an entity's own renderer draws in.</summary>
+    public enum DrawerRenderStage
+    {
+        BeforeScene,
+        Opaque,
+        Transparent,
+        AfterScene,
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using VL.Core;
+
+namespace _VL_Stride_Engine_.Stride.Rendering
+{
+    /// <summary>
+    /// What an additional scene window or texture draws each frame: into its target, it hands the
+    /// target's input to the camera's CameraInputSourceComponent, clears while asked to, and draws the
+    /// multiview settings (if any) with the camera's view. It keeps the scene settings given (render
+    /// stages, post effects, light shafts, VR, subsurface scattering, MSAA, depth binding).
+    /// </summary>
+    [Serializable]
+    [VL.Core.Import.NameAttribute("AdditionalSceneRendererCore")]
+    [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Internal)]
+    public sealed class AdditionalSceneRendererCore_C : PatchedObject<AdditionalSceneRendererCore_C>, IDisposable
+    {
+        private readonly SceneRenderer renderer = new SceneRenderer();
+
+        public global::Stride.Engine.Entity Camera => renderer.Camera;
+        public bool Clear => renderer.Clear.Enabled;
+        public global::Stride.Core.Mathematics.Color4 ClearColor => renderer.Clear.Color;
+        public global::Stride.Input.IInputSource InputSource => renderer.InputSource;
+        public global::Stride.Graphics.Texture Target => renderer.Target;
+        public global::Stride.Rendering.Images.IPostProcessingEffects PostEffects { get; private set; }
+        public RenderStages_C RenderStages { get; private set; }
+        public global::Stride.Rendering.Images.LightShafts LightShafts { get; private set; }
+        public global::Stride.Rendering.Compositing.VRRendererSettings VRSettings { get; private set; }
+        public SubsurfaceScatteringBlurSettings_R SubsurfaceScatteringBlur { get; private set; }
+        public global::Stride.Graphics.MultisampleCount MSAALevel { get; private set; } = global::Stride.Graphics.MultisampleCount.None;
+        public global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver { get; private set; }
+        public bool BindDepthDuringTransparentStage { get; private set; }
+        public global::VL.Stride.Rendering.ViewportSettings MultiviewSettings => renderer.Multiview;
+
+        public static AdditionalSceneRendererCore_C Create(NodeContext Node_Context) => new AdditionalSceneRendererCore_C(Node_Context, NewIdentity());
+
+        public static AdditionalSceneRendererCore_C CreateDefault() => new AdditionalSceneRendererCore_C(NodeContext.Default, NewIdentity());
+
+        public AdditionalSceneRendererCore_C Update(global::Stride.Engine.Entity Camera_In, bool Clear_In, global::Stride.Core.Mathematics.Color4 Clear_Color_In,
+            global::Stride.Rendering.Images.IPostProcessingEffects Post_Effects_In, global::Stride.Input.IInputSource Input_Source_In, global::Stride.Graphics.Texture Target_In)
+        {
+            renderer.Camera = Camera_In;
+            renderer.Clear.Enabled = Clear_In;
+            renderer.Clear.Color = Clear_Color_In;
+            renderer.InputSource = Input_Source_In;
+            renderer.Target = Target_In;
+            PostEffects = Post_Effects_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetRenderStages(RenderStages_C Render_Stages_In)
+        {
+            RenderStages = Render_Stages_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetLightShafts(global::Stride.Rendering.Images.LightShafts Light_Shafts_In)
+        {
+            LightShafts = Light_Shafts_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetVRSettings(global::Stride.Rendering.Compositing.VRRendererSettings VR_Settings_In)
+        {
+            VRSettings = VR_Settings_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetSubsurfaceScatteringBlurEffect(SubsurfaceScatteringBlurSettings_R Settings_In)
+        {
+            SubsurfaceScatteringBlur = Settings_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetMSAA(global::Stride.Graphics.MultisampleCount MSAALevel_In, global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver_In)
+        {
+            MSAALevel = MSAALevel_In;
+            MSAAResolver = MSAAResolver_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetBindDepthDuringTransparentStage(bool Value_In)
+        {
+            BindDepthDuringTransparentStage = Value_In;
+            return this;
+        }
+
+        public AdditionalSceneRendererCore_C SetMultiviewSettings(global::VL.Stride.Rendering.ViewportSettings Viewport_Settings_In)
+        {
+            renderer.Multiview = Viewport_Settings_In;
+            return this;
+        }
+
+        /// <summary>The renderer drawing a frame with the values of the last update.</summary>
+        public AdditionalSceneRendererCore_C GetSceneRenderer(out global::Stride.Rendering.Compositing.ISceneRenderer Output_Out)
+        {
+            Output_Out = renderer;
+            return this;
+        }
+
+        public void Dispose() { }
+
+        public AdditionalSceneRendererCore_C() { }
+
+        public AdditionalSceneRendererCore_C(NodeContext context, uint identity) : base(context, identity) { }
+
+        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
+
+        private sealed class SceneRenderer : global::Stride.Rendering.Compositing.SceneRendererBase
+        {
+            private readonly global::Stride.Rendering.Compositing.SceneExternalCameraRenderer cameraRenderer = new();
+
+            public global::Stride.Engine.Entity Camera;
+            public global::Stride.Input.IInputSource InputSource;
+            public global::Stride.Graphics.Texture Target;
+            public global::VL.Stride.Rendering.ViewportSettings Multiview;
+            public readonly global::Stride.Rendering.Compositing.ClearRenderer Clear = new() { Enabled = false };
+
+            protected override void DrawCore(global::Stride.Rendering.RenderDrawContext context)
+            {
+                var commandList = context.CommandList;
+                if (Target != null && commandList != null)
+                    commandList.SetRenderTargetAndViewport(commandList.DepthStencilBuffer, Target);
+                var inputComponent = Camera?.Get<global::VL.Stride.Input.CameraInputSourceComponent>();
+                if (inputComponent != null)
+                    inputComponent.InputSource = inputComponent.Enabled ? InputSource : null;
+                if (Clear.Enabled)
+                    Clear.Draw(context);
+                cameraRenderer.ExternalCamera = Camera?.Get<global::Stride.Engine.CameraComponent>();
+                cameraRenderer.Child = Multiview != null ? new Drawer(Multiview) : null;
+                cameraRenderer.Draw(context);
+            }
+        }
+
+        private sealed class Drawer : global::Stride.Rendering.Compositing.ISceneRenderer
+        {
+            private readonly global::Stride.Rendering.IGraphicsRendererBase inner;
+            public Drawer(global::Stride.Rendering.IGraphicsRendererBase inner) => this.inner = inner;
+            public void Draw(global::Stride.Rendering.RenderDrawContext context) => inner.Draw(context);
+        }
+    }
+}

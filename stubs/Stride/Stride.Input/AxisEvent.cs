@@ -1,0 +1,9 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    /// <summary>An axis of a device moved to a new value.</summary>
+    public abstract class AxisEvent : InputEvent
+    {
+        public float Value { get; set; }
+    }
+}

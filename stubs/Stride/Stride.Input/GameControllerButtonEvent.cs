@@ -1,0 +1,9 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    /// <summary>A game controller button, by index, went down or up.</summary>
+    public sealed class GameControllerButtonEvent : ButtonEvent
+    {
+        public int Index { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    /// <summary>A game controller's direction pad, by index, changed.</summary>
+    public sealed class GameControllerDirectionEvent : InputEvent
+    {
+        public int Index { get; set; }
+
+        public Direction Direction { get; set; }
+    }
+}

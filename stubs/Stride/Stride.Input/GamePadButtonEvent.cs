@@ -1,0 +1,9 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    /// <summary>A game pad button went down or up.</summary>
+    public sealed class GamePadButtonEvent : ButtonEvent
+    {
+        public int Button { get; set; }
+    }
+}

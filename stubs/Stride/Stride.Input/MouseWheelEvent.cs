@@ -1,0 +1,9 @@
+// Stand-in for the engine (Stride.Input): written from the library's callers.
+namespace Stride.Input
+{
+    /// <summary>The mouse wheel turned by WheelDelta notches.</summary>
+    public sealed class MouseWheelEvent : InputEvent
+    {
+        public float WheelDelta { get; set; }
+    }
+}
