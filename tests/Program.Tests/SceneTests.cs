@@ -449,5 +449,58 @@ namespace Program.Tests
             Update(reset: true);
             Assert.Equal(new Vector3(1, 0, -5), position, new VectorComparer());
         }
+
+        [Fact]
+        public void CameraNodes_GiveACameraEntityWhoseComponentFollowsTheInputs()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var view = Matrix.LookAtRH(new Vector3(0, 0, 10), Vector3.Zero, Vector3.UnitY);
+            var camera = _VL_Stride_Engine_.Stride.Cameras.Camera_P.Create(ctx.CreateSubContext("test", "camera"), "Camera", null);
+            camera = camera.Update(true, view, Stride.Engine.Processors.CameraProjectionMode.Perspective, 0.25, 10, true, 2f, 0.5f, 50f, false, true, out var entity);
+            var component = entity.Get<CameraComponent>();
+            Assert.NotNull(component);
+            Assert.Equal(90f, component.VerticalFieldOfView, 3);
+            Assert.Equal(0.5f, component.NearClipPlane);
+            Assert.Equal(50f, component.FarClipPlane);
+            Assert.True(component.Enabled);
+            Assert.Equal(view, component.ViewMatrix);
+
+            var ortho = _VL_Stride_Engine_.Stride.Cameras.OrthoCamera_P.Create(ctx.CreateSubContext("test", "ortho"));
+            ortho = ortho.Update(view, 4f, 0.1f, 20f, false, out var orthoEntity);
+            var orthoComponent = orthoEntity.Get<CameraComponent>();
+            Assert.Equal(Stride.Engine.Processors.CameraProjectionMode.Orthographic, orthoComponent.Projection);
+            Assert.Equal(4f, orthoComponent.OrthographicSize);
+            Assert.Equal(20f, orthoComponent.FarClipPlane);
+            Assert.Equal(view, orthoComponent.ViewMatrix);
+        }
+
+        [Fact]
+        public void LightNodes_GiveALightEntityThatPointsAtItsTarget_WithTheColorIntensityRangeAndShadowAsked()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var directional = _VL_Stride_Engine_.Stride.Lights.DirectionalLight_C.Create(ctx.CreateSubContext("test", "directional"));
+            directional = directional.SetupLight(new Vector3(0, 5, 0), Vector3.Zero, new Color4(0, 1, 0, 1), 2f);
+            directional = directional.Update(false, out var entity);
+            var light = entity.Get<LightComponent>();
+            Assert.Equal(2f, light.Intensity);
+            var type = Assert.IsType<LightDirectional>(light.Type);
+            Assert.Equal(new Color4(0, 1, 0, 1), type.Color);
+            Assert.True(type.Shadow.Enabled);
+            Assert.Equal(-Vector3.UnitY, light.Direction, new VectorComparer());
+
+            var spot = _VL_Stride_Engine_.Stride.Lights.SpotLight_C.Create(ctx.CreateSubContext("test", "spot"));
+            spot = spot.SetupLight(new Vector3(3, 0, 0), Vector3.Zero, new Color4(1, 1, 1, 1), 4f, 10f, 0.125f, 0.05f);
+            spot = spot.Update(false, out var spotEntity);
+            var spotLight = spotEntity.Get<LightComponent>();
+            Assert.Equal(4f, spotLight.Intensity);
+            var spotType = Assert.IsType<LightSpot>(spotLight.Type);
+            Assert.Equal(10f, spotType.Range);
+            // Angle 1/8 turn with softness 0.05: the cone's edge is 0.025 turns either side of 45 degrees.
+            Assert.Equal(36f, spotType.AngleInner, 3);
+            Assert.Equal(54f, spotType.AngleOuter, 3);
+            Assert.Equal(-Vector3.UnitX, spotLight.Direction, new VectorComparer());
+        }
     }
 }

@@ -57,6 +57,9 @@ namespace Program.Tests
             Assert.Contains("Constant_1 = float4(0.5, 0.0, 0.0, 1.0);", source);
             Assert.Contains("Plus = (Constant + Constant_1);", source);
             Assert.Contains("Multiply = (Plus * Plus);", source);
+            // The class of a value computes it and returns it.
+            Assert.Contains("float4 Compute()", source);
+            Assert.Contains("return Multiply;", source);
             // The sum is used twice but computed once, before the product.
             Assert.Single(source.Split("Plus = ").AsSpan(1).ToArray());
             Assert.True(source.IndexOf("Plus = ") < source.IndexOf("Multiply = "));
@@ -194,7 +197,7 @@ namespace Program.Tests
             Assert.Contains("Constant = Transform;", source);
             Assert.True(source.IndexOf("Constant = Transform;") < source.IndexOf("ExistingVar = Constant;"));
             // The transformation is the renderer's to set: the graph sets no value for it.
-            Assert.False(context.Parameters.ContainsKey(TransformationKeys.WorldViewProjection));
+            Assert.Equal(0, context.Parameters.LayoutCounter);
         }
 
         [Fact]
@@ -379,6 +382,29 @@ namespace Program.Tests
             Assert.Contains("[SemanticValue] = Constant;", source);
             Assert.Same(buffer, shader.Parameters.Get(declBuffer.Key));
             Assert.Equal(new Int3(4, 1, 1), Assert.Single(shader.Dispatches));
+        }
+
+        [Fact]
+        public void FullscreenQuadRenderer_DrawsTheTextureTimesTheColor()
+        {
+            using var host = new Host();
+            var device = NewDevice();
+            var texture = Texture.New(device, new TextureDescription { Dimension = TextureDimension.Texture2D, Width = 2, Height = 2, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.ShaderResource }, new TextureViewDescription());
+            var quad = FullscreenQuadRenderer_P.Create(Sub(host, "FullscreenQuad"));
+            quad.Update(Matrix.Scaling(2), texture, null, SampleMode.Sampler, default, new Color4(1, 0.5f, 0.25f, 1), default, default, out var renderer);
+
+            var view = new RenderView();
+            ((IGraphicsRendererBase)renderer).Draw(NewDrawContext(view));
+
+            Assert.Equal(1, renderer.DrawCount);
+            var instance = Assert.IsType<DynamicEffectInstance>(renderer.LastEffectInstance);
+            var source = Assert.IsType<ShaderClassString>(instance.Source).ShaderSourceCode;
+            Assert.Contains(".Sample(", source);
+            Assert.Contains("mul(float4(", source);
+            Assert.Contains("streams.ColorTarget = ", source);
+            Assert.Same(texture, instance.Parameters.Get(quad.TextureDecl.Key));
+            Assert.Equal(Matrix.Scaling(2), instance.Parameters.Get(quad.TextureTransform.Key));
+            Assert.Equal(new Vector4(1, 0.5f, 0.25f, 1), instance.Parameters.Get(quad.Color.Key));
         }
 
         public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>

@@ -253,6 +253,21 @@ namespace Program.Tests
             circle.Update(Vector2.Zero, 0.5f, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(0, 1, 0, 1), true, Color4.White, 0.1f, 0f, false, new Int2(10, 6), PixelFormat.B8G8R8A8_UNorm, out var circleTexture);
             Assert.Equal((10, 6, PixelFormat.B8G8R8A8_UNorm), (circleTexture.Width, circleTexture.Height, circleTexture.Format));
 
+            // Insert: a texture of the input's size (Input 2 drawn into it at Position); without Apply the input itself.
+            var insert = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Insert_P.Create(host.Context);
+            insert.Update(input, second, new Int2(10, 5), VL.Lib.Mathematics.RectangleAnchor.TopLeft, true, out var inserted);
+            Assert.Equal((200, 100), (inserted.Width, inserted.Height));
+            Assert.NotSame(input, inserted);
+            insert.Update(input, second, new Int2(10, 5), VL.Lib.Mathematics.RectangleAnchor.TopLeft, false, out inserted);
+            Assert.Same(input, inserted);
+
+            // The SkiaTexture node renders the layer into a render texture of Size and Format: red where it drew, untouched elsewhere.
+            var skiaNode = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.SkiaTexture_P.Create(host.Context);
+            skiaNode.Update(new HalfLayer(), new Int2(4, 2), VL.Skia.CommonSpace.Normalized, false, new Color4(0, 0, 1, 1), PixelFormat.R8G8B8A8_UNorm, out var skiaNodeTexture);
+            Assert.Equal((4, 2, PixelFormat.R8G8B8A8_UNorm), (skiaNodeTexture.Width, skiaNodeTexture.Height, skiaNodeTexture.Format));
+            var halfRow = new byte[] { 255, 0, 0, 255, 255, 0, 0, 255, 0, 0, 0, 0, 0, 0, 0, 0 };
+            Assert.Equal(halfRow.Concat(halfRow).ToArray(), skiaNodeTexture.GetData<byte>(CommandList(host)));
+
             // SkiaTexture: cleared to the background, then the layer drawn with Skia.
             using var skia = new VL.Stride.SkiaTexture(host.Context);
             var drawn = skia.Update(new HalfLayer(), new Int2(4, 2), VL.Skia.CommonSpace.Normalized, true, new Color4(0, 0, 1, 1), PixelFormat.R8G8B8A8_UNorm, false);

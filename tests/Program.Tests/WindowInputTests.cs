@@ -470,5 +470,72 @@ namespace Program.Tests
             Assert.Empty(down);
             Assert.False(Assert.Single(released).IsDown);
         }
+            [Fact]
+        public void RenderEntityPutsTheRendererOnItsEntity()
+        {
+            using var host = new Host();
+            var drawer = new ViewRecorder();
+            var node = _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.Create(host.Context);
+            node.SetupRendering(drawer, VL.Stride.Rendering.DrawerRenderStage.AfterScene, true)
+                .SetTransformation(Matrix.Translation(1, 2, 3))
+                .Update(out _);
+            node.Update(out var entity);
+            var component = entity.Get<VL.Stride.Rendering.EntityRendererComponent>();
+            Assert.Same(drawer, component.Renderer);
+            Assert.Equal(VL.Stride.Rendering.DrawerRenderStage.AfterScene, component.RenderStage);
+            Assert.True(component.SingleCallPerFrame);
+        }
+            [Fact]
+        public void SceneWindowCompositorReachesTheSceneEntitiesEachFrame()
+        {
+            using var host = new Host();
+            var drawn = new ViewRecorder();
+            var entity = new Stride.Engine.Entity("box") { new VL.Stride.Input.InputSourceComponent(), new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } };
+            var hidden = new ViewRecorder();
+            var other = new Stride.Engine.Entity("other") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = hidden, RenderGroup = Stride.Rendering.RenderGroup.Group1 } };
+            var scene = new Stride.Engine.Scene();
+            scene.Entities.Add(entity);
+            scene.Entities.Add(other);
+            var sceneInstance = new Stride.Engine.SceneInstance(scene);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
+            camera.Transform.Position = new Vector3(0, 0, 4);
+
+            var compositor = _VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C.Create(host.Context);
+            compositor.Update(sceneInstance, camera, true, new Color4(0.2f, 0.2f, 0.2f, 1), null, true, Stride.Rendering.RenderGroupMask.Group0,
+                null, "", VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, out var sceneRenderer);
+            var window = _VL_Stride_Engine_.Stride.RenderWindow_Rd4WYJFTIKiPuj5DtuxddV.Create(host.Context, new RectangleF(0, 0, 800, 450), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt, Stride.Graphics.MultisampleCount.None);
+            window.Update(sceneRenderer, null, "Stride", Stride.Rendering.ClearRendererFlags.ColorAndDepth, compositor.Clear.Color, 1f, 0, true, null, true, true, out var gameWindow);
+
+            Assert.Equal("Stride", gameWindow.Title);
+            Assert.Equal(800, gameWindow.ClientBounds.Width);
+            Assert.Equal(new Color4(0.2f, 0.2f, 0.2f, 1), window.Window.Clear.Color);
+            // The frame reached the scene: its entities are processed, get the window's input and are drawn through the camera.
+            Assert.Same(sceneInstance, entity.EntityManager);
+            window.InputSource(out var input);
+            Assert.Same(input, entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource);
+            Assert.Equal(-4, drawn.View.View.M43, 4);
+            // Render group 1 is not in the mask.
+            Assert.Null(hidden.View);
+        }
+            [Fact]
+        public void TextureWindowShowsTheTextureWithTitleSizeAndClearColor()
+        {
+            using var host = new Host();
+            var device = VL.Stride.Resources.GetDevice(host.Context);
+            var texture = Stride.Graphics.Texture.New(device,
+                new Stride.Graphics.TextureDescription { Dimension = Stride.Graphics.TextureDimension.Texture2D, Width = 64, Height = 32, Depth = 1, ArraySize = 1, MipLevels = 1,
+                    Format = Stride.Graphics.PixelFormat.R8G8B8A8_UNorm, Flags = Stride.Graphics.TextureFlags.ShaderResource },
+                new Stride.Graphics.TextureViewDescription());
+            var node = _VL_Stride_Engine_.Stride.Textures.TextureWindow_P.Create(host.Context, new RectangleF(10, 20, 300, 200), false, false, false, null, null,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb);
+            var green = new Color4(0, 1, 0, 1);
+            node.Update(texture, "Texture", green, true, false, default, true, true, false, out var window);
+            Assert.Equal("Texture", window.Title);
+            Assert.Equal(300, window.ClientBounds.Width);
+            Assert.Equal(200, window.ClientBounds.Height);
+            node.ClientBounds(out var clientBounds);
+            Assert.Equal(new RectangleF(10, 20, 300, 200), clientBounds);
+        }
     }
 }

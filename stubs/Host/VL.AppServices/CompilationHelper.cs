@@ -67,6 +67,10 @@ namespace VL.AppServices
         public static T Deserialize<T>(string value, bool isStructuralType, string documentId, string persistentId)
             => (T)ValueParser.Parse(typeof(T), value, isStructuralType);
 
+        /// <summary>The same, for callers that name the flag useCSharpTyping and the id elementId.</summary>
+        public static T Deserialize<T>(string value, bool useCSharpTyping, string documentId, string elementId, bool isStructuralType = false)
+            => (T)ValueParser.Parse(typeof(T), value, isStructuralType);
+
         /// <summary>The state stored by an earlier update, or default when there is none of type T.</summary>
         public static T Restore<T>(object state, NodeContext context) => state is T typed ? typed : default;
 

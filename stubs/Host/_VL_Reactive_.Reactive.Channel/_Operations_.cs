@@ -5,7 +5,7 @@ namespace _VL_Reactive_.Reactive.Channel
 
     public static class _Operations_
     {
-        public static IChannel<T> CreateDefault<T>() => new Channel<T>();
+        public static Channel<T> CreateDefault<T>() => new Channel<T>();
 
         /// <summary>Writes the value into the channel when Apply is true.</summary>
         public static void SetValue<TChannel, T>(TChannel Input_In, T Value_In, string Author_In, bool Apply_In, out TChannel Output_Out) where TChannel : IChannel<T>
@@ -14,6 +14,10 @@ namespace _VL_Reactive_.Reactive.Channel
                 Input_In.Value = Value_In;
             Output_Out = Input_In;
         }
+
+        /// <summary>Writes the value into the channel.</summary>
+        public static void SetValue<T>(IChannel<T> Input_In, T Value_In, out IChannel<T> Output_Out)
+            => SetValue<IChannel<T>, T>(Input_In, Value_In, null, true, out Output_Out);
 
         public static void Value<T>(IChannel<T> Input_In, out IChannel<T> Output_Out, out T Value_Out)
         {

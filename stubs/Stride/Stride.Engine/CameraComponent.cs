@@ -37,6 +37,12 @@ namespace Stride.Engine
 
         public Matrix ViewProjectionMatrix = Matrix.Identity;
 
+        /// <summary>The aspect ratio the last update used: the custom one, or the screen's.</summary>
+        public float ActuallyUsedAspectRatio { get; private set; } = DefaultAspectRatio;
+
+        /// <summary>The frustum of the last update's view and projection.</summary>
+        public BoundingFrustum Frustum;
+
         public void Update() => Update(null);
 
         /// <summary>Computes the matrices; screenAspectRatio is used when no custom aspect ratio is set.</summary>
@@ -48,6 +54,7 @@ namespace Stride.Engine
                 ViewMatrix = Matrix.Invert(Entity.Transform.WorldMatrix);
             }
             var aspect = UseCustomAspectRatio ? AspectRatio : screenAspectRatio ?? AspectRatio;
+            ActuallyUsedAspectRatio = aspect;
             if (!UseCustomProjectionMatrix)
             {
                 ProjectionMatrix = Projection == CameraProjectionMode.Perspective
@@ -55,6 +62,7 @@ namespace Stride.Engine
                     : Matrix.OrthoRH(aspect * OrthographicSize, OrthographicSize, NearClipPlane, FarClipPlane);
             }
             ViewProjectionMatrix = ViewMatrix * ProjectionMatrix;
+            Frustum = new BoundingFrustum(ref ViewProjectionMatrix);
         }
     }
 }

@@ -37,6 +37,24 @@ namespace Stride.Graphics
             return new Buffer(device, description, viewFlags, viewFormat, bytes, null);
         }
 
+        /// <summary>Vertex buffers: made from the vertices they are to hold.</summary>
+        public static class Vertex
+        {
+            public static Buffer New<T>(GraphicsDevice device, T[] data, GraphicsResourceUsage usage = GraphicsResourceUsage.Immutable) where T : unmanaged
+            {
+                var bytes = MemoryMarshal.AsBytes(data.AsSpan()).ToArray();
+                var handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+                try
+                {
+                    return Buffer.New(device, new BufferDescription(Math.Max(1, bytes.Length), BufferFlags.VertexBuffer, usage, Marshal.SizeOf<T>()), BufferFlags.VertexBuffer, PixelFormat.None, bytes.Length > 0 ? handle.AddrOfPinnedObject() : IntPtr.Zero);
+                }
+                finally
+                {
+                    handle.Free();
+                }
+            }
+        }
+
         /// <summary>Makes a view of this buffer that shares its bytes.</summary>
         public Buffer ToBufferView(BufferFlags viewFlags, PixelFormat viewFormat)
         {

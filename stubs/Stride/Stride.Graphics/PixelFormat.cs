@@ -22,6 +22,7 @@ namespace Stride.Graphics
         D24_UNorm_S8_UInt = 45,
         R8G8_UNorm = 49,
         R16_Float = 54,
+        R16_UNorm = 56,
         R16_UInt = 57,
         R8_UNorm = 61,
         B8G8R8A8_UNorm = 87,

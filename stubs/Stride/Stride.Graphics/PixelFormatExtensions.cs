@@ -38,6 +38,9 @@ namespace Stride.Graphics
             _ => format,
         };
 
+        /// <summary>Whether the format leaves open how its bits are read (a name ending in _Typeless).</summary>
+        public static bool IsTypeless(this PixelFormat format) => format.ToString().EndsWith("_Typeless", System.StringComparison.Ordinal);
+
         public static PixelFormat ToNonSRgb(this PixelFormat format) => format switch
         {
             PixelFormat.R8G8B8A8_UNorm_SRgb => PixelFormat.R8G8B8A8_UNorm,

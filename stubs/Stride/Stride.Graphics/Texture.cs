@@ -146,14 +146,21 @@ namespace Stride.Graphics
             }
         }
 
+        /// <summary>Saves the texture's pixels as an image file into the stream.</summary>
+        public void Save(CommandList commandList, System.IO.Stream stream, ImageFileType fileType = ImageFileType.Png)
+            => this.SaveTexture(commandList, stream, fileType);
+
         public void SetData<T>(CommandList commandList, T[] fromData, int arraySlice = 0, int mipSlice = 0, ResourceRegion? region = null) where T : unmanaged
             => SetData(commandList, (ReadOnlySpan<T>)fromData, arraySlice, mipSlice, region);
 
-        /// <summary>Writes data that lies in unmanaged memory with the given pitches (0 = tightly packed).</summary>
-        public void SetData(CommandList commandList, DataBox data, int arraySlice = 0, int mipSlice = 0, ResourceRegion? region = null)
+        /// <summary>
+        /// Writes sizeInBytes bytes that lie in unmanaged memory with the given pitches (0 = tightly packed);
+        /// rows the data does not reach keep their pixels.
+        /// </summary>
+        public void SetData(CommandList commandList, DataBox data, int sizeInBytes, int arraySlice = 0, int mipSlice = 0, ResourceRegion? region = null)
         {
             var (rowPitch, slicePitch) = PackedPitches(mipSlice, region);
-            CopyIn(Subresource(arraySlice, mipSlice), data.DataPointer, data.RowPitch > 0 ? data.RowPitch : rowPitch, data.SlicePitch > 0 ? data.SlicePitch : slicePitch, mipSlice, region);
+            CopyIn(Subresource(arraySlice, mipSlice), data.DataPointer, data.RowPitch > 0 ? data.RowPitch : rowPitch, data.SlicePitch > 0 ? data.SlicePitch : slicePitch, mipSlice, region, sizeInBytes);
         }
 
         internal byte[] Subresource(int arraySlice, int mipSlice)

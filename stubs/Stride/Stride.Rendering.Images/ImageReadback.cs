@@ -11,7 +11,7 @@ namespace Stride.Rendering.Images
     /// result once FrameDelayCount further draws have happened, as results of the GPU would; until
     /// the first one is, no result is available.
     /// </summary>
-    public class ImageReadback<T> : IGraphicsRendererBase where T : unmanaged
+    public class ImageReadback<T> : IImageEffect, IGraphicsRendererBase where T : unmanaged
     {
         private readonly Queue<T[]> pending = new Queue<T[]>();
         private Texture input;
@@ -33,6 +33,11 @@ namespace Stride.Rendering.Images
             if (slot != 0)
                 throw new ArgumentOutOfRangeException(nameof(slot), "The readback has one input.");
             input = texture;
+        }
+
+        /// <summary>A readback draws into no texture: the output is not used.</summary>
+        public void SetOutput(Texture view)
+        {
         }
 
         public void Draw(RenderDrawContext context)

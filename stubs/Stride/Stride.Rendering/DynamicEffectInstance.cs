@@ -9,25 +9,20 @@ namespace Stride.Rendering
     /// </summary>
     public class DynamicEffectInstance : EffectInstance
     {
+        readonly string effectName;
+        Stride.Core.IServiceRegistry services;
         ShaderSource builtSource;
 
         public DynamicEffectInstance(string effectName, ParameterCollection parameters = null) : base(parameters)
         {
-            EffectName = effectName;
+            this.effectName = effectName;
         }
 
-        public string EffectName { get; }
-
-        /// <summary>The services the effect is built with, given before its first update.</summary>
-        public Stride.Core.IServiceRegistry Services { get; private set; }
-
-        public void Initialize(Stride.Core.IServiceRegistry services) => Services = services;
+        /// <summary>Gives the services the effect is built with, before its first update.</summary>
+        public void Initialize(Stride.Core.IServiceRegistry services) => this.services = services;
 
         /// <summary>The shader source the effect is made from.</summary>
         public ShaderSource Source { get; set; }
-
-        /// <summary>The source the effect was last built from.</summary>
-        public ShaderSource BuiltSource => builtSource;
 
         public override bool UpdateEffect(Stride.Graphics.GraphicsDevice graphicsDevice)
         {

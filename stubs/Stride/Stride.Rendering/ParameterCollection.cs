@@ -48,20 +48,18 @@ namespace Stride.Rendering
         public T Get<T>(PermutationParameterKey<T> key)
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
-        public bool ContainsKey(ParameterKey key) => values.ContainsKey(key);
-
-        public void Set<T>(ValueParameter<T> parameter, ref T value) where T : struct => values[parameter.Key] = value;
+        public void Set<T>(ValueParameter<T> parameter, ref T value) where T : struct => Store(parameter.Key, value);
 
         /// <summary>Sets count values, the first being the given one and the rest following it in memory.</summary>
         public void Set<T>(ValueParameter<T> parameter, int count, ref T firstValue) where T : struct => Set(parameter.Key, count, ref firstValue);
 
         public void Set<T>(ValueParameterKey<T> key, int count, ref T firstValue) where T : struct
-            => values[key] = count == 1 ? firstValue : System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpan(ref firstValue, count).ToArray();
+            => Store(key, count == 1 ? firstValue : System.Runtime.InteropServices.MemoryMarshal.CreateReadOnlySpan(ref firstValue, count).ToArray());
 
-        public void Set<T>(ValueParameterKey<T> key, T[] values) where T : struct => this.values[key] = values;
+        public void Set<T>(ValueParameterKey<T> key, T[] values) where T : struct => Store(key, values);
 
-        public void Set<T>(PermutationParameter<T> parameter, T value) => values[parameter.Key] = value;
+        public void Set<T>(PermutationParameter<T> parameter, T value) => Store(parameter.Key, value);
 
-        public void Set<T>(ObjectParameterAccessor<T> accessor, T value) => values[accessor.Key] = value;
+        public void Set<T>(ObjectParameterAccessor<T> accessor, T value) => Store(accessor.Key, value);
     }
 }

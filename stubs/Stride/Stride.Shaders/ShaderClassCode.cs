@@ -4,8 +4,6 @@ namespace Stride.Shaders
     /// <summary>A shader class, named.</summary>
     public abstract class ShaderClassCode : ShaderSource
     {
-        public string ClassName { get; set; }
-
-        public override string ToString() => ClassName;
+        public string ClassName { get; protected set; }
     }
 }

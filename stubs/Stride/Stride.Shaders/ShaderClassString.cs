@@ -10,6 +10,6 @@ namespace Stride.Shaders
             ShaderSourceCode = shaderSourceCode;
         }
 
-        public string ShaderSourceCode { get; set; }
+        public string ShaderSourceCode { get; }
     }
 }

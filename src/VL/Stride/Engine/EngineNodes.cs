@@ -185,13 +185,13 @@ namespace VL.Stride.Engine
                 .In(LightShadowMapSize.Medium, (s, v) => s.Size = v)
                 .Build(context));
 
-            // Inputs: Depth Bias, Normal Offset Scale, Enabled, Filter, Size.
+            // Inputs: Filter, Size, Depth Bias, Normal Offset Scale, Enabled.
             registry.Register("LightStandardShadowMap", ShadowMaps, context => new SetterNode<LightStandardShadowMap>(new LightStandardShadowMap())
+                .In<ILightShadowMapFilterType>(null, (s, v) => s.Filter = v)
+                .In(LightShadowMapSize.Medium, (s, v) => s.Size = v)
                 .In(0.01f, (s, v) => s.DepthBias = v)
                 .In(10f, (s, v) => s.NormalOffsetScale = v)
                 .In(true, (s, v) => s.Enabled = v)
-                .In<ILightShadowMapFilterType>(null, (s, v) => s.Filter = v)
-                .In(LightShadowMapSize.Medium, (s, v) => s.Size = v)
                 .Build(context));
 
             // Inputs: Filter Size.

@@ -20,7 +20,7 @@ namespace VL.Stride.Graphics
             if (texture is null || data is null || data.SizeInBytes <= 0)
                 return texture;
             using var pinner = data.Pin();
-            texture.SetData(commandList, new DataBox(pinner.Pointer, data.RowSizeInBytes, data.SliceSizeInBytes), arraySlice, mipSlice, region);
+            texture.SetData(commandList, new DataBox(pinner.Pointer, data.RowSizeInBytes, data.SliceSizeInBytes), data.SizeInBytes, arraySlice, mipSlice, region);
             return texture;
         }
 
@@ -108,5 +108,19 @@ namespace VL.Stride.Graphics
             using var stream = File.Create(filename);
             data.SaveTo(stream);
         }
-    }
+    
+        /// <summary>Writes a texture of 8-bit RGBA or BGRA pixels to an image file.</summary>
+        public static void SaveTexture(Texture texture, CommandList commandList, string filename, TextureWriterFileType fileType)
+            => SaveStagingTexture(texture, commandList, filename, fileType);
+
+        /// <summary>The image pixel format of the texture's format; false and Unknown when an image has none such.</summary>
+        public static VL.Lib.Basics.Imaging.PixelFormat GetVLImagePixelFormat(Texture texture, out bool isSRgb)
+        {
+            var format = texture?.ViewFormat ?? PixelFormat.None;
+            if (format == PixelFormat.None && texture != null)
+                format = texture.Format;
+            isSRgb = format.IsSRgb();
+            return ImageExtensions.ToImagePixelFormat(format);
+        }
+}
 }

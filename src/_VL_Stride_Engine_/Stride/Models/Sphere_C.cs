@@ -107,8 +107,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             get
             {
-                Parts?.Entity.GetEntity(out var entity);
-                return Parts == null ? null : entity;
+                if (Parts == null) return null;
+                Parts.Entity.GetEntity(out var entity);
+                return entity;
             }
         }
 

@@ -4,6 +4,7 @@ using VL.Core;
 using VL.Core.Utils;
 
 using RendererFlags = Stride.Rendering.ClearRendererFlags;
+using RenderWindow_P = _VL_Stride_Engine_.Stride.Rendering.RenderWindow_P;
 
 namespace _VL_Stride_Engine_.Stride.Textures
 {

@@ -223,8 +223,9 @@ namespace VL.Stride.Rendering.Materials
                 {
                     if (built is null || Changed())
                     {
-                        built = Array.ConvertAll(inputs, p => p.BoxedValue);
+                        var snapshot = Array.ConvertAll(inputs, p => p.BoxedValue);
                         value = build();
+                        built = snapshot;
                     }
                     return value;
                 }

@@ -82,8 +82,8 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
         )
         {
             var infoString = this.Info_String;
-            var textSize = this.__slot_FL87etRWCCBPj32G9GODVQ;
-            var textColor = this.__slot_GNHnmTB8CzcLvmQUCS7p5G;
+            var textSize = __slot_FL87etRWCCBPj32G9GODVQ;
+            var textColor = __slot_GNHnmTB8CzcLvmQUCS7p5G;
             
             // Clearing before any append means a failed read (success false) leaves the builder
             // empty, so the renderer is fed an empty string rather than the previous texture's
@@ -141,7 +141,7 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
             }
             var text = result.ToString();
             var renderer = this.__p_Go6ByNrDHAyLZDdMLjrBxO;
-            var transformation = this.__v_DZXqsCSltswOkQwqtK0uZ9;
+            var transformation = __v_DZXqsCSltswOkQwqtK0uZ9;
             var enabled = true;
             var apply = true;
             renderer = renderer.Update(transformation, text, textSize, textColor, enabled, apply, out var flagOutput, out var textOutput);

@@ -29,5 +29,18 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model
                     Input_In.Meshes[i].MaterialIndex = Material_Indices_In[i % Material_Indices_In.Count];
             Output_Out = Input_In;
         }
-    }
+    
+        /// <summary>Gives the model the one material, for all of its meshes.</summary>
+        public static void SetSingleMaterial(global::Stride.Rendering.Model Input_In, global::Stride.Rendering.Material Material_In, out global::Stride.Rendering.Model Output_Out)
+        {
+            if (Input_In != null)
+            {
+                Input_In.Materials.Clear();
+                Input_In.Materials.Add(new global::Stride.Rendering.MaterialInstance(Material_In));
+                foreach (var mesh in Input_In.Meshes)
+                    mesh.MaterialIndex = 0;
+            }
+            Output_Out = Input_In;
+        }
+}
 }
