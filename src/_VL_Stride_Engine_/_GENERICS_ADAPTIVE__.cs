@@ -314,9 +314,9 @@ namespace _VL_Stride_Engine_
             Output_Out = _93fa05487d5c41398ceecb593194831d;
         }
         
-        public static void CreateDefault(out _VL_Stride_Engine_.Stride.Utils.SceneManager_C Output_Out)
+        public static void CreateDefault(out global::VL.Stride.Engine.SceneManager_C Output_Out)
         {
-            _VL_Stride_Engine_.Stride.Utils.SceneManager_C _48f56a5fd2fe4aed9a4c70916009eea5 = _VL_Stride_Engine_.Stride.Utils.SceneManager_C.CreateDefault();
+            global::VL.Stride.Engine.SceneManager_C _48f56a5fd2fe4aed9a4c70916009eea5 = global::VL.Stride.Engine.SceneManager_C.CreateDefault();
             Output_Out = _48f56a5fd2fe4aed9a4c70916009eea5;
         }
         

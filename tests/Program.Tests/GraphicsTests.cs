@@ -559,5 +559,30 @@ namespace Program.Tests
                 Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
             }
         }
+
+        [Fact]
+        public void DynamicResources_AreMadeAnewWhenTheSizeChanges_AndKeepTheirDataWhenApplyIsOff()
+        {
+            using var host = new Host();
+            var cmd = Commands(host);
+
+            var texture = DynamicTexture2D_P.Create(host.Context);
+            texture.Update<Spread<uint>, UIntData>(Pixels(4, 1), new Int2(2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var small, out _);
+            texture.Update<Spread<uint>, UIntData>(Pixels(8, 2), new Int2(4, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var large, out var changed);
+            Assert.True(changed);
+            Assert.NotSame(small, large);
+            Assert.Equal((4, 2), (large.Width, large.Height));
+            Assert.Equal(Pixels(8, 2).ToArray(), large.GetData<uint>(cmd));
+            texture.Update<Spread<uint>, UIntData>(Pixels(8, 90), new Int2(4, 2), PixelFormat.R8G8B8A8_UNorm, false, false, out var kept, out _);
+            Assert.Same(large, kept);
+            Assert.Equal(Pixels(8, 2).ToArray(), kept.GetData<uint>(cmd));
+
+            var buffer = DynamicBuffer<Spread<uint>>.Create(host.Context);
+            buffer.Update<UIntData>(Pixels(2, 1), 4, 0, true, false, false, false, false, true, out var two, out _);
+            buffer.Update<UIntData>(Pixels(3, 1), 4, 0, true, false, false, false, false, true, out var three, out _);
+            Assert.NotSame(two, three);
+            Assert.Equal((8, 12), (two.SizeInBytes, three.SizeInBytes));
+            Assert.Equal(Pixels(3, 1).ToArray(), ReadBack<uint>(host, three, 3));
+        }
     }
 }

@@ -574,5 +574,353 @@ namespace Program.Tests
             => Texture.New(VL.Stride.Resources.GetDevice(host.Context), new TextureDescription { Dimension = TextureDimension.Texture2D, Width = width, Height = height, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.RenderTarget | TextureFlags.ShaderResource, Usage = GraphicsResourceUsage.Default }, new TextureViewDescription { Format = PixelFormat.R8G8B8A8_UNorm });
 
         static Vector2 Xy(Vector3 v) => new Vector2((float)System.Math.Round(v.X, 4), (float)System.Math.Round(v.Y, 4));
+
+        static readonly byte[] Pixels2x2 = { 255, 0, 0, 255, 0, 255, 0, 255, 0, 0, 255, 255, 255, 255, 255, 128 };
+
+        /// <summary>A 2x2 texture of the host's device holding Pixels2x2 (red, green, blue, half transparent white).</summary>
+        static Texture NewPixelTexture(Host host)
+        {
+            var texture = NewTarget(host, 2, 2);
+            texture.SetData(VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList, Pixels2x2);
+            return texture;
+        }
+
+        static byte[] PixelsOf(Host host, Texture texture)
+            => texture.GetData<byte>(VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList);
+
+        [Fact]
+        public void ImageToTextureMakesATextureOfTheImagesPixels()
+        {
+            using var host = new Host();
+            var image = new VL.Lib.Basics.Imaging.ArrayImage<byte>(Pixels2x2, new VL.Lib.Basics.Imaging.ImageInfo(2, 2, VL.Lib.Basics.Imaging.PixelFormat.R8G8B8A8));
+            var node = _VL_Stride_Rendering_.Stride.Textures.ImageToTexture_P.Create(host.Context);
+            node.Update(image, false, out var texture, out var changed);
+            Assert.True(changed);
+            Assert.Equal(PixelFormat.R8G8B8A8_UNorm, texture.Format);
+            Assert.Equal(Pixels2x2, PixelsOf(host, texture));
+
+            node.Update(image, false, out var again, out changed);
+            Assert.False(changed);
+            Assert.Same(texture, again);
+
+            // The copy of the node of the other version does the same.
+            var other = _VL_Stride_Rendering_.Stride.Textures.ImageToTexture.Create(host.Context);
+            other.Update(image, false, out var otherTexture, out changed);
+            Assert.True(changed);
+            Assert.Equal(Pixels2x2, PixelsOf(host, otherTexture));
+        }
+
+        [Fact]
+        public void TextureWriterWritesAnImageFileOfTheTexturesPixels()
+        {
+            using var host = new Host();
+            var texture = NewPixelTexture(host);
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rendering-test-" + System.Guid.NewGuid());
+            try
+            {
+                var node = _VL_Stride_Rendering_.Stride.Textures.TextureWriter_P.Create(host.Context);
+                node.Update(texture, new VL.Lib.IO.Path(file), VL.Stride.Graphics.TextureWriterFileType.Png, true);
+                // Without an extension the file type's is added.
+                Assert.Equal(Pixels2x2, DecodePng(System.IO.File.ReadAllBytes(file + ".png")));
+
+                var other = _VL_Stride_Rendering_.Stride.Textures.TextureWriter.Create(host.Context);
+                other.Update(texture, new VL.Lib.IO.Path(file + ".b.png"), ImageFileType.Png, true);
+                Assert.Equal(Pixels2x2, DecodePng(System.IO.File.ReadAllBytes(file + ".b.png")));
+            }
+            finally
+            {
+                System.IO.File.Delete(file + ".png");
+                System.IO.File.Delete(file + ".b.png");
+            }
+        }
+
+        static byte[] DecodePng(byte[] data)
+        {
+            using var bitmap = SkiaSharp.SKBitmap.Decode(data);
+            using var rgba = new SkiaSharp.SKBitmap(new SkiaSharp.SKImageInfo(bitmap.Width, bitmap.Height, SkiaSharp.SKColorType.Rgba8888, SkiaSharp.SKAlphaType.Unpremul));
+            using (var canvas = new SkiaSharp.SKCanvas(rgba))
+                canvas.DrawBitmap(bitmap, 0, 0);
+            return rgba.Bytes;
+        }
+
+        [Fact]
+        public void TextureEncoderAndDecoderRoundTripThePixels()
+        {
+            using var host = new Host();
+            var texture = NewPixelTexture(host);
+            var encoder = _VL_Stride_Rendering_.Stride.Textures.TextureEncoder_P.Create(host.Context);
+            encoder.Update(texture, ImageFileType.Png, true, out var encoded);
+            Assert.Equal(Pixels2x2, DecodePng(encoded));
+
+            var other = _VL_Stride_Rendering_.Stride.Textures.TextureEncoder.Create(host.Context);
+            other.Update(texture, ImageFileType.Png, true, out var encoded2);
+            Assert.Equal(Pixels2x2, DecodePng(encoded2));
+
+            var decoder = _VL_Stride_Rendering_.Stride.Textures.TextureDecoder_R7jpbgwgsR9OajttTZiANS.Create(host.Context);
+            decoder.Update(encoded, true, out var decoded);
+            Assert.Equal(2, decoded.Width);
+            Assert.Equal(Pixels2x2, PixelsOf(host, decoded));
+        }
+
+        [Fact]
+        public void ReadBackTextureHandsOnThePixelsAfterTheFramesOfDelay()
+        {
+            using var host = new Host();
+            var texture = NewPixelTexture(host);
+            var node = _VL_Stride_Rendering_.Stride.Textures.ReadBackTexture_P<uint>.Create(host.Context);
+            node.Update(texture, 1, false, out var result, out var available, out _, out _, out var renderer);
+            Assert.False(available);
+            var context = HostDrawContext(host, new RenderView());
+            renderer.Draw(context);
+            node.Update(texture, 1, false, out result, out available, out _, out _, out renderer);
+            Assert.False(available);
+            renderer.Draw(context);
+            node.Update(texture, 1, false, out result, out available, out _, out _, out renderer);
+            Assert.True(available);
+            Assert.Equal(4, result.Length);
+            Assert.Equal(System.BitConverter.ToUInt32(Pixels2x2, 4), result[1]);
+        }
+
+        [Fact]
+        public void CopyTextureCopiesThePixelsWhenItsRendererIsDrawn()
+        {
+            using var host = new Host();
+            var texture = NewPixelTexture(host);
+            var node = _VL_Stride_Rendering_.Stride.Textures.CopyTexture_UGdw4Tvemx5QK60AS7AHcT.Create(host.Context);
+            node.Update(texture, false, PixelFormat.None, TextureFlags.None, false, false, false, out var renderer, out var copy);
+            Assert.NotSame(texture, copy);
+            Assert.Equal(texture.Width, copy.Width);
+            ((IGraphicsRendererBase)renderer).Draw(HostDrawContext(host, new RenderView()));
+            Assert.Equal(Pixels2x2, PixelsOf(host, copy));
+        }
+
+        [Fact]
+        public void TextureToImageKeepsThePixelsOfTheTexture()
+        {
+            using var host = new Host();
+            var texture = NewPixelTexture(host);
+            var node = _VL_Stride_Rendering_.Stride.Textures.TextureToImage_V5rkdEbku2xLhp2yiawFb9.Create(host.Context);
+            VL.Lib.Basics.Imaging.IImage image = null;
+            var available = false;
+            for (int frame = 0; frame < 4 && !available; frame++)
+                node.Update(texture, 0, Int2.Zero, PixelFormat.None, out image, out _, out _, out available);
+            Assert.True(available);
+            Assert.Equal(2, image.Info.Width);
+            Assert.Equal(VL.Lib.Basics.Imaging.PixelFormat.R8G8B8A8, image.Info.Format);
+            using var data = image.GetData();
+            Assert.Equal(Pixels2x2, data.Bytes.ToArray());
+        }
+
+        static VL.Lib.Collections.Spread<T> SpreadOf<T>(params T[] items)
+        {
+            var builder = new VL.Lib.Collections.SpreadBuilder<T>();
+            builder.AddRange(items);
+            return builder.ToSpread();
+        }
+
+        static readonly VertexDeclaration Pos4 = new VertexDeclaration(new VertexElement("POSITION", PixelFormat.R32G32B32A32_Float));
+
+        [Fact]
+        public void DynamicMeshOldDrawsTheVerticesGivenByTheIndicesGiven()
+        {
+            using var host = new Host();
+            var vertices = SpreadOf(new Vector4(0, 0, 0, 1), new Vector4(1, 0, 0, 1), new Vector4(0, 1, 0, 1));
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_Old_P<Vector4>.Create(host.Context);
+            node.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, true, Pos4, global::Stride.Graphics.PrimitiveType.TriangleList, SpreadOf(2, 1, 0));
+            node.GetMesh(out var mesh);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.TriangleList, mesh.Draw.PrimitiveType);
+            Assert.Equal(3, mesh.Draw.DrawCount);
+            Assert.Equal(vertices, mesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList).Take(3));
+            Assert.Equal(new[] { 2, 1, 0 }, mesh.Draw.IndexBuffer.Buffer.GetData<int>(commandList).Take(3));
+
+            var other = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_Old_EfBs2FfdYY1PZv5Zq9pckw<Vector4>.Create(host.Context);
+            other.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, true, Pos4, global::Stride.Graphics.PrimitiveType.TriangleList, SpreadOf(2, 1, 0));
+            other.GetMesh(out var otherMesh);
+            Assert.Equal(vertices, otherMesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList).Take(3));
+            Assert.Equal(3, otherMesh.Draw.DrawCount);
+        }
+
+        [Fact]
+        public void DynamicBufferMeshDrawsTheBuffersGiven()
+        {
+            using var host = new Host();
+            var device = VL.Stride.Resources.GetDevice(host.Context);
+            var vertexBuffer = global::Stride.Graphics.Buffer.Vertex.New(device, new[] { new Vector4(1, 2, 3, 1), new Vector4(4, 5, 6, 1) });
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicBufferMesh_P.Create(host.Context);
+            node.Update(vertexBuffer, Pos4, global::Stride.Graphics.PrimitiveType.LineList, null, false, null);
+            node.GetMesh(out var mesh);
+            Assert.Same(vertexBuffer, mesh.Draw.VertexBuffers[0].Buffer);
+            Assert.Equal(2, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(2, mesh.Draw.DrawCount);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.LineList, mesh.Draw.PrimitiveType);
+        }
+
+        [Fact]
+        public void PointMeshAndNullMeshDrawWhatTheyAreAskedFor()
+        {
+            using var host = new Host();
+            var point = _VL_Stride_Rendering_.Stride.Models.Meshes.PointMesh_P.Create(host.Context);
+            point.Update(out var pointMesh);
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+            Assert.Equal(new[] { new Vector4(0, 0, 0, 1) }, pointMesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList));
+            Assert.Equal(1, pointMesh.Draw.VertexBuffers[0].Count);
+
+            var nothing = _VL_Stride_Rendering_.Stride.Models.Meshes.NullMesh_P.Create(host.Context);
+            nothing.Update(7, global::Stride.Graphics.PrimitiveType.PointList, default, "Extension", null, out var nullMesh);
+            Assert.Equal(7, nullMesh.Draw.DrawCount);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.PointList, nullMesh.Draw.PrimitiveType);
+            // A bounding box left at its default is taken as the unit box.
+            Assert.Equal(new BoundingBox(new Vector3(-0.5f), new Vector3(0.5f)), nullMesh.BoundingBox);
+            Assert.True(nullMesh.Parameters.Get(VLEffectParameters.EnableExtensionNameMesh));
+            Assert.Equal("Extension", nullMesh.Parameters.Get(VLEffectParameters.MaterialExtensionNameMesh));
+            Assert.False(nullMesh.Parameters.Get(VLEffectParameters.EnableExtensionShaderMesh));
+        }
+
+        [Fact]
+        public void MeshModelPutsTheMeshIntoAModelWithTheMaterialSet()
+        {
+            using var host = new Host();
+            var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
+            var material = new Material();
+            var node = _VL_Stride_Rendering_.Stride.Models.MeshModel_P.Create(host.Context);
+            node.SetMaterial(material);
+            node.Update(mesh, false, out var model);
+            Assert.Same(mesh.Draw, Assert.Single(model.Meshes).Draw);
+            Assert.Same(material, Assert.Single(model.Materials).Material);
+
+            // The same mesh gives the same model; Force Update makes a new one.
+            node.Update(mesh, false, out var same);
+            Assert.Same(model, same);
+            node.Update(mesh, true, out var forced);
+            Assert.NotSame(model, forced);
+        }
+
+        [Fact]
+        public void CameraFrustumRendererDrawsTheEdgesOfTheFrustumOfTheViewProjection()
+        {
+            using var host = new Host();
+            var cameraViewProjection = Matrix.LookAtRH(new Vector3(0, 0, 5), Vector3.Zero, Vector3.UnitY) * Matrix.PerspectiveFovRH(1f, 1.5f, 1f, 10f);
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.CameraFrustumRenderer_P.Create(host.Context);
+            node.Update(cameraViewProjection, new Color4(1, 1, 0, 1), true, out var renderer);
+            var world = ((DrawEffect)renderer.Effect).World;
+            // Every corner of the box frame, placed by the renderer's transformation, is a corner
+            // of the frustum: seen through the camera it lands on a corner of clip space.
+            foreach (var vertex in Vertices(host, renderer))
+            {
+                var clip = Vector3.TransformCoordinate(Vector3.TransformCoordinate(Xyz(vertex), world), cameraViewProjection);
+                Assert.Equal(1f, System.Math.Abs(clip.X), 3);
+                Assert.Equal(1f, System.Math.Abs(clip.Y), 3);
+                Assert.True(System.Math.Abs(clip.Z) < 1e-3 || System.Math.Abs(clip.Z - 1) < 1e-3);
+            }
+            AssertDrawnWith(host, renderer, world);
+
+            var other = _VL_Stride_Rendering_.Stride.Models.Meshes.CameraFrustumRenderer_RMy8liSCtzxO74oqZmIQDt.Create(host.Context);
+            other.Update(cameraViewProjection, new Color4(1, 1, 0, 1), out var otherRenderer);
+            Assert.Equal(world, ((DrawEffect)otherRenderer.Effect).World);
+        }
+
+        [Fact]
+        public void WithRenderTargetAndViewPortDrawsItsInputIntoTheTargetsGivenAndSetsBackThePrevious()
+        {
+            using var host = new Host();
+            var node = Create(host, "WithRenderTargetAndViewPort", "Stride.Rendering");
+            var target = NewTarget(host, 8, 4);
+            Texture drawnInto = null;
+            Write<IGraphicsRendererBase>(node, 0, new DrawAction(c => drawnInto = c.CommandList.RenderTarget));
+            Write(node, 1, target);
+            var context = HostDrawContext(host, new RenderView());
+            Read<WithRenderTargetAndViewPort>(node, 0).Draw(context);
+            Assert.Same(target, drawnInto);
+            Assert.Null(context.CommandList.RenderTarget);
+        }
+
+        sealed class DrawAction : IGraphicsRendererBase
+        {
+            readonly System.Action<RenderDrawContext> action;
+            public DrawAction(System.Action<RenderDrawContext> action) { this.action = action; }
+            public void Draw(RenderDrawContext context) => action(context);
+        }
+
+        [Fact]
+        public void TextureQueueKeepsCopiesOfTheLastTexturesNewestFirst()
+        {
+            using var host = new Host();
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+            var node = _VL_Stride_Rendering_.Stride.Textures.TextureQueue_P.Create(host.Context);
+            var input = NewPixelTexture(host);
+            VL.Lib.Collections.Spread<Texture> queue = null;
+            for (byte frame = 1; frame <= 3; frame++)
+            {
+                var pixels = (byte[])Pixels2x2.Clone();
+                pixels[0] = frame;
+                input.SetData(commandList, pixels);
+                node.Update(input, 2, false, true, true, out queue, out var scheduler);
+                Assert.NotNull(scheduler);
+            }
+            // Two frames are kept: the last one first, each a copy holding the pixels of its frame.
+            Assert.Equal(2, queue.Count);
+            Assert.All(queue, t => Assert.NotSame(input, t));
+            Assert.Equal(3, PixelsOf(host, queue[0])[0]);
+            Assert.Equal(2, PixelsOf(host, queue[1])[0]);
+            Assert.Equal(Pixels2x2[1..], PixelsOf(host, queue[0])[1..]);
+        }
+
+        [Fact]
+        public void QuadRendererDrawsAPlaneInItsColorOrWithItsTexture()
+        {
+            using var host = new Host();
+            var transformation = Matrix.Scaling(3) * Matrix.Translation(1, 0, 0);
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.QuadRenderer_THN6uQm7kG3OaRum91XHwL.Create(host.Context);
+            node.Update(transformation, null, new Color4(0, 0, 1, 1), default, default, default, VL.Lib.Mathematics.SizeMode.FitIn, VL.Lib.Mathematics.RectangleAnchor.Center, out var renderer);
+            var effect = Assert.IsType<DrawEffect>(renderer.Effect);
+            Assert.Equal("ConstantColorShader", effect.ShaderName);
+            Assert.Equal(new Color4(0, 0, 1, 1), effect.Parameters.Get(DrawEffect.ColorKey));
+            Assert.NotNull(renderer.Mesh);
+            AssertDrawnWith(host, renderer, transformation);
+
+            // With a texture it draws the texture, tinted by the color.
+            var texture = NewPixelTexture(host);
+            node.Update(transformation, texture, new Color4(1, 1, 1, 0.5f), default, default, default, VL.Lib.Mathematics.SizeMode.FitIn, VL.Lib.Mathematics.RectangleAnchor.Center, out renderer);
+            effect = Assert.IsType<DrawEffect>(renderer.Effect);
+            Assert.Equal("ConstantColorTexturedShader", effect.ShaderName);
+            Assert.Same(texture, effect.Parameters.Get(DrawEffect.TextureKey));
+            Assert.Equal(new Color4(1, 1, 1, 0.5f), effect.Parameters.Get(DrawEffect.ColorKey));
+        }
+
+        [Theory]
+        [InlineData("WithRenderTargetAndViewPort", "Stride.Rendering", 3)]
+        [InlineData("WithRenderView", "Stride.Rendering.Advanced", 2)]
+        [InlineData("WithinCommonSpace", "Stride.Rendering.Advanced", 2)]
+        [InlineData("ClearRenderer", "Stride.Rendering.Advanced.Compositing", 5)]
+        [InlineData("ConstantColorShader", "Stride.Rendering.DrawShaders", 2)]
+        [InlineData("ConstantColorTexturedShader", "Stride.Rendering.DrawShaders", 4)]
+        [InlineData("WColorShader", "Stride.Rendering.DrawShaders", 1)]
+        [InlineData("QuadRendererShader (Advanced)", "Stride.Rendering.DrawShaders", 2)]
+        [InlineData("QuadRendererTexturedShader (Advanced)", "Stride.Rendering.DrawShaders", 6)]
+        public void TheNodesTheDocumentsCreateByNameAreRegisteredEachWithItsOwnOutput(string name, string category, int inputCount)
+        {
+            using var host = new Host();
+            var a = Create(host, name, category);
+            var b = CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", "other"), name, category);
+            Assert.Equal(inputCount, a.Inputs.Length);
+            Assert.NotNull(a.Outputs[0].BoxedValue);
+            Assert.NotSame(a.Outputs[0].BoxedValue, b.Outputs[0].BoxedValue);
+        }
+
+        [Fact]
+        public void QuadRendererShaderTakesAColorGivenAsValueAndCarriesOtherColorInputsAsTheyAre()
+        {
+            using var host = new Host();
+            var node = Create(host, "QuadRendererShader (Advanced)", "Stride.Rendering.DrawShaders");
+            var effect = (DrawEffect)Read<IEffect>(node, 0);
+            Write<object>(node, 0, new Color4(0.5f));
+            Assert.Equal(new Color4(0.5f), effect.Parameters.Get(DrawEffect.ColorKey));
+            var graph = new object();
+            Write(node, 0, graph);
+            Assert.Same(graph, effect.Parameters.Get(DrawEffect.ColorInputKey));
+            Assert.Equal(new Color4(0.5f), effect.Parameters.Get(DrawEffect.ColorKey));
+        }
 }
 }

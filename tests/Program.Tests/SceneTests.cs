@@ -502,5 +502,130 @@ namespace Program.Tests
             Assert.Equal(54f, spotType.AngleOuter, 3);
             Assert.Equal(-Vector3.UnitX, spotLight.Direction, new VectorComparer());
         }
+
+        [Fact]
+        public void WASDCamera_TheKeysMoveTheCameraForwardAndSideways_FasterWithShift()
+        {
+            using var host = new Host();
+            var wasd = _VL_Stride_Engine_.Stride.Cameras.WASDCameraLogic_P.Create(host.Context.CreateSubContext("test", "wasd"));
+            var input = new Stride.Input.InputSourceStandIn(new Vector2(100, 100));
+            _VL_Cameras_.Editors._3D.CameraState_R Update() { wasd = wasd.Update(Vector3.Zero, 0, 0, -5, 0.15f, 0.05f, 100, input, 1f, 3f, false, out var state); return state; }
+
+            var start = Update().Position;
+            input.Keyboard.Press(Stride.Input.Keys.W);
+            var moved = Update().Position;
+            Assert.Equal(start - Vector3.UnitZ, moved, new VectorComparer());
+
+            input.NextFrame();
+            input.Keyboard.Release(Stride.Input.Keys.W);
+            input.Keyboard.Press(Stride.Input.Keys.LeftShift);
+            input.Keyboard.Press(Stride.Input.Keys.D);
+            var fast = Update().Position;
+            Assert.Equal(moved + 3 * Vector3.UnitX, fast, new VectorComparer());
+        }
+
+        private static (Entity entity, Mesh mesh) ModelOf(Entity entity)
+        {
+            var model = entity.Get<ModelComponent>().Model;
+            return (entity, model.Meshes[0]);
+        }
+
+        [Fact]
+        public void PrimitiveModels_GiveAnEntityWhoseMeshHasTheSizeTessellationAndMaterialAsked()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var material = new Material();
+
+            var box = _VL_Stride_Engine_.Stride.Models.Box_C.Create(ctx.CreateSubContext("test", "box"));
+            box = box.SetupModel(new Vector3(2, 4, 6), 2);
+            box = box.SetMaterial(material);
+            box = box.Update(out var boxEntity);
+            var (_, mesh) = ModelOf(boxEntity);
+            Assert.Equal(6 * 9, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(new Vector3(1, 2, 3), mesh.BoundingBox.Maximum);
+            Assert.Contains(boxEntity.Get<ModelComponent>().Model.Materials, m => m.Material == material);
+
+            var plane = _VL_Stride_Engine_.Stride.Models.Plane_C.Create(ctx.CreateSubContext("test", "plane"));
+            plane = plane.SetupModel(new Vector2(4, 2), new Int2(4, 2), Stride.Graphics.GeometricPrimitives.NormalDirection.UpY, false);
+            plane = plane.Update(out var planeEntity);
+            (_, mesh) = ModelOf(planeEntity);
+            Assert.Equal(5 * 3, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(new Vector3(2, 0, 1), mesh.BoundingBox.Maximum);
+
+            var torus = _VL_Stride_Engine_.Stride.Models.Torus_C.Create(ctx.CreateSubContext("test", "torus"));
+            torus = torus.SetupModel(1f, 0.25f, 8);
+            torus = torus.Update(out var torusEntity);
+            (_, mesh) = ModelOf(torusEntity);
+            Assert.Equal(9 * 9, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(1.25f, mesh.BoundingBox.Maximum.X, 3);
+
+            var capsule = _VL_Stride_Engine_.Stride.Models.Capsule_C.Create(ctx.CreateSubContext("test", "capsule"));
+            capsule = capsule.SetupModel(0.5f, 2f, 8);
+            capsule = capsule.Update(out var capsuleEntity);
+            (_, mesh) = ModelOf(capsuleEntity);
+            Assert.Equal(1.5f, mesh.BoundingBox.Maximum.Y, 3);
+
+            var sphere = _VL_Stride_Engine_.Stride.Models.Sphere_C.Create(ctx.CreateSubContext("test", "sphere"));
+            sphere = sphere.SetupModel(2f, 8);
+            sphere = sphere.SetMaterial(material);
+            sphere = sphere.Update(out var sphereEntity);
+            (_, mesh) = ModelOf(sphereEntity);
+            Assert.Equal(9 * 17, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(2f, mesh.BoundingBox.Maximum.Y, 3);
+            Assert.Contains(sphereEntity.Get<ModelComponent>().Model.Materials, m => m.Material == material);
+
+            var geoSphere = _VL_Stride_Engine_.Stride.Models.GeoSphere_C.Create(ctx.CreateSubContext("test", "geoSphere"));
+            geoSphere.SetupModel(1f, 2).Update(out var geoSphereEntity);
+            (_, mesh) = ModelOf(geoSphereEntity);
+            Assert.Equal(10 * 16 + 2, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(20 * 16 * 3, mesh.Draw.IndexBuffer.Count);
+
+            // Half a cylinder, 8 segments around and 2 high, capped: the caps are half discs.
+            var cylinder = _VL_Stride_Engine_.Stride.Models.Cylinder_C.Create(ctx.CreateSubContext("test", "cylinder"));
+            cylinder = cylinder.SetupModel(2f, 1f, 0.5f, 0f, 0.5f, true, false, new Int2(8, 2), VL.Stride.Rendering.Models.AnchorMode.Bottom);
+            cylinder = cylinder.Update(out var cylinderEntity);
+            (_, mesh) = ModelOf(cylinderEntity);
+            Assert.Equal(9 * 3 + 2 * (1 + 9), mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(0f, mesh.BoundingBox.Minimum.Y, 3);
+            Assert.Equal(2f, mesh.BoundingBox.Maximum.Y, 3);
+            Assert.Equal(1f, mesh.BoundingBox.Maximum.Z, 3);
+
+            var disc = _VL_Stride_Engine_.Stride.Models.Disc_C.Create(ctx.CreateSubContext("test", "disc"));
+            disc = disc.SetupModel(1f, 0.5f, 0f, 1f, 12, Stride.Graphics.GeometricPrimitives.NormalDirection.UpY, false);
+            disc = disc.Update(out var discEntity);
+            (_, mesh) = ModelOf(discEntity);
+            Assert.Equal(13 * 2, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(0f, mesh.BoundingBox.Maximum.Y, 3);
+
+            var roundRectangle = _VL_Stride_Engine_.Stride.Models.RoundRectangle_C.Create(ctx.CreateSubContext("test", "roundRectangle"));
+            roundRectangle = roundRectangle.SetupModel(new Vector2(2, 1), 0.25f, VL.Stride.Rendering.Models.RoundRectangleMesh.SharpCorner.TopLeft, 4, Stride.Graphics.GeometricPrimitives.NormalDirection.UpZ, false);
+            roundRectangle = roundRectangle.Update(out var roundRectangleEntity);
+            (_, mesh) = ModelOf(roundRectangleEntity);
+            // A center, three rounded corners of 5 points and one sharp corner.
+            Assert.Equal(1 + 3 * 5 + 1, mesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal(new Vector3(1, 0.5f, 0), mesh.BoundingBox.Maximum, new VectorComparer());
+        }
+
+        [Fact]
+        public void LookAtRectCamera_ViewsTheRectangleFromTheCameraPosition_CornerToCorner()
+        {
+            using var host = new Host();
+            var node = _VL_Stride_Engine_.Stride.Cameras.LookAtRectCamera.Create(host.Context.CreateSubContext("test", "lookAtRect"));
+            var eye = new Vector3(0.2f, 0.1f, 3);
+            node.Update(eye, Matrix.Identity, false, 0.1f, 100f, false, out _, out var cameraEntity);
+            var camera = cameraEntity.Get<CameraComponent>();
+            Assert.True(camera.UseCustomViewMatrix);
+            Assert.True(camera.UseCustomProjectionMatrix);
+            Assert.Equal(Vector3.Zero, Vector3.TransformCoordinate(eye, camera.ViewMatrix), new VectorComparer());
+            // The corners of the rectangle (the unit square around the origin) land on the corners of the view.
+            var viewProjection = camera.ViewMatrix * camera.ProjectionMatrix;
+            foreach (var corner in new[] { new Vector3(-0.5f, -0.5f, 0), new Vector3(0.5f, 0.5f, 0) })
+            {
+                var ndc = Vector3.TransformCoordinate(corner, viewProjection);
+                Assert.Equal(1f, System.Math.Abs(ndc.X), 3);
+                Assert.Equal(1f, System.Math.Abs(ndc.Y), 3);
+            }
+        }
     }
 }

@@ -201,6 +201,37 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Semantics_ReadNormalTexCoordAndPositionAndWriteDepth()
+        {
+            using var host = new Host();
+            NORMAL_P.Create(Sub(host, "NORMAL")).Update(out var normal);
+            TEXCOORD_P.Create(Sub(host, "TEXCOORD")).Update(TextureCoordinate.Texcoord1, out var texCoord);
+            SV_Position_P.Create(Sub(host, "SV_Position")).Update(out var svPosition);
+            Length_RPr57cHcBQSPEMUD8OkqCX<Vector3>.Create(Sub(host, "Length")).Update<Vector3Adaptive>(normal, out var depth);
+            SetDepth_P.Create(Sub(host, "SetDepth")).Update(depth, out var setDepth);
+            XComponentSelector<Vector2>.Create(Sub(host, "a")).Update<Vector3Adaptive>(texCoord, out var u);
+            Vector4Node.Create(Sub(host, "Vector4")).Update(u, u, u, u, out var joined);
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector4>.Create(Sub(host, "Plus")).Update<AdM>(joined, svPosition, out var sum);
+            DoNode<IComputeVoid, Vector4>.Create(Sub(host, "Do")).Update<AdM>(sum, setDepth, out var result);
+
+            var (source, _) = Generate<Vector4, AdM>(host, result);
+
+            Assert.Contains("stage stream float3 NORMAL : NORMAL;", source);
+            Assert.Contains("stage stream float2 TEXCOORD1 : TEXCOORD1;", source);
+            Assert.Contains("stage stream float4 SV_Position : SV_Position;", source);
+            Assert.Contains("stage stream float SV_Depth : SV_Depth;", source);
+            Assert.Contains("streams.SV_Depth = Length;", source);
+            // The depth is written before the result is read.
+            Assert.True(source.IndexOf("streams.SV_Depth = Length;") < source.IndexOf("Plus = "));
+        }
+
+        public struct Vector3Adaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector3>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector2>
+        {
+            public static void CreateDefault(out Vector3 Output_Out) => Output_Out = default;
+            public static void CreateDefault(out Vector2 Output_Out) => Output_Out = default;
+        }
+
+        [Fact]
         public void VertexAndInstanceIds_AreSystemValueStreams()
         {
             using var host = new Host();

@@ -205,6 +205,12 @@ namespace Program.Tests
             Assert.Same(material, model.Materials[0].Material);
             entityNode.Update(material, PrimitiveType.PointList, transformation, null, layout, true, 24, out entity);
             Assert.Empty(entity.Get<Stride.Engine.ModelComponent>().Model.Meshes[0].Draw.VertexBuffers);
+            // The other version of the node builds its entity the same way.
+            var other = _VL_Stride_Rendering_Instancer_.Stride.Rendering.VertexBufferModelEntity_V0gZTBaXuOlOokaX9Jnq6v.Create(host.Context);
+            other.Update(material, PrimitiveType.LineList, transformation, vertices, layout, true, 12, out var otherEntity);
+            var otherDraw = otherEntity.Get<Stride.Engine.ModelComponent>().Model.Meshes[0].Draw;
+            Assert.Equal((PrimitiveType.LineList, 12), (otherDraw.PrimitiveType, otherDraw.DrawCount));
+            Assert.Same(vertices, Assert.Single(otherDraw.VertexBuffers).Buffer);
         }
 
         private sealed class HalfLayer : VL.Skia.ILayer
@@ -362,6 +368,14 @@ namespace Program.Tests
             Assert.Equal(new Vector3(0, 0.5f, 0), scaled);
             scale.ResetHit().Move().Split(out scaled);
             Assert.Equal(Vector3.Zero, scaled);
+
+            // The whole gizmo runs its manipulators for a camera; with no mouse button down nothing is active or moved.
+            var camera = new Stride.Engine.Entity("Camera") { new Stride.Engine.CameraComponent() };
+            var gizmo = _VL_Stride_Rendering_Gizmo_.Stride.Models.Gizmo_P.Create(context);
+            gizmo.Update(Matrix.Identity, VL.Stride.Rendering.Models.TransformOrientation.Local, Vector3.Zero, Quaternion.Identity, true, false, true, true, camera, 0.03f, 1f, true, 1f,
+                out var gizmoEntity, out var positionDelta, out var scaleDelta, out var rotationDelta, out _, out var gizmoActive);
+            Assert.NotNull(gizmoEntity);
+            Assert.Equal((Vector3.Zero, Vector3.Zero, Quaternion.Identity, false), (positionDelta, scaleDelta, rotationDelta, gizmoActive));
 
             // The controls' state joins what the mouse did and splits it again; an unchanged join keeps the state.
             var state = _VL_Stride_Rendering_Gizmo_.Stride.Models.GizmoControlsState_R<Vector3, float, float, float>.Create<StepDefaults>(context);

@@ -172,7 +172,7 @@ namespace Program.Tests
             Assert.False(supported);
             Assert.False(enabled);
 
-            var headset = new Stride.VirtualReality.VRDevice(Stride.VirtualReality.VRApi.OpenXR) { SupportsPassthrough = true };
+            var headset = new Stride.VirtualReality.VRDevice { SupportsPassthrough = true };
             var game = VL.Stride.Games.VLGame.GetOrCreate(host.Context);
             game.Services.GetService<Stride.VirtualReality.VRDeviceSystem>().Device = headset;
             service.Update(out device);
@@ -536,6 +536,94 @@ namespace Program.Tests
             Assert.Equal(200, window.ClientBounds.Height);
             node.ClientBounds(out var clientBounds);
             Assert.Equal(new RectangleF(10, 20, 300, 200), clientBounds);
+        }
+            [Fact]
+        public void RenderWindowKeyboardShortcutsSwitchFullscreenOnlyWhenEnabled()
+        {
+            using var host = new Host();
+            var window = _VL_Stride_Engine_.Stride.Rendering.RenderWindow_P.Create(host.Context, new RectangleF(0, 0, 400, 300), false, false, false, false, null, null,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.None, Stride.Graphics.MultisampleCount.None, 0);
+            window.InputSource(out var input);
+            var keyboard = ((InputSourceStandIn)input).Keyboard;
+            keyboard.Press(Keys.F11);
+            window.Update(null, null, "W", 0, Stride.Rendering.ClearRendererFlags.ColorOnly, default, 1f, 0, false, null, null, false, true, out var gameWindow);
+            Assert.False(gameWindow.IsFullscreen);
+            window.Update(null, null, "W", 0, Stride.Rendering.ClearRendererFlags.ColorOnly, default, 1f, 0, false, null, null, true, true, out gameWindow);
+            Assert.True(gameWindow.IsFullscreen);
+            Assert.Equal(1920, gameWindow.ClientBounds.Width);
+            keyboard.NextFrame();
+            keyboard.Press(Keys.Escape);
+            window.Update(null, null, "W", 0, Stride.Rendering.ClearRendererFlags.ColorOnly, default, 1f, 0, false, null, null, true, true, out gameWindow);
+            Assert.False(gameWindow.IsFullscreen);
+            Assert.Equal(400, gameWindow.ClientBounds.Width);
+        }
+            [Fact]
+        public void SceneWindowDrawsTheSceneThroughTheCameraWithTitleSizeAndClearColor()
+        {
+            using var host = new Host();
+            var drawn = new ViewRecorder();
+            var entity = new Stride.Engine.Entity("box") { new VL.Stride.Input.InputSourceComponent(), new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } };
+            var scene = new Stride.Engine.Scene();
+            scene.Entities.Add(entity);
+            var sceneInstance = new Stride.Engine.SceneInstance(scene);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
+            camera.Transform.Position = new Vector3(0, 0, 6);
+
+            var node = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(1000, 40, 786, 432), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
+            var blue = new Color4(0, 0, 1, 1);
+            node.Update(sceneInstance, camera, false, "My Scene", blue, true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+                VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out var window);
+
+            Assert.Equal("My Scene", window.Title);
+            Assert.Equal(786, window.ClientBounds.Width);
+            Assert.Equal(432, window.ClientBounds.Height);
+            Assert.Equal(blue, node.Compositor.Clear.Color);
+            Assert.Same(camera, node.Compositor.Camera);
+            Assert.Same(sceneInstance, entity.EntityManager);
+            Assert.Equal(-6, drawn.View.View.M43, 4);
+            node.InputSource(out var input);
+            Assert.Same(input, entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource);
+        }
+
+        [Fact]
+        public void MouseRayGoesFromTheCameraThroughTheMousePosition()
+        {
+            using var host = new Host();
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
+            camera.Transform.Position = new Vector3(0, 0, 5);
+            var source = new InputSourceStandIn(new Vector2(400, 400));
+            source.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
+            var node = _VL_Stride_Engine_.Stride.Input.MouseRay_P.Create(host.Context);
+            node.Update(camera, false, source, false, out _, out var ray);
+            Assert.Equal(0, ray.Position.X, 4);
+            Assert.Equal(-1, ray.Direction.Z, 4);
+
+            // Right of the middle, the ray leans to +X.
+            source.Mouse.MoveTo(new Vector2(0.75f, 0.5f));
+            node.Update(camera, false, source, false, out _, out ray);
+            Assert.True(ray.Direction.X > 0);
+        }
+            [Fact]
+        public void SetWindowStateGivesTheWindowTitleBoundsAndStateAskedFor()
+        {
+            using var host = new Host();
+            var window = new Stride.Games.GameWindow(new Int2(768, 432));
+            var node = _VL_Stride_Engine_.Stride.Windowing.SetWindowState_P.Create(host.Context);
+            node.Update(window, false, false, "Renamed", true, new Vector2(10.7f, 20), true, new Vector2(640, 480), true, false, false, out var output);
+            Assert.Same(window, output);
+            Assert.Equal("Renamed", window.Title);
+            Assert.False(window.AllowUserResizing);
+            Assert.False(window.IsMouseVisible);
+            Assert.True(window.IsBorderLess);
+            Assert.Equal(new Int2(10, 20), window.Position);
+            Assert.Equal(640, window.ClientBounds.Width);
+
+            // Position and size are set on the rising edge only; Hide hides the window.
+            window.Position = new Int2(0, 0);
+            node.Update(window, false, false, "Renamed", true, new Vector2(10, 20), true, new Vector2(640, 480), true, false, true, out _);
+            Assert.Equal(new Int2(0, 0), window.Position);
+            Assert.False(window.Visible);
         }
     }
 }

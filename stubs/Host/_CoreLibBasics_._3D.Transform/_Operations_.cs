@@ -4,18 +4,25 @@ namespace _CoreLibBasics_._3D.Transform
     using global::System;
     using global::Stride.Core.Mathematics;
 
-    /// <summary>Transformations applied after the input one; rotations are in cycles (1 = a full turn).</summary>
+    /// <summary>Transformations combined with the input one; rotations are in cycles (1 = a full turn).</summary>
     public static class _Operations_
     {
         private const float Tau = MathF.PI * 2;
 
         private static Matrix Rotation(Vector3 cycles) => Matrix.RotationYawPitchRoll(cycles.Y * Tau, cycles.X * Tau, cycles.Z * Tau);
 
-        public static void Translate(Matrix Input_In, Vector3 Translation_In, out Matrix Output_Out) => Output_Out = Input_In * Matrix.Translation(Translation_In);
+        /// <summary>
+        /// Translates before the input transformation (in its space): the camera frustum renderer
+        /// moves and scales its box before the inverse view projection, and the camera marker is
+        /// scaled around the camera position it was translated to.
+        /// </summary>
+        public static void Translate(Matrix Input_In, Vector3 Translation_In, out Matrix Output_Out) => Output_Out = Matrix.Translation(Translation_In) * Input_In;
 
-        public static void Scale(Matrix Input_In, Vector3 Scaling_In, out Matrix Output_Out) => Output_Out = Input_In * Matrix.Scaling(Scaling_In);
+        /// <summary>Scales before the input transformation (in its space), as Translate.</summary>
+        public static void Scale(Matrix Input_In, Vector3 Scaling_In, out Matrix Output_Out) => Output_Out = Matrix.Scaling(Scaling_In) * Input_In;
 
-        public static void UniformScale(Matrix Input_In, float Scaling_In, out Matrix Output_Out) => Output_Out = Input_In * Matrix.Scaling(Scaling_In);
+        /// <summary>Scales uniformly before the input transformation (in its space), as Translate.</summary>
+        public static void UniformScale(Matrix Input_In, float Scaling_In, out Matrix Output_Out) => Output_Out = Matrix.Scaling(Scaling_In) * Input_In;
 
         /// <summary>Rotates by pitch (X), yaw (Y) and roll (Z), in cycles.</summary>
         public static void Rotate(Matrix Input_In, Vector3 Rotation_In, out Matrix Output_Out) => Output_Out = Input_In * Rotation(Rotation_In);

@@ -33,8 +33,37 @@ namespace _VL_Reactive_.Reactive
                 steps[^1] = (Channel_In, steps[^1].Before, Value_In);
             else
                 steps.Add((Channel_In, before, Value_In));
+            undone.Clear();
             lastPush = now;
         }
+
+        /// <summary>Takes back the last step done: its channel gets the value it had before.</summary>
+        public UndoRedo_C Undo()
+        {
+            if (steps.Count > 0)
+            {
+                var step = steps[^1];
+                steps.RemoveAt(steps.Count - 1);
+                step.Channel.Object = step.Before;
+                undone.Add(step);
+            }
+            return this;
+        }
+
+        /// <summary>Does the last step taken back again.</summary>
+        public UndoRedo_C Redo()
+        {
+            if (undone.Count > 0)
+            {
+                var step = undone[^1];
+                undone.RemoveAt(undone.Count - 1);
+                step.Channel.Object = step.After;
+                steps.Add(step);
+            }
+            return this;
+        }
+
+        private readonly List<(IChannel Channel, object Before, object After)> undone = new();
 
         private long lastPush;
     }

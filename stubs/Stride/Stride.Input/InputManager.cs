@@ -1,11 +1,8 @@
 // Stand-in for the engine (Stride.Input): written from the library's callers.
-using System.Collections.Generic;
-
 namespace Stride.Input
 {
-    /// <summary>The input of a game: the input sources of its windows.</summary>
+    /// <summary>The input of a game; the library only makes a default one.</summary>
     public class InputManager
     {
-        public List<IInputSource> Sources { get; } = new();
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the engine (Stride.Input): written from the library's callers.
 namespace Stride.Input
 {
-    /// <summary>Keyboard keys the library names (shortcuts of its edit mode, undo/redo and profiler).</summary>
+    /// <summary>Keyboard keys the library names (shortcuts of its edit mode, undo/redo, profiler and windows).</summary>
     public enum Keys
     {
         None,
@@ -18,5 +18,11 @@ namespace Stride.Input
         Subtract,
         PageUp,
         PageDown,
+        A,
+        D,
+        S,
+        W,
+        Escape,
+        F11,
     }
 }

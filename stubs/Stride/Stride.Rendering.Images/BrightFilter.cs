@@ -3,15 +3,10 @@ using Stride.Core.Mathematics;
 
 namespace Stride.Rendering.Images
 {
-    /// <summary>
-    /// Keeps the parts of a texture brighter than a threshold, tinted by a color; also one of the post
-    /// effects, where Enabled says whether it runs.
-    /// </summary>
+    /// <summary>Keeps the bright parts of an image (above the threshold, with the steepness of the cut), tinted by the colour; also one of the post effects.</summary>
     public class BrightFilter : ImageEffect
     {
-        public bool Enabled { get; set; } = true;
-
-        public Color3 Color { get; set; } = new Color3(1f);
+        public Color3 Color { get; set; } = new Color3(1, 1, 1);
 
         public float Threshold { get; set; } = 0.2f;
 

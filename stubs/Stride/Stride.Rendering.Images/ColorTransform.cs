@@ -4,6 +4,5 @@ namespace Stride.Rendering.Images
     /// <summary>One step of the colour transforms at the end of the post effects.</summary>
     public abstract class ColorTransform
     {
-        public bool Enabled { get; set; } = true;
     }
 }

@@ -11,15 +11,10 @@ namespace Stride.Rendering.Images
     /// </summary>
     public class ImageScaler : ImageEffect, IGraphicsRendererBase
     {
+        /// <summary>The stand-in samples the nearest pixel whatever the pattern, and makes no mipmaps.</summary>
         public ImageScaler(SamplingPattern samplingPattern = SamplingPattern.Linear, bool generateMipmaps = false)
         {
-            SamplingPattern = samplingPattern;
-            GenerateMipmaps = generateMipmaps;
         }
-
-        public SamplingPattern SamplingPattern { get; }
-
-        public bool GenerateMipmaps { get; }
 
         protected override void DrawCore(RenderDrawContext context)
         {

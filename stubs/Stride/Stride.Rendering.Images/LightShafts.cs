@@ -4,6 +4,5 @@ namespace Stride.Rendering.Images
     /// <summary>Light shafts of the shadowed lights that have them.</summary>
     public class LightShafts
     {
-        public bool Enabled { get; set; } = true;
     }
 }

@@ -1,9 +1,8 @@
 // Stand-in for the engine (Stride.Rendering.Images): written from the library's callers. Draws nothing.
 namespace Stride.Rendering.Images
 {
-    /// <summary>One of the post effects; Enabled says whether it runs.</summary>
+    /// <summary>One of the post effects.</summary>
     public class Outline
     {
-        public bool Enabled { get; set; } = true;
     }
 }

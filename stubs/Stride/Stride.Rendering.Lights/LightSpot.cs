@@ -15,5 +15,8 @@ namespace Stride.Rendering.Lights
         public float AngleOuter { get; set; } = 35.0f;
 
         public LightStandardShadowMap Shadow { get; set; } = new LightStandardShadowMap();
+
+        /// <summary>A texture the light projects like a slide projector; null for none.</summary>
+        public Stride.Graphics.Texture ProjectiveTexture { get; set; }
     }
 }

@@ -8,10 +8,5 @@ namespace Stride.Rendering.SubsurfaceScattering
         {
             Default,
         }
-
-        public bool FollowSurface { get; set; } = true;
-        public int NumberOfPasses { get; set; } = 1;
-        public bool JitterKernelSize { get; set; }
-        public RenderMode Mode { get; set; }
     }
 }

@@ -1,12 +1,11 @@
 // Stand-in for the engine (Stride.Rendering): written from the library's callers.
-using System.Collections;
 using System.Collections.Generic;
 using Stride.Core.Mathematics;
 
 namespace Stride.Rendering
 {
     /// <summary>Meshes with the materials they refer to by index, and the bounds of all of them.</summary>
-    public class Model : IEnumerable
+    public class Model
     {
         public List<Mesh> Meshes { get; } = new List<Mesh>();
 
@@ -18,6 +17,8 @@ namespace Stride.Rendering
 
         public void Add(Mesh mesh) => Meshes.Add(mesh);
 
+        public void Add(MaterialInstance material) => Materials.Add(material);
+
         /// <summary>A new model with the same meshes and materials and the same bounds.</summary>
         public Model Instantiate()
         {
@@ -26,9 +27,5 @@ namespace Stride.Rendering
             model.Materials.AddRange(Materials);
             return model;
         }
-
-        public void Add(MaterialInstance material) => Materials.Add(material);
-
-        IEnumerator IEnumerable.GetEnumerator() => Meshes.GetEnumerator();
     }
 }

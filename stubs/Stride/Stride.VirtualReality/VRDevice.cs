@@ -6,9 +6,6 @@ namespace Stride.VirtualReality
     /// <summary>A headset the engine reports; the caller says what it supports. Shows nothing.</summary>
     public class VRDevice
     {
-        public VRDevice(VRApi api) => Api = api;
-
-        public VRApi Api { get; }
         public bool SupportsPassthrough { get; set; }
         public bool IsPassthroughRunning { get; private set; }
 

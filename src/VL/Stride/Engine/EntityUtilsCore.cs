@@ -23,7 +23,7 @@ namespace VL.Stride.Engine
         /// <summary>Gets told about the patched entities of the scene it is set on.</summary>
         public interface IEditMode
         {
-            bool Enabled { get; }
+            bool Enabled { get; set; }
 
             void AddPatchedEntity(IPatchedEntity patchedEntity);
 

@@ -19,9 +19,6 @@ namespace VL.Stride.Games
 
         public GraphicsPresenter Presenter { get; }
 
-        /// <summary>How many frames were drawn and presented.</summary>
-        public int PresentedFrames { get; private set; }
-
         private bool drawing;
 
         public bool BeginDraw()
@@ -30,10 +27,9 @@ namespace VL.Stride.Games
             return drawing;
         }
 
+        /// <summary>Ends the frame begun (presenting is the stand-in's: nothing is shown).</summary>
         public void EndDraw()
         {
-            if (drawing)
-                PresentedFrames++;
             drawing = false;
         }
     }

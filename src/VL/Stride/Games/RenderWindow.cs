@@ -60,9 +60,11 @@ namespace VL.Stride.Games
         /// while enabled and the window can be drawn, and hands the renderers the window's input source.
         /// </summary>
         public void Update(IGraphicsRendererBase renderer, RenderView renderView, string title, ClearRendererFlags clearFlags,
-            Color4 clearColor, float clearDepth, byte clearStencil, bool clear, bool enabled)
+            Color4 clearColor, float clearDepth, byte clearStencil, bool clear, bool enabled, bool keyboardShortcuts = false)
         {
             Window.Title = title ?? "";
+            if (keyboardShortcuts)
+                ApplyShortcuts(Window, inputSource.Keyboard);
             Renderer = renderer;
             Clear.ClearFlags = clearFlags;
             Clear.Color = clearColor;
@@ -96,6 +98,17 @@ namespace VL.Stride.Games
                 DrawnFrames++;
             }
             windowRenderer.EndDraw();
+        }
+
+        /// <summary>The window's keyboard shortcuts: F11 switches fullscreen on and off, Escape leaves it.</summary>
+        public static void ApplyShortcuts(GameWindow window, IKeyboardDevice keyboard)
+        {
+            if (window == null || keyboard == null)
+                return;
+            if (keyboard.PressedKeys.Contains(Keys.F11))
+                window.IsFullscreen = !window.IsFullscreen;
+            else if (keyboard.PressedKeys.Contains(Keys.Escape) && window.IsFullscreen)
+                window.IsFullscreen = false;
         }
 
         /// <summary>The drawable area in screen coordinates: the window's position and its client size.</summary>

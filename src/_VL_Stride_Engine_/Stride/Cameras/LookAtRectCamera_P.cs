@@ -1,3 +1,4 @@
+using PerspectiveLookAtRectHelper_P = _VL_Stride_Engine_.Stride.Cameras.PerspectiveLookAtRectHelper_Df5F732plBANsEoN9BcRzw;
 using Stride.Engine;
 
 using VL.Core;

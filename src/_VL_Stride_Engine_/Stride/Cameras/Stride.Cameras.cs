@@ -1,3 +1,5 @@
+using Camera = _VL_Stride_Engine_.Stride.Cameras.Camera_P;
+using PerspectiveLookAtRectHelper = _VL_Stride_Engine_.Stride.Cameras.PerspectiveLookAtRectHelper_Df5F732plBANsEoN9BcRzw;
 using System;
 using System.Collections.Generic;
 using Stride.Core.Mathematics;

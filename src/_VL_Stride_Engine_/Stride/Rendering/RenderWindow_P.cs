@@ -34,7 +34,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             global::VL.Core.Commands.ICommandList Command_List_In, bool Enable_Keyboard_Shortcuts_In, bool Enabled_In,
             out global::Stride.Games.GameWindow Output_Out)
         {
-            Window?.Update(Input_In, Render_View_In, Title_In, Clear_Flags_In, Clear_Color_In, Clear_Depth_In, Clear_Stencil_In, Clear_In, Enabled_In);
+            Window?.Update(Input_In, Render_View_In, Title_In, Clear_Flags_In, Clear_Color_In, Clear_Depth_In, Clear_Stencil_In, Clear_In, Enabled_In, Enable_Keyboard_Shortcuts_In);
             Output_Out = Window?.Window;
             return this;
         }

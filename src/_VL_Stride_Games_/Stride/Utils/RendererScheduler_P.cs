@@ -21,7 +21,17 @@ namespace _VL_Stride_Games_.Stride.Utils
         public RendererScheduler_P Schedule(IGraphicsRendererBase Input_In)
         {
             if (DrawNow(__GetContext__(), Input_In))
+            {
                 DrawCount++;
+                VL.Stride.Engine.SchedulerSystem.Get(__GetContext__()).Schedule(Input_In);
+            }
+            return this;
+        }
+
+        /// <summary>The scheduler system of the app host, which the renderers drawn through this scheduler are recorded with.</summary>
+        public RendererScheduler_P GetScheduler(out VL.Stride.Engine.SchedulerSystem Scheduler_Out)
+        {
+            Scheduler_Out = VL.Stride.Engine.SchedulerSystem.Get(__GetContext__());
             return this;
         }
 

@@ -9,6 +9,7 @@ using Stride.Core.Mathematics;
 using VL.Lib.Basics.Imaging;
 using VL.Stride.Graphics;
 using Stride.Graphics;
+using PixelFormat = Stride.Graphics.PixelFormat;
 
 namespace _VL_Stride_Rendering_.Stride.Textures
 {
@@ -65,7 +66,7 @@ namespace _VL_Stride_Rendering_.Stride.Textures
             // otherwise the previous texture is returned as is.
             var dirty = inputChanged || isSRgbChanged || ForceUpdate;
 
-            var dynamicTexture = DynamicTexture.Update<AdaptiveImplementations>(Image_In, imageSize, stridePixelFormat, false, dirty, out var tex, out _);
+            var dynamicTexture = DynamicTexture.Update<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Image_In, imageSize, stridePixelFormat, false, dirty, out var tex, out _);
 
             Output_Out = tex;
 
@@ -83,17 +84,17 @@ namespace _VL_Stride_Rendering_.Stride.Textures
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             DynamicTexture = _VL_Stride_Graphics_.Stride.Textures.DynamicTexture2D<IImage>.Create(
                 Node_Context.CreateSubContext(DocumentId, "GDxf7XVy8ygLbPCiuIAcQD", 360674u));
-            ImageChanged = _CoreLibBasics_.Control.Changed<IImage>.Create<AdaptiveImplementations>(
+            ImageChanged = _CoreLibBasics_.Control.Changed<IImage>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(
                 Node_Context.CreateSubContext(DocumentId, "GqwOYQCexuxObyxUXqoVyB", 360727u), true);
-            SRgbChanged = _CoreLibBasics_.Control.Changed<bool>.Create<AdaptiveImplementations>(
+            SRgbChanged = _CoreLibBasics_.Control.Changed<bool>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(
                 Node_Context.CreateSubContext(DocumentId, "Gas2WHRxRcROgwkDY2pSoh", 360752u), true);
             return this;
         }
 
         public ImageToTexture __CreateDefault__()
         {
-            ImageChanged = _CoreLibBasics_.Control.Changed<IImage>.CreateDefault<AdaptiveImplementations>();
-            SRgbChanged = _CoreLibBasics_.Control.Changed<bool>.CreateDefault<AdaptiveImplementations>();
+            ImageChanged = _CoreLibBasics_.Control.Changed<IImage>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
+            SRgbChanged = _CoreLibBasics_.Control.Changed<bool>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
             DynamicTexture = _VL_Stride_Graphics_.Stride.Textures.DynamicTexture2D<IImage>.CreateDefault();
             return this;
         }

@@ -12,7 +12,8 @@ namespace _VL_Stride_Engine_.Stride.Utils.IEditMode
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
         public static NoEditMode_R CreateDefault() => __DEFAULT__;
 
-        public bool Enabled => false;
+        /// <summary>Never enabled: enabling it changes nothing.</summary>
+        public bool Enabled { get => false; set { } }
 
         public void AddPatchedEntity(global::VL.Stride.Engine.EntityUtils.IPatchedEntity patchedEntity) { }
 

@@ -99,16 +99,16 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>>(values, "__p_ViJI5jEO8m6TS2kUGR1mPr", ref YComponent),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>>(values, "__p_MdlCGPbkEnPEGAo80Bbk9R", ref ZComponent),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float>>(values, "__p_UuCXw4Iel0SQDfWGvQjEfJ", ref Constant),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<Vector4_I4A9htkNIyML7HZGYL8sqS>(values, "__p_HRKWieVfIZyWH6AQis8UkD", ref Vector),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<ShaderKeyNode<global::Stride.Core.Mathematics.Matrix>>(values, "__p_Sx8L0CdZhoXFq0aNWJqD76", ref WorldViewProjection),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<Vector4Node>(values, "__p_HRKWieVfIZyWH6AQis8UkD", ref Vector),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<Key_P<global::Stride.Core.Mathematics.Matrix>>(values, "__p_Sx8L0CdZhoXFq0aNWJqD76", ref WorldViewProjection),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>>(values, "__p_Kmi9d3dyhyaRZS3hYX1ycK", ref Transform),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<ShaderInputNode<global::Stride.Core.Mathematics.Vector4>>(values, "__p_K3t5qnkU5m5U1q4AHJPUtv", ref Input),
-                VL.AppServices.CompilationHelper.GetValueOrExisting<DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj>(values, "__p_OmGGyNBlLjmKokCfI8NkVs", ref DrawGraph),
+                VL.AppServices.CompilationHelper.GetValueOrExisting<DrawFXGraph>(values, "__p_OmGGyNBlLjmKokCfI8NkVs", ref DrawGraph),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C>(values, "__p_H6iXCPpuD9aMBwPwZyQOfB", ref Renderer),
                 VL.AppServices.CompilationHelper.GetValueOrExisting<VL.Core.IVLNode>(values, "__p_FHVeYrP850bP8pGMeSvt1h", ref SphereMesh));
         }
 
-        internal TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm __WITH__(string effectCode, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_AB8gsyg9BisLCAUXi4HUfn position, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4> xComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4> yComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4> zComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float> constant, Vector4_I4A9htkNIyML7HZGYL8sqS vector, ShaderKeyNode<global::Stride.Core.Mathematics.Matrix> worldViewProjection, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4> transform, ShaderInputNode<global::Stride.Core.Mathematics.Vector4> input, DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj drawGraph, _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C renderer, VL.Core.IVLNode sphereMesh)
+        internal TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm __WITH__(string effectCode, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_AB8gsyg9BisLCAUXi4HUfn position, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4> xComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4> yComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4> zComponent, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float> constant, Vector4Node vector, Key_P<global::Stride.Core.Mathematics.Matrix> worldViewProjection, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4> transform, ShaderInputNode<global::Stride.Core.Mathematics.Vector4> input, DrawFXGraph drawGraph, _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C renderer, VL.Core.IVLNode sphereMesh)
         {
             var instance = this;
             // In an immutable context this returns this instance when every value equals the
@@ -123,11 +123,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(yComponent, this.YComponent) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(zComponent, this.ZComponent) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float>>.Default.Equals(constant, this.Constant) &&
-                    System.Collections.Generic.EqualityComparer<Vector4_I4A9htkNIyML7HZGYL8sqS>.Default.Equals(vector, this.Vector) &&
-                    System.Collections.Generic.EqualityComparer<ShaderKeyNode<global::Stride.Core.Mathematics.Matrix>>.Default.Equals(worldViewProjection, this.WorldViewProjection) &&
+                    System.Collections.Generic.EqualityComparer<Vector4Node>.Default.Equals(vector, this.Vector) &&
+                    System.Collections.Generic.EqualityComparer<Key_P<global::Stride.Core.Mathematics.Matrix>>.Default.Equals(worldViewProjection, this.WorldViewProjection) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(transform, this.Transform) &&
                     System.Collections.Generic.EqualityComparer<ShaderInputNode<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(input, this.Input) &&
-                    System.Collections.Generic.EqualityComparer<DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj>.Default.Equals(drawGraph, this.DrawGraph) &&
+                    System.Collections.Generic.EqualityComparer<DrawFXGraph>.Default.Equals(drawGraph, this.DrawGraph) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C>.Default.Equals(renderer, this.Renderer) &&
                     System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(sphereMesh, this.SphereMesh))
                 {
@@ -190,9 +190,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342378u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "UuCXw4Iel0SQDfWGvQjEfJ", Name = "Constant", IsManaged = true, IsAutoGenerated = true)]
         public _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float> Constant;
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342358u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "HRKWieVfIZyWH6AQis8UkD", Name = "Vector4", IsManaged = true, IsAutoGenerated = true)]
-        public Vector4_I4A9htkNIyML7HZGYL8sqS Vector;
+        public Vector4Node Vector;
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342512u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "Sx8L0CdZhoXFq0aNWJqD76", Name = "Key", IsManaged = true, IsAutoGenerated = true)]
-        public ShaderKeyNode<global::Stride.Core.Mathematics.Matrix> WorldViewProjection;
+        public Key_P<global::Stride.Core.Mathematics.Matrix> WorldViewProjection;
         /// <summary>
         /// Topology is static, so changing it affects every instance. It is read each Update, so a
         /// new value applies on the next frame.
@@ -204,7 +204,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342296u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "K3t5qnkU5m5U1q4AHJPUtv", Name = "In", IsManaged = true, IsAutoGenerated = true)]
         public ShaderInputNode<global::Stride.Core.Mathematics.Vector4> Input;
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342249u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "OmGGyNBlLjmKokCfI8NkVs", Name = "DrawFXGraph", IsManaged = true, IsAutoGenerated = true)]
-        public DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj DrawGraph;
+        public DrawFXGraph DrawGraph;
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342471u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "H6iXCPpuD9aMBwPwZyQOfB", Name = "MeshRenderer", IsManaged = true, IsAutoGenerated = true)]
         public _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Renderer;
         [VL.AppServices.CompilerServices.ElementAttribute(TracingId = 342427u, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "FHVeYrP850bP8pGMeSvt1h", Name = "SphereMesh", IsManaged = true, IsAutoGenerated = true, NodeName = "SphereMesh", NodeCategory = "Stride.Models.Meshes")]
@@ -237,7 +237,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal | VL.Core.SymbolSmell.Hidden)]
         [return: VL.Core.CompilerServices.PinAttribute("State Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm Update(
-            [global::VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] out _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.CustomEffect_C Output_Out)
+            [global::VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] out _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.CustomEffect_C Output_Out)
         {
             __GetContext__();
             var defaultColor = DefaultColor;
@@ -318,11 +318,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(yComponent, this.YComponent) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(zComponent, this.ZComponent) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float>>.Default.Equals(constant, this.Constant) &&
-                    System.Collections.Generic.EqualityComparer<Vector4_I4A9htkNIyML7HZGYL8sqS>.Default.Equals(vector, this.Vector) &&
-                    System.Collections.Generic.EqualityComparer<ShaderKeyNode<global::Stride.Core.Mathematics.Matrix>>.Default.Equals(worldViewProjection, this.WorldViewProjection) &&
+                    System.Collections.Generic.EqualityComparer<Vector4Node>.Default.Equals(vector, this.Vector) &&
+                    System.Collections.Generic.EqualityComparer<Key_P<global::Stride.Core.Mathematics.Matrix>>.Default.Equals(worldViewProjection, this.WorldViewProjection) &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(transform, this.Transform) &&
                     System.Collections.Generic.EqualityComparer<ShaderInputNode<global::Stride.Core.Mathematics.Vector4>>.Default.Equals(inputWithValue, this.Input) &&
-                    System.Collections.Generic.EqualityComparer<DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj>.Default.Equals(drawGraph, this.DrawGraph) &&
+                    System.Collections.Generic.EqualityComparer<DrawFXGraph>.Default.Equals(drawGraph, this.DrawGraph) &&
                     effectCode == this.EffectCode &&
                     System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C>.Default.Equals(rendererWithTopology, this.Renderer) &&
                     System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(this.SphereMesh, this.SphereMesh)
@@ -383,7 +383,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             // a tracing id. These must stay aligned with the ElementAttribute values on the
             // matching field.
             var drawGraphContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "OmGGyNBlLjmKokCfI8NkVs", 342249u);
-            var drawGraph = DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj.Create(drawGraphContext);
+            var drawGraph = DrawFXGraph.Create(drawGraphContext);
             var inputContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "K3t5qnkU5m5U1q4AHJPUtv", 342296u);
             // The shader input starts with an empty name and a default vector. Update replaces its
             // value with DefaultColor on each call.
@@ -399,7 +399,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var zContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "MdlCGPbkEnPEGAo80Bbk9R", 342344u);
             var zComponent = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>.Create(zContext);
             var vectorContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "HRKWieVfIZyWH6AQis8UkD", 342358u);
-            var vector = Vector4_I4A9htkNIyML7HZGYL8sqS.Create(vectorContext);
+            var vector = Vector4Node.Create(vectorContext);
             var constantContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "UuCXw4Iel0SQDfWGvQjEfJ", 342378u);
             var constant = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float>.Create(constantContext);
             var transformContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Kmi9d3dyhyaRZS3hYX1ycK", 342393u);
@@ -410,7 +410,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var rendererContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "H6iXCPpuD9aMBwPwZyQOfB", 342471u);
             var renderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.Create(rendererContext);
             var keyContext = context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Sx8L0CdZhoXFq0aNWJqD76", 342512u);
-            var worldViewProjection = ShaderKeyNode<global::Stride.Core.Mathematics.Matrix>.Create(keyContext);
+            var worldViewProjection = Key_P<global::Stride.Core.Mathematics.Matrix>.Create(keyContext);
             var instance = this;
             // EffectCode starts empty and is only filled by the first Update, so the state compare
             // on that first call always sees a change.
@@ -444,11 +444,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             instance.YComponent = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
             instance.ZComponent = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
             instance.Constant = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_VrQ12ieJ5Y1LxZqLpy5v1v<float>.CreateDefault();
-            instance.Vector = Vector4_I4A9htkNIyML7HZGYL8sqS.CreateDefault();
-            instance.WorldViewProjection = ShaderKeyNode<global::Stride.Core.Mathematics.Matrix>.CreateDefault();
+            instance.Vector = Vector4Node.CreateDefault();
+            instance.WorldViewProjection = Key_P<global::Stride.Core.Mathematics.Matrix>.CreateDefault();
             instance.Transform = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
             instance.Input = ShaderInputNode<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
-            instance.DrawGraph = DrawFXGraph_RP8JSPV9E8pOfIAXWLnuNj.CreateDefault();
+            instance.DrawGraph = DrawFXGraph.CreateDefault();
             instance.Renderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             instance.SphereMesh = null;
             return instance;

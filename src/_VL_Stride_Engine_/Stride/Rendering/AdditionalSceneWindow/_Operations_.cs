@@ -1,0 +1,9 @@
+namespace _VL_Stride_Engine_.Stride.Rendering.AdditionalSceneWindow
+{
+    public static class _Operations_
+    {
+        [VL.Core.CompilerServices.CreateDefaultAttribute()]
+        public static global::_VL_Stride_Engine_.Stride.Rendering.AdditionalSceneWindow_C CreateDefault()
+            => global::_VL_Stride_Engine_.Stride.Rendering.AdditionalSceneWindow_C.CreateDefault();
+    }
+}
