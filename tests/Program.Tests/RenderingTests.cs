@@ -682,6 +682,20 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ReadBackBufferHandsOnTheDataOfTheBufferWhenItIsScheduled()
+        {
+            using var host = new Host();
+            var buffer = global::Stride.Graphics.Buffer.Vertex.New(VL.Stride.Resources.GetDevice(host.Context), new[] { 1f, 2f, 3f });
+            var node = _VL_Stride_Rendering_.Stride.Buffers.ReadBackBuffer_P<float>.Create(host.Context);
+            // With no delay and Auto Draw on, the scheduler draws the readback in the same update.
+            node.Update(buffer, 0, true, out var result, out var available, out var blocking, out _, out _);
+            node.Update(buffer, 0, true, out result, out available, out blocking, out _, out _);
+            Assert.True(available);
+            Assert.True(blocking);
+            Assert.Equal(new[] { 1f, 2f, 3f }, result);
+        }
+
+        [Fact]
         public void CopyTextureCopiesThePixelsWhenItsRendererIsDrawn()
         {
             using var host = new Host();

@@ -385,5 +385,19 @@ namespace Program.Tests
             joined.Split(out var mouse, out var nudge, out var left, out var right, out _, out _, out var small, out _, out var big, out _, out var size);
             Assert.Equal((new Vector2(3, 4), Vector3.UnitY, true, false, 15f, 45f, 2f), (mouse, nudge, left, right, small, big, size));
         }
+
+        [Fact]
+        public void PixelsAreOnlyReadAndDrawnInFormatsTheyCanBe_AndATextureNeedsAPositiveSize()
+        {
+            using var host = new Host();
+            // A video frame holds 8-bit RGBA: a float texture can't become one.
+            var toStream = new VL.Stride.Video.TextureToVideoStream { Texture = NewTexture(host, 2, 2, PixelFormat.R16G16B16A16_Float) };
+            var context = new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), VL.Stride.Resources.GetGraphicsContext(host.Context));
+            Assert.Throws<NotSupportedException>(() => toStream.Draw(context));
+            // Skia draws on 8-bit and float RGBA, not on one-channel textures.
+            using var skia = new VL.Stride.SkiaTexture(host.Context);
+            Assert.Throws<NotSupportedException>(() => skia.Update(new HalfLayer(), new Int2(2, 2), VL.Skia.CommonSpace.Normalized, true, Color4.Black, PixelFormat.R32_Float, false));
+            Assert.Throws<ArgumentOutOfRangeException>(() => TextureFXTargets.New(VL.Stride.Resources.GetDevice(host.Context), new Int2(0, 4), PixelFormat.R8G8B8A8_UNorm));
+        }
     }
 }

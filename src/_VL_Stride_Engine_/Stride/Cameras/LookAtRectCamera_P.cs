@@ -117,7 +117,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             global::Stride.Engine.Entity gy;
             // The helper node gets the raw rectangle transform again, not a derived value, so
             // helpers stay drawn at the rectangle itself.
-            gx = gx.Update(gq, gt, gu, gv, gw, out gy);
+            gx = gx.Update(gq, gt, gu, gv, out gy); // the helper of this tree draws in its own color
             global::Stride.Engine.Entity gz = gy;
             Camera_P ha = __p_MmxCnEiIjnnOxLl0jilW5W;
             System.Boolean hb = true;
