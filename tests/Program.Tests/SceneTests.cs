@@ -102,6 +102,17 @@ namespace Program.Tests
             Assert.Throws<System.InvalidOperationException>(() => parent.Remove(parent.Transform));
         }
 
+        /// <summary>The signed volume (divergence theorem): positive for a closed mesh wound outwards.</summary>
+        private static float SignedVolume(Mesh mesh)
+        {
+            var v = mesh.Draw.VertexBuffers[0].Buffer.GetData<Stride.Graphics.VertexPositionNormalTexture>(null);
+            var i = mesh.Draw.IndexBuffer.Buffer.GetData<int>(null);
+            var volume = 0f;
+            for (var t = 0; t < i.Length; t += 3)
+                volume += Vector3.Dot(v[i[t]].Position, Vector3.Cross(v[i[t + 1]].Position, v[i[t + 2]].Position)) / 6;
+            return volume;
+        }
+
         private static IVLNode Create(Host host, string name, string category)
             => CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", name), name, category);
 
@@ -175,13 +186,7 @@ namespace Program.Tests
                 var node = Create(host, name, "Stride.Models.Meshes");
                 setup(node);
                 node.Update();
-                var mesh = Read<Mesh>(node.Outputs[0]);
-                var v = mesh.Draw.VertexBuffers[0].Buffer.GetData<Stride.Graphics.VertexPositionNormalTexture>(null);
-                var i = mesh.Draw.IndexBuffer.Buffer.GetData<int>(null);
-                // The signed volume (divergence theorem) of a closed, outward-wound mesh is positive.
-                var volume = 0f;
-                for (var t = 0; t < i.Length; t += 3)
-                    volume += Vector3.Dot(v[i[t]].Position, Vector3.Cross(v[i[t + 1]].Position, v[i[t + 2]].Position)) / 6;
+                var volume = SignedVolume(Read<Mesh>(node.Outputs[0]));
                 Assert.True(volume > 0, $"{name}: {volume}");
             }
         }
@@ -221,7 +226,6 @@ namespace Program.Tests
                 instance.GetComponent(out var instanceComponent);
                 entity.Add(instanceComponent);
             }
-            instancing.Type.Update();
             var transforms = Assert.IsType<InstancingEntityTransform>(instancing.Type);
             Assert.Equal(new[] { new Vector3(1, 2, 3), new Vector3(4, 5, 6) }, transforms.WorldMatrices.Select(m => m.TranslationVector));
         }
@@ -257,6 +261,13 @@ namespace Program.Tests
             channel.Value = state.SetPosition(new Vector3(5, 0, 0));
             location.Update(true, true, true, out _, out position);
             Assert.Equal(new Vector3(5, 0, 0), position);
+        }
+
+        /// <summary>A light shines along its entity's -Z axis.</summary>
+        private static Vector3 DirectionOf(LightComponent light)
+        {
+            light.Entity.Transform.UpdateWorldMatrix();
+            return Vector3.Normalize(Vector3.TransformNormal(-Vector3.UnitZ, light.Entity.Transform.WorldMatrix));
         }
 
         private sealed class VectorComparer : System.Collections.Generic.IEqualityComparer<Vector3>
@@ -304,7 +315,7 @@ namespace Program.Tests
             entity.Transform.UseTRS = false;
             entity.Transform.LocalMatrix = transformation;
             Assert.Equal(new Vector3(0, 5, 0), transformation.TranslationVector, new VectorComparer());
-            Assert.Equal(-Vector3.UnitY, light.Direction, new VectorComparer());
+            Assert.Equal(-Vector3.UnitY, DirectionOf(light), new VectorComparer());
         }
 
         [Fact]
@@ -488,7 +499,7 @@ namespace Program.Tests
             var type = Assert.IsType<LightDirectional>(light.Type);
             Assert.Equal(new Color4(0, 1, 0, 1), type.Color);
             Assert.True(type.Shadow.Enabled);
-            Assert.Equal(-Vector3.UnitY, light.Direction, new VectorComparer());
+            Assert.Equal(-Vector3.UnitY, DirectionOf(light), new VectorComparer());
 
             var spot = _VL_Stride_Engine_.Stride.Lights.SpotLight_C.Create(ctx.CreateSubContext("test", "spot"));
             spot = spot.SetupLight(new Vector3(3, 0, 0), Vector3.Zero, new Color4(1, 1, 1, 1), 4f, 10f, 0.125f, 0.05f);
@@ -500,7 +511,7 @@ namespace Program.Tests
             // Angle 1/8 turn with softness 0.05: the cone's edge is 0.025 turns either side of 45 degrees.
             Assert.Equal(36f, spotType.AngleInner, 3);
             Assert.Equal(54f, spotType.AngleOuter, 3);
-            Assert.Equal(-Vector3.UnitX, spotLight.Direction, new VectorComparer());
+            Assert.Equal(-Vector3.UnitX, DirectionOf(spotLight), new VectorComparer());
         }
 
         [Fact]
@@ -580,6 +591,7 @@ namespace Program.Tests
             (_, mesh) = ModelOf(geoSphereEntity);
             Assert.Equal(10 * 16 + 2, mesh.Draw.VertexBuffers[0].Count);
             Assert.Equal(20 * 16 * 3, mesh.Draw.IndexBuffer.Count);
+            Assert.True(SignedVolume(mesh) > 0);
 
             // Half a cylinder, 8 segments around and 2 high, capped: the caps are half discs.
             var cylinder = _VL_Stride_Engine_.Stride.Models.Cylinder_C.Create(ctx.CreateSubContext("test", "cylinder"));
@@ -626,6 +638,50 @@ namespace Program.Tests
                 Assert.Equal(1f, System.Math.Abs(ndc.X), 3);
                 Assert.Equal(1f, System.Math.Abs(ndc.Y), 3);
             }
+        }
+
+        [Fact]
+        public void SetRenderGroup_SetsTheGroupOfTheModels_AndOfTheChildrensWhenAsked()
+        {
+            using var host = new Host();
+            var parent = new Entity("parent");
+            var child = new Entity("child");
+            parent.AddChild(child);
+            var parentModel = new ModelComponent();
+            var childModel = new ModelComponent();
+            parent.Add(parentModel);
+            child.Add(childModel);
+
+            var node = _VL_Stride_Engine_.Stride.Models.SetRenderGroup_P.Create(host.Context.CreateSubContext("test", "setRenderGroup"));
+            node = node.Update(parent, RenderGroup.Group3, false, false, out var output);
+            Assert.Same(parent, output);
+            Assert.Equal(RenderGroup.Group3, parentModel.RenderGroup);
+            Assert.Equal(RenderGroup.Group0, childModel.RenderGroup);
+
+            node.Update(parent, RenderGroup.Group5, true, false, out _);
+            Assert.Equal(RenderGroup.Group5, parentModel.RenderGroup);
+            Assert.Equal(RenderGroup.Group5, childModel.RenderGroup);
+        }
+
+        [Fact]
+        public void CameraLogic_TheMouseTurnsTheOrbitCameraAroundItsInterest()
+        {
+            using var host = new Host();
+            var logic = _VL_Stride_Engine_.Stride.Cameras.CameraLogic_P.Create(host.Context.CreateSubContext("test", "cameraLogic"));
+            var input = new Stride.Input.InputSourceStandIn(new Vector2(100, 100));
+            _VL_Cameras_.Editors._3D.CameraState_R Update() { logic = logic.Update(Vector3.Zero, 0, 0, -5, 0.15f, 0.05f, 100, input, false, out var state); return state; }
+
+            var before = Update();
+            Assert.Equal(new Vector3(0, 0, 5), before.Position, new VectorComparer());
+            input.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
+            input.NextFrame();
+            input.Mouse.SetButton(Stride.Input.MouseButton.Left, true);
+            input.Mouse.MoveTo(new Vector2(0.0f, 0.5f));
+            var after = Update();
+            // Dragging turns the camera (yaw), keeping it at its distance from the interest.
+            Assert.NotEqual(before.Yaw, after.Yaw);
+            Assert.Equal(5f, Vector3.Distance(after.Position, after.Interest), 3);
+            Assert.Equal(Vector3.Zero, after.Interest, new VectorComparer());
         }
     }
 }

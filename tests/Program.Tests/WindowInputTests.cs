@@ -625,5 +625,33 @@ namespace Program.Tests
             Assert.Equal(new Int2(0, 0), window.Position);
             Assert.False(window.Visible);
         }
+            [Fact]
+        public void PerfMeterRendererHoldsTheGameWhileAlive()
+        {
+            using var host = new Host();
+            var game = VL.Stride.Games.VLGame.GetOrCreate(host.Context);
+            var meter = _VL_Stride_Engine_.Stride.Utils.PerfMeterRenderer_P.Create(host.Context);
+            meter.Update(false, 60, out var renderer);
+            Assert.NotNull(renderer);
+            Assert.Equal(1, game.DeviceRefCount);
+            meter.Dispose();
+            Assert.Equal(0, game.DeviceRefCount);
+        }
+            [Fact]
+        public void SceneWindowWithoutCameraDrawsThroughTheDefaultOrbitCamera()
+        {
+            using var host = new Host();
+            var drawn = new ViewRecorder();
+            var scene = new Stride.Engine.Scene();
+            scene.Entities.Add(new Stride.Engine.Entity("box") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } });
+            var node = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(0, 0, 640, 360), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
+            node.Update(new Stride.Engine.SceneInstance(scene), null, true, "Default", new Color4(0, 0, 0, 1), true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+                VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out var window);
+            Assert.NotNull(node.Compositor.Camera);
+            Assert.NotNull(node.Compositor.Camera.Get<Stride.Engine.CameraComponent>());
+            Assert.NotNull(drawn.View);
+            Assert.Equal("Default", window.Title);
+        }
     }
 }

@@ -25,8 +25,6 @@ namespace VL.Lib.Collections.TreePatching
 
         public TParent Parent { get; private set; }
 
-        public bool HasParent => Parent != null;
-
         public void AttachTo(TParent parent)
         {
             if (parent == null) throw new ArgumentNullException(nameof(parent));

@@ -7,8 +7,5 @@ namespace Stride.Engine
         int InstanceCount { get; }
 
         ModelTransformUsage ModelTransformUsage { get; set; }
-
-        /// <summary>Refreshes the matrices from their source.</summary>
-        void Update();
     }
 }

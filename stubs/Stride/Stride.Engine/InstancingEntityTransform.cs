@@ -6,31 +6,24 @@ namespace Stride.Engine
 {
     /// <summary>
     /// Instances given by entities: those whose enabled InstanceComponent names the instancing
-    /// component of this type as master; Update takes their world matrices, in order.
+    /// component of this type as master; their world matrices, in order.
     /// </summary>
     public class InstancingEntityTransform : IInstancing
     {
         /// <summary>The instancing component whose type this is.</summary>
         public InstancingComponent Owner { get; internal set; }
 
-        public Matrix[] WorldMatrices { get; private set; } = System.Array.Empty<Matrix>();
-
-        public int InstanceCount => WorldMatrices.Length;
-
-        public ModelTransformUsage ModelTransformUsage { get; set; }
-
-        public void Update()
-        {
-            if (Owner == null)
-            {
-                WorldMatrices = System.Array.Empty<Matrix>();
-                return;
-            }
-            WorldMatrices = Owner.Instances.Where(i => i.Enabled && i.Entity != null).Select(i =>
+        /// <summary>The world matrices of the instances as they are now.</summary>
+        public Matrix[] WorldMatrices => Owner == null
+            ? System.Array.Empty<Matrix>()
+            : Owner.Instances.Where(i => i.Enabled && i.Entity != null).Select(i =>
             {
                 i.Entity.Transform.UpdateWorldMatrix();
                 return i.Entity.Transform.WorldMatrix;
             }).ToArray();
-        }
+
+        public int InstanceCount => WorldMatrices.Length;
+
+        public ModelTransformUsage ModelTransformUsage { get; set; }
     }
 }

@@ -20,7 +20,5 @@ namespace Stride.Engine
             InstanceCount = instanceCount < 0 ? matrices.Length : Math.Min(instanceCount, matrices.Length);
             WorldMatrices = matrices;
         }
-
-        public void Update() { }
     }
 }

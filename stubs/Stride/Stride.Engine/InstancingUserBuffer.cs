@@ -16,7 +16,5 @@ namespace Stride.Engine
         public BoundingBox BoundingBox { get; set; }
 
         public ModelTransformUsage ModelTransformUsage { get; set; }
-
-        public void Update() { }
     }
 }

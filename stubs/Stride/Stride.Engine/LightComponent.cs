@@ -9,19 +9,5 @@ namespace Stride.Engine
         public ILight Type { get; set; } = new LightDirectional();
 
         public float Intensity { get; set; } = 1.0f;
-
-        /// <summary>The direction the light points at, from the entity's world matrix.</summary>
-        public Stride.Core.Mathematics.Vector3 Direction
-        {
-            get
-            {
-                if (Entity == null) return -Stride.Core.Mathematics.Vector3.UnitZ;
-                Entity.Transform.UpdateWorldMatrix();
-                var m = Entity.Transform.WorldMatrix;
-                var d = -new Stride.Core.Mathematics.Vector3(m.M31, m.M32, m.M33);
-                d.Normalize();
-                return d;
-            }
-        }
     }
 }

@@ -21,8 +21,6 @@ namespace Stride.Engine
         /// <summary>Moves the scene's entities by this amount.</summary>
         public Vector3 Offset;
 
-        public Matrix WorldMatrix = Matrix.Identity;
-
         public SceneEntityCollection Entities { get; }
 
         public SceneChildCollection Children { get; }
@@ -39,21 +37,6 @@ namespace Stride.Engine
         }
 
         internal Scene parent;
-
-        /// <summary>The scene's world matrix: its offset after its parent's.</summary>
-        public void UpdateWorldMatrix()
-        {
-            var local = Matrix.Translation(Offset);
-            if (parent != null)
-            {
-                parent.UpdateWorldMatrix();
-                WorldMatrix = local * parent.WorldMatrix;
-            }
-            else
-            {
-                WorldMatrix = local;
-            }
-        }
 
         public override string ToString() => $"Scene {Name}";
     }

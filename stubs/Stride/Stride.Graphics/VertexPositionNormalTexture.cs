@@ -21,8 +21,6 @@ namespace Stride.Graphics
 
         public Vector2 TextureCoordinate;
 
-        public static readonly int Size = 32;
-
         public static readonly VertexDeclaration Layout = new VertexDeclaration(
             new VertexElement("POSITION", PixelFormat.R32G32B32_Float),
             new VertexElement("NORMAL", PixelFormat.R32G32B32_Float),

@@ -18,6 +18,15 @@ namespace VL.Stride.Games
             Services.AddService(new VRDeviceSystem());
         }
 
+        private int deviceRefCount;
+
+        /// <summary>How many nodes hold the game (and so its graphics device) now.</summary>
+        public int DeviceRefCount => deviceRefCount;
+
+        public void AddDeviceRef() => System.Threading.Interlocked.Increment(ref deviceRefCount);
+
+        public void ReleaseDeviceRef() => System.Threading.Interlocked.Decrement(ref deviceRefCount);
+
         /// <summary>The game of the context's app host, made and registered on first use.</summary>
         public static VLGame GetOrCreate(NodeContext context)
         {

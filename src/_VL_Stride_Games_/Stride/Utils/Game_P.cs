@@ -2,7 +2,7 @@ using VL.Core;
 
 namespace _VL_Stride_Games_.Stride.Utils
 {
-    /// <summary>The game of the app the node runs in (one per app host, made on first use).</summary>
+    /// <summary>The game of the app the node runs in (one per app host, made on first use); the node holds it from its first update until it is disposed.</summary>
     [System.Serializable]
     [VL.Core.CompilerServices.NameAttribute("Game")]
     public sealed class Game_P : PatchedObject, System.IDisposable
@@ -11,13 +11,24 @@ namespace _VL_Stride_Games_.Stride.Utils
 
         public static Game_P CreateDefault() => new Game_P(NodeContext.Default, NewIdentity());
 
+        private VL.Stride.Games.VLGame held;
+
         public Game_P Update(out global::Stride.Engine.Game GameInternal_Out)
         {
-            GameInternal_Out = VL.Stride.Games.VLGame.GetOrCreate(__GetContext__());
+            if (held == null)
+            {
+                held = VL.Stride.Games.VLGame.GetOrCreate(__GetContext__());
+                held.AddDeviceRef();
+            }
+            GameInternal_Out = held;
             return this;
         }
 
-        public void Dispose() { }
+        public void Dispose()
+        {
+            held?.ReleaseDeviceRef();
+            held = null;
+        }
 
         public Game_P() { }
 
