@@ -18,7 +18,7 @@ using (appHost.MakeCurrent())
     Run("VL.Stride.Rendering.GizmoApplication", _VL_Stride_Rendering_Gizmo_.Stride.Models.VL_Stride_Rendering_GizmoApplication_P.Create(context), n => n.Update());
     Run("VL.Stride.Rendering.InstancerApplication", _VL_Stride_Rendering_Instancer_.__auto.VL_Stride_Rendering_InstancerApplication_RiqvYTxBGhJPNWSeOu26U2.Create(context), n => n.Update());
     Run("VL.Stride.Rendering.ShaderFXApplication", _VL_Stride_Rendering_ShaderFX_.__auto.VL_Stride_Rendering_ShaderFXApplication_U6vd7MA9h1ZQcPz63aoyUC.Create(context), n => n.Update());
-    Run("VL.Stride.Rendering.TempApplication", _VL_Stride_Rendering_Temp_.__auto.TempApplication.Create(context), n => n.Update());
+    Run("VL.Stride.Rendering.TempApplication", _VL_Stride_Rendering_Temp_.Stride.VL_Stride_Rendering_TempApplication_P.Create(context), n => n.Update());
     Run("VL.Stride.Rendering.TextureFXApplication", _VL_Stride_Rendering_TextureFX_.Stride.Textures.VL_Stride_Rendering_TextureFXApplication_P.Create(context), n => n.Update());
     Run("VL.Stride.Runtime.TypeForwardsApplication", _VL_Stride_Runtime_TypeForwards_.Stride.VL_Stride_Runtime_TypeForwardsApplication_P.Create(context), n => n.Update());
     Run("VL.Stride.VideoApplication", _VL_Stride_Video_.Stride.Video.VL_Stride_VideoApplication_P.Create(context), n => n.Update());

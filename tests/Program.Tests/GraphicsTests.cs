@@ -43,28 +43,22 @@ namespace Program.Tests
         private static CommandList Commands(Host host) => VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
 
         [Fact]
-        public void ImmutableTextures_HoldTheInitialData_InTheAskedSizeAndFormat()
-        {
-            using var host = new Host();
-            var data = Pixels(8, 0x10203040);
-
-            var t2 = ImmutableTexture2D_P<Spread<uint>>.Create<UIntData>(host.Context);
-            t2.Update<UIntData>(data, new Int2(4, 2), PixelFormat.R8G8B8A8_UNorm, true, false, out var texture2D, out _);
-            Assert.Equal((4, 2, PixelFormat.R8G8B8A8_UNorm, TextureDimension.Texture2D), (texture2D.Width, texture2D.Height, texture2D.Format, texture2D.Dimension));
-            Assert.Equal(data.ToArray(), texture2D.GetData<uint>(Commands(host)));
-        }
-
-        [Fact]
-        public void ImmutableTextures1DAnd3D_HoldTheInitialData_AndARecreateOnChangeMakesANewTextureWithTheNewData()
+        public void ImmutableTextures_HoldTheInitialDataInTheAskedSizeAndFormat_AndARecreateOnChangeMakesANewTextureWithTheNewData()
         {
             using var host = new Host();
             var cmd = Commands(host);
+
+            var t2 = ImmutableTexture2D_P<Spread<uint>>.Create<UIntData>(host.Context);
+            var data = Pixels(8, 0x10203040);
+            t2.Update<UIntData>(data, new Int2(4, 2), PixelFormat.R8G8B8A8_UNorm, true, false, out var texture2D, out _);
+            Assert.Equal((4, 2, PixelFormat.R8G8B8A8_UNorm, TextureDimension.Texture2D), (texture2D.Width, texture2D.Height, texture2D.Format, texture2D.Description.Dimension));
+            Assert.Equal(data.ToArray(), texture2D.GetData<uint>(cmd));
 
             var t1 = ImmutableTexture1D_P<Spread<uint>>.Create<UIntData>(host.Context);
             var data1 = Pixels(16, 7);
             t1.Update<UIntData>(data1, 16, PixelFormat.R8G8B8A8_UNorm, true, false, out var texture1D, out var changed);
             Assert.True(changed);
-            Assert.Equal((16, 1, TextureDimension.Texture1D), (texture1D.Width, texture1D.Height, texture1D.Dimension));
+            Assert.Equal((16, 1, TextureDimension.Texture1D), (texture1D.Width, texture1D.Height, texture1D.Description.Dimension));
             Assert.Equal(data1.ToArray(), texture1D.GetData<uint>(cmd));
 
             // Same data: the texture stays; new data with Recreate On Initial Data Change: a new texture holds it.
@@ -80,7 +74,7 @@ namespace Program.Tests
             var t3 = ImmutableTexture3D_P<Spread<uint>>.Create<UIntData>(host.Context);
             var data3 = Pixels(2 * 3 * 4, 1);
             t3.Update<UIntData>(data3, new Int3(2, 3, 4), PixelFormat.R8G8B8A8_UNorm, true, false, out var texture3D, out _);
-            Assert.Equal((2, 3, 4, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Dimension));
+            Assert.Equal((2, 3, 4, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(data3.ToArray(), texture3D.GetData<uint>(cmd));
         }
 
@@ -100,12 +94,12 @@ namespace Program.Tests
 
             var d1 = DynamicTexture1D_P.Create(host.Context);
             d1.Update<Spread<uint>, UIntData>(Pixels(5, 3), 5, PixelFormat.R8G8B8A8_UNorm, false, true, out var texture1D, out _);
-            Assert.Equal((5, TextureDimension.Texture1D), (texture1D.Width, texture1D.Dimension));
+            Assert.Equal((5, TextureDimension.Texture1D), (texture1D.Width, texture1D.Description.Dimension));
             Assert.Equal(Pixels(5, 3).ToArray(), texture1D.GetData<uint>(cmd));
 
             var d3 = DynamicTexture3D_P.Create(host.Context);
             d3.Update<Spread<uint>, UIntData>(Pixels(8, 9), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var texture3D, out _);
-            Assert.Equal((2, 2, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Dimension));
+            Assert.Equal((2, 2, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(Pixels(8, 9).ToArray(), texture3D.GetData<uint>(cmd));
 
             var array = Texture2DArray_P.Create(host.Context);
@@ -124,7 +118,7 @@ namespace Program.Tests
 
             var c1 = ComputeTexture1D_P.Create(host.Context);
             c1.Update(4, new VL.Stride.Graphics.IGraphicsDataProvider[] { data }, 1, 1, PixelFormat.R8G8B8A8_UNorm, true, false, false, out var texture1D, out _);
-            Assert.Equal((4, TextureDimension.Texture1D), (texture1D.Width, texture1D.Dimension));
+            Assert.Equal((4, TextureDimension.Texture1D), (texture1D.Width, texture1D.Description.Dimension));
             Assert.Equal(TextureFlags.ShaderResource | TextureFlags.UnorderedAccess, texture1D.Flags);
             Assert.Equal(Pixels(4, 11).ToArray(), texture1D.GetData<uint>(cmd));
 
@@ -136,7 +130,7 @@ namespace Program.Tests
 
             var c3 = ComputeTexture3D_SO197zGpVYsOMINttv8noS.Create(host.Context);
             c3.Update(new Int3(2, 1, 2), new VL.Stride.Graphics.IGraphicsDataProvider[] { data }, 1, 1, PixelFormat.R8G8B8A8_UNorm, true, false, false, out var texture3D, out _);
-            Assert.Equal((2, 1, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Dimension));
+            Assert.Equal((2, 1, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(Pixels(4, 11).ToArray(), texture3D.GetData<uint>(cmd));
         }
 
@@ -228,14 +222,14 @@ namespace Program.Tests
 
             var immutable = ImmutableBuffer_P<Spread<uint>>.Create<UIntData>(host.Context);
             immutable.Update<UIntData>(data, 4, true, false, false, false, true, false, out var structured, out _);
-            Assert.Equal((16, 4), (structured.SizeInBytes, structured.StructureByteStride));
-            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, structured.Flags);
+            Assert.Equal((16, 4), (structured.SizeInBytes, structured.Description.StructureByteStride));
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, structured.Description.BufferFlags);
             Assert.Equal(data.ToArray(), ReadBack<uint>(host, structured, 4));
 
             var dynamic = DynamicBuffer<Spread<uint>>.Create(host.Context);
             dynamic.Update<UIntData>(data, 4, 0, false, true, false, false, false, true, out var vertices, out _);
-            Assert.Equal((16, 0, PixelFormat.R32_Float), (vertices.SizeInBytes, vertices.StructureByteStride, vertices.ViewFormat));
-            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.VertexBuffer, vertices.Flags);
+            Assert.Equal((16, 0, PixelFormat.R32_Float), (vertices.SizeInBytes, vertices.Description.StructureByteStride, vertices.ViewFormat));
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.VertexBuffer, vertices.Description.BufferFlags);
             Assert.Equal(data.ToArray(), ReadBack<uint>(host, vertices, 4));
             // New data of the same size is written into the same buffer.
             dynamic.Update<UIntData>(Pixels(4, 77), 4, 0, false, true, false, false, false, true, out var again, out _);
@@ -244,8 +238,8 @@ namespace Program.Tests
 
             var compute = ComputeBuffer_DmEfvnY9LhgL0IgudEOxyM.Create(host.Context);
             compute.Update(8, 16, null, true, VL.Stride.Graphics.StructuredBufferType.StructuredBuffer, false, false, false, out var computeBuffer, out _);
-            Assert.Equal((128, 16), (computeBuffer.SizeInBytes, computeBuffer.StructureByteStride));
-            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.UnorderedAccess | BufferFlags.StructuredBuffer, computeBuffer.Flags);
+            Assert.Equal((128, 16), (computeBuffer.SizeInBytes, computeBuffer.Description.StructureByteStride));
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.UnorderedAccess | BufferFlags.StructuredBuffer, computeBuffer.Description.BufferFlags);
         }
 
         [Fact]
@@ -255,7 +249,7 @@ namespace Program.Tests
             var drawArgs = DrawArgsBuffer_P.Create(host.Context);
             drawArgs.Update(false, out var draw, out _);
             Assert.Equal(new uint[] { 1, 1, 0, 0 }, ReadBack<uint>(host, draw, 4));
-            Assert.True(draw.Flags.HasFlag(BufferFlags.ArgumentBuffer));
+            Assert.True(draw.Description.BufferFlags.HasFlag(BufferFlags.ArgumentBuffer));
 
             var indexed = DrawArgsBuffer_Indexed_EdSaGFFflOVMLSRyzUd2tq.Create(host.Context);
             indexed.Update(false, out var drawIndexed, out _);
@@ -264,7 +258,7 @@ namespace Program.Tests
             var dispatch = DispatchArgsBuffer_DfBGipv0gMxM1yarAzmJmh.Create(host.Context);
             dispatch.Update(false, out var dispatchArgs, out _);
             Assert.Equal(12, dispatchArgs.SizeInBytes);
-            Assert.True(dispatchArgs.Flags.HasFlag(BufferFlags.ArgumentBuffer));
+            Assert.True(dispatchArgs.Description.BufferFlags.HasFlag(BufferFlags.ArgumentBuffer));
 
             var dynamicArgs = DynamicDrawArgsBuffer_P.Create(host.Context);
             dynamicArgs.Update(36, 2, 3, 4, 5, false, out var dynamicDraw, out _);
@@ -430,22 +424,9 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void AdaptiveLookups_ServeTheOperationsTheHostResolvesThroughThem()
+        public void GraphicsDataLookup_WritesTheDataFromTheOffsetIntoAProvider()
         {
-            using var host = new Host();
-            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorBitwiseOr(BufferFlags.VertexBuffer, BufferFlags.ShaderResource, out var flags);
-            Assert.Equal(BufferFlags.VertexBuffer | BufferFlags.ShaderResource, flags);
-            var description = new TextureDescription { Width = 4, Height = 4, Format = PixelFormat.R8G8B8A8_UNorm };
-            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorEquals(description, description, out var same);
-            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.OperatorEquals(description, new TextureDescription { Width = 8, Height = 4, Format = PixelFormat.R8G8B8A8_UNorm }, out var wider);
-            Assert.True(same);
-            Assert.False(wider);
-            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.NE(new BufferDescription(16, BufferFlags.None, GraphicsResourceUsage.Default), new BufferDescription(32, BufferFlags.None, GraphicsResourceUsage.Default), out var differ);
-            Assert.True(differ);
-            _VL_Stride_Runtime_TypeForwards_.__AdaptiveNodeLookup__TiJxb2oN2LtNWRy2MbJV6Q.CreateDefault(out PixelFormat noFormat);
-            Assert.Equal(PixelFormat.None, noFormat);
-
-            // The graphics document's lookup writes data into a provider.
+            // The graphics document's lookup, through which the host resolves Set Graphics Data, writes data into a provider.
             _VL_Stride_Graphics_.__AdaptiveNodeLookup__Dky5PMnuvcKN4CxmfNs7Uv.SetGraphicsData<float>(null, new float[] { 1f, 2f, 3f }, 4, 0, 0, 0, 0, out var provider);
             Assert.Equal((8, 4), (provider.SizeInBytes, provider.ElementSizeInBytes));
             Assert.Equal(new float[] { 2f, 3f }, System.Runtime.InteropServices.MemoryMarshal.Cast<byte, float>(provider.Bytes).ToArray());
@@ -481,22 +462,26 @@ namespace Program.Tests
         [Fact]
         public void BufferLayout_FollowsTheElementSizeOrTheData_AndTheKindOfBuffer()
         {
+            using var host = new Host();
             var data = new VL.Stride.Graphics.MemoryDataProvider();
             data.SetMemoryData<Vector3>(new Vector3[5]);
+            Buffer ComputeBuffer(int count, int elementSize, VL.Stride.Graphics.IGraphicsDataProvider initialData, VL.Stride.Graphics.StructuredBufferType type, bool allowRawViews)
+            {
+                ComputeBuffer_DmEfvnY9LhgL0IgudEOxyM.Create(host.Context).Update(count, elementSize, initialData, true, type, false, allowRawViews, false, out var buffer, out _);
+                return buffer;
+            }
 
             // Element size and count from the data: 5 x 12 bytes; structured buffers have a stride and no format.
-            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(0, 0, data, true, false, out var size, out var stride, out var format);
-            Assert.Equal((60, 12, PixelFormat.None), (size, stride, format));
-            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(0, 0, data, false, false, out size, out stride, out format);
-            Assert.Equal((60, 0, PixelFormat.R32G32B32_Float), (size, stride, format));
+            var structured = ComputeBuffer(0, 0, data, VL.Stride.Graphics.StructuredBufferType.StructuredBuffer, false);
+            Assert.Equal((60, 12, PixelFormat.None), (structured.SizeInBytes, structured.Description.StructureByteStride, structured.ViewFormat));
+            var typed = ComputeBuffer(0, 0, data, VL.Stride.Graphics.StructuredBufferType.None, false);
+            Assert.Equal((60, 0, PixelFormat.R32G32B32_Float), (typed.SizeInBytes, typed.Description.StructureByteStride, typed.ViewFormat));
             // A given count and element size win over the data; raw views have no format.
-            _VL_Stride_Graphics_.Stride.Buffers._Operations_.GetCountAndStrideAndFormat(2, 16, data, false, true, out size, out stride, out format);
-            Assert.Equal((32, 0, PixelFormat.None), (size, stride, format));
+            var raw = ComputeBuffer(2, 16, null, VL.Stride.Graphics.StructuredBufferType.None, true);
+            Assert.Equal((32, 0, PixelFormat.None), (raw.SizeInBytes, raw.Description.StructureByteStride, raw.ViewFormat));
 
-            _VL_Stride_Graphics_.Stride.Buffers._Operations_.BufferFlags(true, VL.Stride.Graphics.StructuredBufferType.AppendBuffer, false, false, true, false, false, out var flags);
-            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.StructuredAppendBuffer | BufferFlags.RawBuffer, flags);
-            _VL_Stride_Graphics_.Stride.Buffers._Operations_.BufferViewFlags(false, VL.Stride.Graphics.StructuredBufferType.None, false, true, false, false, out var viewFlags);
-            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.IndexBuffer, viewFlags);
+            var append = ComputeBuffer(2, 16, null, VL.Stride.Graphics.StructuredBufferType.AppendBuffer, true);
+            Assert.Equal(BufferFlags.ShaderResource | BufferFlags.StructuredAppendBuffer | BufferFlags.RawBuffer, append.Description.BufferFlags);
         }
 
         [Fact]

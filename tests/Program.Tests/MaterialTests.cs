@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Stride.Core.Mathematics;
 using Stride.Graphics;
 using Stride.Rendering;
@@ -41,8 +43,8 @@ namespace Program.Tests
         /// <summary>The shader source of a variable, and the buffer it reads, as generating the shader gives them.</summary>
         static (string Source, Buffer Buffer) Generate(IComputeNode node)
         {
-            var (source, parameters) = GenerateWithParameters(node);
-            return (source, Resource<Buffer>(parameters));
+            var generated = GenerateWithParameters(node);
+            return (generated.Source, Resource<Buffer>(generated));
         }
 
         static (string Source, ParameterCollection Parameters) GenerateWithParameters(IComputeNode node)
@@ -52,12 +54,20 @@ namespace Program.Tests
             return (source, generator.Parameters);
         }
 
-        /// <summary>The one resource of type T that the shader's parameters hold, or null.</summary>
-        static T Resource<T>(ParameterCollection parameters) where T : class
+        /// <summary>The keys of the parameters that the shader declares (by the names it gives them in the source).</summary>
+        static IEnumerable<TKey> DeclaredKeys<TKey>(string source) where TKey : ParameterKey
+            => Regex.Matches(source, @"\b(\w+);").Select(m => ParameterKeys.TryFindByName("ShaderFX." + m.Groups[1].Value)).OfType<TKey>().Distinct();
+
+        /// <summary>The one resource of type T that the shader declares, as its parameters hold it, or null.</summary>
+        static T Resource<T>((string Source, ParameterCollection Parameters) generated) where T : class
         {
-            var key = parameters.Keys.OfType<ObjectParameterKey<T>>().SingleOrDefault();
-            return key is null ? null : parameters.Get(key);
+            var key = DeclaredKeys<ObjectParameterKey<T>>(generated.Source).SingleOrDefault();
+            return key is null ? null : generated.Parameters.Get(key);
         }
+
+        /// <summary>The values of type T that the shader declares, as its parameters hold them.</summary>
+        static IEnumerable<T> Values<T>((string Source, ParameterCollection Parameters) generated) where T : struct
+            => DeclaredKeys<ValueParameterKey<T>>(generated.Source).Select(k => generated.Parameters.Get(k));
 
         static Texture NewTexture(NodeContext context)
             => Texture.New(VL.Stride.Resources.GetDevice(context),
@@ -142,7 +152,9 @@ namespace Program.Tests
             // SetDiffusePerInstance: the diffuse color is read from a buffer at the index of the drawn instance.
             var device = VL.Stride.Resources.GetDevice(context);
             var colorBuffer = Buffer.New(device, new BufferDescription(32, BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, GraphicsResourceUsage.Default, 16), BufferFlags.ShaderResource | BufferFlags.StructuredBuffer, PixelFormat.None);
-            colorBuffer.SetData(null, new[] { new Vector4(1, 0, 0, 1), new Vector4(0, 0, 1, 1) });
+            var colors = new VL.Stride.Graphics.MemoryDataProvider();
+            colors.SetMemoryData<Vector4>(new[] { new Vector4(1, 0, 0, 1), new Vector4(0, 0, 1, 1) });
+            VL.Stride.Graphics.BufferExtensions.SetDataFromProvider(colorBuffer, null, colors);
             SetDiffusePerInstance_P.Create(context.CreateSubContext("test", "perInstance")).Update(metal, colorBuffer, true, out var perInstance);
             var perInstanceDiffuse = ((MaterialDiffuseMapFeature)perInstance.Descriptor.Attributes.Diffuse).DiffuseMap;
             var generated = Generate(perInstanceDiffuse);
@@ -154,7 +166,7 @@ namespace Program.Tests
             var textureMaterial = TextureMaterial.Create(context.CreateSubContext("test", "textureMaterial"));
             textureMaterial.SetTexture(texture).SetCullMode(CullMode.None).Update(out var textured);
             var emissiveMap = Assert.IsType<MaterialEmissiveMapFeature>(textured.Descriptor.Attributes.Emissive).EmissiveMap;
-            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(emissiveMap).Parameters));
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(emissiveMap)));
             Assert.Equal(CullMode.None, textured.Descriptor.Attributes.CullMode);
 
             // SetMetalness on it replaces the metalness map.
@@ -236,29 +248,27 @@ namespace Program.Tests
             Assert.Equal(new Vector4(0.5f, 0.5f, 1, 1), Assert.IsType<InputValue<Vector4>>(fallbackColor.Value).Input);
             colorMap.SetTexure(texture).Update(out var sampledColor);
             var colorSample = GenerateWithParameters(sampledColor);
-            Assert.Same(texture, Resource<Texture>(colorSample.Parameters));
-            Assert.NotNull(Resource<SamplerState>(colorSample.Parameters));
+            Assert.Same(texture, Resource<Texture>(colorSample));
+            Assert.NotNull(Resource<SamplerState>(colorSample));
             Assert.Contains("TEXCOORD0", colorSample.Source);
             Assert.Contains(".Sample(", colorSample.Source);
 
             // ValueMap: one channel of the sampled texture, or the fallback value.
             var valueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap.Create(context.CreateSubContext("test", "valueMap"));
             valueMap.SetFallbackValue(0.25f).Update(out var fallbackValue);
-            var fallbackValues = GenerateWithParameters(fallbackValue).Parameters;
-            Assert.Contains(0.25f, fallbackValues.Keys.OfType<ValueParameterKey<float>>().Select(k => fallbackValues.Get(k)));
+            Assert.Contains(0.25f, Values<float>(GenerateWithParameters(fallbackValue)));
             valueMap.SetChannelAndIndex(TextureCoordinate.Texcoord1, ColorChannel.G).SetTexure(texture).Update(out var sampledValue);
             var valueSample = GenerateWithParameters(sampledValue);
-            Assert.Same(texture, Resource<Texture>(valueSample.Parameters));
+            Assert.Same(texture, Resource<Texture>(valueSample));
             Assert.Contains("TEXCOORD1", valueSample.Source);
             Assert.Contains("TextureValue.g;", valueSample.Source);
 
             // VectorMap: the sampled texture as a vector, or the fallback vector.
             var vectorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.VectorMap_P<Vector4>.Create<_VL_Stride_Rendering_ShaderFX_.__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(context.CreateSubContext("test", "vectorMap"));
             vectorMap.SetFallbackValue(new Vector4(1, 2, 3, 4)).Update(out var fallbackVector);
-            var fallbackVectors = GenerateWithParameters(fallbackVector).Parameters;
-            Assert.Contains(new Vector4(1, 2, 3, 4), fallbackVectors.Keys.OfType<ValueParameterKey<Vector4>>().Select(k => fallbackVectors.Get(k)));
+            Assert.Contains(new Vector4(1, 2, 3, 4), Values<Vector4>(GenerateWithParameters(fallbackVector)));
             vectorMap.SetTexure(texture).Update(out var sampledVector);
-            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(sampledVector).Parameters));
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(sampledVector)));
         }
         [Fact]
         public void ASetterThatIsDisabledOrHasNoInput_PassesTheMaterialOnUnchanged()
@@ -352,7 +362,7 @@ namespace Program.Tests
 
             var texture = NewTexture(context);
             TextureMaterial_P.Create(context.CreateSubContext("test", "textureMaterial")).SetTexture(texture).Update(out var textured);
-            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(((MaterialEmissiveMapFeature)textured.Descriptor.Attributes.Emissive).EmissiveMap).Parameters));
+            Assert.Same(texture, Resource<Texture>(GenerateWithParameters(((MaterialEmissiveMapFeature)textured.Descriptor.Attributes.Emissive).EmissiveMap)));
 
             var attributes = m7.Descriptor.Attributes;
             Assert.Same(otherDiffuse, ((MaterialDiffuseMapFeature)attributes.Diffuse).DiffuseMap);

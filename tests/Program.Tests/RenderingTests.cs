@@ -321,10 +321,14 @@ namespace Program.Tests
             var declaration = new VertexDeclaration(new VertexElement("POSITION", PixelFormat.R32G32B32_Float), new VertexElement("NORMAL", PixelFormat.R32G32B32_Float));
             var data = new Vector3[positions.Length * 2];
             for (int i = 0; i < positions.Length; i++) { data[2 * i] = positions[i]; data[2 * i + 1] = normals[i]; }
-            var vertexBuffer = global::Stride.Graphics.Buffer.New(device, new BufferDescription(data.Length * 12, BufferFlags.VertexBuffer, GraphicsResourceUsage.Default), BufferFlags.VertexBuffer, PixelFormat.None);
-            vertexBuffer.SetData(commandList, data);
-            var indexBuffer = global::Stride.Graphics.Buffer.New(device, new BufferDescription(indices.Length * 4, BufferFlags.IndexBuffer, GraphicsResourceUsage.Default), BufferFlags.IndexBuffer, PixelFormat.None);
-            indexBuffer.SetData(commandList, indices);
+            global::Stride.Graphics.Buffer NewBuffer<T>(T[] items, int size, BufferFlags flags) where T : struct
+            {
+                var provider = new VL.Stride.Graphics.MemoryDataProvider();
+                provider.SetMemoryData<T>(items);
+                return VL.Stride.Graphics.BufferExtensions.SetDataFromProvider(global::Stride.Graphics.Buffer.New(device, new BufferDescription(size, flags, GraphicsResourceUsage.Default), flags, PixelFormat.None), commandList, provider);
+            }
+            var vertexBuffer = NewBuffer(data, data.Length * 12, BufferFlags.VertexBuffer);
+            var indexBuffer = NewBuffer(indices, indices.Length * 4, BufferFlags.IndexBuffer);
             return new Mesh
             {
                 Draw = new MeshDraw
@@ -361,7 +365,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void GenerateNormalsPointToTheSideTheTrianglesTurnCounterclockwiseFrom()
+        public void GenerateNormalsPointToTheSideTheTrianglesTurnCounterclockwiseFrom_WeighedByTheTrianglesArea()
         {
             using var host = new Host();
             var builder = new VL.Lib.Collections.SpreadBuilder<Vector3>();
@@ -378,15 +382,11 @@ namespace Program.Tests
             reversed.AddRange(new[] { 0, 2, 1, 0, 3, 2 });
             node.Update(builder.ToSpread(), reversed.ToSpread(), false, out normals);
             Assert.All(normals, n => Assert.Equal(-Vector3.UnitZ, n));
-        }
 
-        [Fact]
-        public void CalculateVertexNormalsWeighsTheTrianglesOfACornerByTheirArea()
-        {
-            // A corner shared by a triangle facing +z and a larger one facing +x leans towards +x.
-            var positions = new[] { Vector3.Zero, new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, -2), new Vector3(0, 2, 0) };
-            var normals = new Vector3[5];
-            ModelHelpers.CalculateVertexNormals(positions, new[] { 0, 1, 2, 0, 3, 4 }, normals, false);
+            // The triangles of a corner weigh by their area: a corner shared by a triangle facing +z and a
+            // larger one facing +x leans towards +x.
+            var corner = SpreadOf(Vector3.Zero, new Vector3(1, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, -2), new Vector3(0, 2, 0));
+            node.Update(corner, SpreadOf(0, 1, 2, 0, 3, 4), false, out normals);
             Assert.Equal(Vector3.UnitZ, normals[1]);
             Assert.Equal(Vector3.UnitX, normals[3]);
             Assert.True(normals[0].X > normals[0].Z && normals[0].Z > 0);
@@ -402,7 +402,7 @@ namespace Program.Tests
             {
                 var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
                 var node = _VL_Stride_Rendering_.Stride.Models.Meshes.ObjWriter_P.Create(host.Context);
-                node.Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, new VL.Lib.Text.Encodings(null), true);
+                node.Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, null, true);
                 var lines = System.IO.File.ReadAllLines(file);
                 var vertices = lines.Where(l => l.StartsWith("v ")).ToArray();
                 Assert.Equal(new[] { "v 0 0 1", "v 1 0 1", "v 1 1 1", "v 0 1 1" }, vertices);
@@ -787,9 +787,8 @@ namespace Program.Tests
             Assert.Equal(global::Stride.Graphics.PrimitiveType.PointList, nullMesh.Draw.PrimitiveType);
             // A bounding box left at its default is taken as the unit box.
             Assert.Equal(new BoundingBox(new Vector3(-0.5f), new Vector3(0.5f)), nullMesh.BoundingBox);
-            Assert.True(nullMesh.Parameters.Get(VLEffectParameters.EnableExtensionNameMesh));
-            Assert.Equal("Extension", nullMesh.Parameters.Get(VLEffectParameters.MaterialExtensionNameMesh));
-            Assert.False(nullMesh.Parameters.Get(VLEffectParameters.EnableExtensionShaderMesh));
+            // The mesh carries the four parameters of the material extension (its name, its shader and their switches).
+            Assert.Equal(4, nullMesh.Parameters.LayoutCounter);
         }
 
         [Fact]

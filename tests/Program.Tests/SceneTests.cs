@@ -90,19 +90,22 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Engine_ATransformCantBecomeItsOwnAncestor_AndAComponentBelongsToOneEntity()
+        public void SceneGraph_AnEntityCantBecomeItsOwnAncestor_AndAComponentMovesToTheEntityLastGivenIt()
         {
-            var parent = new Entity("parent");
-            var child = new Entity("child");
-            parent.AddChild(child);
-            Assert.Throws<System.InvalidOperationException>(() => child.AddChild(parent));
-            var component = new ModelComponent();
-            parent.Add(component);
-            Assert.Throws<System.InvalidOperationException>(() => child.Add(component));
-            Assert.Throws<System.InvalidOperationException>(() => parent.Remove(parent.Transform));
+            using var host = new Host();
+            var ctx = host.Context;
+            var a = Entity_P.Create(ctx.CreateSubContext("test", "a"), "A", null);
+            var b = Entity_P.Create(ctx.CreateSubContext("test", "b"), "B", null);
+            a = a.SetEntities(SpreadOf(EntityOf(b)));
+            Assert.Throws<System.InvalidOperationException>(() => b.SetEntities(SpreadOf(EntityOf(a))));
+
+            var model = new ModelComponent();
+            a = a.SetComponents(SpreadOf<EntityComponent>(model));
+            b = b.SetComponents(SpreadOf<EntityComponent>(model));
+            Assert.Same(EntityOf(b), model.Entity);
+            Assert.DoesNotContain(model, EntityOf(a).Components);
         }
 
-        /// <summary>The signed volume (divergence theorem): positive for a closed mesh wound outwards.</summary>
         private static float SignedVolume(Mesh mesh)
         {
             var v = mesh.Draw.VertexBuffers[0].Buffer.GetData<Stride.Graphics.VertexPositionNormalTexture>(null);
@@ -682,6 +685,49 @@ namespace Program.Tests
             Assert.NotEqual(before.Yaw, after.Yaw);
             Assert.Equal(5f, Vector3.Distance(after.Position, after.Interest), 3);
             Assert.Equal(Vector3.Zero, after.Interest, new VectorComparer());
+        }
+
+        [Fact]
+        public void LightAndBackgroundEntities_CarryTheComponentsTheirInputsDescribe()
+        {
+            using var host = new Host();
+            var ctx = host.Context;
+            var point = _VL_Stride_Engine_.Stride.Lights.PointLight_C.Create(ctx.CreateSubContext("test", "point"));
+            point.SetupLight(new Vector3(1, 2, 3), new Color4(1, 0, 0, 1), 2f, 5f).Update(out var pointEntity);
+            var pointLight = pointEntity.Get<LightComponent>();
+            Assert.Equal(2f, pointLight.Intensity);
+            Assert.Equal(5f, Assert.IsType<LightPoint>(pointLight.Type).Radius);
+            pointEntity.Transform.UpdateWorldMatrix();
+            Assert.Equal(new Vector3(1, 2, 3), pointEntity.Transform.WorldMatrix.TranslationVector);
+
+            // Without a setup the defaults apply.
+            _VL_Stride_Engine_.Stride.Lights.AmbientLight_C.Create(ctx.CreateSubContext("test", "ambient")).Update(out var ambientEntity);
+            Assert.Equal(0.1f, ambientEntity.Get<LightComponent>().Intensity);
+            Assert.IsType<LightAmbient>(ambientEntity.Get<LightComponent>().Type);
+
+            var projector = _VL_Stride_Engine_.Stride.Lights.ProjectorLight_C.Create(ctx.CreateSubContext("test", "projector"));
+            projector.SetupLight(new Vector3(0, 0, 4), Vector3.Zero, null, 1f, 8f, 0.125f).Update(out var projectorEntity);
+            var spot = Assert.IsType<LightSpot>(projectorEntity.Get<LightComponent>().Type);
+            Assert.Equal(45f, spot.AngleOuter, 3);
+            Assert.Equal(-Vector3.UnitZ, DirectionOf(projectorEntity.Get<LightComponent>()), new VectorComparer());
+
+            var model = new Model();
+            _VL_Stride_Engine_.Stride.Models.ModelEntity_C.Create(ctx.CreateSubContext("test", "model")).Update(model, false, out var modelEntity);
+            Assert.Same(model, modelEntity.Get<ModelComponent>().Model);
+            Assert.False(modelEntity.Get<ModelComponent>().IsShadowCaster);
+
+            _VL_Stride_Engine_.Stride.Models.Background_C.Create(ctx.CreateSubContext("test", "background")).Update(null, 0.5f, true, out var backgroundEntity);
+            Assert.Equal(0.5f, backgroundEntity.Get<BackgroundComponent>().Intensity);
+            Assert.True(backgroundEntity.Get<BackgroundComponent>().Is2D);
+
+            _VL_Stride_Engine_.Stride.Models.Teapot_C.Create(ctx.CreateSubContext("test", "teapot")).SetupModel(2f, 8).Update(out var teapotEntity);
+            var teapot = teapotEntity.Get<ModelComponent>().Model.Meshes[0];
+            Assert.True(teapot.BoundingBox.Maximum.Y > 1.3f && teapot.BoundingBox.Maximum.Y < 2f);
+
+            _VL_Stride_Engine_.Stride.Physics.GroundPlane_C.Create(ctx.CreateSubContext("test", "ground")).Update(-1f, 10f, out var groundEntity);
+            groundEntity.Transform.UpdateWorldMatrix();
+            Assert.Equal(-1f, groundEntity.Transform.WorldMatrix.TranslationVector.Y);
+            Assert.Equal(new Vector3(5, 0, 5), groundEntity.Get<ModelComponent>().Model.Meshes[0].BoundingBox.Maximum);
         }
     }
 }

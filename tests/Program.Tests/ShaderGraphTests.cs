@@ -201,7 +201,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void Semantics_ReadNormalTexCoordAndPositionAndWriteDepth()
+        public void Semantics_ReadNormalTexCoordPositionAndTheIdsAndWriteDepth()
         {
             using var host = new Host();
             NORMAL_P.Create(Sub(host, "NORMAL")).Update(out var normal);
@@ -223,27 +223,23 @@ namespace Program.Tests
             Assert.Contains("streams.SV_Depth = Length;", source);
             // The depth is written before the result is read.
             Assert.True(source.IndexOf("streams.SV_Depth = Length;") < source.IndexOf("Plus = "));
+
+            // The vertex and instance ids are system-value streams too.
+            SV_VertexId_P.Create(Sub(host, "SV_VertexId")).Update(out var vertexId);
+            SV_InstanceId_P.Create(Sub(host, "SV_InstanceId")).Update(out var instanceId);
+            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<uint>.Create(Sub(host, "PlusIds")).Update<UIntAdaptive>(vertexId, instanceId, out var ids);
+
+            var (idSource, _) = Generate<uint, UIntAdaptive>(host, ids);
+
+            Assert.Contains("stage stream uint SV_VertexID : SV_VertexID;", idSource);
+            Assert.Contains("stage stream uint SV_InstanceID : SV_InstanceID;", idSource);
+            Assert.Contains("(SemanticValue + SemanticValue_1)", idSource);
         }
 
         public struct Vector3Adaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector3>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector2>
         {
             public static void CreateDefault(out Vector3 Output_Out) => Output_Out = default;
             public static void CreateDefault(out Vector2 Output_Out) => Output_Out = default;
-        }
-
-        [Fact]
-        public void VertexAndInstanceIds_AreSystemValueStreams()
-        {
-            using var host = new Host();
-            SV_VertexId_P.Create(Sub(host, "SV_VertexId")).Update(out var vertexId);
-            SV_InstanceId_P.Create(Sub(host, "SV_InstanceId")).Update(out var instanceId);
-            OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<uint>.Create(Sub(host, "Plus")).Update<UIntAdaptive>(vertexId, instanceId, out var sum);
-
-            var (source, _) = Generate<uint, UIntAdaptive>(host, sum);
-
-            Assert.Contains("stage stream uint SV_VertexID : SV_VertexID;", source);
-            Assert.Contains("stage stream uint SV_InstanceID : SV_InstanceID;", source);
-            Assert.Contains("(SemanticValue + SemanticValue_1)", source);
         }
 
         static VL.Lib.Collections.Spread<T> SpreadOf<T>(params T[] items)

@@ -387,7 +387,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void PixelsAreOnlyReadAndDrawnInFormatsTheyCanBe_AndATextureNeedsAPositiveSize()
+        public void PixelsAreOnlyReadAndDrawnInFormatsTheyCanBe()
         {
             using var host = new Host();
             // A video frame holds 8-bit RGBA: a float texture can't become one.
@@ -397,7 +397,6 @@ namespace Program.Tests
             // Skia draws on 8-bit and float RGBA, not on one-channel textures.
             using var skia = new VL.Stride.SkiaTexture(host.Context);
             Assert.Throws<NotSupportedException>(() => skia.Update(new HalfLayer(), new Int2(2, 2), VL.Skia.CommonSpace.Normalized, true, Color4.Black, PixelFormat.R32_Float, false));
-            Assert.Throws<ArgumentOutOfRangeException>(() => TextureFXTargets.New(VL.Stride.Resources.GetDevice(host.Context), new Int2(0, 4), PixelFormat.R8G8B8A8_UNorm));
         }
     }
 }

@@ -11,6 +11,10 @@ using VL.Core.CompilerServices;
 using VL.Core;
 using VL.Core.Diagnostics;
 using System.Reactive.Disposables;
+using NameAttribute = VL.Core.Import.NameAttribute;
+using CategoryAttribute = VL.Core.Import.CategoryAttribute;
+using SmellAttribute = VL.Core.Import.SmellAttribute;
+using PinAttribute = VL.Core.Import.PinAttribute;
 namespace _VL_Stride_Rendering_Temp_.Stride
 {
     [Serializable]

@@ -20,8 +20,6 @@ namespace VL.Core
         /// <summary>The value; throws when there is none.</summary>
         public T Value => HasValue ? value : throw new InvalidOperationException("The optional has no value.");
 
-        public T GetValueOrDefault(T defaultValue = default) => HasValue ? value : defaultValue;
-
         public static implicit operator Optional<T>(T value) => new Optional<T>(value);
 
         public bool Equals(Optional<T> other) => HasValue == other.HasValue && (!HasValue || EqualityComparer<T>.Default.Equals(value, other.value));

@@ -23,8 +23,6 @@ namespace VL.Lib.Collections
 
         public int Count => items.Length;
 
-        public bool IsEmpty => items.Length == 0;
-
         public T this[int index] => items[index];
 
         public ReadOnlySpan<T> AsSpan() => items;

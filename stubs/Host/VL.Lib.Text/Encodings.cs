@@ -6,11 +6,6 @@ namespace VL.Lib.Text
     /// <summary>A text encoding by name; the default (none) is UTF-8 without a byte order mark.</summary>
     public sealed class Encodings
     {
-        public Encodings(string name)
-        {
-            Name = name;
-        }
-
         public string Name { get; }
 
         public static Encoding ToEncoding(Encodings encodings)

@@ -68,8 +68,6 @@ namespace Stride.Graphics
         public PixelFormat ViewFormat { get; }
 
         public int SizeInBytes => Description.SizeInBytes;
-        public int StructureByteStride => Description.StructureByteStride;
-        public BufferFlags Flags => Description.BufferFlags;
         public GraphicsResourceUsage Usage => Description.Usage;
 
         /// <summary>The number of elements: by stride, else by view format, else bytes.</summary>
@@ -77,8 +75,8 @@ namespace Stride.Graphics
         {
             get
             {
-                if (StructureByteStride > 0)
-                    return SizeInBytes / StructureByteStride;
+                if (Description.StructureByteStride > 0)
+                    return SizeInBytes / Description.StructureByteStride;
                 var pixel = ViewFormat.SizeInBytes();
                 return pixel > 0 ? SizeInBytes / pixel : SizeInBytes;
             }
@@ -100,17 +98,6 @@ namespace Stride.Graphics
             GetData(commandList, result);
             return result;
         }
-
-        /// <summary>Writes data at the given byte offset.</summary>
-        public void SetData<T>(CommandList commandList, ReadOnlySpan<T> fromData, int offsetInBytes = 0) where T : unmanaged
-        {
-            var source = MemoryMarshal.AsBytes(fromData);
-            CheckRange(offsetInBytes, source.Length);
-            source.CopyTo(data.AsSpan(offsetInBytes));
-        }
-
-        public void SetData<T>(CommandList commandList, T[] fromData, int offsetInBytes = 0) where T : unmanaged
-            => SetData(commandList, (ReadOnlySpan<T>)fromData, offsetInBytes);
 
         /// <summary>Writes data that lies in unmanaged memory at the given byte offset.</summary>
         public void SetData(CommandList commandList, DataPointer fromData, int offsetInBytes = 0)

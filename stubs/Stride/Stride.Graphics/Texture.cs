@@ -77,7 +77,6 @@ namespace Stride.Graphics
         public Texture ParentTexture { get; }
         public IntPtr SharedHandle { get; }
 
-        public TextureDimension Dimension => Description.Dimension;
         public int Width => Description.Width;
         public int Height => Description.Height;
         public int Depth => Description.Depth;

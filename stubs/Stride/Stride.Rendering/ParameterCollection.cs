@@ -19,8 +19,6 @@ namespace Stride.Rendering
             values = new Dictionary<ParameterKey, object>(other.values);
         }
 
-        public IEnumerable<ParameterKey> Keys => values.Keys;
-
         /// <summary>Counts the changes of the layout: it goes up each time a key is added.</summary>
         public int LayoutCounter { get; private set; }
 
@@ -44,9 +42,6 @@ namespace Stride.Rendering
             => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
         public void Set<T>(PermutationParameterKey<T> key, T value) => Store(key, value);
-
-        public T Get<T>(PermutationParameterKey<T> key)
-            => values.TryGetValue(key, out var v) ? (T)v : key.DefaultValue;
 
         public void Set<T>(ValueParameter<T> parameter, ref T value) where T : struct => Store(parameter.Key, value);
 

@@ -122,8 +122,8 @@ namespace VL.Stride.Engine
         {
             // Inputs: Use Custom View Matrix, View Matrix, Projection, Vertical Field Of View (turns),
             // Orthographic Size, Use Custom Aspect Ratio, Aspect Ratio, Near Clip Plane, Far Clip Plane,
-            // Use Custom Projection Matrix, Projection Matrix, Enabled. Output: the component, its matrices
-            // computed on each update.
+            // Use Custom Projection Matrix, Projection Matrix, Enabled. Output: the component, its view
+            // and projection computed from them (and its entity's place) when it is read.
             registry.Register("CameraComponent", "Stride.Cameras", context => new SetterNode<CameraComponent>(new CameraComponent())
                 .In(false, (c, v) => c.UseCustomViewMatrix = v)
                 .In(Matrix.Identity, (c, v) => c.ViewMatrix = v)

@@ -52,8 +52,10 @@ namespace VL.Stride.Engine
             switch (parent)
             {
                 case Entity entity:
-                    // A root entity of a scene leaves the scene when it gets a parent entity.
-                    if (child.Scene != null && child.GetParent() == null) child.Scene = null;
+                    // An entity has one place: it leaves its parent entity, or its scene as a root
+                    // entity, when it gets a new parent entity.
+                    child.GetParent()?.RemoveChild(child);
+                    if (child.Scene != null) child.Scene = null;
                     entity.AddChild(child);
                     break;
                 case Scene scene:
