@@ -65,10 +65,6 @@ namespace Program.Tests
             return key is null ? null : generated.Parameters.Get(key);
         }
 
-        /// <summary>The values of type T that the shader declares, as its parameters hold them.</summary>
-        static IEnumerable<T> Values<T>((string Source, ParameterCollection Parameters) generated) where T : struct
-            => DeclaredKeys<ValueParameterKey<T>>(generated.Source).Select(k => generated.Parameters.Get(k));
-
         static Texture NewTexture(NodeContext context)
             => Texture.New(VL.Stride.Resources.GetDevice(context),
                 new TextureDescription { Dimension = TextureDimension.Texture2D, Width = 4, Height = 4, Depth = 1, ArraySize = 1, MipLevels = 1, Format = PixelFormat.R8G8B8A8_UNorm, Flags = TextureFlags.ShaderResource },
@@ -256,7 +252,8 @@ namespace Program.Tests
             // ValueMap: one channel of the sampled texture, or the fallback value.
             var valueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap.Create(context.CreateSubContext("test", "valueMap"));
             valueMap.SetFallbackValue(0.25f).Update(out var fallbackValue);
-            Assert.Contains(0.25f, Values<float>(GenerateWithParameters(fallbackValue)));
+            var fallbackInput = Assert.IsType<InputValue<float>>(fallbackValue.Value);
+            Assert.Equal(0.25f, GenerateWithParameters(fallbackValue).Parameters.Get(fallbackInput.Key));
             valueMap.SetChannelAndIndex(TextureCoordinate.Texcoord1, ColorChannel.G).SetTexure(texture).Update(out var sampledValue);
             var valueSample = GenerateWithParameters(sampledValue);
             Assert.Same(texture, Resource<Texture>(valueSample));
@@ -266,7 +263,8 @@ namespace Program.Tests
             // VectorMap: the sampled texture as a vector, or the fallback vector.
             var vectorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.VectorMap_P<Vector4>.Create<_VL_Stride_Rendering_ShaderFX_.__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(context.CreateSubContext("test", "vectorMap"));
             vectorMap.SetFallbackValue(new Vector4(1, 2, 3, 4)).Update(out var fallbackVector);
-            Assert.Contains(new Vector4(1, 2, 3, 4), Values<Vector4>(GenerateWithParameters(fallbackVector)));
+            var fallbackVectorInput = Assert.IsType<InputValue<Vector4>>(fallbackVector.Value);
+            Assert.Equal(new Vector4(1, 2, 3, 4), GenerateWithParameters(fallbackVector).Parameters.Get(fallbackVectorInput.Key));
             vectorMap.SetTexure(texture).Update(out var sampledVector);
             Assert.Same(texture, Resource<Texture>(GenerateWithParameters(sampledVector)));
         }

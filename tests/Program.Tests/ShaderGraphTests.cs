@@ -148,6 +148,10 @@ namespace Program.Tests
 
             inputValue.Input = new Vector4(5, 6, 7, 8);
             Assert.Equal(new Vector4(5, 6, 7, 8), context.Parameters.Get(inputValue.Key));
+
+            // An input of another type makes a key of its own name, so the two don't share a parameter.
+            ShaderInputNode<float>.Create(Sub(host, "InFloat"), "PerMaterial", 0.5f).Update(out var floatValue);
+            Assert.NotEqual(inputValue.Key.Name, Assert.IsType<InputValue<float>>(floatValue.Value).Key.Name);
         }
 
         [Fact]

@@ -178,7 +178,6 @@ namespace VL.Stride.Shaders.ShaderFX
     /// </summary>
     public sealed class InputValue<T> : ComputeValue<T>, IShaderParameterSource, IMonadicValue<T> where T : struct
     {
-        static int counter;
         readonly bool ownsKey;
         readonly List<ParameterCollection> collections = new List<ParameterCollection>();
         T input;
@@ -187,7 +186,7 @@ namespace VL.Stride.Shaders.ShaderFX
         public InputValue(ValueParameterKey<T> key = null, string constantBufferName = null, bool isGlobal = false)
         {
             ownsKey = key is null;
-            Key = key ?? ParameterKeys.NewValue<T>(default, "ShaderFX.Input" + Interlocked.Increment(ref counter));
+            Key = key ?? ParameterKeys.NewValue<T>(default, "ShaderFX.Input" + Interlocked.Increment(ref InputValueKeys.Count));
             ConstantBufferName = constantBufferName;
             IsGlobal = isGlobal;
         }
@@ -246,6 +245,12 @@ namespace VL.Stride.Shaders.ShaderFX
     /// <summary>
     /// Reads a member (a component or a swizzle) of a value.
     /// </summary>
+    /// <summary>Numbers the keys that inputs make for themselves, across all their types, so that no two share a name.</summary>
+    static class InputValueKeys
+    {
+        public static int Count;
+    }
+
     public sealed class GetMember<TIn, TOut> : ComputeValue<TOut>
     {
         public GetMember(IComputeValue<TIn> value, string memberName)
