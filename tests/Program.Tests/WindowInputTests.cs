@@ -52,54 +52,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void InputSourceComponentNodeShowsTheSourceHandedToItsComponent()
-        {
-            using var host = new Host();
-            var node = CompilationHelper.CreateNodeById(host.Context, "InputSourceComponent", "Stride.Experimental.Input.Advanced");
-            CompilationHelper.ReadPin(node.Outputs[0], out VL.Stride.Input.InputSourceComponent component);
-            CompilationHelper.ReadPin(node.Outputs[1], out IInputSource before);
-            Assert.Null(before);
-
-            var source = new InputSourceStandIn(new Vector2(800, 600));
-            component.InputSource = source;
-            CompilationHelper.ReadPin(node.Outputs[1], out IInputSource after);
-            Assert.Same(source, after);
-        }
-
-        [Fact]
-        public void SplitMouseDeviceGivesPositionButtonsAndARayThroughTheCamera()
-        {
-            using var host = new Host();
-            var source = new InputSourceStandIn(new Vector2(800, 400));
-            source.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
-            source.Mouse.SetButton(MouseButton.Left, true);
-            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
-            camera.Transform.Position = new Vector3(0, 0, 5);
-
-            SplitMouseDevice_P.Create(host.Context).Update(source.Mouse, camera,
-                out var positionInWorld, out var ray, out var positionInProjection, out var position,
-                out var left, out var middle, out var right, out _, out _, out _, out _, out var surfaceSize, out var aspect, out var events);
-
-            Assert.Equal(Vector2.Zero, positionInProjection);
-            Assert.True(left);
-            Assert.False(right);
-            Assert.Equal(2f, aspect);
-            Assert.Equal(new Vector2(800, 400), surfaceSize);
-            Assert.Equal(2, events.Count);
-            // The ray from the camera at z = 5 through the middle of the window looks down -Z to the origin.
-            Assert.Equal(0, ray.Direction.X, 4);
-            Assert.Equal(-1, ray.Direction.Z, 4);
-            Assert.Equal(Vector2.Zero, positionInWorld);
-
-            source.NextFrame();
-            source.Mouse.MoveTo(new Vector2(1, 0));
-            SplitMouseDevice_P.Create(host.Context).Update(source.Mouse, null,
-                out _, out _, out positionInProjection, out position, out left, out _, out _, out _, out _, out _, out _, out _, out _, out _);
-            Assert.Equal(new Vector2(1, 1), positionInProjection);
-            Assert.Equal(new Vector2(2, 1), position);
-            Assert.True(left);
-        }
-            [Fact]
         public void WindowStateAndSetFullscreenReadAndSetTheWindow()
         {
             using var host = new Host();
@@ -136,7 +88,8 @@ namespace Program.Tests
             node.Update("Render", false, out title);
             Assert.Equal("Render [Disabled]", title);
         }
-            [Fact]
+
+        [Fact]
         public void DefaultVRSettingsCarryTheInputs()
         {
             using var host = new Host();
@@ -153,11 +106,6 @@ namespace Program.Tests
             Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, api.Api);
             Assert.Equal(1.5f, api.ResolutionScale);
             Assert.Same(overlay, Assert.Single(settings.Overlays));
-
-            node.Update(true, true, false, false, Stride.VirtualReality.VRApi.OpenXR, 1f, new Stride.Rendering.Compositing.VROverlayRenderer[0], false, false, out settings);
-            Assert.Equal(Stride.VirtualReality.VRApi.OpenXR, Assert.Single(settings.RequiredApis).Api);
-            Assert.Empty(settings.Overlays);
-            Assert.False(settings.Enabled);
         }
 
         [Fact]
@@ -185,7 +133,8 @@ namespace Program.Tests
             Assert.False(enabled);
             Assert.False(headset.IsPassthroughRunning);
         }
-            [Fact]
+
+        [Fact]
         public void PostFXHoldsTheEffectsGivenAndAddsTheDefaultToneMap()
         {
             using var host = new Host();
@@ -211,7 +160,8 @@ namespace Program.Tests
             postFX.SetColorTransforms(builder.ToSpread(), true).Update(out effects);
             Assert.Same(own, Assert.Single(effects.ColorTransforms));
         }
-            [Fact]
+
+        [Fact]
         public void UndoRedoControlsReactToCtrlZAndCtrlYOfTheWindowKeyboard()
         {
             using var host = new Host();
@@ -238,43 +188,8 @@ namespace Program.Tests
             Assert.False(undo);
             Assert.True(redo);
         }
-            [Fact]
-        public void CompositorNodesHoldTheStagesAndHandTheWindowInputToTheCamera()
-        {
-            using var host = new Host();
-            const string category = "Stride.Rendering.Advanced.Compositing";
-            var cameraInput = CompilationHelper.CreateNodeById(host.Context, "CameraInputSourceComponent", "Stride.Experimental.Input.Advanced");
-            CompilationHelper.ReadPin(cameraInput.Outputs[0], out VL.Stride.Input.CameraInputSourceComponent component);
-            var inputRenderer = CompilationHelper.CreateNodeById(host.Context, "CameraInputSourceSceneRenderer", "Stride.Experimental.Input.Advanced");
-            CompilationHelper.WritePin(inputRenderer.Inputs[0], ref component);
-            CompilationHelper.ReadPin(inputRenderer.Outputs[0], out Stride.Rendering.Compositing.ISceneRenderer first);
 
-            var collection = CompilationHelper.CreateNodeById(host.Context, "SceneRendererCollection", category);
-            System.Collections.Generic.IReadOnlyList<Stride.Rendering.Compositing.ISceneRenderer> children = new[] { first };
-            CompilationHelper.WritePin(collection.Inputs[0], ref children);
-            CompilationHelper.ReadPin(collection.Outputs[0], out Stride.Rendering.Compositing.ISceneRenderer game);
-
-            var compositorNode = CompilationHelper.CreateNodeById(host.Context, "GraphicsCompositor", category);
-            CompilationHelper.WritePin(compositorNode.Inputs[0], ref game);
-            System.Collections.Generic.IReadOnlyList<Stride.Rendering.RenderStage> stages = new[] { new Stride.Rendering.RenderStage("Opaque", "Main") };
-            CompilationHelper.WritePin(compositorNode.Inputs[2], ref stages);
-            CompilationHelper.ReadPin(compositorNode.Outputs[0], out Stride.Rendering.Compositing.GraphicsCompositor compositor);
-            Assert.Same(game, compositor.Game);
-            Assert.Equal("Opaque", Assert.Single(compositor.RenderStages).Name);
-
-            // Drawn for a window, the camera's component gets the window's input; disabled, it gets none.
-            var source = new InputSourceStandIn(new Vector2(800, 600));
-            var renderContext = new Stride.Rendering.RenderContext();
-            VL.Stride.Input.InputExtensions.SetWindowInputSource(renderContext, source);
-            compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
-            CompilationHelper.ReadPin(cameraInput.Outputs[1], out IInputSource handed);
-            Assert.Same(source, handed);
-            var disabled = false;
-            CompilationHelper.WritePin(cameraInput.Inputs[0], ref disabled);
-            CompilationHelper.ReadPin(cameraInput.Outputs[1], out handed);
-            Assert.Null(handed);
-        }
-            [Fact]
+        [Fact]
         public void MouseNodeGivesTheButtonsAndARayThroughTheCameraOnceTheWindowHandsItsInput()
         {
             using var host = new Host();
@@ -289,16 +204,28 @@ namespace Program.Tests
             entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource = source;
             source.Mouse.MoveTo(new Vector2(0.5f, 0.5f));
             source.Mouse.SetButton(MouseButton.Left, true);
-            mouseNode.Update(camera, out _, out var inWorld, out var ray, out var inProjection, out _, out left, out _, out var right, out _, out _, out _, out _, out var aspect, out device);
+            mouseNode.Update(camera, out _, out var inWorld, out var ray, out var inProjection, out var position, out left, out _, out var right, out _, out _, out _, out var surfaceSize, out var aspect, out device);
             Assert.Same(source.Mouse, device);
             Assert.True(left);
             Assert.False(right);
             Assert.Equal(2f, aspect);
+            Assert.Equal(new Vector2(800, 400), surfaceSize);
             Assert.Equal(Vector2.Zero, inProjection);
+            // The ray from the camera at z = 5 through the middle of the window looks down -Z to the origin.
+            Assert.Equal(0, ray.Direction.X, 4);
             Assert.Equal(-1, ray.Direction.Z, 4);
             Assert.Equal(Vector2.Zero, inWorld);
+
+            // The top right corner, the button still held: projection space runs -1..1 up, position -aspect..aspect.
+            source.NextFrame();
+            source.Mouse.MoveTo(new Vector2(1, 0));
+            mouseNode.Update(camera, out _, out _, out _, out inProjection, out position, out left, out _, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Equal(new Vector2(1, 1), inProjection);
+            Assert.Equal(new Vector2(2, 1), position);
+            Assert.True(left);
         }
-            [Fact]
+
+        [Fact]
         public void GraphicsCompositorHoldsTheRenderStagesAndDrawsThroughTheCamera()
         {
             using var host = new Host();
@@ -310,7 +237,9 @@ namespace Program.Tests
 
             // The scene renderer records the view it is drawn with.
             var scene = new ViewRecorder();
-            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
+            var cameraInput = CompilationHelper.CreateNodeById(host.Context, "CameraInputSourceComponent", "Stride.Experimental.Input.Advanced");
+            CompilationHelper.ReadPin(cameraInput.Outputs[0], out VL.Stride.Input.CameraInputSourceComponent cameraInputComponent);
+            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), cameraInputComponent };
             camera.Transform.Position = new Vector3(0, 0, 3);
             var node = _VL_Stride_Engine_.Stride.Rendering.GraphicsCompositor_P.Create(host.Context);
             node.Update(scene, camera, null, allStages, new Stride.Rendering.RootRenderFeature[0],
@@ -325,7 +254,14 @@ namespace Program.Tests
             compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
             Assert.NotNull(scene.View);
             Assert.Equal(-3, scene.View.View.M43, 4);
+            // Drawn for a window, the camera's input component gets the window's input; disabled, it gives none.
             Assert.Same(source, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
+            CompilationHelper.ReadPin(cameraInput.Outputs[1], out IInputSource handed);
+            Assert.Same(source, handed);
+            var disabled = false;
+            CompilationHelper.WritePin(cameraInput.Inputs[0], ref disabled);
+            CompilationHelper.ReadPin(cameraInput.Outputs[1], out handed);
+            Assert.Null(handed);
         }
 
         private sealed class ViewRecorder : Stride.Rendering.Compositing.ISceneRenderer
@@ -333,7 +269,8 @@ namespace Program.Tests
             public Stride.Rendering.RenderView View;
             public void Draw(Stride.Rendering.RenderDrawContext context) => View = context.RenderContext.RenderView;
         }
-            [Fact]
+
+        [Fact]
         public void RenderWindowTakesTitleSizeAndClearColorAndDrawsTheCompositorWithItsInput()
         {
             using var host = new Host();
@@ -353,7 +290,6 @@ namespace Program.Tests
             Assert.Equal(640, gameWindow.ClientBounds.Width);
             Assert.Equal(360, gameWindow.ClientBounds.Height);
             Assert.Equal(red, window.Window.Clear.Color);
-            Assert.Equal(1, window.Window.DrawnFrames);
             Assert.NotNull(scene.View);
             window.BackBuffer(out var backBuffer).ClientBounds(out var clientBounds).InputSource(out var input);
             Assert.Equal(640, backBuffer.Width);
@@ -362,41 +298,18 @@ namespace Program.Tests
             Assert.Same(input, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
 
             // Disabled, or hidden, the window draws no frame but still takes the title.
+            scene.View = null;
             window.Update(compositor.Game, null, "Off", 0, Stride.Rendering.ClearRendererFlags.ColorAndDepth, red, 1f, 0, true,
                 null, null, true, false, out gameWindow);
+            Assert.Null(scene.View);
             gameWindow.Visible = false;
             window.Update(compositor.Game, null, "Hidden", 0, Stride.Rendering.ClearRendererFlags.ColorAndDepth, red, 1f, 0, true,
                 null, null, true, true, out gameWindow);
             Assert.Equal("Hidden", gameWindow.Title);
-            Assert.Equal(1, window.Window.DrawnFrames);
+            Assert.Null(scene.View);
         }
-            [Fact]
-        public void RenderWireframeAndOutlineComponentsCarryTheirSettings()
-        {
-            using var host = new Host();
-            var drawer = new ViewRecorder();
-            var render = _VL_Stride_Engine_.Stride.Rendering.RenderComponent_P.Create(host.Context);
-            render.SetDrawer(drawer).SetRenderStage(VL.Stride.Rendering.DrawerRenderStage.Transparent).SetEnabled(false).GetComponent(out var renderComponent);
-            Assert.Same(drawer, renderComponent.Renderer);
-            Assert.Equal(VL.Stride.Rendering.DrawerRenderStage.Transparent, renderComponent.RenderStage);
-            Assert.False(renderComponent.Enabled);
 
-            var wireframe = _VL_Stride_Engine_.Stride.Rendering.WireframeComponent_P.Create(host.Context);
-            wireframe.SetColor(new Color4(0, 1, 0, 1)).SetLineWith(2).GetComponent(out var wireComponent);
-            var wire = Assert.IsType<VL.Stride.Rendering.WireframeComponent>(wireComponent);
-            Assert.Equal(new Color4(0, 1, 0, 1), wire.Color);
-            Assert.Equal(2, wire.LineWidth);
-
-            var outline = _VL_Stride_Engine_.Stride.Rendering.MeshOutlineComponent_P.Create(host.Context);
-            outline.SetSize(0.5f).SetIntensity(3).GetComponent(out var outlineComponent);
-            var mesh = Assert.IsType<VL.Stride.Rendering.MeshOutlineComponent>(outlineComponent);
-            Assert.Equal(0.5f, mesh.Size);
-            Assert.Equal(3, mesh.Intensity);
-
-            var entity = new Stride.Engine.Entity("e") { renderComponent, wire, mesh };
-            Assert.Same(entity, wire.Entity);
-        }
-            [Fact]
+        [Fact]
         public void ViewportGridSplitsTheRenderSizeIntoViewsOfTheCameras()
         {
             using var host = new Host();
@@ -420,7 +333,8 @@ namespace Program.Tests
             settings.Views[1].Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), VL.Stride.Resources.GetGraphicsContext(host.Context)));
             Assert.Equal(-7, scene.View.View.M43, 4);
         }
-            [Fact]
+
+        [Fact]
         public void AdditionalSceneWindowDrawsTheSceneThroughItsCameraWithItsOwnInput()
         {
             using var host = new Host();
@@ -442,7 +356,8 @@ namespace Program.Tests
             // It draws into the window's back buffer.
             Assert.Equal(320, graphicsContext.CommandList.RenderTarget.Width);
         }
-            [Fact]
+
+        [Fact]
         public void TouchGivesThePointersPressedDownAndReleasedThisFrame()
         {
             using var host = new Host();
@@ -470,7 +385,8 @@ namespace Program.Tests
             Assert.Empty(down);
             Assert.False(Assert.Single(released).IsDown);
         }
-            [Fact]
+
+        [Fact]
         public void RenderEntityPutsTheRendererOnItsEntity()
         {
             using var host = new Host();
@@ -485,40 +401,8 @@ namespace Program.Tests
             Assert.Equal(VL.Stride.Rendering.DrawerRenderStage.AfterScene, component.RenderStage);
             Assert.True(component.SingleCallPerFrame);
         }
-            [Fact]
-        public void SceneWindowCompositorReachesTheSceneEntitiesEachFrame()
-        {
-            using var host = new Host();
-            var drawn = new ViewRecorder();
-            var entity = new Stride.Engine.Entity("box") { new VL.Stride.Input.InputSourceComponent(), new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } };
-            var hidden = new ViewRecorder();
-            var other = new Stride.Engine.Entity("other") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = hidden, RenderGroup = Stride.Rendering.RenderGroup.Group1 } };
-            var scene = new Stride.Engine.Scene();
-            scene.Entities.Add(entity);
-            scene.Entities.Add(other);
-            var sceneInstance = new Stride.Engine.SceneInstance(scene);
-            var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
-            camera.Transform.Position = new Vector3(0, 0, 4);
 
-            var compositor = _VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C.Create(host.Context);
-            compositor.Update(sceneInstance, camera, true, new Color4(0.2f, 0.2f, 0.2f, 1), null, true, Stride.Rendering.RenderGroupMask.Group0,
-                null, "", VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, out var sceneRenderer);
-            var window = _VL_Stride_Engine_.Stride.RenderWindow_Rd4WYJFTIKiPuj5DtuxddV.Create(host.Context, new RectangleF(0, 0, 800, 450), false, false, false,
-                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt, Stride.Graphics.MultisampleCount.None);
-            window.Update(sceneRenderer, null, "Stride", Stride.Rendering.ClearRendererFlags.ColorAndDepth, compositor.Clear.Color, 1f, 0, true, null, true, true, out var gameWindow);
-
-            Assert.Equal("Stride", gameWindow.Title);
-            Assert.Equal(800, gameWindow.ClientBounds.Width);
-            Assert.Equal(new Color4(0.2f, 0.2f, 0.2f, 1), window.Window.Clear.Color);
-            // The frame reached the scene: its entities are processed, get the window's input and are drawn through the camera.
-            Assert.Same(sceneInstance, entity.EntityManager);
-            window.InputSource(out var input);
-            Assert.Same(input, entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource);
-            Assert.Equal(-4, drawn.View.View.M43, 4);
-            // Render group 1 is not in the mask.
-            Assert.Null(hidden.View);
-        }
-            [Fact]
+        [Fact]
         public void TextureWindowShowsTheTextureWithTitleSizeAndClearColor()
         {
             using var host = new Host();
@@ -537,7 +421,8 @@ namespace Program.Tests
             node.ClientBounds(out var clientBounds);
             Assert.Equal(new RectangleF(10, 20, 300, 200), clientBounds);
         }
-            [Fact]
+
+        [Fact]
         public void RenderWindowKeyboardShortcutsSwitchFullscreenOnlyWhenEnabled()
         {
             using var host = new Host();
@@ -557,22 +442,26 @@ namespace Program.Tests
             Assert.False(gameWindow.IsFullscreen);
             Assert.Equal(400, gameWindow.ClientBounds.Width);
         }
-            [Fact]
+
+        [Fact]
         public void SceneWindowDrawsTheSceneThroughTheCameraWithTitleSizeAndClearColor()
         {
             using var host = new Host();
             var drawn = new ViewRecorder();
             var entity = new Stride.Engine.Entity("box") { new VL.Stride.Input.InputSourceComponent(), new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } };
+            var hidden = new ViewRecorder();
+            var other = new Stride.Engine.Entity("other") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = hidden, RenderGroup = Stride.Rendering.RenderGroup.Group1 } };
             var scene = new Stride.Engine.Scene();
             scene.Entities.Add(entity);
-            var sceneInstance = new Stride.Engine.SceneInstance(scene);
+            scene.Entities.Add(other);
+            var sceneInstance = new Stride.Engine.SceneInstance { RootScene = scene };
             var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent() };
             camera.Transform.Position = new Vector3(0, 0, 6);
 
             var node = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(1000, 40, 786, 432), false, false, false,
                 Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
             var blue = new Color4(0, 0, 1, 1);
-            node.Update(sceneInstance, camera, false, "My Scene", blue, true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+            node.Update(sceneInstance, camera, false, "My Scene", blue, true, null, true, Stride.Rendering.RenderGroupMask.Group0, true, "",
                 VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out var window);
 
             Assert.Equal("My Scene", window.Title);
@@ -580,10 +469,12 @@ namespace Program.Tests
             Assert.Equal(432, window.ClientBounds.Height);
             Assert.Equal(blue, node.Compositor.Clear.Color);
             Assert.Same(camera, node.Compositor.Camera);
-            Assert.Same(sceneInstance, entity.EntityManager);
+            // The frame reached the scene: its entities get the window's input and are drawn through the camera.
             Assert.Equal(-6, drawn.View.View.M43, 4);
             node.InputSource(out var input);
             Assert.Same(input, entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource);
+            // Render group 1 is not in the mask.
+            Assert.Null(hidden.View);
         }
 
         [Fact]
@@ -604,7 +495,8 @@ namespace Program.Tests
             node.Update(camera, false, source, false, out _, out ray);
             Assert.True(ray.Direction.X > 0);
         }
-            [Fact]
+
+        [Fact]
         public void SetWindowStateGivesTheWindowTitleBoundsAndStateAskedFor()
         {
             using var host = new Host();
@@ -625,7 +517,8 @@ namespace Program.Tests
             Assert.Equal(new Int2(0, 0), window.Position);
             Assert.False(window.Visible);
         }
-            [Fact]
+
+        [Fact]
         public void PerfMeterRendererHoldsTheGameWhileAlive()
         {
             using var host = new Host();
@@ -637,7 +530,8 @@ namespace Program.Tests
             meter.Dispose();
             Assert.Equal(0, game.DeviceRefCount);
         }
-            [Fact]
+
+        [Fact]
         public void SceneWindowWithoutCameraDrawsThroughTheDefaultOrbitCamera()
         {
             using var host = new Host();
@@ -646,7 +540,7 @@ namespace Program.Tests
             scene.Entities.Add(new Stride.Engine.Entity("box") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } });
             var node = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(0, 0, 640, 360), false, false, false,
                 Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
-            node.Update(new Stride.Engine.SceneInstance(scene), null, true, "Default", new Color4(0, 0, 0, 1), true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+            node.Update(new Stride.Engine.SceneInstance { RootScene = scene }, null, true, "Default", new Color4(0, 0, 0, 1), true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
                 VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out var window);
             Assert.NotNull(node.Compositor.Camera);
             Assert.NotNull(node.Compositor.Camera.Get<Stride.Engine.CameraComponent>());

@@ -11,8 +11,6 @@ namespace Stride.Engine
 
         public SceneInstance() { }
 
-        public SceneInstance(Scene rootScene) => RootScene = rootScene;
-
         public Scene RootScene
         {
             get => rootScene;

@@ -35,7 +35,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public GeoSphere_C SetupModel([VL.AppServices.CompilerServices.SerializedDefaultValue("0.5", false)] [VL.Core.Import.PinAttribute(Name = "Radius")] float Radius_In, [VL.AppServices.CompilerServices.SerializedDefaultValue("3", false)] [VL.Core.Import.PinAttribute(Name = "Tessellation")] int Tessellation_In)
         {
-            Parts.Setup((Radius_In, Tessellation_In), () => global::Stride.Graphics.GeometricPrimitives.GeometricPrimitive.GeoSphere.New(Radius_In * 2, Tessellation_In));
+            Parts.Setup((Radius_In, Tessellation_In), () => global::VL.Stride.Rendering.Models.GeometricPrimitive.GeoSphere.New(Radius_In * 2, Tessellation_In));
             return this;
         }
 

@@ -31,7 +31,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         public bool IsSetUp => setup != null;
 
         /// <summary>Generates the mesh when the setup differs from the last one.</summary>
-        public void Setup(object key, Func<global::Stride.Graphics.GeometricPrimitives.GeometricMeshData<global::Stride.Graphics.VertexPositionNormalTexture>> generate)
+        public void Setup(object key, Func<global::VL.Stride.Rendering.Models.GeometricMeshData<global::Stride.Graphics.VertexPositionNormalTexture>> generate)
         {
             if (Equals(key, setup)) return;
             mesh = VL.Stride.Rendering.Models.MeshBuilder.ToMesh(generate(), VL.Stride.Resources.GetDevice(context));

@@ -45,7 +45,7 @@ namespace _VL_Stride_Engine_.Stride.Physics
                 Entity_Out = null;
                 return this;
             }
-            Parts.Setup(Size_In, () => global::Stride.Graphics.GeometricPrimitives.GeometricPrimitive.Plane.New(Size_In, Size_In, 1, 1, false, global::Stride.Graphics.GeometricPrimitives.NormalDirection.UpY));
+            Parts.Setup(Size_In, () => global::VL.Stride.Rendering.Models.GeometricPrimitive.Plane.New(Size_In, Size_In, 1, 1, false, global::Stride.Graphics.GeometricPrimitives.NormalDirection.UpY));
             Parts.Entity = Parts.Entity.SetTransformation(global::Stride.Core.Mathematics.Matrix.Translation(0, Height_In, 0));
             Entity_Out = Parts.Update(this);
             return this;

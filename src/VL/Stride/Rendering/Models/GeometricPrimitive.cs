@@ -1,9 +1,10 @@
-// Stand-in for the engine (Stride.Graphics.GeometricPrimitives): written from the library's callers.
 using System;
 using System.Collections.Generic;
 using Stride.Core.Mathematics;
+using Stride.Graphics;
+using Stride.Graphics.GeometricPrimitives;
 
-namespace Stride.Graphics.GeometricPrimitives
+namespace VL.Stride.Rendering.Models
 {
     /// <summary>
     /// Generators of primitive meshes: real vertices (position, normal, texture coordinate) and

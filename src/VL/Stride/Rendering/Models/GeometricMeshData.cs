@@ -1,5 +1,4 @@
-// Stand-in for the engine (Stride.Graphics.GeometricPrimitives): written from the library's callers.
-namespace Stride.Graphics.GeometricPrimitives
+namespace VL.Stride.Rendering.Models
 {
     /// <summary>The vertices and triangle indices of a generated primitive.</summary>
     public sealed class GeometricMeshData<T> where T : struct
