@@ -52,9 +52,6 @@ namespace VL.Stride.Games
         /// <summary>The renderer drawn by the last update.</summary>
         public IGraphicsRendererBase Renderer { get; private set; }
 
-        /// <summary>How many frames were drawn.</summary>
-        public int DrawnFrames { get; private set; }
-
         /// <summary>
         /// Takes the title, draws a frame (clear, then the renderer with the render view if one is given)
         /// while enabled and the window can be drawn, and hands the renderers the window's input source.
@@ -95,7 +92,6 @@ namespace VL.Stride.Games
                         renderer.Draw(drawContext);
                     }
                 }
-                DrawnFrames++;
             }
             windowRenderer.EndDraw();
         }
