@@ -6,15 +6,16 @@ using VL.Lib.Basics.Resources;
 namespace _CoreLibBasics_.System.Resources
 {
     /// <summary>
-    /// The Using (Process) node: holds a handle of the provider it was last given and hands out its
-    /// resource; a new provider releases the old handle first.
+    /// The Using (Process) node under its other name: it hands its work to a Using_Process_P of its own.
     /// </summary>
     public sealed class Using_Process_MCPOIRh2AQkOT4VzsU5rcr<T> : PatchedObject, IDisposable
     {
-        private IResourceProvider<T> provider;
-        private IResourceHandle<T> handle;
+        private readonly Using_Process_P<T> node;
 
-        public Using_Process_MCPOIRh2AQkOT4VzsU5rcr(NodeContext context, uint identity) : base(context, identity) { }
+        public Using_Process_MCPOIRh2AQkOT4VzsU5rcr(NodeContext context, uint identity) : base(context, identity)
+        {
+            node = new Using_Process_P<T>(context, identity);
+        }
 
         public static Using_Process_MCPOIRh2AQkOT4VzsU5rcr<T> Create(NodeContext context) => new Using_Process_MCPOIRh2AQkOT4VzsU5rcr<T>(context, NewIdentity());
 
@@ -22,27 +23,17 @@ namespace _CoreLibBasics_.System.Resources
 
         public Using_Process_MCPOIRh2AQkOT4VzsU5rcr<T> Update(IResourceProvider<T> provider)
         {
-            if (!ReferenceEquals(provider, this.provider))
-            {
-                handle?.Dispose();
-                handle = provider?.GetHandle();
-                this.provider = provider;
-            }
+            node.Update(provider);
             return this;
         }
 
         public Using_Process_MCPOIRh2AQkOT4VzsU5rcr<T> GetResource(out T resource)
         {
-            resource = handle != null ? handle.Resource : default;
+            node.GetResource(out resource);
             return this;
         }
 
-        public void Dispose()
-        {
-            handle?.Dispose();
-            handle = null;
-            provider = null;
-        }
+        public void Dispose() => node.Dispose();
 
         protected override IVLObject __With__(global::System.Collections.Generic.IReadOnlyDictionary<string, object> values) => this;
     }

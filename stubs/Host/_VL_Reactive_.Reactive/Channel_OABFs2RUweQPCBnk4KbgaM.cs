@@ -5,32 +5,30 @@ namespace _VL_Reactive_.Reactive
     using global::VL.Core;
     using global::VL.Lib.Reactive;
 
-    /// <summary>A node owning a channel that starts with the given value.</summary>
+    /// <summary>The Channel node under its other name: it hands its work to a Channel_P of its own.</summary>
     public sealed class Channel_OABFs2RUweQPCBnk4KbgaM<T> : IDisposable
     {
-        private readonly Channel<T> channel = new Channel<T>();
+        private readonly Channel_P<T> node;
+
+        private Channel_OABFs2RUweQPCBnk4KbgaM(Channel_P<T> node) => this.node = node;
 
         public static Channel_OABFs2RUweQPCBnk4KbgaM<T> Create<AdM>(NodeContext Node_Context, T Initial_Value_In) where AdM : struct
-        {
-            var node = new Channel_OABFs2RUweQPCBnk4KbgaM<T>();
-            node.channel.Value = Initial_Value_In;
-            return node;
-        }
+            => new Channel_OABFs2RUweQPCBnk4KbgaM<T>(Channel_P<T>.Create<AdM>(Node_Context, Initial_Value_In));
 
-        public static Channel_OABFs2RUweQPCBnk4KbgaM<T> CreateDefault<AdM>() where AdM : struct => new Channel_OABFs2RUweQPCBnk4KbgaM<T>();
+        public static Channel_OABFs2RUweQPCBnk4KbgaM<T> CreateDefault<AdM>() where AdM : struct => new Channel_OABFs2RUweQPCBnk4KbgaM<T>(Channel_P<T>.CreateDefault<AdM>());
 
         public Channel_OABFs2RUweQPCBnk4KbgaM<T> Channel(out Channel<T> Channel_Out)
         {
-            Channel_Out = channel;
+            Channel_Out = node.channel;
             return this;
         }
 
         public Channel_OABFs2RUweQPCBnk4KbgaM<T> Value(out T Value_Out)
         {
-            Value_Out = channel.Value;
+            node.Value(out Value_Out);
             return this;
         }
 
-        public void Dispose() => channel.Dispose();
+        public void Dispose() => node.Dispose();
     }
 }

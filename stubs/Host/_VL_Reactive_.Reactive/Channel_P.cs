@@ -8,7 +8,7 @@ namespace _VL_Reactive_.Reactive
     /// <summary>A node owning a channel that starts with the given value.</summary>
     public sealed class Channel_P<T> : IDisposable
     {
-        private readonly Channel<T> channel = new Channel<T>();
+        internal readonly Channel<T> channel = new Channel<T>();
 
         public static Channel_P<T> Create<AdM>(NodeContext Node_Context, T Initial_Value_In) where AdM : struct
         {

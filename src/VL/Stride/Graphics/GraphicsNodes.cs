@@ -49,6 +49,71 @@ namespace VL.Stride.Graphics
             }
         }
 
+        /// <summary>
+        /// A node (inputs: description, view description, initial data, recreate) owning the resource that make
+        /// gives (none for a description it cannot make); it makes it anew when the descriptions change or
+        /// recreate is set, and disposes the one before.
+        /// </summary>
+        private static void RegisterResource<TDescription, TViewDescription, TData, TResource>(NodeFactoryRegistry registry, string name,
+            Func<NodeContext, TDescription, TViewDescription, TData, TResource> make)
+            where TResource : GraphicsResource
+        {
+            registry.Register(name, Category, context =>
+            {
+                var description = new Pin<TDescription>();
+                var viewDescription = new Pin<TViewDescription>();
+                var initialData = new Pin<TData>();
+                var recreate = new Pin<bool>(false);
+                var output = new OutputPin<TResource>();
+                var made = default((TDescription, TViewDescription));
+                return Make(context, output,
+                    new IVLPin[] { description, viewDescription, initialData, recreate },
+                    new IVLPin[] { output },
+                    () =>
+                    {
+                        var key = (description.Value, viewDescription.Value);
+                        if (output.Stored != null && !recreate.Value && made.Equals(key))
+                            return;
+                        output.Stored?.Dispose();
+                        output.Stored = null;
+                        made = key;
+                        output.Stored = make(context, description.Value, viewDescription.Value, initialData.Value);
+                    },
+                    () => output.Stored?.Dispose());
+            });
+        }
+
+        /// <summary>
+        /// A node (inputs: resource, view description, recreate) owning the view that toView gives of the
+        /// resource (none without one); it makes it anew when the inputs change or recreate is set, and
+        /// disposes the one before.
+        /// </summary>
+        private static void RegisterView<TResource, TViewDescription>(NodeFactoryRegistry registry, string name, Func<TResource, TViewDescription, TResource> toView)
+            where TResource : GraphicsResource
+        {
+            registry.Register(name, Category, context =>
+            {
+                var input = new Pin<TResource>();
+                var viewDescription = new Pin<TViewDescription>();
+                var recreate = new Pin<bool>(false);
+                var output = new OutputPin<TResource>();
+                var made = default((TResource, TViewDescription));
+                return Make(context, output,
+                    new IVLPin[] { input, viewDescription, recreate },
+                    new IVLPin[] { output },
+                    () =>
+                    {
+                        var key = (input.Value, viewDescription.Value);
+                        if (!recreate.Value && made.Equals(key) && (output.Stored != null || input.Value is null))
+                            return;
+                        output.Stored?.Dispose();
+                        made = key;
+                        output.Stored = input.Value is null ? null : toView(input.Value, viewDescription.Value);
+                    },
+                    () => output.Stored?.Dispose());
+            });
+        }
+
         public static void Register(NodeFactoryRegistry registry)
         {
             registry.Register("DepthStencilStateDescription", Category, context =>
@@ -117,60 +182,21 @@ namespace VL.Stride.Graphics
                     });
             });
 
-            registry.Register("Texture", Category, context =>
+            RegisterResource<TextureDescription, TextureViewDescription, IGraphicsDataProvider[], Texture>(registry, "Texture", (context, d, view, initialData) =>
             {
-                var description = new Pin<TextureDescription>();
-                var viewDescription = new Pin<TextureViewDescription>();
-                var initialData = new Pin<IGraphicsDataProvider[]>();
-                var recreate = new Pin<bool>(false);
-                var output = new OutputPin<Texture>();
-                var made = default((TextureDescription, TextureViewDescription));
-                return Make(context, output,
-                    new IVLPin[] { description, viewDescription, initialData, recreate },
-                    new IVLPin[] { output },
-                    () =>
-                    {
-                        var key = (description.Value, viewDescription.Value);
-                        if (output.Stored != null && !recreate.Value && made.Equals(key))
-                            return;
-                        output.Stored?.Dispose();
-                        output.Stored = null;
-                        made = key;
-                        var d = description.Value;
-                        if (d.Width <= 0 || d.Height <= 0 || d.Depth <= 0 || d.Format == PixelFormat.None)
-                            return;
-                        var device = Resources.GetDevice(context);
-                        var view = viewDescription.Value;
-                        if (view.Flags == TextureFlags.None)
-                            view.Flags = d.Flags;
-                        output.Stored = TextureExtensions.New(device, d, view, initialData.Value);
-                    },
-                    () => output.Stored?.Dispose());
+                if (d.Width <= 0 || d.Height <= 0 || d.Depth <= 0 || d.Format == PixelFormat.None)
+                    return null;
+                var device = Resources.GetDevice(context);
+                if (view.Flags == TextureFlags.None)
+                    view.Flags = d.Flags;
+                return TextureExtensions.New(device, d, view, initialData);
             });
 
-            registry.Register("TextureView", Category, context =>
+            RegisterView<Texture, TextureViewDescription>(registry, "TextureView", (input, view) =>
             {
-                var input = new Pin<Texture>();
-                var viewDescription = new Pin<TextureViewDescription>();
-                var recreate = new Pin<bool>(false);
-                var output = new OutputPin<Texture>();
-                var made = default((Texture, TextureViewDescription));
-                return Make(context, output,
-                    new IVLPin[] { input, viewDescription, recreate },
-                    new IVLPin[] { output },
-                    () =>
-                    {
-                        var key = (input.Value, viewDescription.Value);
-                        if (!recreate.Value && made.Equals(key) && (output.Stored != null || input.Value is null))
-                            return;
-                        output.Stored?.Dispose();
-                        made = key;
-                        var view = viewDescription.Value;
-                        if (input.Value != null && view.Flags == TextureFlags.None)
-                            view.Flags = input.Value.Flags;
-                        output.Stored = input.Value?.ToTextureView(view);
-                    },
-                    () => output.Stored?.Dispose());
+                if (view.Flags == TextureFlags.None)
+                    view.Flags = input.Flags;
+                return input.ToTextureView(view);
             });
 
             registry.Register("BufferDescription", Category, context =>
@@ -197,56 +223,16 @@ namespace VL.Stride.Graphics
                     () => output.Stored = new BufferViewDescription { Flags = flags.Value, Format = format.Value });
             });
 
-            registry.Register("Buffer", Category, context =>
+            RegisterResource<BufferDescription, BufferViewDescription, IGraphicsDataProvider, Buffer>(registry, "Buffer", (context, description, view, initialData) =>
             {
-                var description = new Pin<BufferDescription>();
-                var viewDescription = new Pin<BufferViewDescription>();
-                var initialData = new Pin<IGraphicsDataProvider>();
-                var recreate = new Pin<bool>(false);
-                var output = new OutputPin<Buffer>();
-                var made = default((BufferDescription, BufferViewDescription));
-                return Make(context, output,
-                    new IVLPin[] { description, viewDescription, initialData, recreate },
-                    new IVLPin[] { output },
-                    () =>
-                    {
-                        var key = (description.Value, viewDescription.Value);
-                        if (output.Stored != null && !recreate.Value && made.Equals(key))
-                            return;
-                        output.Stored?.Dispose();
-                        output.Stored = null;
-                        made = key;
-                        if (description.Value.SizeInBytes <= 0)
-                            return;
-                        var device = Resources.GetDevice(context);
-                        var view = viewDescription.Value;
-                        var buffer = Buffer.New(device, description.Value, view.Flags, view.Format);
-                        output.Stored = buffer.SetDataFromProvider(null, initialData.Value);
-                    },
-                    () => output.Stored?.Dispose());
+                if (description.SizeInBytes <= 0)
+                    return null;
+                var device = Resources.GetDevice(context);
+                var buffer = Buffer.New(device, description, view.Flags, view.Format);
+                return buffer.SetDataFromProvider(null, initialData);
             });
 
-            registry.Register("BufferView", Category, context =>
-            {
-                var input = new Pin<Buffer>();
-                var viewDescription = new Pin<BufferViewDescription>();
-                var recreate = new Pin<bool>(false);
-                var output = new OutputPin<Buffer>();
-                var made = default((Buffer, BufferViewDescription));
-                return Make(context, output,
-                    new IVLPin[] { input, viewDescription, recreate },
-                    new IVLPin[] { output },
-                    () =>
-                    {
-                        var key = (input.Value, viewDescription.Value);
-                        if (!recreate.Value && made.Equals(key) && (output.Stored != null || input.Value is null))
-                            return;
-                        output.Stored?.Dispose();
-                        made = key;
-                        output.Stored = input.Value?.ToBufferView(viewDescription.Value.Flags, viewDescription.Value.Format);
-                    },
-                    () => output.Stored?.Dispose());
-            });
+            RegisterView<Buffer, BufferViewDescription>(registry, "BufferView", (input, view) => input.ToBufferView(view.Flags, view.Format));
 
             registry.Register("SamplerState", Category, context =>
             {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Stride.Core.Mathematics;
 using VL.Core;
 
@@ -9,13 +8,11 @@ namespace _VL_Stride_Engine_.Stride.Lights
     [Serializable]
     [VL.Core.Import.NameAttribute("AmbientLight")]
     [VL.Core.Import.SmellAttribute(SymbolSmell.Node)]
-    public sealed class AmbientLight_C : PatchedObject<AmbientLight_C>, VL.Stride.Engine.EntityUtils.IPatchedEntity, IDisposable
+    public sealed class AmbientLight_C : LightEntityNode<AmbientLight_C>
     {
         private const string DocumentId = "UFzEbZy7D3GNY8xnLUU17p";
 
-        public LightEntity Parts;
         public global::Stride.Rendering.Lights.LightAmbient Light;
-        public bool Initialized;
 
         public AmbientLight_C() { }
 
@@ -44,39 +41,13 @@ namespace _VL_Stride_Engine_.Stride.Lights
             return this;
         }
 
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public AmbientLight_C SetEnabled([VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.PinAttribute(Name = "Enabled")] bool Enabled_In)
-        {
-            Parts.SetEnabled(Enabled_In);
-            return this;
-        }
-
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public AmbientLight_C SetName([VL.Core.Import.PinAttribute(Name = "Name")] string Name_In)
-        {
-            Parts.Entity = Parts.Entity.SetName(Name_In);
-            return this;
-        }
-
         /// <summary>The light's entity; the default setup applies when none was given.</summary>
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public AmbientLight_C Update([VL.Core.Import.PinAttribute(Name = "Entity")] out global::Stride.Engine.Entity Entity_Out)
         {
-            if (Parts == null)
-            {
-                Entity_Out = null;
-                return this;
-            }
-            if (!Initialized)
+            if (Parts != null && !Initialized)
                 SetupLight(new Color4(1, 1, 1, 1), 0.1f);
-            Entity_Out = Parts.Update(this);
-            return this;
+            return UpdateParts(out Entity_Out);
         }
-
-        global::Stride.Engine.Entity VL.Stride.Engine.EntityUtils.IPatchedEntity.Entity => Parts?.GetEntity();
-
-        public void Dispose() => Parts?.Dispose();
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

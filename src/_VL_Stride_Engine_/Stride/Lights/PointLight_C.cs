@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Stride.Core.Mathematics;
 using VL.Core;
 
@@ -9,13 +8,11 @@ namespace _VL_Stride_Engine_.Stride.Lights
     [Serializable]
     [VL.Core.Import.NameAttribute("PointLight")]
     [VL.Core.Import.SmellAttribute(SymbolSmell.Node)]
-    public sealed class PointLight_C : PatchedObject<PointLight_C>, VL.Stride.Engine.EntityUtils.IPatchedEntity, IDisposable
+    public sealed class PointLight_C : LightEntityNode<PointLight_C>
     {
         private const string DocumentId = "UFzEbZy7D3GNY8xnLUU17p";
 
-        public LightEntity Parts;
         public global::Stride.Rendering.Lights.LightPoint Light;
-        public bool Initialized;
 
         public PointLight_C() { }
 
@@ -46,39 +43,13 @@ namespace _VL_Stride_Engine_.Stride.Lights
             return this;
         }
 
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public PointLight_C SetEnabled([VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.PinAttribute(Name = "Enabled")] bool Enabled_In)
-        {
-            Parts.SetEnabled(Enabled_In);
-            return this;
-        }
-
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public PointLight_C SetName([VL.Core.Import.PinAttribute(Name = "Name")] string Name_In)
-        {
-            Parts.Entity = Parts.Entity.SetName(Name_In);
-            return this;
-        }
-
         /// <summary>The light's entity; the default setup applies when none was given.</summary>
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public PointLight_C Update([VL.Core.Import.PinAttribute(Name = "Entity")] out global::Stride.Engine.Entity Entity_Out)
         {
-            if (Parts == null)
-            {
-                Entity_Out = null;
-                return this;
-            }
-            if (!Initialized)
+            if (Parts != null && !Initialized)
                 SetupLight(new Vector3(0, 1, 0), new Color4(1, 1, 1, 1), 1f, 1f);
-            Entity_Out = Parts.Update(this);
-            return this;
+            return UpdateParts(out Entity_Out);
         }
-
-        global::Stride.Engine.Entity VL.Stride.Engine.EntityUtils.IPatchedEntity.Entity => Parts?.GetEntity();
-
-        public void Dispose() => Parts?.Dispose();
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using VL.Core;
-using VL.Lib.Collections;
 
 namespace _VL_Stride_Engine_.Stride.Models
 {
@@ -9,12 +7,11 @@ namespace _VL_Stride_Engine_.Stride.Models
     [Serializable]
     [VL.Core.Import.NameAttribute("Background")]
     [VL.Core.Import.SmellAttribute(SymbolSmell.Node)]
-    public sealed class Background_C : PatchedObject<Background_C>, VL.Stride.Engine.EntityUtils.IPatchedEntity, IDisposable
+    public sealed class Background_C : ComponentEntityNode<Background_C>
     {
         private const string DocumentId = "UFzEbZy7D3GNY8xnLUU17p";
 
         public global::Stride.Engine.BackgroundComponent Component;
-        public Entity_P Entity;
 
         public Background_C() { }
 
@@ -38,20 +35,6 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public static Background_C CreateDefault() => new Background_C(NodeContext.CurrentRoot.WithDefinitionId(DocumentId, "Background").WithIsImmutable(false), NewIdentity());
 
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public Background_C SetTransformation([VL.Core.Import.PinAttribute(Name = "Transformation")] global::Stride.Core.Mathematics.Matrix Transformation_In)
-        {
-            Entity = Entity.SetTransformation(Transformation_In);
-            return this;
-        }
-
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public Background_C SetEntities([VL.Core.Import.PinAttribute(Name = "Children")] Spread<global::Stride.Engine.Entity> Children_In)
-        {
-            Entity = Entity.SetEntities(Children_In);
-            return this;
-        }
-
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public Background_C Update(
             [VL.Core.Import.PinAttribute(Name = "Texture")] global::Stride.Graphics.Texture Texture_In,
@@ -67,26 +50,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             Component.Texture = Texture_In;
             Component.Intensity = Intensity_In;
             Component.Is2D = Is_2D_In;
-            Entity = Entity.GetEntity(out Entity_Out);
-            Entity = Entity.Update(this);
-            return this;
+            return UpdateEntity(out Entity_Out);
         }
-
-        global::Stride.Engine.Entity VL.Stride.Engine.EntityUtils.IPatchedEntity.Entity
-        {
-            get
-            {
-                if (Entity == null) return null;
-                Entity.GetEntity(out var entity);
-                return entity;
-            }
-        }
-
-        public void Dispose()
-        {
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Entity);
-        }
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

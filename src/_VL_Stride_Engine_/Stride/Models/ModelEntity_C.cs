@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using VL.Core;
-using VL.Lib.Collections;
 
 namespace _VL_Stride_Engine_.Stride.Models
 {
@@ -9,12 +7,11 @@ namespace _VL_Stride_Engine_.Stride.Models
     [Serializable]
     [VL.Core.Import.NameAttribute("ModelEntity")]
     [VL.Core.Import.SmellAttribute(SymbolSmell.Node)]
-    public sealed class ModelEntity_C : PatchedObject<ModelEntity_C>, VL.Stride.Engine.EntityUtils.IPatchedEntity, IDisposable
+    public sealed class ModelEntity_C : ComponentEntityNode<ModelEntity_C>
     {
         private const string DocumentId = "UFzEbZy7D3GNY8xnLUU17p";
 
         public IVLNode ModelComponent;
-        public Entity_P Entity;
 
         public ModelEntity_C() { }
 
@@ -39,20 +36,6 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public static ModelEntity_C CreateDefault() => new ModelEntity_C(NodeContext.CurrentRoot.WithDefinitionId(DocumentId, "ModelEntity").WithIsImmutable(false), NewIdentity());
 
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public ModelEntity_C SetTransformation([VL.Core.Import.PinAttribute(Name = "Transformation")] global::Stride.Core.Mathematics.Matrix Transformation_In)
-        {
-            Entity = Entity.SetTransformation(Transformation_In);
-            return this;
-        }
-
-        [return: VL.Core.Import.PinAttribute(IsState = true)]
-        public ModelEntity_C SetEntities([VL.Core.Import.PinAttribute(Name = "Children")] Spread<global::Stride.Engine.Entity> Children_In)
-        {
-            Entity = Entity.SetEntities(Children_In);
-            return this;
-        }
-
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public ModelEntity_C Update(
             [VL.Core.Import.PinAttribute(Name = "Model")] global::Stride.Rendering.Model Model_In,
@@ -66,27 +49,13 @@ namespace _VL_Stride_Engine_.Stride.Models
             }
             VL.AppServices.CompilationHelper.WritePin(ModelComponent.Inputs[0], ref Model_In);
             VL.AppServices.CompilationHelper.WritePin(ModelComponent.Inputs[2], ref Is_Shadow_Caster_In);
-            Entity = Entity.GetEntity(out Entity_Out);
-            Entity = Entity.Update(this);
-            return this;
+            return UpdateEntity(out Entity_Out);
         }
 
-        global::Stride.Engine.Entity VL.Stride.Engine.EntityUtils.IPatchedEntity.Entity
+        public override void Dispose()
         {
-            get
-            {
-                if (Entity == null) return null;
-                Entity.GetEntity(out var entity);
-                return entity;
-            }
-        }
-
-        public void Dispose()
-        {
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Entity);
+            base.Dispose();
             VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(ModelComponent);
         }
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

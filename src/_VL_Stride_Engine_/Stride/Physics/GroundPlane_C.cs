@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using VL.Core;
 
 namespace _VL_Stride_Engine_.Stride.Physics
@@ -11,11 +10,9 @@ namespace _VL_Stride_Engine_.Stride.Physics
     [Serializable]
     [VL.Core.Import.NameAttribute("GroundPlane")]
     [VL.Core.Import.SmellAttribute(SymbolSmell.Node)]
-    public sealed class GroundPlane_C : PatchedObject<GroundPlane_C>, VL.Stride.Engine.EntityUtils.IPatchedEntity, IDisposable
+    public sealed class GroundPlane_C : _VL_Stride_Engine_.Stride.Models.PrimitiveEntityNode<GroundPlane_C>
     {
         private const string DocumentId = "UFzEbZy7D3GNY8xnLUU17p";
-
-        public _VL_Stride_Engine_.Stride.Models.PrimitiveEntity Parts;
 
         public GroundPlane_C() { }
 
@@ -40,29 +37,12 @@ namespace _VL_Stride_Engine_.Stride.Physics
             [VL.AppServices.CompilerServices.SerializedDefaultValue("100", false)] [VL.Core.Import.PinAttribute(Name = "Size")] float Size_In,
             [VL.Core.Import.PinAttribute(Name = "Entity")] out global::Stride.Engine.Entity Entity_Out)
         {
-            if (Parts == null)
+            if (Parts != null)
             {
-                Entity_Out = null;
-                return this;
+                Parts.Setup(Size_In, () => global::VL.Stride.Rendering.Models.GeometricPrimitive.Plane.New(Size_In, Size_In, 1, 1, false, global::Stride.Graphics.GeometricPrimitives.NormalDirection.UpY));
+                Parts.Entity = Parts.Entity.SetTransformation(global::Stride.Core.Mathematics.Matrix.Translation(0, Height_In, 0));
             }
-            Parts.Setup(Size_In, () => global::VL.Stride.Rendering.Models.GeometricPrimitive.Plane.New(Size_In, Size_In, 1, 1, false, global::Stride.Graphics.GeometricPrimitives.NormalDirection.UpY));
-            Parts.Entity = Parts.Entity.SetTransformation(global::Stride.Core.Mathematics.Matrix.Translation(0, Height_In, 0));
-            Entity_Out = Parts.Update(this);
-            return this;
+            return UpdateParts(out Entity_Out);
         }
-
-        global::Stride.Engine.Entity VL.Stride.Engine.EntityUtils.IPatchedEntity.Entity
-        {
-            get
-            {
-                if (Parts == null) return null;
-                Parts.Entity.GetEntity(out var entity);
-                return entity;
-            }
-        }
-
-        public void Dispose() => Parts?.Dispose();
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

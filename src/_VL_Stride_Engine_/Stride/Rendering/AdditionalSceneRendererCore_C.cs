@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using VL.Core;
 
 namespace _VL_Stride_Engine_.Stride.Rendering
@@ -13,7 +12,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
     [Serializable]
     [VL.Core.Import.NameAttribute("AdditionalSceneRendererCore")]
     [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Internal)]
-    public sealed class AdditionalSceneRendererCore_C : PatchedObject<AdditionalSceneRendererCore_C>, IDisposable
+    public sealed class AdditionalSceneRendererCore_C : SceneRendererSettings<AdditionalSceneRendererCore_C>
     {
         private readonly SceneRenderer renderer = new SceneRenderer();
 
@@ -22,14 +21,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         public global::Stride.Core.Mathematics.Color4 ClearColor => renderer.Clear.Color;
         public global::Stride.Input.IInputSource InputSource => renderer.InputSource;
         public global::Stride.Graphics.Texture Target => renderer.Target;
-        public global::Stride.Rendering.Images.IPostProcessingEffects PostEffects { get; private set; }
         public RenderStages_C RenderStages { get; private set; }
-        public global::Stride.Rendering.Images.LightShafts LightShafts { get; private set; }
-        public global::Stride.Rendering.Compositing.VRRendererSettings VRSettings { get; private set; }
-        public SubsurfaceScatteringBlurSettings_R SubsurfaceScatteringBlur { get; private set; }
-        public global::Stride.Graphics.MultisampleCount MSAALevel { get; private set; } = global::Stride.Graphics.MultisampleCount.None;
-        public global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver { get; private set; }
-        public bool BindDepthDuringTransparentStage { get; private set; }
         public global::VL.Stride.Rendering.ViewportSettings MultiviewSettings => renderer.Multiview;
 
         public static AdditionalSceneRendererCore_C Create(NodeContext Node_Context) => new AdditionalSceneRendererCore_C(Node_Context, NewIdentity());
@@ -54,37 +46,6 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             return this;
         }
 
-        public AdditionalSceneRendererCore_C SetLightShafts(global::Stride.Rendering.Images.LightShafts Light_Shafts_In)
-        {
-            LightShafts = Light_Shafts_In;
-            return this;
-        }
-
-        public AdditionalSceneRendererCore_C SetVRSettings(global::Stride.Rendering.Compositing.VRRendererSettings VR_Settings_In)
-        {
-            VRSettings = VR_Settings_In;
-            return this;
-        }
-
-        public AdditionalSceneRendererCore_C SetSubsurfaceScatteringBlurEffect(SubsurfaceScatteringBlurSettings_R Settings_In)
-        {
-            SubsurfaceScatteringBlur = Settings_In;
-            return this;
-        }
-
-        public AdditionalSceneRendererCore_C SetMSAA(global::Stride.Graphics.MultisampleCount MSAALevel_In, global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver_In)
-        {
-            MSAALevel = MSAALevel_In;
-            MSAAResolver = MSAAResolver_In;
-            return this;
-        }
-
-        public AdditionalSceneRendererCore_C SetBindDepthDuringTransparentStage(bool Value_In)
-        {
-            BindDepthDuringTransparentStage = Value_In;
-            return this;
-        }
-
         public AdditionalSceneRendererCore_C SetMultiviewSettings(global::VL.Stride.Rendering.ViewportSettings Viewport_Settings_In)
         {
             renderer.Multiview = Viewport_Settings_In;
@@ -98,13 +59,9 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             return this;
         }
 
-        public void Dispose() { }
-
         public AdditionalSceneRendererCore_C() { }
 
         public AdditionalSceneRendererCore_C(NodeContext context, uint identity) : base(context, identity) { }
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
 
         private sealed class SceneRenderer : global::Stride.Rendering.Compositing.SceneRendererBase
         {
@@ -121,14 +78,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
                 var commandList = context.CommandList;
                 if (Target != null && commandList != null)
                     commandList.SetRenderTargetAndViewport(commandList.DepthStencilBuffer, Target);
-                var inputComponent = Camera?.Get<global::VL.Stride.Input.CameraInputSourceComponent>();
-                if (inputComponent != null)
-                    inputComponent.InputSource = inputComponent.Enabled ? InputSource : null;
-                if (Clear.Enabled)
-                    Clear.Draw(context);
-                cameraRenderer.ExternalCamera = Camera?.Get<global::Stride.Engine.CameraComponent>();
-                cameraRenderer.Child = Multiview != null ? new Drawer(Multiview) : null;
-                cameraRenderer.Draw(context);
+                CameraSceneDrawing.Draw(context, cameraRenderer, Camera, InputSource, Clear, Multiview != null ? new Drawer(Multiview) : null);
             }
         }
 

@@ -14,7 +14,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
     [Serializable]
     [VL.Core.Import.NameAttribute("DefaultCompositor")]
     [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Internal)]
-    public sealed class DefaultCompositor_C : PatchedObject<DefaultCompositor_C>, IDisposable
+    public sealed class DefaultCompositor_C : SceneRendererSettings<DefaultCompositor_C>
     {
         private readonly SceneRenderer renderer = new SceneRenderer();
 
@@ -22,14 +22,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         public global::Stride.Engine.Entity Camera => renderer.Camera;
         public global::Stride.Rendering.Compositing.ClearRenderer Clear => renderer.Clear;
         public global::Stride.Rendering.RenderGroupMask RenderGroupMask => renderer.Mask;
-        public global::Stride.Rendering.Images.IPostProcessingEffects PostEffects { get; private set; }
         public string ModelEffectName { get; private set; }
-        public global::Stride.Rendering.Images.LightShafts LightShafts { get; private set; }
-        public global::Stride.Rendering.Compositing.VRRendererSettings VRSettings { get; private set; }
-        public SubsurfaceScatteringBlurSettings_R SubsurfaceScatteringBlur { get; private set; }
-        public global::Stride.Graphics.MultisampleCount MSAALevel { get; private set; } = global::Stride.Graphics.MultisampleCount.None;
-        public global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver { get; private set; }
-        public bool BindDepthDuringTransparentStage { get; private set; }
         public global::VL.Stride.Rendering.ViewportSettings ViewportSettings => renderer.Viewports;
 
         public static DefaultCompositor_C Create(NodeContext Node_Context) => new DefaultCompositor_C(Node_Context, NewIdentity());
@@ -69,50 +62,15 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             return this;
         }
 
-        public DefaultCompositor_C SetLightShafts(global::Stride.Rendering.Images.LightShafts Light_Shafts_In)
-        {
-            LightShafts = Light_Shafts_In;
-            return this;
-        }
-
-        public DefaultCompositor_C SetVRSettings(global::Stride.Rendering.Compositing.VRRendererSettings VR_Settings_In)
-        {
-            VRSettings = VR_Settings_In;
-            return this;
-        }
-
-        public DefaultCompositor_C SetSubsurfaceScatteringBlurEffect(SubsurfaceScatteringBlurSettings_R Settings_In)
-        {
-            SubsurfaceScatteringBlur = Settings_In;
-            return this;
-        }
-
-        public DefaultCompositor_C SetMSAA(global::Stride.Graphics.MultisampleCount MSAALevel_In, global::Stride.Rendering.Compositing.MSAAResolver MSAAResolver_In)
-        {
-            MSAALevel = MSAALevel_In;
-            MSAAResolver = MSAAResolver_In;
-            return this;
-        }
-
-        public DefaultCompositor_C SetBindDepthDuringTransparentStage(bool Value_In)
-        {
-            BindDepthDuringTransparentStage = Value_In;
-            return this;
-        }
-
         public DefaultCompositor_C SetViewportSettings(global::VL.Stride.Rendering.ViewportSettings Viewport_Settings_In)
         {
             renderer.Viewports = Viewport_Settings_In;
             return this;
         }
 
-        public void Dispose() { }
-
         public DefaultCompositor_C() { }
 
         public DefaultCompositor_C(NodeContext context, uint identity) : base(context, identity) { }
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
 
         private sealed class SceneRenderer : global::Stride.Rendering.Compositing.SceneRendererBase
         {
@@ -138,14 +96,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
                             if (component is global::VL.Stride.Input.InputSourceComponent inputComponent && component is not global::VL.Stride.Input.CameraInputSourceComponent)
                                 inputComponent.InputSource = input;
                 }
-                var cameraInput = Camera?.Get<global::VL.Stride.Input.CameraInputSourceComponent>();
-                if (cameraInput != null)
-                    cameraInput.InputSource = cameraInput.Enabled ? input : null;
-                if (Clear.Enabled)
-                    Clear.Draw(context);
-                cameraRenderer.ExternalCamera = Camera?.Get<global::Stride.Engine.CameraComponent>();
-                cameraRenderer.Child = new EntityRenderers(entities, Mask);
-                cameraRenderer.Draw(context);
+                CameraSceneDrawing.Draw(context, cameraRenderer, Camera, input, Clear, new EntityRenderers(entities, Mask));
                 if (Viewports != null)
                 {
                     Viewports.RenderInfo ??= new global::VL.Stride.Rendering.ViewportRenderInfo();

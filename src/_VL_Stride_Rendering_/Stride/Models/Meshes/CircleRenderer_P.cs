@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using Stride.Core.Mathematics;
 using Stride.Graphics;
 using VL.Core;
-using Buffer = Stride.Graphics.Buffer;
 
 namespace _VL_Stride_Rendering_.Stride.Models.Meshes
 {
@@ -14,27 +12,16 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     /// </summary>
     [Serializable]
     [VL.Core.Import.NameAttribute("CircleRenderer")]
-    public sealed class CircleRenderer_P : PatchedObject<CircleRenderer_P>, IDisposable
+    public sealed class CircleRenderer_P : WColorMeshRenderer<CircleRenderer_P, (VL.Lib.Mathematics.Circle circle, Color4 color, int resolution)>
     {
         private const string DocumentId = "PwY6LKPeo6iO0yovVrdC7t";
         private const string DefinitionId = "CircleRenderer";
-
-        public IVLNode Shader;
-        public _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Renderer;
-        public global::Stride.Rendering.Mesh Mesh;
-        private (VL.Lib.Mathematics.Circle circle, Color4 color, int resolution)? built;
 
         public CircleRenderer_P() { }
 
         public CircleRenderer_P(NodeContext context, uint identity) : base(context, identity) { }
 
-        public CircleRenderer_P(CircleRenderer_P other) : base(other)
-        {
-            Shader = other.Shader;
-            Renderer = other.Renderer;
-            Mesh = other.Mesh;
-            built = other.built;
-        }
+        public CircleRenderer_P(CircleRenderer_P other) : base(other) { }
 
         [VL.Core.CompilerServices.CreateNewAttribute]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
@@ -65,26 +52,11 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             [VL.Core.Import.PinAttribute(Name = "Enabled")] bool Enabled_In,
             [VL.Core.Import.PinAttribute(Name = "Output")] out _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Output_Out)
         {
-            VL.Stride.Rendering.IEffect effect = null;
-            if (Shader != null)
-            {
-                VL.AppServices.CompilationHelper.WritePin(Shader.Inputs[0], ref Transformation_In);
-                VL.AppServices.CompilationHelper.ReadPin(Shader.Outputs[0], out effect);
-            }
-            var key = (Circle_In, Color_In, Math.Max(3, Resolution_In));
-            if (!Equals(built, key))
-            {
-                Mesh = BuildMesh(key.Circle_In, key.Color_In, key.Item3, VL.Stride.Resources.GetDevice(__GetContext__()));
-                built = key;
-            }
-            Renderer = Renderer.SetEffect(effect);
-            Renderer = Renderer.Update(Mesh, 1, "Mesh Renderer", Enabled_In);
-            Output_Out = Renderer;
-            return this;
+            return Draw(Transformation_In, (Circle_In, Color_In, Math.Max(3, Resolution_In)), (key, device) => BuildMesh(key.circle, key.color, key.resolution, device), Enabled_In, out Output_Out);
         }
 
         /// <summary>The outline as a line list: segment i runs from point i to point i + 1 of the circle.</summary>
-        public static unsafe global::Stride.Rendering.Mesh BuildMesh(VL.Lib.Mathematics.Circle circle, Color4 color, int resolution, GraphicsDevice device)
+        public static global::Stride.Rendering.Mesh BuildMesh(VL.Lib.Mathematics.Circle circle, Color4 color, int resolution, GraphicsDevice device)
         {
             var packed = GeometryUtils._Operations_.PackColor(color);
             var vertices = new Vector4[resolution * 2];
@@ -98,31 +70,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 vertices[i * 2] = Point(i);
                 vertices[i * 2 + 1] = Point(i + 1);
             }
-            var declaration = new VertexDeclaration(new VertexElement("POSITION", PixelFormat.R32G32B32A32_Float));
-            Buffer buffer;
-            fixed (Vector4* p = vertices)
-                buffer = Buffer.New(device, new BufferDescription(vertices.Length * sizeof(Vector4), BufferFlags.VertexBuffer, GraphicsResourceUsage.Immutable),
-                    BufferFlags.VertexBuffer, PixelFormat.None, (IntPtr)p);
             var box = new BoundingBox(new Vector3(circle.Center - new Vector2(circle.Radius), 0), new Vector3(circle.Center + new Vector2(circle.Radius), 0));
-            return new global::Stride.Rendering.Mesh
-            {
-                Draw = new global::Stride.Rendering.MeshDraw
-                {
-                    PrimitiveType = PrimitiveType.LineList,
-                    DrawCount = vertices.Length,
-                    VertexBuffers = new[] { new VertexBufferBinding(buffer, declaration, vertices.Length) },
-                },
-                BoundingBox = box,
-                BoundingSphere = BoundingSphere.FromBox(box),
-            };
+            return ToMesh(vertices, PrimitiveType.LineList, box, device);
         }
-
-        public void Dispose()
-        {
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Renderer);
-            VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Shader);
-        }
-
-        protected override IVLObject __With__(IReadOnlyDictionary<string, object> values) => this;
     }
 }

@@ -31,12 +31,18 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
             var outputSize = Output_Size_In;
             if ((outputSize.X <= 0 || outputSize.Y <= 0) && Input_In != null)
                 outputSize = new Int2(System.Math.Max(1, (int)(Size_In.X * Input_In.ViewWidth)), System.Math.Max(1, (int)(Size_In.Y * Input_In.ViewHeight)));
-            CompilationHelper.WritePin(CropNode.Inputs[0], ref Input_In);
-            CompilationHelper.WritePin(CropNode.Inputs[3], ref Top_Left_In);
-            CompilationHelper.WritePin(CropNode.Inputs[4], ref Size_In);
-            CompilationHelper.WritePin(CropNode.Inputs[7], ref outputSize);
-            CompilationHelper.ReadPin(CropNode.Outputs[0], out Output_Out);
+            Crop(CropNode, Input_In, Top_Left_In, Size_In, outputSize, out Output_Out);
             return this;
+        }
+
+        /// <summary>Gives the inner "Crop (Internal)" node the input, corner, size and output size, and reads its output.</summary>
+        internal static void Crop(IVLNode cropNode, Texture input, Vector2 topLeft, Vector2 size, Int2 outputSize, out Texture output)
+        {
+            CompilationHelper.WritePin(cropNode.Inputs[0], ref input);
+            CompilationHelper.WritePin(cropNode.Inputs[3], ref topLeft);
+            CompilationHelper.WritePin(cropNode.Inputs[4], ref size);
+            CompilationHelper.WritePin(cropNode.Inputs[7], ref outputSize);
+            CompilationHelper.ReadPin(cropNode.Outputs[0], out output);
         }
 
         public void Dispose() => CropNode?.Dispose();

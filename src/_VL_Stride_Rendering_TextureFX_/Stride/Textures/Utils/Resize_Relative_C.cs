@@ -29,13 +29,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
         public Resize_Relative_C Update(Texture Input_In, Vector2 Factor_In, out Texture Output_Out)
         {
             var size = Input_In is null ? default : new Int2(System.Math.Max(1, (int)(Input_In.ViewWidth * Factor_In.X)), System.Math.Max(1, (int)(Input_In.ViewHeight * Factor_In.Y)));
-            var corner = Vector2.Zero;
-            var whole = Vector2.One;
-            CompilationHelper.WritePin(CropNode.Inputs[0], ref Input_In);
-            CompilationHelper.WritePin(CropNode.Inputs[3], ref corner);
-            CompilationHelper.WritePin(CropNode.Inputs[4], ref whole);
-            CompilationHelper.WritePin(CropNode.Inputs[7], ref size);
-            CompilationHelper.ReadPin(CropNode.Outputs[0], out Output_Out);
+            Crop_UV_C.Crop(CropNode, Input_In, Vector2.Zero, Vector2.One, size, out Output_Out);
             return this;
         }
 
