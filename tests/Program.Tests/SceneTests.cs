@@ -603,6 +603,17 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void BoxFrame_DrawsItsFrameOpaque_AndItsShadowInTheShadowCasterStage()
+        {
+            using var host = new Host();
+            var node = _VL_Stride_Engine_.Stride.Models.BoxFrame_P.Create(host.Context);
+            node.Update(Matrix.Identity, new Color4(1, 0, 0, 1), true, true, out var group);
+            var parts = group.Transform.Children.Select(c => c.Entity).ToArray();
+            Assert.Equal(new[] { VL.Stride.Rendering.DrawerRenderStage.Opaque, VL.Stride.Rendering.DrawerRenderStage.ShadowCaster },
+                parts.Select(e => e.Get<VL.Stride.Rendering.EntityRendererComponent>().RenderStage));
+        }
+
+        [Fact]
         public void SetRenderGroup_SetsTheGroupOfTheModels_AndOfTheChildrensWhenAsked()
         {
             using var host = new Host();

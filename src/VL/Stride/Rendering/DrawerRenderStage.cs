@@ -6,6 +6,7 @@ namespace VL.Stride.Rendering
         BeforeScene,
         Opaque,
         Transparent,
+        ShadowCaster,
         AfterScene,
     }
 }
