@@ -29,5 +29,4 @@ namespace VL.Lib.BaseTypes { internal static class NamespaceMarker { } }
 namespace VL.Core.Styling { internal static class NamespaceMarker { } }
 namespace VL.Core.EditingFramework { internal static class NamespaceMarker { } }
 namespace _RuntimeInternal_ { internal static class NamespaceMarker { } }
-namespace _VL_Core_ { internal static class NamespaceMarker { } }
 namespace _VL_Core_.System { internal static class NamespaceMarker { } }

@@ -2,6 +2,5 @@
 // internal marker and nothing else; a marker goes once a real type of its namespace is written.
 namespace Stride.Graphics.Data { internal static class NamespaceMarker { } }
 namespace Stride.Rendering.Shadows { internal static class NamespaceMarker { } }
-namespace Stride.Physics { internal static class NamespaceMarker { } }
 namespace Stride.Rendering.ProceduralModels { internal static class NamespaceMarker { } }
 namespace Stride.Extensions { internal static class NamespaceMarker { } }

@@ -10,13 +10,6 @@ namespace VL.Lib.Animation
 
         public double TimeDifference { get; private set; }
 
-        /// <summary>Starts a new frame at the given time (seconds).</summary>
-        public void SetFrameTime(double time)
-        {
-            TimeDifference = time - Time;
-            Time = time;
-        }
-
         /// <summary>The frame clock registered with the services, registering one if there is none.</summary>
         public static IFrameClock Of(ServiceRegistry services)
         {

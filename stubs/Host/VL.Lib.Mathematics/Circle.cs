@@ -9,12 +9,6 @@ namespace VL.Lib.Mathematics
         public Vector2 Center;
         public float Radius;
 
-        public Circle(Vector2 center, float radius)
-        {
-            Center = center;
-            Radius = radius;
-        }
-
         public bool Equals(Circle other) => Center == other.Center && Radius == other.Radius;
 
         public override bool Equals(object obj) => obj is Circle other && Equals(other);

@@ -22,7 +22,5 @@ namespace VL.Lib.Mathematics
             MinDepth = 0f;
             MaxDepth = 1f;
         }
-
-        public RectangleF Bounds => new RectangleF(X, Y, Width, Height);
     }
 }

@@ -12,14 +12,6 @@ namespace _PublicAPI_.VL.Session
     {
         private static readonly ConditionalWeakTable<AppHost, List<(object Owner, NodeContext Context, string Message, MessageSeverity Severity)>> s_shown = new();
 
-        /// <summary>The messages shown in the app host.</summary>
-        public static IReadOnlyList<(NodeContext Context, string Message, MessageSeverity Severity)> Of(AppHost appHost)
-        {
-            var list = s_shown.GetOrCreateValue(appHost);
-            lock (list)
-                return list.Select(m => (m.Context, m.Message, m.Severity)).ToArray();
-        }
-
         /// <summary>Shows or hides the message of the owner.</summary>
         internal static void Set(object owner, NodeContext context, string message, MessageSeverity severity, bool show)
         {

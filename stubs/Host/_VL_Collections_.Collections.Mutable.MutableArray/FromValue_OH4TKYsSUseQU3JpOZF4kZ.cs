@@ -14,8 +14,6 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
 
         public static FromValue_OH4TKYsSUseQU3JpOZF4kZ<T> Create(NodeContext Node_Context) => new FromValue_OH4TKYsSUseQU3JpOZF4kZ<T>();
 
-        public static FromValue_OH4TKYsSUseQU3JpOZF4kZ<T> CreateDefault() => new FromValue_OH4TKYsSUseQU3JpOZF4kZ<T>();
-
         public FromValue_OH4TKYsSUseQU3JpOZF4kZ<T> Update(T Value_In, bool Has_Changed_In, out T[] Output_Out)
         {
             if (array is null || Has_Changed_In || !EqualityComparer<T>.Default.Equals(array[0], Value_In))

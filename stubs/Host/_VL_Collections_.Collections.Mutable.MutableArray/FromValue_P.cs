@@ -14,8 +14,6 @@ namespace _VL_Collections_.Collections.Mutable.MutableArray
 
         public static FromValue_P<T> Create(NodeContext Node_Context) => new FromValue_P<T>();
 
-        public static FromValue_P<T> CreateDefault() => new FromValue_P<T>();
-
         public FromValue_P<T> Update(T Value_In, bool Has_Changed_In, out T[] Output_Out)
         {
             if (array is null || Has_Changed_In || !EqualityComparer<T>.Default.Equals(array[0], Value_In))

@@ -52,9 +52,6 @@ namespace _VL_Collections_.Collections.Sequence
             Output_Out = result;
         }
 
-        public static void Where<T>(IEnumerable<T> Input_In, Func<T, bool> Predicate_In, out IEnumerable<T> Output_Out)
-            => Output_Out = (Input_In ?? Array.Empty<T>()).Where(Predicate_In).ToArray();
-
         /// <summary>The items for which the predicate, given item and index, holds.</summary>
         public static void Where<T>(IEnumerable<T> Input_In, Func<T, int, bool> Predicate_In, out IEnumerable<T> Output_Out)
             => Output_Out = (Input_In ?? Array.Empty<T>()).Where(Predicate_In).ToArray();

@@ -14,8 +14,6 @@ namespace _VL_Collections_.Collections.Spread
         /// <summary>The spread of a pin group's items.</summary>
         public static void Cons<T>(Spread<T> list, out Spread<T> result) => result = list ?? Spread<T>.Empty;
 
-        public static void FromValue<T>(T Input_In, out Spread<T> Output_Out) => Output_Out = Spread<T>.FromArray(new[] { Input_In });
-
         /// <summary>FromValue whose input is a pin group: the spread of the group's values.</summary>
         public static void FromValue<T>(Spread<T> Input_In, out Spread<T> Output_Out) => Output_Out = Input_In ?? Spread<T>.Empty;
 

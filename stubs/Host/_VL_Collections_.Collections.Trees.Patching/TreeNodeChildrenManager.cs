@@ -30,9 +30,6 @@ namespace _VL_Collections_.Collections.Trees.Patching
 
         public TParent Parent { get; }
 
-        /// <summary>The children last given, less null entries and repeats.</summary>
-        public IReadOnlyList<TChild> Children => children;
-
         public void Update(IEnumerable<TChild> newChildren)
         {
             var next = (newChildren ?? Enumerable.Empty<TChild>()).Where(c => c != null).Distinct().ToArray();

@@ -23,12 +23,6 @@ namespace _VL_Reactive_.Reactive
             return this;
         }
 
-        public Channel_OABFs2RUweQPCBnk4KbgaM<T> Value(out T Value_Out)
-        {
-            node.Value(out Value_Out);
-            return this;
-        }
-
         public void Dispose() => node.Dispose();
     }
 }

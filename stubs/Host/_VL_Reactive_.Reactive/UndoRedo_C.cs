@@ -15,9 +15,6 @@ namespace _VL_Reactive_.Reactive
 
         public static UndoRedo_C CreateDefault() => new UndoRedo_C();
 
-        /// <summary>The steps done so far, oldest first.</summary>
-        public IReadOnlyList<(IChannel Channel, object Before, object After)> Steps => steps;
-
         /// <summary>
         /// Writes the value into the channel as a step. Writes to the same channel within the delay (milliseconds) of the last
         /// one extend that step instead of making a new one.

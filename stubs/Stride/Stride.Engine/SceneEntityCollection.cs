@@ -24,11 +24,6 @@ namespace Stride.Engine
 
         public void Add(Entity item) { Attach(item); items.Add(item); }
 
-        public void AddRange(IEnumerable<Entity> entities)
-        {
-            foreach (var e in entities) Add(e);
-        }
-
         public void Insert(int index, Entity item) { Attach(item); items.Insert(index, item); }
 
         public bool Remove(Entity item)

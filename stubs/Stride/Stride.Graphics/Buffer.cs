@@ -68,19 +68,6 @@ namespace Stride.Graphics
         public PixelFormat ViewFormat { get; }
 
         public int SizeInBytes => Description.SizeInBytes;
-        public GraphicsResourceUsage Usage => Description.Usage;
-
-        /// <summary>The number of elements: by stride, else by view format, else bytes.</summary>
-        public int ElementCount
-        {
-            get
-            {
-                if (Description.StructureByteStride > 0)
-                    return SizeInBytes / Description.StructureByteStride;
-                var pixel = ViewFormat.SizeInBytes();
-                return pixel > 0 ? SizeInBytes / pixel : SizeInBytes;
-            }
-        }
 
         /// <summary>Reads the buffer's first bytes into toData (as many as it holds).</summary>
         public void GetData<T>(CommandList commandList, T[] toData) where T : unmanaged

@@ -4,14 +4,6 @@ namespace Stride.Graphics
     /// <summary>A mode a screen can run in: size, refresh rate and format.</summary>
     public sealed class DisplayMode
     {
-        public DisplayMode(PixelFormat format, int width, int height, Rational refreshRate)
-        {
-            Format = format;
-            Width = width;
-            Height = height;
-            RefreshRate = refreshRate;
-        }
-
         public PixelFormat Format { get; }
         public int Width { get; }
         public int Height { get; }

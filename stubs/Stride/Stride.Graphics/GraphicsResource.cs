@@ -13,8 +13,6 @@ namespace Stride.Graphics
 
         public GraphicsDevice GraphicsDevice { get; }
 
-        public string Name { get; set; }
-
         public bool IsDisposed { get; private set; }
 
         public void Dispose()

@@ -31,21 +31,7 @@ namespace Stride.Graphics
         public static bool IsSRgb(this PixelFormat format) =>
             format == PixelFormat.R8G8B8A8_UNorm_SRgb || format == PixelFormat.B8G8R8A8_UNorm_SRgb;
 
-        public static PixelFormat ToSRgb(this PixelFormat format) => format switch
-        {
-            PixelFormat.R8G8B8A8_UNorm => PixelFormat.R8G8B8A8_UNorm_SRgb,
-            PixelFormat.B8G8R8A8_UNorm => PixelFormat.B8G8R8A8_UNorm_SRgb,
-            _ => format,
-        };
-
         /// <summary>Whether the format leaves open how its bits are read (a name ending in _Typeless).</summary>
         public static bool IsTypeless(this PixelFormat format) => format.ToString().EndsWith("_Typeless", System.StringComparison.Ordinal);
-
-        public static PixelFormat ToNonSRgb(this PixelFormat format) => format switch
-        {
-            PixelFormat.R8G8B8A8_UNorm_SRgb => PixelFormat.R8G8B8A8_UNorm,
-            PixelFormat.B8G8R8A8_UNorm_SRgb => PixelFormat.B8G8R8A8_UNorm,
-            _ => format,
-        };
     }
 }

@@ -4,12 +4,6 @@ namespace Stride.Graphics
     /// <summary>A fraction, e.g. a refresh rate of 60000/1001.</summary>
     public struct Rational : System.IEquatable<Rational>
     {
-        public Rational(int numerator, int denominator)
-        {
-            Numerator = numerator;
-            Denominator = denominator;
-        }
-
         public int Numerator;
         public int Denominator;
 

@@ -83,31 +83,16 @@ namespace Stride.Graphics
         public int ArraySize => Description.ArraySize;
         public int MipLevels => Description.MipLevels;
         public PixelFormat Format => Description.Format;
-        public GraphicsResourceUsage Usage => Description.Usage;
         public TextureFlags Flags => Description.Flags;
-        public TextureOptions Options => Description.Options;
 
         public PixelFormat ViewFormat => ViewDescription.Format;
-        public ViewType ViewType => ViewDescription.Type;
         public int ArraySlice => ViewDescription.ArraySlice;
         public int MipLevel => ViewDescription.MipLevel;
         public int ViewWidth => Math.Max(1, Width >> ViewDescription.MipLevel);
         public int ViewHeight => Math.Max(1, Height >> ViewDescription.MipLevel);
-        public int ViewDepth => DepthOf(Description, ViewDescription.MipLevel);
-
-        public bool IsShaderResource => (Flags & TextureFlags.ShaderResource) != 0;
-        public bool IsRenderTarget => (Flags & TextureFlags.RenderTarget) != 0;
-        public bool IsUnorderedAccess => (Flags & TextureFlags.UnorderedAccess) != 0;
-        public bool IsDepthStencil => (Flags & TextureFlags.DepthStencil) != 0;
 
         /// <summary>Bytes of one row of the given mip level.</summary>
         public int RowPitchOf(int mipLevel) => RowPitchOf(Description, mipLevel);
-
-        /// <summary>Bytes of one depth slice of the given mip level.</summary>
-        public int SlicePitchOf(int mipLevel) => SlicePitchOf(Description, mipLevel);
-
-        /// <summary>Bytes of the whole sub-resource at the given mip level.</summary>
-        public int SubresourceSizeOf(int mipLevel) => SlicePitchOf(Description, mipLevel) * DepthOf(Description, mipLevel);
 
         /// <summary>Reads one sub-resource into toData.</summary>
         public void GetData<T>(CommandList commandList, T[] toData, int arraySlice = 0, int mipSlice = 0) where T : unmanaged

@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>An axis of a device moved to a new value.</summary>
     public abstract class AxisEvent : InputEvent
     {
-        public float Value { get; set; }
     }
 }

@@ -7,14 +7,7 @@ namespace Stride.Input
     /// <summary>A direction of a game controller's pad, as a vector (zero when neutral).</summary>
     public struct Direction : IEquatable<Direction>
     {
-        public Direction(Vector2 value)
-        {
-            Value = value;
-        }
-
         public Vector2 Value;
-
-        public bool IsNeutral => Value == Vector2.Zero;
 
         public bool Equals(Direction other) => Value == other.Value;
         public override bool Equals(object obj) => obj is Direction other && Equals(other);

@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>A game controller axis, by index, moved.</summary>
     public sealed class GameControllerAxisEvent : AxisEvent
     {
-        public int Index { get; set; }
     }
 }

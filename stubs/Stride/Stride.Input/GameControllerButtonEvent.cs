@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>A game controller button, by index, went down or up.</summary>
     public sealed class GameControllerButtonEvent : ButtonEvent
     {
-        public int Index { get; set; }
     }
 }

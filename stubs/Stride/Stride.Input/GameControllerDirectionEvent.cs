@@ -4,8 +4,5 @@ namespace Stride.Input
     /// <summary>A game controller's direction pad, by index, changed.</summary>
     public sealed class GameControllerDirectionEvent : InputEvent
     {
-        public int Index { get; set; }
-
-        public Direction Direction { get; set; }
     }
 }

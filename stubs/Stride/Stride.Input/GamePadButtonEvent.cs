@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>A game pad button went down or up.</summary>
     public sealed class GamePadButtonEvent : ButtonEvent
     {
-        public int Button { get; set; }
     }
 }

@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>A mouse button went down or up.</summary>
     public sealed class MouseButtonEvent : ButtonEvent
     {
-        public MouseButton Button { get; set; }
     }
 }

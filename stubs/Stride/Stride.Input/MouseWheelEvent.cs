@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>The mouse wheel turned by WheelDelta notches.</summary>
     public sealed class MouseWheelEvent : InputEvent
     {
-        public float WheelDelta { get; set; }
     }
 }

@@ -4,6 +4,5 @@ namespace Stride.Input
     /// <summary>Text was typed.</summary>
     public sealed class TextInputEvent : InputEvent
     {
-        public string Text { get; set; }
     }
 }

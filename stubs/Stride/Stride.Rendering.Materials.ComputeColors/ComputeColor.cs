@@ -12,11 +12,6 @@ namespace Stride.Rendering.Materials.ComputeColors
         {
         }
 
-        public ComputeColor(Color4 value)
-        {
-            Value = value;
-        }
-
         public Color4 Value { get; set; }
 
         /// <summary>A shader class whose Compute returns the constant color.</summary>

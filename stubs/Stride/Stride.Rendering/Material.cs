@@ -4,8 +4,6 @@ namespace Stride.Rendering
     /// <summary>How a mesh's surface is shaded: the parameters its shaders are given. Compiles no shader.</summary>
     public class Material
     {
-        public ParameterCollection Parameters { get; } = new ParameterCollection();
-
         /// <summary>What the material was made from (null for one made otherwise).</summary>
         public Materials.MaterialDescriptor Descriptor { get; set; }
     }

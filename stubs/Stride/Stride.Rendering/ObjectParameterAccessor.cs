@@ -4,11 +4,6 @@ namespace Stride.Rendering
     /// <summary>Where an object parameter lives in a parameter collection.</summary>
     public readonly struct ObjectParameterAccessor<T>
     {
-        public ObjectParameterAccessor(ObjectParameterKey<T> key)
-        {
-            Key = key;
-        }
-
         public ObjectParameterKey<T> Key { get; }
     }
 }

@@ -6,13 +6,6 @@ namespace Stride.Rendering
     /// <summary>Where a parameter lies in a collection: its key, offset and number of values.</summary>
     public struct ParameterKeyInfo : IEquatable<ParameterKeyInfo>
     {
-        public ParameterKeyInfo(ParameterKey key, int offset, int count)
-        {
-            Key = key;
-            Offset = offset;
-            Count = count;
-        }
-
         public ParameterKey Key;
         public int Offset;
         public int Count;

@@ -4,11 +4,6 @@ namespace Stride.Rendering
     /// <summary>Where a permutation parameter lives in a parameter collection.</summary>
     public readonly struct PermutationParameter<T>
     {
-        public PermutationParameter(PermutationParameterKey<T> key)
-        {
-            Key = key;
-        }
-
         public PermutationParameterKey<T> Key { get; }
     }
 }

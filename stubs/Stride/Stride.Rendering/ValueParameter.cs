@@ -4,12 +4,6 @@ namespace Stride.Rendering
     /// <summary>Where a value parameter lives in a parameter collection: its key and how many values it holds.</summary>
     public readonly struct ValueParameter<T> where T : struct
     {
-        public ValueParameter(ValueParameterKey<T> key, int count = 1)
-        {
-            Key = key;
-            Count = count;
-        }
-
         public ValueParameterKey<T> Key { get; }
 
         public int Count { get; }
