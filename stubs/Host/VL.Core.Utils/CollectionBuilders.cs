@@ -21,8 +21,6 @@ namespace VL.Core.Utils
                 items = new List<T>(capacity);
             }
 
-            public int Count => items.Count;
-
             public void Add(T item) => items.Add(item);
 
             public Spread<T> Commit()

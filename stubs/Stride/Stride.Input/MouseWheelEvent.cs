@@ -1,7 +1,7 @@
 // Stand-in for the engine (Stride.Input): written from the library's callers.
 namespace Stride.Input
 {
-    /// <summary>The mouse wheel turned by WheelDelta notches.</summary>
+    /// <summary>The mouse wheel turned.</summary>
     public sealed class MouseWheelEvent : InputEvent
     {
     }

@@ -8,10 +8,6 @@ namespace Stride.Rendering.Materials.ComputeColors
     /// <summary>A color input of a material: a constant color, or (in a derived class) a color computed otherwise.</summary>
     public class ComputeColor : IComputeNode
     {
-        public ComputeColor()
-        {
-        }
-
         public Color4 Value { get; set; }
 
         /// <summary>A shader class whose Compute returns the constant color.</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the engine (Stride.Rendering): written from the library's callers.
 namespace Stride.Rendering
 {
-    /// <summary>How a mesh's surface is shaded: the parameters its shaders are given. Compiles no shader.</summary>
+    /// <summary>How a mesh's surface is shaded: what it was made from. Compiles no shader.</summary>
     public class Material
     {
         /// <summary>What the material was made from (null for one made otherwise).</summary>

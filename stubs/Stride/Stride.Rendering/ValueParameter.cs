@@ -1,11 +1,9 @@
 // Stand-in for the engine (Stride.Rendering): written from the library's callers.
 namespace Stride.Rendering
 {
-    /// <summary>Where a value parameter lives in a parameter collection: its key and how many values it holds.</summary>
+    /// <summary>Where a value parameter lives in a parameter collection: its key.</summary>
     public readonly struct ValueParameter<T> where T : struct
     {
         public ValueParameterKey<T> Key { get; }
-
-        public int Count { get; }
     }
 }

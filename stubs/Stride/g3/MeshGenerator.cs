@@ -7,8 +7,6 @@ namespace g3
         /// <summary>A circular cross section of a generated mesh.</summary>
         public struct CircularSection
         {
-            public float Radius;
-            public float SectionY;
         }
     }
 }
