@@ -15,8 +15,6 @@ namespace VL.Core
                 throw new InvalidOperationException($"A node \"{name}\" in \"{category}\" is registered already.");
         }
 
-        public bool IsRegistered(string name, string category) => factories.ContainsKey((name, category));
-
         public IVLNode CreateNode(NodeContext context, string name, string category)
         {
             if (!factories.TryGetValue((name, category), out var factory))

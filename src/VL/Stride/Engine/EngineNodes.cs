@@ -50,7 +50,7 @@ namespace VL.Stride.Engine
 
             public IVLNode Build(NodeContext context, Action<T> refresh = null)
             {
-                var output = new OutputPin<T>(() => { refresh?.Invoke(instance); return instance; });
+                var output = new LivePin<T>(() => { refresh?.Invoke(instance); return instance; });
                 return new Node(context, inputs.ToArray(), new IVLPin[] { output }, () => refresh?.Invoke(instance));
             }
         }
@@ -82,40 +82,17 @@ namespace VL.Stride.Engine
             }
         }
 
-        /// <summary>An output whose value is computed when it is read.</summary>
-        private sealed class OutputPin<T> : IVLPin<T>
-        {
-            private readonly Func<T> compute;
-
-            public OutputPin(Func<T> compute) => this.compute = compute;
-
-            public T Value
-            {
-                get => compute();
-                set => throw new InvalidOperationException("An output of a node can't be written.");
-            }
-
-            public Type Type => typeof(T);
-
-            public object BoxedValue
-            {
-                get => Value;
-                set => Value = (T)value;
-            }
-        }
-
         private static void RegisterScenes(NodeFactoryRegistry registry)
         {
             // Inputs: the root scene. Outputs: the system, and its scene instance.
-            if (!registry.IsRegistered("SceneInstanceSystem", "Stride.Advanced"))
-                registry.Register("SceneInstanceSystem", "Stride.Advanced", context =>
-                {
-                    var system = new SceneInstanceSystem();
-                    var scene = new InputPin<Scene>(null, v => system.RootScene = v);
-                    return new Node(context, new IVLPin[] { scene },
-                        new IVLPin[] { new Pin<SceneInstanceSystem>(system), new Pin<SceneInstance>(system.SceneInstance) },
-                        () => system.Update(new global::Stride.Games.GameTime()));
-                });
+            registry.Register("SceneInstanceSystem", "Stride.Advanced", context =>
+            {
+                var system = new SceneInstanceSystem();
+                var scene = new InputPin<Scene>(null, v => system.RootScene = v);
+                return new Node(context, new IVLPin[] { scene },
+                    new IVLPin[] { new Pin<SceneInstanceSystem>(system), new Pin<SceneInstance>(system.SceneInstance) },
+                    () => system.Update(new global::Stride.Games.GameTime()));
+            });
         }
 
         private static void RegisterComponents(NodeFactoryRegistry registry)
@@ -218,7 +195,7 @@ namespace VL.Stride.Engine
                 }
                 return mesh;
             }
-            return new Node(context, inputs, new IVLPin[] { new OutputPin<Mesh>(Current) }, () => Current());
+            return new Node(context, inputs, new IVLPin[] { new LivePin<Mesh>(Current) }, () => Current());
         }
 
         private static void RegisterMeshes(NodeFactoryRegistry registry)

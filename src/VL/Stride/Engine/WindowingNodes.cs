@@ -250,37 +250,5 @@ namespace VL.Stride.Engine
             if (items != null)
                 target.AddRange(items);
         }
-
-        /// <summary>A pin that reads (and writes) a value where it lives, so that no update is needed in between.</summary>
-        private sealed class LivePin<T> : IVLPin<T>
-        {
-            private readonly System.Func<T> get;
-            private readonly System.Action<T> set;
-
-            public LivePin(System.Func<T> get, System.Action<T> set = null)
-            {
-                this.get = get;
-                this.set = set;
-            }
-
-            public T Value
-            {
-                get => get();
-                set
-                {
-                    if (set == null)
-                        throw new System.InvalidOperationException("This pin is read only.");
-                    set(value);
-                }
-            }
-
-            public System.Type Type => typeof(T);
-
-            public object BoxedValue
-            {
-                get => Value;
-                set => Value = (T)value;
-            }
-        }
     }
 }

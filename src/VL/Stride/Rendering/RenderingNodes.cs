@@ -25,25 +25,25 @@ namespace VL.Stride.Rendering
             {
                 var renderer = new WithRenderTargetAndViewPort();
                 return NewNode(context, renderer,
-                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
-                    new PropertyPin<Texture>(() => renderer.RenderTarget, v => renderer.RenderTarget = v),
-                    new PropertyPin<Texture>(() => renderer.DepthBuffer, v => renderer.DepthBuffer = v));
+                    new LivePin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new LivePin<Texture>(() => renderer.RenderTarget, v => renderer.RenderTarget = v),
+                    new LivePin<Texture>(() => renderer.DepthBuffer, v => renderer.DepthBuffer = v));
             });
 
             registry.Register("WithRenderView", "Stride.Rendering.Advanced", context =>
             {
                 var renderer = new WithRenderView();
                 return NewNode(context, renderer,
-                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
-                    new PropertyPin<RenderView>(() => renderer.RenderView, v => renderer.RenderView = v));
+                    new LivePin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new LivePin<RenderView>(() => renderer.RenderView, v => renderer.RenderView = v));
             });
 
             registry.Register("WithinCommonSpace", "Stride.Rendering.Advanced", context =>
             {
                 var renderer = new WithinCommonSpace();
                 return NewNode(context, renderer,
-                    new PropertyPin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
-                    new PropertyPin<CommonSpace>(() => renderer.CommonSpace, v => renderer.CommonSpace = v));
+                    new LivePin<IGraphicsRendererBase>(() => renderer.Input, v => renderer.Input = v),
+                    new LivePin<CommonSpace>(() => renderer.CommonSpace, v => renderer.CommonSpace = v));
             });
 
             // Clear Flags (0), Clear Color (1), Clear Depth (2), Clear Stencil (3), Enabled (4)
@@ -51,11 +51,11 @@ namespace VL.Stride.Rendering
             {
                 var renderer = new ClearRenderer();
                 return NewNode(context, renderer,
-                    new PropertyPin<ClearRendererFlags>(() => renderer.ClearFlags, v => renderer.ClearFlags = v),
-                    new PropertyPin<Color4>(() => renderer.Color, v => renderer.Color = v),
-                    new PropertyPin<float>(() => renderer.Depth, v => renderer.Depth = v),
-                    new PropertyPin<byte>(() => renderer.Stencil, v => renderer.Stencil = v),
-                    new PropertyPin<bool>(() => renderer.Enabled, v => renderer.Enabled = v));
+                    new LivePin<ClearRendererFlags>(() => renderer.ClearFlags, v => renderer.ClearFlags = v),
+                    new LivePin<Color4>(() => renderer.Color, v => renderer.Color = v),
+                    new LivePin<float>(() => renderer.Depth, v => renderer.Depth = v),
+                    new LivePin<byte>(() => renderer.Stencil, v => renderer.Stencil = v),
+                    new LivePin<bool>(() => renderer.Enabled, v => renderer.Enabled = v));
             });
 
             // Color (0), World (1)
@@ -112,48 +112,21 @@ namespace VL.Stride.Rendering
             => new Node(context, inputs, new IVLPin[] { new Pin<T>(output) }, () => { });
 
         private static IVLPin WorldPin(DrawEffect effect)
-            => new PropertyPin<Matrix>(() => effect.World, v => effect.World = v);
+            => new LivePin<Matrix>(() => effect.World, v => effect.World = v);
 
         private static IVLPin ParameterPin<T>(DrawEffect effect, ValueParameterKey<T> key) where T : struct
-            => new PropertyPin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
+            => new LivePin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
 
         private static IVLPin ObjectPin<T>(DrawEffect effect, ObjectParameterKey<T> key)
-            => new PropertyPin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
+            => new LivePin<T>(() => effect.Parameters.Get(key), v => effect.Parameters.Set(key, v));
 
         /// <summary>A color given as a value is the color; any other input (a shader graph) is carried as it is.</summary>
         private static IVLPin ColorInputPin(DrawEffect effect)
-            => new PropertyPin<object>(() => effect.Parameters.Get(DrawEffect.ColorInputKey), v =>
+            => new LivePin<object>(() => effect.Parameters.Get(DrawEffect.ColorInputKey), v =>
             {
                 effect.Parameters.Set(DrawEffect.ColorInputKey, v);
                 if (v is Color4 color)
                     effect.Parameters.Set(DrawEffect.ColorKey, color);
             });
-
-        /// <summary>An input whose value is that of a property of the node's output object.</summary>
-        private sealed class PropertyPin<T> : IVLPin<T>
-        {
-            private readonly Func<T> get;
-            private readonly Action<T> set;
-
-            public PropertyPin(Func<T> get, Action<T> set)
-            {
-                this.get = get;
-                this.set = set;
-            }
-
-            public T Value
-            {
-                get => get();
-                set => set(value);
-            }
-
-            public Type Type => typeof(T);
-
-            public object BoxedValue
-            {
-                get => Value;
-                set => Value = (T)value;
-            }
-        }
     }
 }

@@ -47,31 +47,6 @@ namespace VL.Stride.Effects.TextureFX
             => new TextureFXPin(name, role, () => new Pin<T>(value));
     }
 
-    /// <summary>An output pin whose value is computed when it is read.</summary>
-    public sealed class ComputedPin<T> : IVLPin<T>
-    {
-        private readonly Func<T> compute;
-
-        public ComputedPin(Func<T> compute)
-        {
-            this.compute = compute;
-        }
-
-        public T Value
-        {
-            get => compute();
-            set => throw new InvalidOperationException("An output pin of a texture node can't be written.");
-        }
-
-        public Type Type => typeof(T);
-
-        public object BoxedValue
-        {
-            get => Value;
-            set => Value = (T)value;
-        }
-    }
-
     /// <summary>
     /// A texture node made by name: its input pins carry the effect's textures and parameters; reading
     /// its output renders the effect into a texture of the size and format asked for and returns it.
@@ -88,7 +63,7 @@ namespace VL.Stride.Effects.TextureFX
             specs = pins.ToArray();
             Effect = new TextureFXEffect(name);
             Inputs = specs.Select(s => s.Make()).ToArray();
-            Outputs = new IVLPin[] { new ComputedPin<Texture>(Render) };
+            Outputs = new IVLPin[] { new LivePin<Texture>(Render) };
         }
 
         public NodeContext Context { get; }
