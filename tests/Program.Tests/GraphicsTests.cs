@@ -191,7 +191,8 @@ namespace Program.Tests
         {
             using var host = new Host();
             var directory = NewDirectory();
-            var pixels = new uint[] { 0xFF0000FF, 0xFF00FF00, 0xFFFF0000, 0xFF123456, 0xFFFFFFFF, 0xFF000000 };
+            // The last but one pixel is white at half alpha: it is read back as written, not premultiplied.
+            var pixels = new uint[] { 0xFF0000FF, 0xFF00FF00, 0xFFFF0000, 0xFF123456, 0x80FFFFFF, 0xFF000000 };
             var file = WriteImage(directory, "image.png", pixels, 3, 2);
 
             var reader = TextureReader_P.Create(host.Context);
@@ -366,7 +367,7 @@ namespace Program.Tests
             File.WriteAllText(Path.Combine(directory, "notes.txt"), "not an image");
 
             var player = _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride_P.Create(host.Context);
-            foreach (var frame in new[] { 0, 2, 1 })
+            foreach (var frame in new[] { 0, 2, 1, 3 })
             {
                 Texture output = null;
                 int frameCount = 0;

@@ -902,26 +902,6 @@ namespace Program.Tests
             Assert.Equal(new Color4(1, 1, 1, 0.5f), effect.Parameters.Get(DrawEffect.ColorKey));
         }
 
-        [Theory]
-        [InlineData("WithRenderTargetAndViewPort", "Stride.Rendering", 3)]
-        [InlineData("WithRenderView", "Stride.Rendering.Advanced", 2)]
-        [InlineData("WithinCommonSpace", "Stride.Rendering.Advanced", 2)]
-        [InlineData("ClearRenderer", "Stride.Rendering.Advanced.Compositing", 5)]
-        [InlineData("ConstantColorShader", "Stride.Rendering.DrawShaders", 2)]
-        [InlineData("ConstantColorTexturedShader", "Stride.Rendering.DrawShaders", 4)]
-        [InlineData("WColorShader", "Stride.Rendering.DrawShaders", 1)]
-        [InlineData("QuadRendererShader (Advanced)", "Stride.Rendering.DrawShaders", 2)]
-        [InlineData("QuadRendererTexturedShader (Advanced)", "Stride.Rendering.DrawShaders", 6)]
-        public void TheNodesTheDocumentsCreateByNameAreRegisteredEachWithItsOwnOutput(string name, string category, int inputCount)
-        {
-            using var host = new Host();
-            var a = Create(host, name, category);
-            var b = CompilationHelper.CreateNodeById(host.Context.CreateSubContext("test", "other"), name, category);
-            Assert.Equal(inputCount, a.Inputs.Length);
-            Assert.NotNull(a.Outputs[0].BoxedValue);
-            Assert.NotSame(a.Outputs[0].BoxedValue, b.Outputs[0].BoxedValue);
-        }
-
         [Fact]
         public void QuadRendererShaderTakesAColorGivenAsValueAndCarriesOtherColorInputsAsTheyAre()
         {

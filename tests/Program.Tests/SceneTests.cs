@@ -250,6 +250,12 @@ namespace Program.Tests
             channel.Value = state.SetPosition(new Vector3(5, 0, 0));
             location.Update(true, true, true, out _, out position);
             Assert.Equal(new Vector3(5, 0, 0), position);
+
+            // Without a state channel it keeps a default state of its own: position zero and identity.
+            var bare = _VL_Stride_Dummies_.Stride.Models.Location_C.Create(ctx.CreateSubContext("test", "bare"), null);
+            bare.Update(true, true, true, out _, out position);
+            bare.GetTransformation(out transformation);
+            Assert.Equal((Vector3.Zero, Matrix.Identity), (position, transformation));
         }
 
         /// <summary>A light shines along its entity's -Z axis.</summary>

@@ -175,7 +175,7 @@ namespace _VL_Stride_Graphics_.Video
                 // The requested frame is wrapped into the range from Loop From to the loop end, so
                 // any input value, including negative or past-the-end ones, selects an existing
                 // frame index.
-                _CoreLibBasics_.Math.Ranges.Generic._Operations_.Wrap<System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Frame_to_Display_In, Loop_From_In, result_304457_26536, out var result_304457_26535);
+                _CoreLibBasics_.Math.Ranges.Generic._Operations_.Wrap<System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Frame_to_Display_In, Loop_From_In, result_304457_26536 + 1, out var result_304457_26535);
                 var Key_304440 = VL.Core.Utils.CollectionBuilders.GetBuilder<System.Int32>(if_113931.DisplayFramePins, 1);
                 Key_304440.Add(result_304457_26535);
                 VL.Lib.Collections.Spread<System.Int32> result_304437 = Key_304440.Commit();

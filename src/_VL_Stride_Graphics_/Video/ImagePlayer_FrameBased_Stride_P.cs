@@ -408,7 +408,7 @@ namespace _VL_Stride_Graphics_.Video
              
              int gP_Wrap = Frame_to_Display_In_4;
              int gP_Wrap2 = PerfPad__Op1835002879;
-             int gP_Wrap3 = gA_Switch_Boolean2;
+             int gP_Wrap3 = gA_Switch_Boolean2 + 1;
              int gA_Wrap;
              // Frame to Display wraps into the range [Loop From, end], so any integer maps to a
              // frame. Frame 0 is displayed first because its reader is the first slice below.

@@ -8,7 +8,6 @@ namespace Stride.Graphics
     public enum BufferFlags
     {
         None = 0,
-        ConstantBuffer = 1,
         IndexBuffer = 2,
         VertexBuffer = 4,
         RenderTarget = 8,

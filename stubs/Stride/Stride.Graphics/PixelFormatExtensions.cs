@@ -15,11 +15,8 @@ namespace Stride.Graphics
                 case PixelFormat.R32G32B32A32_Float: return 16;
                 case PixelFormat.R32G32B32_Float: return 12;
                 case PixelFormat.R16G16B16A16_Float:
-                case PixelFormat.R16G16B16A16_UNorm:
                 case PixelFormat.R32G32_Float: return 8;
-                case PixelFormat.R8G8_UNorm:
-                case PixelFormat.R16_Float:
-                case PixelFormat.R16_UInt: return 2;
+                case PixelFormat.R16_UNorm: return 2;
                 case PixelFormat.R8_UNorm: return 1;
                 default: return 4;
             }

@@ -42,7 +42,10 @@ namespace Stride.Graphics
         {
             if (data is null || data.Length == 0)
                 return null;
-            using var decoded = SKBitmap.Decode(data);
+            using var codec = SKCodec.Create(new SKMemoryStream(data));
+            if (codec is null)
+                return null;
+            using var decoded = SKBitmap.Decode(codec);
             if (decoded is null)
                 return null;
             using var bitmap = decoded.ColorType == SKColorType.Rgba8888 && decoded.AlphaType != SKAlphaType.Premul

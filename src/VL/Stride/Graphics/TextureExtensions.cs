@@ -40,11 +40,9 @@ namespace VL.Stride.Graphics
         {
             if (string.IsNullOrEmpty(path))
                 throw new ArgumentException("No file given.", nameof(path));
-            using var decoded = SKBitmap.Decode(path) ?? throw new InvalidDataException($"'{path}' is no image file that can be read.");
-            var info = new SKImageInfo(decoded.Width, decoded.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
-            using var bitmap = new SKBitmap(info);
-            if (!decoded.CopyTo(bitmap, SKColorType.Rgba8888))
-                throw new InvalidDataException($"'{path}' could not be converted to RGBA.");
+            using var codec = SKCodec.Create(path) ?? throw new InvalidDataException($"'{path}' is no image file that can be read.");
+            var info = new SKImageInfo(codec.Info.Width, codec.Info.Height, SKColorType.Rgba8888, SKAlphaType.Unpremul);
+            using var bitmap = SKBitmap.Decode(codec, info) ?? throw new InvalidDataException($"'{path}' could not be converted to RGBA.");
             var description = new TextureDescription
             {
                 Dimension = TextureDimension.Texture2D,
