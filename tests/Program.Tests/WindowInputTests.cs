@@ -267,7 +267,13 @@ namespace Program.Tests
         private sealed class ViewRecorder : Stride.Rendering.Compositing.ISceneRenderer
         {
             public Stride.Rendering.RenderView View;
-            public void Draw(Stride.Rendering.RenderDrawContext context) => View = context.RenderContext.RenderView;
+            public Stride.Graphics.Texture Target;
+
+            public void Draw(Stride.Rendering.RenderDrawContext context)
+            {
+                View = context.RenderContext.RenderView;
+                Target = context.CommandList?.RenderTarget;
+            }
         }
 
         [Fact]
@@ -341,20 +347,31 @@ namespace Program.Tests
             var node = _VL_Stride_Engine_.Stride.Rendering.AdditionalSceneWindow_C.Create(host.Context, new RectangleF(0, 0, 320, 240), false, false, false,
                 Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
             var camera = new Stride.Engine.Entity("camera") { new Stride.Engine.CameraComponent(), new VL.Stride.Input.CameraInputSourceComponent() };
-            node.SetRenderStages_(_VL_Stride_Engine_.Stride.Rendering.RenderStages_C.Create(host.Context));
+            camera.Transform.Position = new Vector3(0, 0, 3);
             node.Update(camera, "Second", new Color4(0, 0, 1, 1), true, null, true, true, out var window);
             Assert.Equal("Second", window.Title);
             Assert.Equal(320, window.ClientBounds.Width);
 
-            node.GetSceneRenderer_(out var sceneRenderer);
-            Assert.NotNull(sceneRenderer);
-            var graphicsContext = VL.Stride.Resources.GetGraphicsContext(host.Context);
-            sceneRenderer.Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), graphicsContext));
+            // Given to a scene window, it draws that window's scene.
+            var drawn = new ViewRecorder();
+            var scene = new Stride.Engine.Scene();
+            scene.Entities.Add(new Stride.Engine.Entity("box") { new VL.Stride.Rendering.EntityRendererComponent { Renderer = drawn } });
+            var mainCamera = new Stride.Engine.Entity("main") { new Stride.Engine.CameraComponent() };
+            mainCamera.Transform.Position = new Vector3(0, 0, 6);
+            var sceneWindow = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(0, 0, 640, 360), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
+            var additional = new VL.Lib.Collections.SpreadBuilder<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>();
+            additional.Add(node);
+            sceneWindow.Update(new Stride.Engine.SceneInstance { RootScene = scene }, mainCamera, false, "Main", new Color4(0, 0, 0, 1), true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+                additional.ToSpread(), true, out _);
+            // Drawn last through its camera, into its back buffer; the main window's target is set back.
+            Assert.Equal(-3, drawn.View.View.M43, 4);
+            Assert.Equal(320, drawn.Target.Width);
+            sceneWindow.BackBuffer(out var mainBackBuffer);
+            Assert.Same(mainBackBuffer, VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList.RenderTarget);
             node.InputSource(out var input);
             Assert.NotNull(input);
             Assert.Same(input, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
-            // It draws into the window's back buffer.
-            Assert.Equal(320, graphicsContext.CommandList.RenderTarget.Width);
         }
 
         [Fact]
@@ -475,6 +492,12 @@ namespace Program.Tests
             Assert.Same(input, entity.Get<VL.Stride.Input.InputSourceComponent>().InputSource);
             // Render group 1 is not in the mask.
             Assert.Null(hidden.View);
+            // No post effects given: the default ones, with their tone map, while enabled; none while not.
+            var effects = Assert.IsType<Stride.Rendering.Images.PostProcessingEffects>(node.Compositor.PostEffects);
+            Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(effects.ColorTransforms));
+            node.Update(sceneInstance, camera, false, "My Scene", blue, true, null, false, Stride.Rendering.RenderGroupMask.Group0, true, "",
+                VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out _);
+            Assert.Null(node.Compositor.PostEffects);
         }
 
         [Fact]
@@ -546,6 +569,26 @@ namespace Program.Tests
             Assert.NotNull(node.Compositor.Camera.Get<Stride.Engine.CameraComponent>());
             Assert.NotNull(drawn.View);
             Assert.Equal("Default", window.Title);
+        }
+
+        [Fact]
+        public void SceneWindowRunsItsEnabledEditModeAndDrawsItsScene()
+        {
+            using var host = new Host();
+            var scene = new Stride.Engine.Scene();
+            var node = _VL_Stride_Engine_.Stride.SceneWindow_Hcvhp04ldd6NeZxLwOrv9k.Create(host.Context, new RectangleF(0, 0, 640, 360), false, false, false,
+                Stride.Graphics.PixelFormat.R8G8B8A8_UNorm_SRgb, Stride.Graphics.PixelFormat.D24_UNorm_S8_UInt);
+            node.InputEditMode.SetEnabled_(true);
+            void Frame() => node.Update(new Stride.Engine.SceneInstance { RootScene = scene }, null, true, "Edit", new Color4(0, 0, 0, 1), true, null, true, Stride.Rendering.RenderGroupMask.All, true, "",
+                VL.Lib.Collections.Spread<_VL_Stride_Engine_.Stride.Rendering.IAdditionalSceneRenderer_I>.Empty, true, out _);
+            Frame();
+            Assert.Same(node.InputEditMode, VL.Stride.Engine.EntityUtils.GetEditMode(scene));
+            // Its scene was drawn with the window's input: Ctrl+Z in the window undoes.
+            node.InputSource(out var input);
+            ((InputSourceStandIn)input).Keyboard.Press(Keys.LeftCtrl);
+            ((InputSourceStandIn)input).Keyboard.Press(Keys.Z);
+            Frame();
+            Assert.True(node.InputEditMode.__slot_BAPWN4a0EtTP6WcJdaHYDi);
         }
     }
 }

@@ -6,8 +6,9 @@ namespace _VL_Stride_Engine_.Stride.Rendering
     /// <summary>
     /// What an additional scene window or texture draws each frame: into its target, it hands the
     /// target's input to the camera's CameraInputSourceComponent, clears while asked to, and draws the
-    /// multiview settings (if any) with the camera's view. It keeps the scene settings given (render
-    /// stages, post effects, light shafts, VR, subsurface scattering, MSAA, depth binding).
+    /// scene entities that the compositor drawing it hands it, then the multiview settings (if any),
+    /// with the camera's view; then it sets back the render target it found. It keeps the scene settings
+    /// given (render stages, post effects, light shafts, VR, subsurface scattering, MSAA, depth binding).
     /// </summary>
     [Serializable]
     [VL.Core.Import.NameAttribute("AdditionalSceneRendererCore")]
@@ -63,7 +64,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 
         public AdditionalSceneRendererCore_C(NodeContext context, uint identity) : base(context, identity) { }
 
-        private sealed class SceneRenderer : global::Stride.Rendering.Compositing.SceneRendererBase
+        internal sealed class SceneRenderer : global::Stride.Rendering.Compositing.SceneRendererBase
         {
             private readonly global::Stride.Rendering.Compositing.SceneExternalCameraRenderer cameraRenderer = new();
 
@@ -71,22 +72,38 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             public global::Stride.Input.IInputSource InputSource;
             public global::Stride.Graphics.Texture Target;
             public global::VL.Stride.Rendering.ViewportSettings Multiview;
+            /// <summary>The scene entities drawn, as the compositor drawing this hands them.</summary>
+            public global::Stride.Rendering.Compositing.ISceneRenderer Scene;
             public readonly global::Stride.Rendering.Compositing.ClearRenderer Clear = new() { Enabled = false };
 
             protected override void DrawCore(global::Stride.Rendering.RenderDrawContext context)
             {
                 var commandList = context.CommandList;
+                var found = commandList?.RenderTarget;
                 if (Target != null && commandList != null)
                     commandList.SetRenderTargetAndViewport(commandList.DepthStencilBuffer, Target);
-                CameraSceneDrawing.Draw(context, cameraRenderer, Camera, InputSource, Clear, Multiview != null ? new Drawer(Multiview) : null);
+                CameraSceneDrawing.Draw(context, cameraRenderer, Camera, InputSource, Clear, new Drawer(Scene, Multiview));
+                if (Target != null && commandList != null)
+                    commandList.SetRenderTargetAndViewport(commandList.DepthStencilBuffer, found);
             }
         }
 
         private sealed class Drawer : global::Stride.Rendering.Compositing.ISceneRenderer
         {
-            private readonly global::Stride.Rendering.IGraphicsRendererBase inner;
-            public Drawer(global::Stride.Rendering.IGraphicsRendererBase inner) => this.inner = inner;
-            public void Draw(global::Stride.Rendering.RenderDrawContext context) => inner.Draw(context);
+            private readonly global::Stride.Rendering.Compositing.ISceneRenderer scene;
+            private readonly global::Stride.Rendering.IGraphicsRendererBase multiview;
+
+            public Drawer(global::Stride.Rendering.Compositing.ISceneRenderer scene, global::Stride.Rendering.IGraphicsRendererBase multiview)
+            {
+                this.scene = scene;
+                this.multiview = multiview;
+            }
+
+            public void Draw(global::Stride.Rendering.RenderDrawContext context)
+            {
+                scene?.Draw(context);
+                multiview?.Draw(context);
+            }
         }
     }
 }

@@ -50,7 +50,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             return (T)this;
         }
 
-        public void Dispose() { }
+        public virtual void Dispose() { }
 
         protected SceneRendererSettings() { }
 
