@@ -756,6 +756,34 @@ namespace Program.Tests
             Assert.Equal(3, otherMesh.Draw.DrawCount);
         }
 
+        public struct Vector4Data : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<VL.Lib.Collections.Spread<Vector4>>
+        {
+            public static void CreateDefault(out VL.Lib.Collections.Spread<Vector4> Output_Out) => Output_Out = VL.Lib.Collections.Spread<Vector4>.Empty;
+        }
+
+        [Fact]
+        public void DynamicMeshIndexedDrawsTheVerticesGivenByTheIndicesGiven()
+        {
+            using var host = new Host();
+            var vertices = SpreadOf(new Vector4(0, 0, 0, 1), new Vector4(1, 0, 0, 1), new Vector4(0, 1, 0, 1));
+            var box = new BoundingBox(Vector3.Zero, new Vector3(1, 1, 0));
+            var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
+
+            var node = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_Indexed_P<VL.Lib.Collections.Spread<Vector4>>.Create<Vector4Data>(host.Context);
+            node.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, Pos4, global::Stride.Graphics.PrimitiveType.LineStrip, SpreadOf(2, 1, 0, 2), box);
+            node.GetMesh(out var mesh);
+            Assert.Equal(global::Stride.Graphics.PrimitiveType.LineStrip, mesh.Draw.PrimitiveType);
+            Assert.Equal(4, mesh.Draw.DrawCount);
+            Assert.Equal(vertices, mesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList).Take(3));
+            Assert.Equal(new[] { 2, 1, 0, 2 }, mesh.Draw.IndexBuffer.Buffer.GetData<int>(commandList).Take(4));
+            Assert.Equal(box, mesh.BoundingBox);
+
+            // Fewer indices make a new mesh that draws only those.
+            node.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, Pos4, global::Stride.Graphics.PrimitiveType.LineStrip, SpreadOf(0, 1), box);
+            node.GetMesh(out mesh);
+            Assert.Equal(2, mesh.Draw.DrawCount);
+        }
+
         [Fact]
         public void DynamicBufferMeshDrawsTheBuffersGiven()
         {

@@ -99,6 +99,25 @@ namespace Program.Tests
             Assert.Contains("DivMod_1 = DivMod(Constant, Constant_1);", divModSource);
         }
 
+        [Fact]
+        public void DivideLerpAndDeclareVar_WriteTheirVariablesIntoTheShader()
+        {
+            using var host = new Host();
+            var a = Constant(host, new Vector4(1, 2, 3, 4));
+            var b = Constant(host, new Vector4(2));
+            OperatorDivide_P<Vector4>.Create(Sub(host, "Divide")).Update<AdM>(a, b, out var quotient);
+            Lerp_P<Vector4>.Create(Sub(host, "Lerp")).Update<AdM>(quotient, b, Constant(host, 0.25f), out var lerp);
+            DeclareVar_P<Vector4>.Create(Sub(host, "DeclareVar")).Update("Result", lerp, out var result);
+
+            var (source, _) = Generate<Vector4, AdM>(host, result);
+
+            Assert.Contains("Divide = (Constant / Constant_1);", source);
+            Assert.Contains("Lerp = lerp(Divide, Constant_1, Constant_2);", source);
+            Assert.Contains("float4 Result;", source);
+            Assert.Contains("Result = Lerp;", source);
+            Assert.Contains("return Result;", source);
+        }
+
         public struct Int2Adaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Int2>
         {
             public static void CreateDefault(out Int2 Output_Out) => Output_Out = default;

@@ -57,18 +57,69 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 __instanceBeingConstructed__ = null;
             }
         }
+        /// <summary>
+        /// Writes the vertices into the vertex buffer and the indices into the index buffer on
+        /// every update, and builds a new mesh of them when the declaration, topology, data or
+        /// bounding box changed or a buffer was made anew.
+        /// </summary>
+        [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
+        [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
+        public DynamicMesh_Indexed_P<T> Update<AdM>([VL.Core.Import.PinAttribute(Name = "Data")] T Data_In, [VL.Core.Import.PinAttribute(Name = "Vertex Declaration")] global::Stride.Graphics.VertexDeclaration Vertex_Declaration_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("TriangleList", false)] [VL.Core.Import.PinAttribute(Name = "Topology")] global::Stride.Graphics.PrimitiveType Topology_In, [VL.Core.Import.PinAttribute(Name = "Indices")] VL.Lib.Collections.Spread<int> Indices_In, [VL.Core.Import.PinAttribute(Name = "Bounding Box")] global::Stride.Core.Mathematics.BoundingBox Bounding_Box_In)
+            where AdM : struct, _VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<T>
+        {
+            var nodeContext = __GetContext__();
+            var hasDeclaration = Vertex_Declaration_In != null;
+            var vertexDeclaration = __p_L0OztcpBnknL3BfzhQ368f.Update(Vertex_Declaration_In, out var declarationChanged, out _);
+            var primitiveType = __p_KA1NaMeaNviOie23afUXor.Update(Topology_In, out var topologyChanged, out _);
+            var element = __p_BeefgofRNqBQDvNDA2IxeE.Update(Data_In, out var dataChanged, out _);
+            var boundingBox = __p_VCDP5WRoV6RMZXL4HKDzqQ.Update(Bounding_Box_In, out var boundingBoxChanged, out _);
+            // Without a declaration the buffer layout is unknown, so nothing is uploaded; a new
+            // declaration makes the vertex buffer anew.
+            var buffer = __p_P6AUPLIaonsQGmPaw8zxXK.Update<T, AdM>(Data_In, 0, 0, false, __slot_OPQX1WBPf6qOYT12DtrPap, false, false, declarationChanged, hasDeclaration, out var vertexBuffer, out var vertexBufferChanged);
+            var cache = __cache_KoXRkYhzfDfNql2ORxYSUM ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple<global::Stride.Rendering.Mesh>>(System.ValueTuple.Create<global::Stride.Rendering.Mesh>((global::Stride.Rendering.Mesh)null));
+            // The index buffer node lives in the state of the cache, made on the first update.
+            var cacheState = VL.AppServices.CompilationHelper.Restore<__ByU5QMktASMLzHURCA03DU>(cache.State, nodeContext) ?? new __ByU5QMktASMLzHURCA03DU();
+            var indexState = VL.AppServices.CompilationHelper.Restore<__Hp8G631HUygOyvIyA4s9rS>(cacheState.__if_N8ZOcluova6NprEtgsFZ4D, nodeContext) ?? new __Hp8G631HUygOyvIyA4s9rS()
+            {
+                __p_CGvIWVPE9K3QR2dMmimiX4 = _VL_Stride_Graphics_.Stride.Buffers.DynamicBuffer_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "CGvIWVPE9K3QR2dMmimiX4")),
+            };
+            indexState.__p_CGvIWVPE9K3QR2dMmimiX4 = indexState.__p_CGvIWVPE9K3QR2dMmimiX4.Update<VL.Lib.Collections.Spread<int>, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Indices_In, 0, 0, false, false, __slot_VudVKwSJncJOIFacfNRwJi, false, false, true, out var indexBuffer, out var indexBufferChanged);
+            cacheState.__if_N8ZOcluova6NprEtgsFZ4D = indexState;
+            var vertexBufferSize = vertexBuffer?.SizeInBytes ?? 0;
+            var changed = declarationChanged || topologyChanged || dataChanged || boundingBoxChanged || vertexBufferChanged || indexBufferChanged;
+            var outputs = cache.Outputs;
+            // A mesh needs vertices and the declaration that reads them; until then the last mesh
+            // stays.
+            if (changed && vertexBufferSize > 0 && hasDeclaration)
+            {
+                var vertexCount = vertexBufferSize / Vertex_Declaration_In.VertexStride;
+                // Indices are 32 bit, 4 bytes each; without indices the vertices are drawn in order.
+                var indexCount = (indexBuffer?.SizeInBytes ?? 0) / __slot_USMC24FyXCwORdkU4UyUKi;
+                var meshDraw = new global::Stride.Rendering.MeshDraw()
+                {
+                    PrimitiveType = Topology_In,
+                    VertexBuffers = new[] { new global::Stride.Graphics.VertexBufferBinding(vertexBuffer, Vertex_Declaration_In, vertexCount) },
+                    IndexBuffer = indexCount > 0 ? new global::Stride.Graphics.IndexBufferBinding(indexBuffer, __slot_KqjpobV8vpPOKqYnSWSoxN, indexCount) : null,
+                    DrawCount = indexCount > 0 ? indexCount : vertexCount,
+                };
+                outputs = System.ValueTuple.Create(new global::Stride.Rendering.Mesh() { Draw = meshDraw, BoundingBox = Bounding_Box_In });
+            }
+            // The cache keeps the mesh for GetMesh and the state with the index buffer node.
+            cache = cache.Update(System.ValueTuple.Create(), nodeContext.IsImmutable, true, cacheState, outputs);
+            return __WITH__(vertexDeclaration, buffer, primitiveType, element, boundingBox, cache);
+        }
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "PwY6LKPeo6iO0yovVrdC7t", PersistentId = "JmqfQQPPaDsOHOX2IDrOFT")]
         [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public DynamicMesh_Indexed_P<T> GetMesh([VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Rendering.Mesh Output_Out)
         {
-            // With no cache yet, a throwaway manager seeded with a null mesh is used and never
-            // stored, so until a cache is assigned elsewhere the Output pin is always null.
+            // Before the first Update has built a mesh, a throwaway manager seeded with a null
+            // mesh is used, so the Output pin is null until then.
             var cache = __cache_KoXRkYhzfDfNql2ORxYSUM ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple<global::Stride.Rendering.Mesh>>(System.ValueTuple.Create<global::Stride.Rendering.Mesh>((global::Stride.Rendering.Mesh)null));
-            // The cache key is the empty tuple, so there is exactly one cached mesh and it is
-            // returned as is; nothing here rebuilds it when the vertex declaration, primitive
-            // type, element or bounding box change.
+            // The cache key is the empty tuple, so there is exactly one cached mesh: the one the
+            // last Update built from the vertex declaration, primitive type, data and bounding box.
             var NodeOutput = cache.Outputs.Item1;
             Output_Out = NodeOutput;
             return this;
@@ -104,8 +155,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             __p_KA1NaMeaNviOie23afUXor = primitiveType;
             __p_BeefgofRNqBQDvNDA2IxeE = element;
             __p_VCDP5WRoV6RMZXL4HKDzqQ = boundingBox;
-            // The cache starts empty, so the first GetMesh falls back to a fresh cache holding a
-            // null mesh.
+            // The cache starts empty; the first Update fills it.
             __cache_KoXRkYhzfDfNql2ORxYSUM = null;
             return _self;
         }
@@ -119,8 +169,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             __p_KA1NaMeaNviOie23afUXor = _CoreLibBasics_.Control.Changed_P<global::Stride.Graphics.PrimitiveType>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
             __p_BeefgofRNqBQDvNDA2IxeE = _CoreLibBasics_.Control.Changed_P<T>.CreateDefault<AdM>();
             __p_VCDP5WRoV6RMZXL4HKDzqQ = _CoreLibBasics_.Control.Changed_P<global::Stride.Core.Mathematics.BoundingBox>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            // As in __Create__, the cache starts empty and is filled only when a cache is assigned
-            // later.
+            // As in __Create__, the cache starts empty and the first Update fills it.
             __cache_KoXRkYhzfDfNql2ORxYSUM = null;
             return _self;
         }

@@ -70,6 +70,36 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations{
   }
   
   
+  [global::VL.Core.CompilerServices.ShowCategory(true)]
+  [return: global::VL.Core.Import.Pin(Name = "State Output", IsState = true)]
+  public OperatorDivide_P<T> Update<AdM>([global::VL.Core.Import.Pin(Name = "Input")]VL.Stride.Shaders.ShaderFX.SetVar<T> Input_In, [global::VL.Core.Import.Pin(Name = "Input 2")]VL.Stride.Shaders.ShaderFX.SetVar<T> Input_2_In, [global::VL.Core.Import.Pin(Name = "Output")]out VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out)
+   where AdM : struct, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<T>
+  {
+   var cache = __cache_GVrGfMVxKQ8MiblnRbQEq9 ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>, VL.Stride.Shaders.ShaderFX.SetVar<T>>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>>>(System.ValueTuple.Create<VL.Stride.Shaders.ShaderFX.SetVar<T>>(null));
+   var inputs = (Input_In, Input_2_In);
+   var outputs = cache.Outputs;
+   // The division is built anew only when one of the two input variables changes.
+   if (cache.InputsChanged(inputs))
+   {
+    // An input without a variable reads as the default of T.
+    AdM.CreateDefault(out T default1);
+    _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Input_In, default1, out var dividend);
+    AdM.CreateDefault(out T default2);
+    _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Input_2_In, default2, out var divisor);
+    var operation = new VL.Stride.Shaders.ShaderFX.BinaryOperation<T>(__slot_IqZqzCk908ULp9d2wPgKI1, dividend, divisor);
+    _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<VL.Stride.Shaders.ShaderFX.BinaryOperation<T>, T>(__slot_IqZqzCk908ULp9d2wPgKI1, operation, out var output);
+    outputs = System.ValueTuple.Create(output);
+    cache = cache.Update(inputs, __GetContext__().IsImmutable, false, null, outputs);
+   }
+   else
+   {
+    cache.Update(inputs, __GetContext__().IsImmutable, false);
+   }
+   Output_Out = outputs.Item1;
+   return __WITH__(cache);
+  }
+  
+  
   // for use from static factory methods with additional arguments
   [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Constructor)]
   [return: global::VL.Core.Import.Pin(IsState = true)]
