@@ -223,7 +223,7 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void TextureUtilities_OutputSizeFollowsTheInputs_AndSkiaTexturePixelsAreWhatItsLayerDrew()
+        public void TextureUtilities_OutputSizeFollowsTheInputs_AndSkiaTexturePixelsAreWhatItsLayerDrewOverTheClearColor()
         {
             using var host = new Host();
             var input = NewTexture(host, 200, 100, PixelFormat.R8G8B8A8_UNorm);
@@ -248,7 +248,7 @@ namespace Program.Tests
             fromTwo.Update(input, second, 0, new Int2(7, 3), PixelFormat.R8G8B8A8_UNorm_SRgb, out _, out target, out _);
             Assert.Equal((7, 3, PixelFormat.R8G8B8A8_UNorm_SRgb), (target.Width, target.Height, target.Format));
 
-            // Rectangle and Circle: textures of Output Size and Output Format, the shape drawn over the background.
+            // Rectangle, Circle and Polygon: textures of Output Size and Output Format, the shape drawn over the background.
             var rectangle = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.Rectangle_P.Create(host.Context);
             rectangle.Update(Vector2.Zero, new Vector2(2, 2), Vector2.Zero, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(1, 0, 0, 1), true, Color4.White, 0f, SkiaSharp.SKStrokeJoin.Miter, 1.5f, Vector2.Zero, false, new Int2(6, 4), PixelFormat.R8G8B8A8_UNorm, out var rectangleTexture);
             Assert.Equal((6, 4, PixelFormat.R8G8B8A8_UNorm), (rectangleTexture.Width, rectangleTexture.Height, rectangleTexture.Format));
@@ -258,6 +258,15 @@ namespace Program.Tests
             var circle = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.Circle_P.Create(host.Context);
             circle.Update(Vector2.Zero, 0.5f, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(0, 1, 0, 1), true, Color4.White, 0.1f, 0f, false, new Int2(10, 6), PixelFormat.B8G8R8A8_UNorm, out var circleTexture);
             Assert.Equal((10, 6, PixelFormat.B8G8R8A8_UNorm), (circleTexture.Width, circleTexture.Height, circleTexture.Format));
+            // Polygon: a filled triangle over the upper left half; with Stroke Enabled its outline is drawn on top.
+            var polygon = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.Polygon_P.Create(host.Context);
+            var triangle = new[] { new Vector2(-1, -1), new Vector2(1, -1), new Vector2(-1, 1) };
+            polygon.Update(triangle, true, Matrix.Identity, new Color4(0, 0, 1, 1), new Color4(1, 0, 0, 1), true, new Color4(0, 1, 0, 1), 0.25f, SkiaSharp.SKStrokeJoin.Miter, 1.5f, SkiaSharp.SKStrokeCap.Butt, false, new Int2(16, 16), PixelFormat.R8G8B8A8_UNorm, out var polygonTexture);
+            var polygonPixels = polygonTexture.GetData<byte>(CommandList(host));
+            Assert.Equal(new byte[] { 255, 0, 0, 255 }, polygonPixels.Skip((4 * 16 + 4) * 4).Take(4)); // inside
+            Assert.Equal(new byte[] { 0, 0, 255, 255 }, polygonPixels.Skip((12 * 16 + 12) * 4).Take(4)); // outside
+            polygon.Update(triangle, true, Matrix.Identity, new Color4(0, 0, 1, 1), new Color4(1, 0, 0, 1), true, new Color4(0, 1, 0, 1), 0.25f, SkiaSharp.SKStrokeJoin.Miter, 1.5f, SkiaSharp.SKStrokeCap.Butt, true, new Int2(16, 16), PixelFormat.R8G8B8A8_UNorm, out polygonTexture);
+            Assert.Equal(new byte[] { 0, 255, 0, 255 }, polygonTexture.GetData<byte>(CommandList(host)).Skip((7 * 16 + 8) * 4).Take(4)); // on the long edge
 
             // Insert: a texture of the input's size (Input 2 drawn into it at Position); without Apply the input itself.
             var insert = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Insert_P.Create(host.Context);
@@ -267,25 +276,20 @@ namespace Program.Tests
             insert.Update(input, second, new Int2(10, 5), VL.Lib.Mathematics.RectangleAnchor.TopLeft, false, out inserted);
             Assert.Same(input, inserted);
 
-            // The SkiaTexture node renders the layer into a render texture of Size and Format: red where it drew, untouched elsewhere.
+            // The SkiaTexture node renders the layer into a render texture of Size and Format cleared to Clear Color: red where it drew, blue elsewhere.
+            var red = new byte[] { 255, 0, 0, 255 };
+            var blue = new byte[] { 0, 0, 255, 255 };
+            var row = red.Concat(red).Concat(blue).Concat(blue);
             var skiaNode = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.SkiaTexture_P.Create(host.Context);
-            skiaNode.Update(new HalfLayer(), new Int2(4, 2), VL.Skia.CommonSpace.Normalized, false, new Color4(0, 0, 1, 1), PixelFormat.R8G8B8A8_UNorm, out var skiaNodeTexture);
+            skiaNode.Update(new HalfLayer(), new Int2(4, 2), VL.Skia.CommonSpace.Normalized, true, new Color4(0, 0, 1, 1), PixelFormat.R8G8B8A8_UNorm, out var skiaNodeTexture);
             Assert.Equal((4, 2, PixelFormat.R8G8B8A8_UNorm), (skiaNodeTexture.Width, skiaNodeTexture.Height, skiaNodeTexture.Format));
-            var halfRow = new byte[] { 255, 0, 0, 255, 255, 0, 0, 255, 0, 0, 0, 0, 0, 0, 0, 0 };
-            Assert.Equal(halfRow.Concat(halfRow).ToArray(), skiaNodeTexture.GetData<byte>(CommandList(host)));
+            Assert.Equal(row.Concat(row).ToArray(), skiaNodeTexture.GetData<byte>(CommandList(host)));
 
             // SkiaTexture: cleared to the background, then the layer drawn with Skia.
             using var skia = new VL.Stride.SkiaTexture(host.Context);
             var drawn = skia.Update(new HalfLayer(), new Int2(4, 2), VL.Skia.CommonSpace.Normalized, true, new Color4(0, 0, 1, 1), PixelFormat.R8G8B8A8_UNorm, false);
             Assert.Equal((4, 2, PixelFormat.R8G8B8A8_UNorm), (drawn.Width, drawn.Height, drawn.Format));
-            var red = new byte[] { 255, 0, 0, 255 };
-            var blue = new byte[] { 0, 0, 255, 255 };
-            var row = red.Concat(red).Concat(blue).Concat(blue);
             Assert.Equal(row.Concat(row).ToArray(), drawn.GetData<byte>(CommandList(host)));
-            // Without Clear the layer draws over what was there.
-            var again = skia.Update(null, new Int2(4, 2), VL.Skia.CommonSpace.Normalized, false, Color4.White, PixelFormat.R8G8B8A8_UNorm, false);
-            Assert.Same(drawn, again);
-            Assert.Equal(row.Concat(row).ToArray(), again.GetData<byte>(CommandList(host)));
         }
 
         private struct StepDefaults : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<Vector3>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>

@@ -238,14 +238,13 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 var __p_RLCjTp5qBgnP5aXBxiHjV9_temp__ = _s.__p_RLCjTp5qBgnP5aXBxiHjV9;
                 var layers = __p_GQjdz0Avu7ELOQbbPQher9_node__;
                 var space = default(VL.Skia.CommonSpace);
-                var autoClear = true;
+                var drawTextBounds = true;
                 var clearColor = backgroundColor;
                 var format = outputFormat;
                 var subSampleState = false;
-                // Auto clear wipes the texture to Background Color before every draw; without it
-                // earlier frames would show through. Output Size and Output Format decide the
-                // texture that is created.
-                var textureOrNothing = __p_RLCjTp5qBgnP5aXBxiHjV9_temp__.Update(layers, outputSize, space, autoClear, clearColor, format, subSampleState);
+                // The texture is wiped to Background Color before every draw. Output Size and
+                // Output Format decide the texture that is created.
+                var textureOrNothing = __p_RLCjTp5qBgnP5aXBxiHjV9_temp__.Update(layers, outputSize, space, drawTextBounds, clearColor, format, subSampleState);
                 
                 // In an immutable context the state object is never written in place. A copy is
                 // made only if some inner node returned a different instance, so snapshots held

@@ -137,7 +137,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             // The inputs are packed in a different order from the parameters and nested after
             // seven items, since a ValueTuple holds at most seven elements plus a rest tuple. Any
             // new input must be added here and to the cache type in the same position.
-            var inputs = System.ValueTuple.Create(in0, in1/* Closed */, in4/* Fill Color */, in5/* Fill Enabled */, in6/* Stroke Color */, in7/* Stroke Width */, in8/* Stroke Join */, System.ValueTuple.Create(in9/* Stroke Cap */, in10/* Stroke Miter */, in11/* Stroke Enabled */, in2/* Transformation */, in13/* Output Size */, in3/* Background Color */, in14/* Output Format */));
+            var inputs = (in0, in1/* Closed */, in4/* Fill Color */, in5/* Fill Enabled */, in6/* Stroke Color */, in7/* Stroke Width */, in8/* Stroke Join */, in9/* Stroke Cap */, in10/* Stroke Miter */, in11/* Stroke Enabled */, in2/* Transformation */, in13/* Output Size */, in3/* Background Color */, in14/* Output Format */);
             var outputs = outputCache.Outputs;
             global::Stride.Graphics.Texture _SkiaTexture;
             // Recompute only when some value in the input tuple differs from the last call;
@@ -168,23 +168,26 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 }
                 // The fill paint always starts from the same shared static default paint and sets
                 // only its color, with no shader.
+                var assign0/*Fill_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
                 var fillNode = state.__p_BSMgJQp4QYlNyLP3DXa4UK.Update(
                     Paint_In: __v_Cvatjrr6j9vLDQpUwOPziq, 
                     Fill_Color_In: in4/* Fill Color */, 
                     Shader_In: null, 
-                    out var assign0/*Fill_Paint_Out*/);
+                    ref assign0/*Fill_Paint_Out*/);
                 // The fill polygon is always built. Fill Enabled is passed through, so a disabled
                 // fill still takes a slot in the group rather than being left out.
+                var assign1/*Output*/ = default(VL.Skia.ILayer);
                 var fillLayerNode = state.__p_PTg6XAdX34DMl0jY3Y03JM.Update(
                     Points_In: in0, 
                     Closed_In: in1/* Closed */, 
                     Paint_In: assign0/*Fill_Paint_Out*/, 
                     FillType_In: default(SkiaSharp.SKPathFillType), 
                     Enabled_In: in5/* Fill Enabled */, 
-                    out var assign1/*Output*/);
+                    ref assign1/*Output*/);
                 VL.Skia.ILayer assign2/*Fill_Layer_Out*/ = assign1/*Output*/;
                 // The stroke paint starts from its own static default paint, separate from the
                 // fill paint, so stroke settings never leak into the fill.
+                var assign3/*Stroke_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
                 var strokeNode = state.__p_B5cIyCpF5TePtqjZeNNVvJ.Update(
                     Paint_In: __v_DVSVV2o5FKMN0ad0QhRjnY, 
                     Stroke_Color_In: in6/* Stroke Color */, 
@@ -192,14 +195,15 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                     Stroke_Join_In: in8/* Stroke Join */, 
                     Stroke_Cap_In: in9/* Stroke Cap */, 
                     Stroke_Miter_In: in10/* Stroke Miter */, 
-                    out var assign3/*Stroke_Paint_Out*/);
+                    ref assign3/*Stroke_Paint_Out*/);
+                var assign4/*Output*/ = default(VL.Skia.ILayer);
                 var strokeLayerNode = state.__p_DuDXfndMw0lNxxsGTaN35q.Update(
                     Points_In: in0, 
                     Closed_In: in1/* Closed */, 
                     Paint_In: assign3/*Stroke_Paint_Out*/, 
                     FillType_In: default(SkiaSharp.SKPathFillType), 
                     Enabled_In: in11/* Stroke Enabled */, 
-                    out var assign4/*Output*/);
+                    ref assign4/*Output*/);
                 VL.Skia.ILayer assign5/*Stroke_Layer_Out*/ = assign4/*Output*/;
                 // Capacity 2, for the fill and stroke layers. Passing the previous spread lets the
                 // builder reuse it when the contents are unchanged.
@@ -208,18 +212,20 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 groupBuilder.Add(assign2/*Fill_Layer_Out*/);
                 groupBuilder.Add(assign5/*Stroke_Layer_Out*/);
                 var groupContents = groupBuilder.Commit();
+                var assign6/*Output*/ = default(VL.Skia.ILayer);
                 var groupNode = state.__p_DJHo39eGocXODSmGvMMH91.Update(
                     Contents_In: groupContents, 
                     RenderChildrenFirst_In: false, 
                     GroupOpacityLikeFigma_In: true, 
-                    out var assign6/*Output*/);
+                    ref assign6/*Output*/);
                 var assign7/*Group_Out*/ = assign6/*Output*/;
                 // The transformation applies to the whole group, so fill and stroke always move
                 // together.
+                var assign8/*Output*/ = default(VL.Skia.ILayer);
                 var transformNode = state.__p_MqkTJGbxgO6PlgXZx9BDiL.Update(
                     Layer_In: assign7/*Group_Out*/, 
                     Matrix_In: in2/* Transformation */, 
-                    out var assign8/*Output*/);
+                    ref assign8/*Output*/);
                 var skiaTexture = state.__p_PiehjrjJqcMOVg4dBXkAGK;
                 // Draws into a texture of Output Size with the Background Color and Output Format.
                 // Space, text bounds and multisampling are fixed here and are not exposed as
