@@ -54,7 +54,6 @@ namespace Stride.Rendering.Compositing
         {
             // 24 bits of depth, then the stencil in the high byte.
             PixelFormat.D24_UNorm_S8_UInt => BitConverter.GetBytes((uint)MathF.Round(Math.Clamp(depth, 0f, 1f) * 0xFFFFFF) | (uint)stencil << 24),
-            PixelFormat.D32_Float => BitConverter.GetBytes(depth),
             _ => throw new NotSupportedException($"A {format} target can't be cleared to a depth here."),
         };
     }
