@@ -42,7 +42,7 @@ namespace VL.Stride.Models.Meshes
             {
                 cachedInput = Input;
                 isCached = true;
-                if (Input != null)
+                if (Input != null && Input.Draw != null)
                 {
                     var draw = Input.Draw;
                     cachedVertexDescription = GetDescriptors(Input.Draw);
