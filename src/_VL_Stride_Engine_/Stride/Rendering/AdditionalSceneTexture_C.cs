@@ -283,9 +283,10 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             var bx__target_DQnjwQniyK2PvINHGlaDxG = this.__p_DQnjwQniyK2PvINHGlaDxG;
             bx__target_DQnjwQniyK2PvINHGlaDxG = _VL_Stride_Graphics_.Stride.Textures.ComputeTexture2D_P.Create(bx__node_context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DQcerDsnkZ2WxXTVAlrOsT"));
             this.__p_DQnjwQniyK2PvINHGlaDxG = bx__target_DQnjwQniyK2PvINHGlaDxG;
-            // A default render stages value is assigned here, so a freshly created node has render
-            // stages assigned and Update renders unless they are later set to null.
+            // A default render stages value is assigned here and handed to the core as well, so a
+            // freshly created node renders from its first Update unless they are later set to null.
             this.__slot_DEnMy78JO3pPjMxMyfdBwS = RenderStages_C.CreateDefault();
+            this.__p_BCNBFLv81UzMRrsM8ZkN5K.SetRenderStages(this.__slot_DEnMy78JO3pPjMxMyfdBwS);
             return this;
         }
 
@@ -295,6 +296,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         {
             this.__slot_DEnMy78JO3pPjMxMyfdBwS = RenderStages_C.CreateDefault();
             this.__p_BCNBFLv81UzMRrsM8ZkN5K = AdditionalSceneRendererCore_C.CreateDefault();
+            this.__p_BCNBFLv81UzMRrsM8ZkN5K.SetRenderStages(this.__slot_DEnMy78JO3pPjMxMyfdBwS);
             this.__p_DQnjwQniyK2PvINHGlaDxG = _VL_Stride_Graphics_.Stride.Textures.ComputeTexture2D_P.CreateDefault();
             return this;
         }
