@@ -315,8 +315,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             // through nested patches.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var ctx = Node_Context;
-            // Each channel gets its own sub-context, keyed by the same ids that the window's
-            // channels use below.
+            // Each channel gets its own sub-context. These are the channels handed to the window
+            // below, and they are disposed with this node.
             __monadicValue_MSSdNvOF4LfML2RyRuAzYb = global::VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Lib.Reactive.IChannel<bool>,bool>(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MSUrHxQQ2KfJG5DeDmHfBm"));
             __monadicValue_VV8t3k0S9L2PQMUYwUfGpv = global::VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Lib.Reactive.IChannel<bool>,bool>(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VV1l2c7P3T8UUBOXlIxPdb"));
             
@@ -326,11 +326,10 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             var SaveBounds = Save_Bounds_In;
             var BackBuffer = Back_Buffer_Format_In;
             var DepthBuffer = Depth_Buffer_Format_In;
-            // The window receives a channel copied from the shared static default and placed in a
-            // fresh sub-context, not the instance field set above. Values written to the field do
-            // not reach the window through this link.
-            var alwaysOnTop = global::VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Lib.Reactive.IChannel<bool>, bool>(__v_MSSdNvOF4LfML2RyRuAzYb, global::VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Lib.Reactive.IChannel<bool>, bool>(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MSUrHxQQ2KfJG5DeDmHfBm")));
-            var extendIntoTitleBar = global::VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Lib.Reactive.IChannel<bool>, bool>(__v_VV8t3k0S9L2PQMUYwUfGpv, global::VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Lib.Reactive.IChannel<bool>, bool>(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VV1l2c7P3T8UUBOXlIxPdb")));
+            // The window receives the instance field set above, given the value of the shared
+            // static default. Values written to the field reach the window through this link.
+            var alwaysOnTop = global::VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Lib.Reactive.IChannel<bool>, bool>(__v_MSSdNvOF4LfML2RyRuAzYb, __monadicValue_MSSdNvOF4LfML2RyRuAzYb);
+            var extendIntoTitleBar = global::VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Lib.Reactive.IChannel<bool>, bool>(__v_VV8t3k0S9L2PQMUYwUfGpv, __monadicValue_VV8t3k0S9L2PQMUYwUfGpv);
             // The bounds are x, y, width and height. The default 1000, 40, 786, 432 puts the right
             // edge at 1786 and the bottom at 472. The multisample count passed here is the static
             // None. The final 0 is passed as it stands.
