@@ -204,15 +204,16 @@ namespace _VL_Stride_Engine_.Stride.Rendering.Compositing
                 int cameraCount = cameras.Count;
                 int rendererCount = Renderers_In.Count;
                 // The loop runs as many times as the longest of the three inputs, so one view is
-                // produced per element of the longest list, not per grid cell.
-                int count = VL.AppServices.CompilationHelper.GetMaxCount(new int[] { viewportCount, cameraCount, rendererCount });
+                // produced per element of the longest list, not per grid cell; an empty input
+                // means no views at all.
+                int count = viewportCount == 0 || cameraCount == 0 || rendererCount == 0 ? 0 : VL.AppServices.CompilationHelper.GetMaxCount(new int[] { viewportCount, cameraCount, rendererCount });
                 for (int i = 0; i < count; i++)
                 {
                     // The index wraps with modulo so shorter inputs repeat: with 2 viewports, 1
                     // camera and 3 renderers, count is 3 and cell i uses viewport i % 2, camera 0
-                    // and renderer i % 3. An input of length zero makes the modulo divide by zero,
-                    // so viewports and renderers must not be empty; cameras are never empty
-                    // because of the default-camera switch above.
+                    // and renderer i % 3. An input of length zero sets count to zero above, so
+                    // the modulo never divides by zero; cameras are never empty because of the
+                    // default-camera switch above.
                     var viewport = viewports[i % viewportCount];
                     var camera = cameras[i % cameraCount];
                     var renderer = Renderers_In[i % rendererCount];
