@@ -256,6 +256,11 @@ namespace _VL_Stride_Engine_.Stride.Rendering
                 // x12 above, are reused.
                 x10.Update(x11, ctx.IsImmutable, x9);
             }
+            // Enable Camera is not in the cache key, so the input-source renderer's Enabled flag
+            // is written on every frame.
+            var x47 = VL.AppServices.CompilationHelper.Restore<__LbHE4Kbf61RLYDGSMQ5RNL>(x10.State, ctx);
+            VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.CameraInputSourceSceneRenderer>(x47.@__p_PlQ7uuclUyANsgTSGXVWfi.Outputs[0], out var x48);
+            ((global::Stride.Rendering.IGraphicsRendererCore)x48).Enabled = x6;
             var x34 = x12;
             var x7 = x34.Item1;
             var x35 = x34.Item2;
