@@ -222,8 +222,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             if (FCache_IkkhAuoWvtXPrCHNn0RNb5.InputsChanged(FInputs_IkkhAuoWvtXPrCHNn0RNb5))
             {
                 // Restores the state kept by the cache. It is null on the first rebuild, and also
-                // after the cache field has been reset to null, as __Create__ and
-                // __CreateDefault__ do.
+                // after the cache field has been reset to null, as __CreateDefault__ does.
                 var FState_IkkhAuoWvtXPrCHNn0RNb5 = VL.AppServices.CompilationHelper.Restore<__GU3Lrl3Ly88NUL6mOLJGwF>((object)FCache_IkkhAuoWvtXPrCHNn0RNb5.State, FContext);
                 
                 if (FState_IkkhAuoWvtXPrCHNn0RNb5 is null)
@@ -455,9 +454,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             }
             
             
-            // The cache is cleared after the call above, so the first SetColorTransforms after
-            // creation always rebuilds and creates its own tone map state.
-            this.__cache_IkkhAuoWvtXPrCHNn0RNb5 = null;
+            // The cache filled by the call above is kept, so later SetColorTransforms calls reuse
+            // its tone map state, and Dispose releases it.
             
             return this;
         }
