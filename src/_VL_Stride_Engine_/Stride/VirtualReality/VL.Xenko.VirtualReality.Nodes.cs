@@ -100,8 +100,9 @@ public sealed class DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H : global::VL.Core.P
                 CompilationHelper.WritePin<float>(state.OculusDescriptionNode.Inputs[1], ref Resolution_Scale_In);
                 CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRDeviceDescription>(state.OculusDescriptionNode.Outputs[0], out var oculusDescription);
                 CompilationHelper.WritePin<global::Stride.VirtualReality.VRApi>(state.OpenVRDescriptionNode.Inputs[0], ref openVRApi);
-                // The OpenVR description node is given only its API here, so only the OpenXR and
-                // Oculus descriptions are shown taking the resolution scale in this step.
+                // The OpenVR description node takes the same resolution scale as the OpenXR and
+                // Oculus descriptions.
+                CompilationHelper.WritePin<float>(state.OpenVRDescriptionNode.Inputs[1], ref Resolution_Scale_In);
                 CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRDeviceDescription>(state.OpenVRDescriptionNode.Outputs[0], out var openVRDescription);
                 // A new list is built on each rebuild, so the list handed out by an earlier call
                 // is not mutated in place when the resolution scale changes.
