@@ -81,7 +81,7 @@ namespace _VL_Stride_Engine_.Stride.Windowing
             // A connected window is read every call, with no change check, because its state can
             // change between frames while the reference stays the same. With no window, the values
             // from the last connected frame stay on the outputs.
-            if (ActiveSet || cache.InputsChanged(trigger))
+            if (ActiveSet)
             {
                 if (SetViaEvents)
                 {
