@@ -102,9 +102,9 @@ namespace _VL_Stride_Engine_.Stride.Windowing
 
             var noInputs = ValueTuple.Create();
             var values = cache.Outputs;
-            // The window is read again on every frame it is assigned. With no inputs,
-            // InputsChanged can only report the first run, when the cache holds only defaults.
-            if (isAssigned || cache.InputsChanged(noInputs))
+            // The window is read again on every frame it is assigned. While it is unassigned,
+            // the cached outputs are kept, which before the first read are only defaults.
+            if (isAssigned)
             {
                 var preferredWindowedSize = window.PreferredWindowedSize;
                 var preferredFullscreenSize = window.PreferredFullscreenSize;
