@@ -400,9 +400,9 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
                 var __dataIn__ = IGraphicsDataProvider_Out;
                 var __offsetIn__ = 0;
                     // Offset 0 writes the arguments from the start of the buffer. The apply flag
-                    // is the input-change result, so an upload happens only on frames where a draw
-                    // argument changed.
-                    __setData__ = __setData__.Update(__bufferIn__, __dataIn__, __offsetIn__, __hasInputChanged__, out var __setDataOutput__);
+                    // combines the input-change and rebuild results, so an upload happens on frames
+                    // where a draw argument changed or the buffer was rebuilt.
+                    __setData__ = __setData__.Update(__bufferIn__, __dataIn__, __offsetIn__, __hasInputChanged__ || __hasOutputChanged__1, out var __setDataOutput__);
                 //outputs
                 Output_Out = __setDataOutput__;
                 // This reports a buffer rebuild, not a change in the uploaded data.
