@@ -100,7 +100,9 @@ namespace _VL_Stride_Graphics_.Stride.Buffers.ReadBack
                 // The example element only serves to fix the element type and fill slot 0. It is
                 // written once, when the array is re-created, and the first read-back overwrites
                 // it. An array of length zero has no slot 0 for this write.
-                _VL_Collections_.Collections.Mutable.MutableArray._Operations_.SetItem(array, 0, @Example_Element_Of_Type_In, out var data);
+                T[] data = array;
+                if (length > 0)
+                    _VL_Collections_.Collections.Mutable.MutableArray._Operations_.SetItem(array, 0, @Example_Element_Of_Type_In, out data);
                 outputs = System.ValueTuple.Create(data);
                 // The new array goes into the cache only here, together with the inputs that
                 // produced it. The next call compares against those inputs and reuses this array.
