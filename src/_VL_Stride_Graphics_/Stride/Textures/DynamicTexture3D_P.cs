@@ -349,8 +349,8 @@ public sealed class DynamicTexture3D_P : VLObject, global::System.IDisposable
         var instance = this;
         instance.__p_L4NUuHh7Cq3MWMDMbwNrMy = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
         instance.__cache_K3trXq3aYRwMNQXMdm9RmY = null;
-        // The default instance has no Try node, unlike the one built by Create.
-        instance.__p_NsTxMqg7Zi8O7nYkThszRR = null;
+        // The default instance gets its own Try node, like the one built by Create.
+        instance.__p_NsTxMqg7Zi8O7nYkThszRR = new VL.Lib.Control.TryStateful<System.Object>();
         return instance;
     }
     
