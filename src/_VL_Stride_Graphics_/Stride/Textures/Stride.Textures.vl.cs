@@ -370,9 +370,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 var _p_JXRbW0VSzRYM6yUlrQ851J = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
                 result.__p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J;
                 result.__cache_EAtaVfKpI3fMvbRg4OZiBD = null;
-                // The default instance has no Try state and no cache; both are filled in by
-                // Update, since the null checks there create them on first use.
-                result.__p_GBAR3lQtA6EMdk3yPrMFYW = null;
+                // The default instance starts with an empty Try state and no cache; the cache is
+                // filled in by Update, since the null check there creates it on first use.
+                result.__p_GBAR3lQtA6EMdk3yPrMFYW = new global::VL.Lib.Control.TryStateful<object>();
                 return result;
             }
         
