@@ -276,11 +276,11 @@ namespace _VL_Stride_Graphics_.Video
              _CoreLibBasics_.IO.Path._Operations_.ToString(Input_In_20, out string gA_Op12370554);
              string gP_Op12353108 = "";
              bool gC_Op12349444;
-             // When TryParse fails, for example because a path contains no digits or because the
-             // joined digits overflow an int, the key is whatever TryParse writes to its out value
-             // on failure. The success flag is never checked, so every such file sorts by that one
-             // key.
-             _CoreLibBasics_.Primitive.Integer32._Operations_.TryParse(__sm_H9lVRkeQPSXPDGbNhBd548_container.Replace(gA_Op12370554, gP_Op12353108), out gC_Op12349444, out int gA_Op12344706);
+             // The key is taken from the digits of the file name alone, not of its folders. When
+             // TryParse fails, for example because a file name contains no digits or its joined
+             // digits overflow an int, the key is 0, what TryParse writes to its out value on
+             // failure, so such files keep the order in which they were listed.
+             _CoreLibBasics_.Primitive.Integer32._Operations_.TryParse(__sm_H9lVRkeQPSXPDGbNhBd548_container.Replace(System.IO.Path.GetFileName(gA_Op12370554), gP_Op12353108), out gC_Op12349444, out int gA_Op12344706);
              
              
              return gA_Op12344706;
@@ -685,8 +685,8 @@ namespace _VL_Stride_Graphics_.Video
              // The pattern "[^0-9]+" matches every run of non-digit characters, so replacing those
              // runs with an empty string leaves only the digits of a path, and that string is then
              // parsed as the sort key. For example, "shot_0042.png" becomes "0042" and sorts as
-             // 42. Every digit anywhere in the full path is kept, including digits in folder
-             // names, so a directory such as "take2" prefixes each key with 2.
+             // 42. Only the file name part of the path is used, so digits in folder names such
+             // as "take2" do not enter the key.
              System.Text.RegularExpressions.Regex gA_Op8 = new System.Text.RegularExpressions.Regex(gP_Op8, gState_BehZ4cEPLNtMawJ0lAccJl);
              var __p_ENhxIQKqPZvOnhZH7Q1flg_container = this.__p_ENhxIQKqPZvOnhZH7Q1flg;
              global::VL.Core.NodeContext OnOpen2_Id804557428 = Node_Context_In.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "ENmuVSCmCKwTdnBK5G3min");
