@@ -137,7 +137,7 @@ namespace _VL_Stride_Rendering_.Stride.Buffers
 			// warning text therefore appears only while this flag is true.
 			_VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<bool>, bool>(__slot_JkYRtzyfHfoM7dkYst8pBN_Out, Is_Blocking_Out_Out, "", true, out var __slot_JkYRtzyfHfoM7dkYst8pBN_Set);
 			var Readback_Time_Out_Out = ((global::System.Single)(readback.ElapsedTime.TotalMilliseconds));
-			var Readback_Time_Out_Out_Out = Readback_Time_Out_Out * 1000f;
+			var Readback_Time_Out_Out_Out = Readback_Time_Out_Out;
 			global::Stride.Rendering.IGraphicsRendererBase Renderer_Out_Out = readback;
 			var __p_HI15zzQISquP2e7rYJQxZ0_Out = __p_HI15zzQISquP2e7rYJQxZ0;
 			// With Auto Draw off, the scheduler is left unchanged and the readback runs only if
