@@ -92,7 +92,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
 			var cacheOutputs = cache.Outputs;
 			// The cache inputs are an empty tuple, so the second condition adds nothing after the
 			// first frame; in practice rebuildMesh alone decides when a new mesh is made.
-			if (rebuildMesh || cache.InputsChanged(cacheInputs))
+			if (rebuildMesh || (hasDeclaration && cache.InputsChanged(cacheInputs)))
 			{
 				if (updateOutputs)
 					cache.DisposeOutputs();
