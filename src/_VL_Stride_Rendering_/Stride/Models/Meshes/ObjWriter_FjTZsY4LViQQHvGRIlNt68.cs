@@ -67,8 +67,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             var cacheInputs = global::System.ValueTuple.Create();
             var cacheOutputs = cache.Outputs;
             // The cache key is an empty tuple, so its inputs never change after the first call;
-            // apart from that first evaluation, the file is only rewritten on frames where Write
-            // is true.
+            // the file is only written on frames where Write is true.
             if (Write_In || cache.InputsChanged(cacheInputs))
             {
                 // State from the previous write is restored from the cache, or a fresh UpdateState
@@ -79,7 +78,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 // from the last write is stored back unchanged below.
                 global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In, out var is_assigned, out var _);
                 var fileWriterState = global::VL.AppServices.CompilationHelper.Restore<FileWriterState>(updateState.Branch, nodeContext);
-                if (is_assigned)
+                if (is_assigned && Write_In)
                 {
                 
                     // The FileWriter node is created lazily, on the first write that has a mesh,
