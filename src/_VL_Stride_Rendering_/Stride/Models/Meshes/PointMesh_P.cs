@@ -149,7 +149,11 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                   // The single Vector4 slot (0, 0, 0, 1) becomes the only vertex: a point at the
                   // origin with w = 1, so the buffer holds exactly one vertex of 16 bytes.
                   var tmp15 = __slot_AXncgxkV89TLrkFtdQikcR;
-                  var meshDraw = new global::Stride.Rendering.MeshDraw();
+                  var meshDraw = new global::Stride.Rendering.MeshDraw
+                  {
+                    PrimitiveType = global::Stride.Graphics.PrimitiveType.PointList,
+                    DrawCount = 1,
+                  };
                   // The unit bounding box is used even though the only vertex sits at the origin,
                   // so culling treats the point as occupying that box.
                   _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Mathematics._Operations_.CreateUnitBoundingBox(out var tmp18);
