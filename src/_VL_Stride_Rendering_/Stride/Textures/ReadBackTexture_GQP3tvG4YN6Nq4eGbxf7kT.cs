@@ -125,7 +125,7 @@ namespace _VL_Stride_Rendering_.Stride.Textures
             var result = readback.Result;
             _CoreLibBasics_.System.TimeSpan._Operations_.TotalMilliseconds(elapsedTime, out var elapsedMilliseconds);
             _CoreLibBasics_.Primitive.Float64._Operations_.ToFloat32(elapsedMilliseconds, out var elapsedMillisecondsFloat);
-            var factor = 1000F;
+            var factor = 1F;
             _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(elapsedMillisecondsFloat, factor, out var readbackTime);
             
             // Pushing IsSlow into the channel is what drives the stall warning. The warning
