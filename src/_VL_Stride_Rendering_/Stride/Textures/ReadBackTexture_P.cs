@@ -213,7 +213,7 @@ namespace _VL_Stride_Rendering_.Stride.Textures
             System.Single elapsedMillisecondsFloat;
             global::_CoreLibBasics_.Primitive.Float64._Operations_.ToFloat32(elapsedMilliseconds, out elapsedMillisecondsFloat);
             System.Single readbackTime;
-            global::_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(elapsedMillisecondsFloat, 1000f, out readbackTime);
+            readbackTime = elapsedMillisecondsFloat;
 
             global::VL.Lib.Reactive.IChannel<System.Boolean> updatedChannel;
             // IsSlow is pushed into the channel every frame. The warning created in __Create__
