@@ -79,9 +79,9 @@ namespace _VL_Stride_Rendering_.Stride.Textures
             var __res_cache_tuple = System.ValueTuple.Create();
             var __res_cache_restore = __res_cache_makeKeystruct_CacheName.Outputs;
 
-            // With a constant empty key, InputsChanged can only report a change on the first
-            // Update. After that, only an enabled Update re-encodes.
-            if ((__FC_ENABLED__) || (__res_cache_makeKeystruct_CacheName.InputsChanged(__res_cache_tuple)))
+            // With a constant empty key, the key never changes, so only an enabled Update
+            // re-encodes, the first Update included.
+            if (__FC_ENABLED__)
             {
                 // useCache is always false here, so cached outputs are never disposed before being
                 // replaced.
