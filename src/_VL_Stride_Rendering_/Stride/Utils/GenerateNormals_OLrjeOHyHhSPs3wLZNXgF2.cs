@@ -237,10 +237,10 @@ namespace _VL_Stride_Rendering_.Stride.Utils
                 // vertex input gives an empty spread.
                 SpreadOps.Repeat<Vector3>(_CoreLibBasics_._3D.Vector3._Operations_.CreateDefault(), vertexCount, out var outputs);
                 SpreadOps.GetInternalArray<Vector3>(outputs, out var outputsArray);
-                // The test is strictly greater than three, so with exactly three vertices every
-                // normal stays at the default vector. For example, 4 vertices run the calculation,
-                // while 3 return three default vectors.
-                _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(vertexCount, 3, out var hasEnoughVertices);
+                // The test is strictly greater than two, so with fewer than three vertices every
+                // normal stays at the default vector. For example, 3 vertices run the calculation,
+                // while 2 return two default vectors.
+                _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(vertexCount, 2, out var hasEnoughVertices);
                 if (hasEnoughVertices)
                 {
                     // The routine writes straight into the output spread's backing array. The
