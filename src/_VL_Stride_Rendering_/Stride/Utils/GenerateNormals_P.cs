@@ -191,9 +191,9 @@ public sealed class GenerateNormals_P : PatchedObject<GenerateNormals_P>, IDispo
             // normalArray backs the normals spread, so writing into it fills the spread that is
             // returned.
             _VL_Collections_.Collections.Spread._Operations_.GetInternalArray<global::Stride.Core.Mathematics.Vector3>(normals, out global::Stride.Core.Mathematics.Vector3[] normalArray);
-            // With three or fewer vertices no normals are calculated, and the output stays all
+            // With fewer than three vertices no normals are calculated, and the output stays all
             // default vectors of the vertex count's length.
-            if (vertexCount > 3)
+            if (vertexCount >= 3)
                 global::VL.Stride.Rendering.ModelHelpers.CalculateVertexNormals(positionArray, indexArray, normalArray, false);
             normalsOutputs = ValueTuple.Create(normals);
             // The updated cache may be a new instance in an immutable context, so the returned one
