@@ -263,7 +263,7 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 var Loop1 = Cons1.AsSpan();
                 int Loop1Length = Loop1.Length;
                 // Each of the three colours in Cons1 gets the 0.5 alpha slot value. The result
-                // goes only into __cp_E5088nzuZthLBIUT8LlVuP; it is not what Axis_Idle receives.
+                // goes into __cp_E5088nzuZthLBIUT8LlVuP and is what Axis_Idle receives.
                 for (int Loop1Index = 0; Loop1Index < Loop1Length; Loop1Index++)
                 {
                     var v = Loop1[Loop1Index];
@@ -289,10 +289,10 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             var Instance = this;
             this.__pin_group_Input_In_Cjh52opsC14Om7Hl0UXKLM = Spreadbuilder1;
             this.__pin_group_Input_In_NnKZm9cee8XMdwXGIedgUl = Spreadbuilder2;
-            // Axis_Active gets the first triple of colours and Axis_Idle the second, both at their
-            // stored alpha.
+            // Axis_Active gets the first triple of colours at their stored alpha, and Axis_Idle the
+            // second at half alpha.
             Axis_Active = Cons0;
-            Axis_Idle = Cons1;
+            Axis_Idle = LoopResult2;
             __cp_E5088nzuZthLBIUT8LlVuP = LoopResult2;
             Center_Idle = Control7;
             Center_Active = Control8;
