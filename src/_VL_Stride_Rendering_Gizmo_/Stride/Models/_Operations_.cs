@@ -317,11 +317,11 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             {
                 global::Stride.Engine.CameraComponent __temp_anynull_id_1_Stride_Engine_CameraComponent_component__54;
                 
-                // Only View orientation needs a camera. The camera entity is expected to carry a
-                // CameraComponent, and its view matrix is read without a null check.
+                // Only View orientation needs a camera. Without a camera entity carrying a
+                // CameraComponent, the identity is used as its view matrix.
                 _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(__temp_Stride_Engine_Entity_camera__2, out var __temp_Stride_Engine_Entity_entity__55, out __temp_anynull_id_1_Stride_Engine_CameraComponent_component__54);
 
-                global::Stride.Core.Mathematics.Matrix __temp_Stride_Core_Mathematics_Matrix_viewMatrix__56 = __temp_anynull_id_1_Stride_Engine_CameraComponent_component__54.ViewMatrix;
+                global::Stride.Core.Mathematics.Matrix __temp_Stride_Core_Mathematics_Matrix_viewMatrix__56 = __temp_anynull_id_1_Stride_Engine_CameraComponent_component__54?.ViewMatrix ?? _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
 
                 bool __did_cache_disposal__60 = false;
 
