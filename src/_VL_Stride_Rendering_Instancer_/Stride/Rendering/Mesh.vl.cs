@@ -11,7 +11,8 @@ namespace _VL_Stride_Rendering_Instancer_.Stride.Rendering
 {
     /// <summary>
     /// Node that reads a mesh and reports its draw data, whether the first vertex buffer declares a
-    /// tangent element, and the index buffer's element count. Results are cached per input mesh so
+    /// tangent element, and the index buffer's element count (or the draw count for non-indexed
+    /// geometry). Results are cached per input mesh so
     /// the analysis runs again only when the mesh reference changes.
     /// </summary>
     [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
@@ -99,11 +100,11 @@ namespace _VL_Stride_Rendering_Instancer_.Stride.Rendering
                 // __first_update_cycle__ is always false here, so old outputs are not disposed;
                 // the draw object belongs to the mesh, not to this node.
                 if (__first_update_cycle__) __cache_D39C2NzScu1QPzSJiNtBJw.DisposeOutputs();
-                // A null mesh throws here on a changed input. Only the index buffer is read for
-                // the count, so a mesh drawn without indices throws as well.
+                // A null mesh throws here on a changed input. The index buffer's count is used
+                // when present; a mesh drawn without indices reports its draw count instead.
                 var MeshDraw_30 = Mesh.Draw;
                 var VertexBuffers = MeshDraw_30.VertexBuffers;
-                var Count_14 = MeshDraw_30.IndexBuffer.Count;
+                var Count_14 = MeshDraw_30.IndexBuffer?.Count ?? MeshDraw_30.DrawCount;
                 global::Stride.Graphics.VertexBufferBinding[] MeshDataToVertexBufferBinding;
                 global::Stride.Graphics.VertexBufferBinding VertexBufferBindings;
                 // Only the first vertex buffer is inspected. With no buffers the default binding
