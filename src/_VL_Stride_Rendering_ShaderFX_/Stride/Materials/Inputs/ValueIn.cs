@@ -70,7 +70,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             __GetContext__();
             var cacheManager = __cache_E58KymdR4N1MwWli7VE7lk;
             // Without a cache the fallback manager holds a default InputValue, so setting Input on
-            // it would fail.
+            // it is skipped.
             if (cacheManager is null)
                 cacheManager = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<float>, VL.Stride.Shaders.ShaderFX.InputValue<float>>>((default(VL.Stride.Shaders.ShaderFX.SetVar<float>), default(VL.Stride.Shaders.ShaderFX.InputValue<float>)));
             var outputs = cacheManager.Outputs;
@@ -79,7 +79,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             // InputValue is read through the tuple and changed in place, so the new value reaches
             // the shader without replacing the cache.
             var input = inputValue;
-            input.Input = Value_In;
+            if (input != null)
+                input.Input = Value_In;
             
             
             return this;
