@@ -543,15 +543,15 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             this.__p_FsLUknorVboPSCRsh1kytx = __materialNode;
 
             // Set Metalness
-            global::VL.Stride.Shaders.ShaderFX.SetVar<float> __metalness = VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__v_HaVbDJX8AKlOq9WTETZLSz, VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__nodeContext__.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "HaHrTHE2PLlSm9CZGVEQXu")));
+            global::VL.Stride.Shaders.ShaderFX.SetVar<float> __metalness = VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__v_HaVbDJX8AKlOq9WTETZLSz, this.__monadicValue_HaVbDJX8AKlOq9WTETZLSz);
             // The metalness and roughness defaults come from the static deserialized values, which
-            // start at "1". CopyAndReturn pairs each default with a freshly created monadic value
-            // for the same sub-context. That keeps the shared static from being handed to a pin
+            // start at "1". CopyAndReturn pairs each default with this instance's stored monadic
+            // value for the same sub-context. That keeps the shared static from being handed to a pin
             // directly.
             var __afterMetalness = __self.SetMetalness(__metalness);
 
             // Set Roughness
-            global::VL.Stride.Shaders.ShaderFX.SetVar<float> __roughness = VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__v_CPnhjauRWS3LjE7Vf01hnv, VL.AppServices.CompilationHelper.CreateMonadicValue<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__nodeContext__.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CPuxrjmYSU5NzD3Sw10cil")));
+            global::VL.Stride.Shaders.ShaderFX.SetVar<float> __roughness = VL.AppServices.CompilationHelper.CopyAndReturn<global::VL.Stride.Shaders.ShaderFX.SetVar<float>, global::System.Single>(__v_CPnhjauRWS3LjE7Vf01hnv, this.__monadicValue_CPnhjauRWS3LjE7Vf01hnv);
             // Roughness is applied to the instance returned by SetMetalness. Both setters return
             // this, so the chain ends on the same object that __Create__ returns.
             __afterMetalness.SetRoughness(__roughness);
