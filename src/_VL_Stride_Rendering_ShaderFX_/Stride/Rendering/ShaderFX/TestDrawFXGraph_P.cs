@@ -122,10 +122,10 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
         __local_16__ = __local_16__.Update(__local_4__, __local_7__, __local_10__, __local_14__, out __local_17__);
         var __local_19__ = global::Stride.Rendering.TransformationKeys.WorldViewProjection;
         var __local_20__ = this.__p_Sx7Q9MxRpaSPz9rSMGlG59;
-        var __local_21__ = (string)("PerUpdate");
+        var __local_21__ = (string)("PerDraw");
         VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Matrix> __local_22__;
-        // The world-view-projection key is bound with the "PerUpdate" group, so the matrix is read
-        // from the per-update parameters of the draw.
+        // The world-view-projection key is bound with the "PerDraw" group, so the matrix is read
+        // from the per-draw parameters of the draw.
         __local_20__ = __local_20__.Update(__local_19__, __local_21__, out __local_22__);
         var __local_24__ = this.__p_Kma9n2kasjxQIO5qRQ4lqJ;
         VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> __local_25__;
