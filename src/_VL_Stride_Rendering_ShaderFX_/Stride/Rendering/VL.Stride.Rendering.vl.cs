@@ -640,9 +640,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering
             __p_Tm35f6PPEb5N1yMRhs0rZV = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.DrawFXGraph_P.CreateDefault();
             __p_VfVeQNH2ARLPBwpRbO3LHE = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             
-            // The default instance has no plane mesh node. Update reads its pins, so that call
-            // expects an instance built through Create.
-            __p_A2M0lyJzbL2QaWbHKaq1vZ = default;
+            // The default instance also gets a plane mesh node, because Update reads its pins.
+            __p_A2M0lyJzbL2QaWbHKaq1vZ = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "A2V2niVtvD3RaOrBEja3xI"), "PlaneMesh", "Stride.Models.Meshes");
             
             return nodeInstance;
         }
