@@ -279,11 +279,11 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.DisplayMode
             int height = modeHeight;
             global::Stride.Graphics.Rational refreshRate = mode.RefreshRate;
             global::Stride.Graphics.PixelFormat format = mode.Format;
-            int numerator =  refreshRate.Numerator;
-            // The denominator is widened to float, so the division below is a floating-point
+            float numerator =  refreshRate.Numerator;
+            // The numerator is widened to float, so the division below is a floating-point
             // division and does not truncate. For example, 60000/1001 gives about 59.94, not 59. A
             // zero denominator gives infinity or NaN and does not throw.
-            float denominator =  refreshRate.Denominator;
+            int denominator =  refreshRate.Denominator;
             float quotient;
             _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide_Integer(numerator, denominator, out quotient);
             float refreshRateValue = quotient;
