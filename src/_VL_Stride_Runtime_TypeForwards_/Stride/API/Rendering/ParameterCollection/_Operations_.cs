@@ -166,8 +166,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         }
         
         /// <summary>
-        /// This writes Count consecutive elements starting from First Value. The value goes by ref
-        /// so the collection can read past it as a run of T.
+        /// This writes First Value to the key. The value goes by ref, and Count is capped at 1
+        /// because only a single value is given.
         /// </summary>
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "TiJxb2oN2LtNWRy2MbJV6Q", PersistentId = "BGoQciRdOhuPQFCSNPy4u2")]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.AggressiveInlining)]
@@ -177,13 +177,11 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         {
             //actual call
             global::Stride.Rendering.ParameterCollection gq = Input_In;
-            // Count is passed through unchecked. Zero, a negative value, or a value beyond the
-            // key's length is left to the collection to handle.
+            // Count is capped at 1. Zero or a negative value is left to the collection to handle.
             global::Stride.Rendering.ValueParameterKey<T> @as = Parameter_In;
-            int by = Count_In;
+            int by = System.Math.Min(Count_In, 1);
             T @do = First_Value_In;
-            // Only a single T exists in this local. With Count above 1, the elements after the
-            // first come from memory next to it, not from separate inputs.
+            // Only a single T exists in this local, which is why Count is capped above.
             gq.Set<T>(@as, by, ref @do);
             // The collection is re-aliased only to keep the output step uniform. It is still the
             // same instance as Input.
@@ -206,10 +204,10 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
             //actual call
             global::Stride.Rendering.ParameterCollection gq = Input_In;
             global::Stride.Rendering.ValueParameter<T> @as = Parameter_In;
-            int by = Count_In;
+            int by = System.Math.Min(Count_In, 1);
             T @do = First_Value_In;
-            // As with the key variant, Count sets how many elements are read starting at the
-            // address of the local @do.
+            // As with the key variant, Count is capped at 1 because only the local @do is
+            // available to read from.
             gq.Set<T>(@as, by, ref @do);
             global::Stride.Rendering.ParameterCollection gp = gq;
             
