@@ -66,6 +66,23 @@ namespace Program.Tests
             Assert.True(visible);
             Assert.False(isFullscreen);
 
+            // Before a window is connected the outputs are the defaults; once it is gone they keep its last values.
+            var fresh = _VL_Stride_Engine_.Stride.Windowing.WindowState_P.Create(host.Context);
+            fresh.Update(null, out output, out title, out _, out _, out _, out position, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Null(output);
+            Assert.Equal("", title);
+            fresh.Update(window, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            fresh.Update(null, out _, out title, out _, out _, out _, out position, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Equal("Stride", title);
+            Assert.Equal(new Int2(100, 50), position);
+            var other = _VL_Stride_Engine_.Stride.Windowing.WindowState_K1VrI5BG6AkNVmV9NXzc9S.Create(host.Context);
+            other.Update(null, out output, out title, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Null(output);
+            Assert.Equal("", title);
+            other.Update(window, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            other.Update(null, out _, out title, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Equal("Stride", title);
+
             var fullscreen = _VL_Stride_Engine_.Stride.Windowing.SetFullscreen_P.Create(host.Context);
             fullscreen.Update(window, false, false, true, out _);
             Assert.True(window.IsFullscreen);
