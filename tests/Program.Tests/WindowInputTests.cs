@@ -123,6 +123,12 @@ namespace Program.Tests
             Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, api.Api);
             Assert.Equal(1.5f, api.ResolutionScale);
             Assert.Same(overlay, Assert.Single(settings.Overlays));
+
+            // The other version offers OpenXR, Oculus and OpenVR, each at the resolution scale given.
+            var three = _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H.Create(host.Context);
+            three.Update(true, true, false, false, 1.5f, true, new[] { overlay }, out settings);
+            Assert.Equal(new[] { Stride.VirtualReality.VRApi.OpenXR, Stride.VirtualReality.VRApi.Oculus, Stride.VirtualReality.VRApi.OpenVR }, System.Linq.Enumerable.Select(settings.RequiredApis, d => d.Api));
+            Assert.All(settings.RequiredApis, d => Assert.Equal(1.5f, d.ResolutionScale));
         }
 
         [Fact]
