@@ -162,6 +162,9 @@ namespace Program.Tests
         {
             using var host = new Host();
             var postFX = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.Create(host.Context);
+            // Before any setter, the default tone map made at creation is there; the same one is used later.
+            postFX.Update(out var initial);
+            var created = Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(initial.ColorTransforms));
             var bloom = new Stride.Rendering.Images.Bloom();
             var fog = new Stride.Rendering.Images.Fog();
             postFX.SetBloom(bloom).SetFog(fog).SetColorTransforms(VL.Lib.Collections.Spread<Stride.Rendering.Images.ColorTransform>.Empty, true);
@@ -171,6 +174,7 @@ namespace Program.Tests
             Assert.Null(effects.DepthOfField);
             // No tone map given: the default one is added, a Hejl2 tone map at half resolution with key value 1.01.
             var toneMap = Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(effects.ColorTransforms));
+            Assert.Same(created, toneMap);
             Assert.IsType<Stride.Rendering.Images.ToneMapHejl2Operator>(toneMap.Operator);
             Assert.True(toneMap.HalfResolution);
             Assert.False(toneMap.AutoKeyValue);
