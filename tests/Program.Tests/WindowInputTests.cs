@@ -285,6 +285,12 @@ namespace Program.Tests
             Assert.Same(source, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
             CompilationHelper.ReadPin(cameraInput.Outputs[1], out IInputSource handed);
             Assert.Same(source, handed);
+            // Enable Camera off, all else the same: the camera's input component is no longer handed the window's input.
+            node.Update(scene, camera, null, allStages, new Stride.Rendering.RootRenderFeature[0],
+                VL.Lib.Collections.Spread<Stride.Rendering.Compositing.ISceneRenderer>.Empty, false);
+            camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource = null;
+            compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
+            Assert.Null(camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
             var disabled = false;
             CompilationHelper.WritePin(cameraInput.Inputs[0], ref disabled);
             CompilationHelper.ReadPin(cameraInput.Outputs[1], out handed);
