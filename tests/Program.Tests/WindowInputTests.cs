@@ -371,6 +371,10 @@ namespace Program.Tests
 
             settings.Views[1].Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), VL.Stride.Resources.GetGraphicsContext(host.Context)));
             Assert.Equal(-7, scene.View.View.M43, 4);
+
+            // No renderers: no views.
+            grid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[0], new[] { left, right }, out settings);
+            Assert.Empty(settings.Views);
         }
 
         [Fact]
