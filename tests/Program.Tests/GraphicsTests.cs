@@ -101,11 +101,15 @@ namespace Program.Tests
             d3.Update<Spread<uint>, UIntData>(Pixels(8, 9), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var texture3D, out _);
             Assert.Equal((2, 2, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(Pixels(8, 9).ToArray(), texture3D.GetData<uint>(cmd));
+            DynamicTexture3D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(8, 4), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault3D, out _);
+            Assert.Equal(Pixels(8, 4).ToArray(), fromDefault3D.GetData<uint>(cmd));
 
             var array = Texture2DArray_P.Create(host.Context);
             array.Update<Spread<uint>, UIntData>(Pixels(4, 5), new Int2(2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var arrayTexture, out _);
             Assert.Equal((2, 2), (arrayTexture.Width, arrayTexture.Height));
             Assert.Equal(Pixels(4, 5).ToArray(), arrayTexture.GetData<uint>(cmd));
+            Texture2DArray_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(4, 6), new Int2(2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefaultArray, out _);
+            Assert.Equal(Pixels(4, 6).ToArray(), fromDefaultArray.GetData<uint>(cmd));
         }
 
         [Fact]
