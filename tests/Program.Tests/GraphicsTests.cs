@@ -270,6 +270,10 @@ namespace Program.Tests
             Assert.Equal(new uint[] { 36, 2, 3, 4, 5 }, ReadBack<uint>(host, dynamicDraw, 5));
             dynamicArgs.Update(6, 1, 0, 0, 0, false, out dynamicDraw, out _);
             Assert.Equal(new uint[] { 6, 1, 0, 0, 0 }, ReadBack<uint>(host, dynamicDraw, 5));
+            // Recreate makes a new buffer: it holds the current arguments, not the initial ones.
+            dynamicArgs.Update(6, 1, 0, 0, 0, true, out var recreated, out var rebuilt);
+            Assert.True(rebuilt);
+            Assert.Equal(new uint[] { 6, 1, 0, 0, 0 }, ReadBack<uint>(host, recreated, 5));
         }
 
         [Fact]
