@@ -305,6 +305,9 @@ namespace Program.Tests
             Assert.Equal(new Vector3(9f, 10f, 11f), asVec3[3]);
             ReadBackVec4.Create(host.Context).Update(buffer, 3, 1, out var asVec4);
             Assert.Equal(new Vector4(4f, 5f, 6f, 7f), asVec4[1]);
+            // No elements asked for: an empty array.
+            ReadBackBuffer<float>.Create(host.Context).Update(buffer, 0, 1, 0f, true, out var none);
+            Assert.Empty(none);
         }
 
         [Fact]
