@@ -395,6 +395,27 @@ namespace Program.Tests
                 Assert.NotNull(output);
                 Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
             }
+
+            // Unpadded frame numbers order by their value, also in a folder whose name holds digits.
+            var numbered = Directory.CreateDirectory(Path.Combine(directory, "take1234567890")).FullName;
+            for (int f = 0; f < frames.Length; f++)
+                WriteImage(numbered, $"frame{f + 8}.png", frames[f], 2, 1);
+            var numberedPlayer = _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride_P.Create(host.Context);
+            foreach (var frame in new[] { 0, 2 })
+            {
+                Texture output = null;
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                do
+                {
+                    numberedPlayer.Update(new VL.Lib.IO.Path(numbered), "*.png", false, 0, 3, Array.Empty<int>(), 1, 1, 2, false, frame, out output, out _, out _, out _);
+                    if (output != null && output.GetData<uint>(Commands(host)).SequenceEqual(frames[frame]))
+                        break;
+                    System.Threading.Thread.Sleep(10);
+                }
+                while (DateTime.UtcNow < deadline);
+                Assert.NotNull(output);
+                Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
+            }
         }
 
         [Fact]
