@@ -367,9 +367,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             var result = this;
             __p_AIyu9gHmzYnNLh1P6xtFa2 = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
             __cache_U1TQz7qmiD9L6PE7IS5DEb = null;
-            // The default instance has no Try state; this stays valid only as long as Update is
-            // never called on a default instance, since Update uses the field without checking it.
-            __p_VlsZrTgXtJ2Mvh96XI1tER = null;
+            // The default instance gets its own Try state, like the one built by Create, since
+            // Update uses the field without checking it.
+            __p_VlsZrTgXtJ2Mvh96XI1tER = new VL.Lib.Control.TryStateful<object>();
             return result;
         }
         
