@@ -362,9 +362,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             var @__ = this;
             __p_TRDtXEFQL37LZUtjTtKtZO = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
             __cache_SdMV3GLX5k2QK237p5LP9M = null;
-            // A default instance has no try state. Calling Update on it is only expected after
-            // __Create__ has run.
-            __p_LssdMSA2ytGNCbj7uE61PX = null;
+            // A default instance gets its own try state, like the one built by __Create__, since
+            // Update uses the field without checking it.
+            __p_LssdMSA2ytGNCbj7uE61PX = new VL.Lib.Control.TryStateful<object>();
             return (@__);
         }
         
