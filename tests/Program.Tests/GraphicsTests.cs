@@ -91,11 +91,15 @@ namespace Program.Tests
             d2.Update<Spread<uint>, UIntData>(Pixels(6, 50), new Int2(3, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var again, out _);
             Assert.Same(texture2D, again);
             Assert.Equal(Pixels(6, 50).ToArray(), again.GetData<uint>(cmd));
+            DynamicTexture2D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(6, 2), new Int2(3, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault2D, out _);
+            Assert.Equal(Pixels(6, 2).ToArray(), fromDefault2D.GetData<uint>(cmd));
 
             var d1 = DynamicTexture1D_P.Create(host.Context);
             d1.Update<Spread<uint>, UIntData>(Pixels(5, 3), 5, PixelFormat.R8G8B8A8_UNorm, false, true, out var texture1D, out _);
             Assert.Equal((5, TextureDimension.Texture1D), (texture1D.Width, texture1D.Description.Dimension));
             Assert.Equal(Pixels(5, 3).ToArray(), texture1D.GetData<uint>(cmd));
+            DynamicTexture1D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(5, 4), 5, PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault1D, out _);
+            Assert.Equal(Pixels(5, 4).ToArray(), fromDefault1D.GetData<uint>(cmd));
 
             var d3 = DynamicTexture3D_P.Create(host.Context);
             d3.Update<Spread<uint>, UIntData>(Pixels(8, 9), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var texture3D, out _);
