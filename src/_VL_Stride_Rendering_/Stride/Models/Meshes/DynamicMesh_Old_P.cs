@@ -206,7 +206,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 var cacheOutputs = meshCache.Outputs;
                 // The cache inputs are an empty tuple, so after the first run InputsChanged stays
                 // false and only the rebuild flag decides whether a new mesh is built.
-                if ((rebuild || meshCache.InputsChanged(cacheInputs)))
+                if ((rebuild || (hasDeclaration && meshCache.InputsChanged(cacheInputs))))
                 {
                     if (disposeOutputs)
                     {
