@@ -118,11 +118,11 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 // Restores the per-cache state holder, or starts a fresh one, so the FileWriter
                 // node created on an earlier write is reused across triggers.
                 var hb = VL.AppServices.CompilationHelper.Restore<__UXc30BGiNihLSaa30wde8M>(gx.State, _context) ?? new __UXc30BGiNihLSaa30wde8M();
-                // Writing happens only when Input is assigned; with no mesh the FileWriter is
-                // neither created nor updated, and nothing is written.
+                // Writing happens only when Write is true and Input is assigned; otherwise the
+                // FileWriter is neither created nor updated, and nothing is written.
                 _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(gp, out var hc, out var hd);
                 var he = VL.AppServices.CompilationHelper.Restore<__Eiml1rFzQpHN5CwY2dxi2W>(hb.__if_FpdBAJB5rlBLB4tVXF1ioF, _context);
-                if (hc)
+                if (hc && hr)
                 {
                     // The FileWriter is created lazily on the first write with a mesh and kept
                     // afterwards in the state holder.
