@@ -57,8 +57,8 @@ namespace _VL_Stride_Rendering_Instancer_.Stride.Rendering
 				var @__temp_17 = @Mesh_In.Draw;
 				var @__temp_20 = @__temp_17.VertexBuffers;
 				// This is the index count, not the vertex count, and it is cached as the draw
-				// count.
-				var @__temp_21 = @__temp_17.IndexBuffer.Count;
+				// count; a mesh drawn without indices gives its own draw count.
+				var @__temp_21 = @__temp_17.IndexBuffer?.Count ?? @__temp_17.DrawCount;
 				// Only the first vertex buffer binding is examined, so a tangent stream bound in a
 				// later buffer leaves the flag false.
 				_VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<global::Stride.Graphics.VertexBufferBinding[], global::Stride.Graphics.VertexBufferBinding>(@__temp_20, default(global::Stride.Graphics.VertexBufferBinding), out var @__temp_18, out var @__temp_19);
