@@ -364,10 +364,10 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 global::Stride.Core.Mathematics.Matrix view;
                 if (cameraAssigned)
                 {
-                    // The camera entity is assumed to carry a CameraComponent once it is assigned.
+                    // A camera entity without a CameraComponent gives default matrices as well.
                     _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(inputs_53, out _, out var cameraComponent);
-                    viewProjection = cameraComponent.ViewProjectionMatrix;
-                    view = cameraComponent.ViewMatrix;
+                    viewProjection = cameraComponent?.ViewProjectionMatrix ?? _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
+                    view = cameraComponent?.ViewMatrix ?? _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
                 }
                 else
                 {
