@@ -391,6 +391,13 @@ namespace Program.Tests
             Assert.Equal(Vector3.UnitX, normals[3]);
             Assert.True(normals[0].X > normals[0].Z && normals[0].Z > 0);
             Assert.Equal(1f, normals[0].Length(), 5);
+
+            // A single triangle has normals too, in both copies of the node.
+            var triangle = SpreadOf(Vector3.Zero, new Vector3(1, 0, 0), new Vector3(0, 1, 0));
+            node.Update(triangle, SpreadOf(0, 1, 2), false, out normals);
+            Assert.All(normals, n => Assert.Equal(Vector3.UnitZ, n));
+            _VL_Stride_Rendering_.Stride.Utils.GenerateNormals_OLrjeOHyHhSPs3wLZNXgF2.Create(host.Context).Update(triangle, SpreadOf(0, 1, 2), false, out normals);
+            Assert.All(normals, n => Assert.Equal(Vector3.UnitZ, n));
         }
 
         [Fact]
@@ -402,6 +409,10 @@ namespace Program.Tests
             {
                 var mesh = NewMesh(host, QuadPositions, QuadNormals, QuadIndices);
                 var node = _VL_Stride_Rendering_.Stride.Models.Meshes.ObjWriter_P.Create(host.Context);
+                // Nothing is written before Write is set, by either copy of the node.
+                node.Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, null, false);
+                _VL_Stride_Rendering_.Stride.Models.Meshes.ObjWriter_FjTZsY4LViQQHvGRIlNt68.Create(host.Context).Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, null, false);
+                Assert.False(System.IO.File.Exists(file));
                 node.Update(new VL.Lib.IO.Path(file), mesh, Matrix.Translation(0, 0, 1), true, false, null, true);
                 var lines = System.IO.File.ReadAllLines(file);
                 var vertices = lines.Where(l => l.StartsWith("v ")).ToArray();
@@ -429,6 +440,11 @@ namespace Program.Tests
             var other = new VL.Stride.Models.Meshes.MeshDescription();
             other.Update(mesh, out var description2, out _, out _);
             Assert.Equal(description, description2);
+
+            // A mesh with nothing to draw yet describes nothing.
+            other.Update(new Mesh(), out description2, out var topology2, out var is32Bit2);
+            Assert.Empty(description2);
+            Assert.Equal((default(global::Stride.Graphics.PrimitiveType), false), (topology2, is32Bit2));
         }
 
         [Fact]
@@ -750,6 +766,14 @@ namespace Program.Tests
             Assert.Equal(new[] { 2, 1, 0 }, mesh.Draw.IndexBuffer.Buffer.GetData<int>(commandList).Take(3));
 
             var other = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_Old_EfBs2FfdYY1PZv5Zq9pckw<Vector4>.Create(host.Context);
+            // Without a vertex declaration yet there is no mesh, in either copy of the node.
+            other.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, true, null, global::Stride.Graphics.PrimitiveType.TriangleList, SpreadOf(2, 1, 0));
+            other.GetMesh(out var noMesh);
+            Assert.Null(noMesh);
+            var undeclared = _VL_Stride_Rendering_.Stride.Models.Meshes.DynamicMesh_Old_P<Vector4>.Create(host.Context);
+            undeclared.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, true, null, global::Stride.Graphics.PrimitiveType.TriangleList, SpreadOf(2, 1, 0));
+            undeclared.GetMesh(out noMesh);
+            Assert.Null(noMesh);
             other.Update<_VL_Stride_Rendering_.__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(vertices, true, Pos4, global::Stride.Graphics.PrimitiveType.TriangleList, SpreadOf(2, 1, 0));
             other.GetMesh(out var otherMesh);
             Assert.Equal(vertices, otherMesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList).Take(3));
@@ -808,6 +832,7 @@ namespace Program.Tests
             var commandList = VL.Stride.Resources.GetGraphicsContext(host.Context).CommandList;
             Assert.Equal(new[] { new Vector4(0, 0, 0, 1) }, pointMesh.Draw.VertexBuffers[0].Buffer.GetData<Vector4>(commandList));
             Assert.Equal(1, pointMesh.Draw.VertexBuffers[0].Count);
+            Assert.Equal((global::Stride.Graphics.PrimitiveType.PointList, 1), (pointMesh.Draw.PrimitiveType, pointMesh.Draw.DrawCount));
 
             var nothing = _VL_Stride_Rendering_.Stride.Models.Meshes.NullMesh_P.Create(host.Context);
             nothing.Update(7, global::Stride.Graphics.PrimitiveType.PointList, default, "Extension", null, out var nullMesh);
