@@ -191,6 +191,12 @@ namespace Program.Tests
             _VL_Stride_Rendering_Instancer_.Stride.Rendering.AnalyzeMesh_Jeoc7D9B7h9PBUqptKAvLO.Create(host.Context).Update(plain, out _, out hasTangent, out drawCount);
             Assert.False(hasTangent);
             Assert.Equal(6, drawCount);
+            // A mesh drawn without indices reports its own draw count, in both copies of the node.
+            var unindexed = new Stride.Rendering.Mesh { Draw = new Stride.Rendering.MeshDraw { DrawCount = 24, VertexBuffers = new[] { new VertexBufferBinding(vertices, layout, 24) } } };
+            analyze.Update(unindexed, out _, out _, out drawCount);
+            Assert.Equal(24, drawCount);
+            _VL_Stride_Rendering_Instancer_.Stride.Rendering.AnalyzeMesh_Jeoc7D9B7h9PBUqptKAvLO.Create(host.Context).Update(unindexed, out _, out _, out drawCount);
+            Assert.Equal(24, drawCount);
 
             // The entity's model draws the vertex buffer given, with its layout, primitive type and count.
             var material = new Stride.Rendering.Material();
@@ -380,6 +386,18 @@ namespace Program.Tests
                 out var gizmoEntity, out var positionDelta, out var scaleDelta, out var rotationDelta, out _, out var gizmoActive);
             Assert.NotNull(gizmoEntity);
             Assert.Equal((Vector3.Zero, Vector3.Zero, Quaternion.Identity, false), (positionDelta, scaleDelta, rotationDelta, gizmoActive));
+            // Facing the view of a camera entity that has no camera yet, the gizmo takes the identity for its view.
+            var noCamera = new Stride.Engine.Entity("Camera");
+            _VL_Stride_Rendering_Gizmo_.Stride.Models.Gizmo_P.Create(context).Update(Matrix.Identity, VL.Stride.Rendering.Models.TransformOrientation.View, Vector3.Zero, Quaternion.Identity, true, false, true, true, noCamera, 0.03f, 1f, true, 1f,
+                out gizmoEntity, out positionDelta, out _, out _, out _, out gizmoActive);
+            Assert.Equal((Vector3.Zero, false), (positionDelta, gizmoActive));
+            _VL_Stride_Rendering_Gizmo_.Stride.Models._Operations_.GetMatrices(Matrix.Identity, new Vector3(1, 2, 3), Quaternion.Identity, VL.Stride.Rendering.Models.TransformOrientation.View, noCamera, out var placed, out _, out var facing);
+            Assert.Equal((Matrix.Translation(1, 2, 3), Matrix.Identity), (placed, facing));
+
+            // Idle axes are drawn half transparent, active ones opaque.
+            _VL_Stride_Rendering_Gizmo_.Stride.Models.Colors_R.Create(context).Axis(out var idleColors, out var activeColors);
+            Assert.All(idleColors, c => Assert.Equal(0.5f, c.A));
+            Assert.All(activeColors, c => Assert.Equal(1f, c.A));
 
             // The controls' state joins what the mouse did and splits it again; an unchanged join keeps the state.
             var state = _VL_Stride_Rendering_Gizmo_.Stride.Models.GizmoControlsState_R<Vector3, float, float, float>.Create<StepDefaults>(context);
