@@ -672,6 +672,16 @@ namespace Program.Tests
             other.Update(texture, ImageFileType.Png, true, out var encoded2);
             Assert.Equal(Pixels2x2, DecodePng(encoded2));
 
+            // Without a texture or without Encode nothing is encoded, on the first Update too.
+            _VL_Stride_Rendering_.Stride.Textures.TextureEncoder_P.Create(host.Context).Update(null, ImageFileType.Png, true, out var none);
+            Assert.Empty(none);
+            _VL_Stride_Rendering_.Stride.Textures.TextureEncoder_P.Create(host.Context).Update(texture, ImageFileType.Png, false, out none);
+            Assert.Empty(none);
+            _VL_Stride_Rendering_.Stride.Textures.TextureEncoder.Create(host.Context).Update(null, ImageFileType.Png, true, out none);
+            Assert.Empty(none);
+            _VL_Stride_Rendering_.Stride.Textures.TextureEncoder.Create(host.Context).Update(texture, ImageFileType.Png, false, out none);
+            Assert.Empty(none);
+
             var decoder = _VL_Stride_Rendering_.Stride.Textures.TextureDecoder_R7jpbgwgsR9OajttTZiANS.Create(host.Context);
             decoder.Update(encoded, true, out var decoded);
             Assert.Equal(2, decoded.Width);
