@@ -705,6 +705,23 @@ namespace Program.Tests
             Assert.True(available);
             Assert.Equal(4, result.Length);
             Assert.Equal(System.BitConverter.ToUInt32(Pixels2x2, 4), result[1]);
+
+            // Readback Time is in milliseconds: no longer than the draw that made the copy, in
+            // both copies of the node.
+            var large = NewTarget(host, 1024, 1024);
+            node.Update(large, 1, false, out _, out _, out _, out _, out renderer);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            renderer.Draw(context);
+            var drawTime = (float)watch.Elapsed.TotalMilliseconds;
+            node.Update(large, 1, false, out _, out _, out _, out var readbackTime, out _);
+            Assert.InRange(readbackTime, 0f, drawTime);
+            var other = _VL_Stride_Rendering_.Stride.Textures.ReadBackTexture_GQP3tvG4YN6Nq4eGbxf7kT<uint>.Create(host.Context);
+            other.Update(large, 1, false, out _, out _, out _, out _, out renderer);
+            watch.Restart();
+            renderer.Draw(context);
+            drawTime = (float)watch.Elapsed.TotalMilliseconds;
+            other.Update(large, 1, false, out _, out _, out _, out readbackTime, out _);
+            Assert.InRange(readbackTime, 0f, drawTime);
         }
 
         [Fact]
@@ -719,6 +736,16 @@ namespace Program.Tests
             Assert.True(available);
             Assert.True(blocking);
             Assert.Equal(new[] { 1f, 2f, 3f }, result);
+
+            // Readback Time is in milliseconds: no longer than the draw that made the copy.
+            var large = global::Stride.Graphics.Buffer.Vertex.New(VL.Stride.Resources.GetDevice(host.Context), new float[1 << 20]);
+            node.Update(large, 0, false, out _, out _, out _, out _, out var renderer);
+            var context = HostDrawContext(host, new RenderView());
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            renderer.Draw(context);
+            var drawTime = (float)watch.Elapsed.TotalMilliseconds;
+            node.Update(large, 0, false, out _, out _, out _, out var readbackTime, out _);
+            Assert.InRange(readbackTime, 0f, drawTime);
         }
 
         [Fact]
