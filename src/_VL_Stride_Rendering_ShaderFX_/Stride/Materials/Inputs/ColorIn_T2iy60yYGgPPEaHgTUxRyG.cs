@@ -73,7 +73,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             var nodeContext = this.__GetContext__();
             var inputCache = __cache_VrKuCG1SlFCLDi7YPJtG0o ?? new CacheManager<ValueTuple<string>, (SetVar<Vector4>, InputValue<Vector4>)>((null, null));
             // Item2 is the InputValue created in __Create__; if that has not run, it is null and
-            // the assignment below cannot succeed.
+            // the assignment below is skipped.
             var input = inputCache.Outputs.Item2;
             
             int state = 0; bool disposeOutputs = false;
@@ -113,7 +113,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                 
                 // This writes into the same InputValue that __Create__ wired into the shader
                 // variable, so the running shader sees the new value without rebuilding the graph.
-                input.Input = vector;
+                if (input != null)
+                    input.Input = vector;
                 
                 if (this.__GetContext__().IsImmutable)
                 {
