@@ -128,7 +128,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             var value2 = Premultiply_Alpha_In;            
             
             // If __Create__ has not run, this falls back to an empty cache whose InputValue is
-            // null, and the assignment to input.Input below would then throw.
+            // null, and the assignment to input.Input below is skipped.
             var input = (this.__cache_VrKuCG1SlFCLDi7YPJtG0o ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::System.String>, (global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4> Output, global::VL.Stride.Shaders.ShaderFX.InputValue<global::Stride.Core.Mathematics.Color4> Input)>(
                 new global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4>, global::VL.Stride.Shaders.ShaderFX.InputValue<global::Stride.Core.Mathematics.Color4>>(null, null))).Outputs.Item2;
             var cache = this.__cache_IC17qzjgLJdNClRwgBVERm ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Color4 value, global::System.Boolean premultiply_alpha), global::System.ValueTuple>(global::System.ValueTuple.Create());
@@ -158,7 +158,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                 // The new colour is written into the InputValue created in __Create__, which the
                 // Output variable already references, so the shader input changes without
                 // rebuilding the variable declaration.
-                input.Input = output;
+                if (input != null)
+                    input.Input = output;
                 
                 // In an immutable context the state holder is copied rather than mutated, so
                 // earlier snapshots keep their own sub-node; a copy is made only when the sub-node
