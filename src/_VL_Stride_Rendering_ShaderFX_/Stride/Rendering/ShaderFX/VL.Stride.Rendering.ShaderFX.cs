@@ -127,8 +127,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 }
                 // Writes the value into the InputValue held in the cache. The SetVar in Item1 was
                 // built around this same object, so shader code that reads it sees the new value
-                // without a new cache entry.
-                state_I9Qc1uaLKqlOdSncihjMm1.Outputs.Item2.Input = gen_in;
+                // without a new cache entry. The local default holds no InputValue, so nothing is
+                // written then.
+                var input = state_I9Qc1uaLKqlOdSncihjMm1.Outputs.Item2;
+                if (input != null)
+                    input.Input = gen_in;
             }
             return this;
         }
