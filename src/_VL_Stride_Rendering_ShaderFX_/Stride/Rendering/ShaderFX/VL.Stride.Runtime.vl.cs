@@ -90,8 +90,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var cache = this.__cache_I9Qc1uaLKqlOdSncihjMm1 ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>, VL.Stride.Shaders.ShaderFX.InputValue<T>>>(new System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>, VL.Stride.Shaders.ShaderFX.InputValue<T>>(null, null));
             // Writes into the cached InputValue shared with the SetVar from Update, so attached
             // shaders see the new value without a rebuild. If __Create__ has not run, Item2 is
-            // null and this line throws.
-            cache.Outputs.Item2.Input = Value_In;
+            // null and nothing is written.
+            var input = cache.Outputs.Item2;
+            if (input != null)
+                input.Input = Value_In;
             return this;
         }
         
