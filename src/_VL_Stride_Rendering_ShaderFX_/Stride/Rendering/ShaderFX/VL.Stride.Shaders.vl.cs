@@ -58,7 +58,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var _____identity_LL3zcisS0xqLPJa6KrPvtC = ____identity_LL3zcisS0xqLPJa6KrPvtC;
             // Item2 is the InputValue that __Create__ built and wrapped in the SetVar returned by
             // Update. Writing its Input therefore changes what the shader graph reads, without
-            // rebuilding the graph.
+            // rebuilding the graph. Before __Create__ it is null and nothing is written.
             var ___Value_43bfvleNbr9QKG30dyiEpE = _____identity_LL3zcisS0xqLPJa6KrPvtC.Item2;
             var ____cache_PWgDxMEEydfQLvx6AQFESC = __cache_PWgDxMEEydfQLvx6AQFESC ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Core.Mathematics.Color4, global::System.Boolean, global::System.Boolean>, global::System.ValueTuple>((global::System.ValueTuple.Create()));
             // The tuple order is value, is-normal, premultiply, which differs from the parameter
@@ -142,7 +142,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 // premultiplying has to happen before this point, because nothing after it touches
                 // the color again.
                 _CoreLibBasics_.Color.RGBA._Operations_.ToVector4(___Output_4tf6cFbzm9tM8kHqqnR6AX, out __Vector_42WSpuZdyXZKnqyC9pgYII);
-                ___Value_43bfvleNbr9QKG30dyiEpE.Input = __Vector_42WSpuZdyXZKnqyC9pgYII;
+                if (___Value_43bfvleNbr9QKG30dyiEpE != null)
+                    ___Value_43bfvleNbr9QKG30dyiEpE.Input = __Vector_42WSpuZdyXZKnqyC9pgYII;
                 // The converter state is written back into UpdateState the same way:
                 // copy-on-change when immutable, assignment otherwise. That way the next changed
                 // call restores the converter that was just used.
