@@ -258,9 +258,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             // 4, 1) before the transform.
             var vector = this.Vector.Update(xVar, yVar, zVar, constantVar, out var vectorVar);
             var keyInput = global::Stride.Rendering.TransformationKeys.WorldViewProjection;
-            var keyUpdateFrequency = "PerUpdate";
-            // The world-view-projection key is bound with the PerUpdate frequency, so the matrix
-            // value is refreshed on each update rather than kept from an earlier one.
+            var keyUpdateFrequency = "PerDraw";
+            // The world-view-projection key is bound with the PerDraw group, so the matrix is read
+            // from the per-draw parameters of the draw.
             var worldViewProjection = this.WorldViewProjection.Update(keyInput, keyUpdateFrequency, out var matrixVar);
             // The vector is transformed by the matrix from the key node. That matrix is applied to
             // the position already rebuilt with w = 1, which makes this the clip-space position.
