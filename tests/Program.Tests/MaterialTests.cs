@@ -140,9 +140,11 @@ namespace Program.Tests
             Assert.Same(diffuse, Assert.IsType<MaterialDiffuseMapFeature>(metalAttributes.Diffuse).DiffuseMap);
             var metalness = Assert.IsType<SetVar<float>>(Assert.IsType<MaterialMetalnessMapFeature>(metalAttributes.Specular).MetalnessMap);
             Assert.Equal(1f, Assert.IsType<InputValue<float>>(metalness.Value).Input);
+            Assert.Same(metallic.__monadicValue_HaVbDJX8AKlOq9WTETZLSz, metalness);
             var metalRoughness = Assert.IsType<MaterialGlossinessMapFeature>(metalAttributes.MicroSurface);
             Assert.True(metalRoughness.Invert);
             Assert.Equal(1f, Assert.IsType<InputValue<float>>(Assert.IsType<SetVar<float>>(metalRoughness.GlossinessMap).Value).Input);
+            Assert.Same(metallic.__monadicValue_CPnhjauRWS3LjE7Vf01hnv, metalRoughness.GlossinessMap);
             Assert.IsType<MaterialSpecularMicrofacetModelFeature>(metalAttributes.SpecularModel);
 
             // SetDiffusePerInstance: the diffuse color is read from a buffer at the index of the drawn instance.
@@ -212,6 +214,9 @@ namespace Program.Tests
             Assert.Contains("cbuffer PerMaterial", source);
             Assert.Contains("float " + input.MemberName, source);
             Assert.Equal(0.8f, generator.Parameters.Get(input.Key));
+            // A default ValueIn has no parameter yet: a value set on it goes nowhere.
+            _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueIn.CreateDefault().SetValue(0.8f).Update(out var noValue);
+            Assert.Null(noValue);
 
             // ColorIn: a color parameter, given in the device's color space (linear here) and premultiplied.
             var colorIn = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorIn_T2iy60yYGgPPEaHgTUxRyG.Create(context.CreateSubContext("test", "colorIn"), "PerMaterial");
@@ -219,6 +224,8 @@ namespace Program.Tests
             colorIn.SetValue(color, true).Update(out var colorVar);
             var linear = color.ToLinear();
             Assert.Equal(new Vector4(linear.R * 0.5f, linear.G * 0.5f, 0, 0.5f), Assert.IsType<InputValue<Vector4>>(colorVar.Value).Input);
+            _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorIn_T2iy60yYGgPPEaHgTUxRyG.CreateDefault().SetValue(color, true).Update(out var noColor);
+            Assert.Null(noColor);
 
             // ValuePerInstance: a float of a buffer holding the input, read at the index of the drawn instance.
             var valuePerInstance = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValuePerInstance_C3O7jTdZIFEN0KbBEzwujR<Spread<float>>.Create(context.CreateSubContext("test", "valuePerInstance"));
