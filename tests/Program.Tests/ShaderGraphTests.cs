@@ -457,6 +457,29 @@ namespace Program.Tests
             Assert.Equal(new Vector4(1, 0.5f, 0.25f, 1), instance.Parameters.Get(quad.Color.Key));
         }
 
+        [Fact]
+        public void FullscreenQuadRendererDepth_DefaultInstanceDrawsThePlane()
+        {
+            using var host = new Host();
+            FullscreenQuadRenderer_Depth_P.CreateDefault().Update(Matrix.Identity, null, new Color4(1, 0, 0, 1), 1f, default, default, default, out var renderer);
+            Assert.Equal(4, renderer.Mesh.Draw.VertexBuffers[0].Count);
+        }
+
+        [Fact]
+        public void TestDrawFXGraph_ReadsTheWorldViewProjectionFromThePerDrawBuffer()
+        {
+            using var host = new Host();
+            TestDrawFXGraph_P.Create(Sub(host, "TestDrawFXGraph")).Update(out var effect);
+            TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm.Create(Sub(host, "TestDrawFXGraph2")).Update(out var effect2);
+            foreach (var e in new VL.Stride.Rendering.IEffect[] { effect, effect2 })
+            {
+                var view = new RenderView();
+                var instance = Assert.IsType<DynamicEffectInstance>(e.SetParameters(view, NewDrawContext(view)));
+                var source = Assert.IsType<ShaderClassString>(instance.Source).ShaderSourceCode;
+                Assert.Matches(@"cbuffer PerDraw\s*\{\s*float4x4 WorldViewProjection;", source);
+            }
+        }
+
         public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>
         {
             public static void CreateDefault(out uint Output_Out) => Output_Out = 0;
