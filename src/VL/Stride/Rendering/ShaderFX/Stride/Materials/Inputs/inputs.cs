@@ -348,7 +348,10 @@ namespace VL.Stride.Rendering.ShaderFX.Stride.Materials.Inputs
         public ValueIn_P SetValue([VL.Core.Import.PinAttribute(Name = "Value")] float Value_In) {
             var gn = Value_In;
             var go = __cache_E58KymdR4N1MwWli7VE7lk ??= new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, (VL.Stride.Shaders.ShaderFX.SetVar<System.Single> Output,VL.Stride.Shaders.ShaderFX.InputValue<System.Single> VariablePropertyKey)>((null, null));
-            (go.Outputs.VariablePropertyKey.Input) = gn;
+            // Before __Create__ the cache holds no InputValue, so nothing is written.
+            var input = go.Outputs.VariablePropertyKey;
+            if (input != null)
+                input.Input = gn;
             return this;
         }
         
