@@ -458,6 +458,13 @@ namespace Program.Tests
             Assert.Equal(Stride.Rendering.RenderGroupMask.None, reset);
             selector.Update(masks, true, out var held);
             Assert.Equal(union, held);
+
+            // ParameterCollection Set with a Count: the one First Value given is what the key holds.
+            var parameters = new Stride.Rendering.ParameterCollection();
+            var key = Stride.Rendering.ParameterKeys.NewValue(0f, "Test.Value");
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set(parameters, key, 2, 0.5f, out var written);
+            Assert.Same(parameters, written);
+            Assert.Equal(0.5f, parameters.Get(key));
         }
 
         [Fact]
