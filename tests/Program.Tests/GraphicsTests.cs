@@ -91,21 +91,29 @@ namespace Program.Tests
             d2.Update<Spread<uint>, UIntData>(Pixels(6, 50), new Int2(3, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var again, out _);
             Assert.Same(texture2D, again);
             Assert.Equal(Pixels(6, 50).ToArray(), again.GetData<uint>(cmd));
+            DynamicTexture2D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(6, 2), new Int2(3, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault2D, out _);
+            Assert.Equal(Pixels(6, 2).ToArray(), fromDefault2D.GetData<uint>(cmd));
 
             var d1 = DynamicTexture1D_P.Create(host.Context);
             d1.Update<Spread<uint>, UIntData>(Pixels(5, 3), 5, PixelFormat.R8G8B8A8_UNorm, false, true, out var texture1D, out _);
             Assert.Equal((5, TextureDimension.Texture1D), (texture1D.Width, texture1D.Description.Dimension));
             Assert.Equal(Pixels(5, 3).ToArray(), texture1D.GetData<uint>(cmd));
+            DynamicTexture1D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(5, 4), 5, PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault1D, out _);
+            Assert.Equal(Pixels(5, 4).ToArray(), fromDefault1D.GetData<uint>(cmd));
 
             var d3 = DynamicTexture3D_P.Create(host.Context);
             d3.Update<Spread<uint>, UIntData>(Pixels(8, 9), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var texture3D, out _);
             Assert.Equal((2, 2, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(Pixels(8, 9).ToArray(), texture3D.GetData<uint>(cmd));
+            DynamicTexture3D_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(8, 4), new Int3(2, 2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefault3D, out _);
+            Assert.Equal(Pixels(8, 4).ToArray(), fromDefault3D.GetData<uint>(cmd));
 
             var array = Texture2DArray_P.Create(host.Context);
             array.Update<Spread<uint>, UIntData>(Pixels(4, 5), new Int2(2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var arrayTexture, out _);
             Assert.Equal((2, 2), (arrayTexture.Width, arrayTexture.Height));
             Assert.Equal(Pixels(4, 5).ToArray(), arrayTexture.GetData<uint>(cmd));
+            Texture2DArray_P.CreateDefault().Update<Spread<uint>, UIntData>(Pixels(4, 6), new Int2(2, 2), PixelFormat.R8G8B8A8_UNorm, false, true, out var fromDefaultArray, out _);
+            Assert.Equal(Pixels(4, 6).ToArray(), fromDefaultArray.GetData<uint>(cmd));
         }
 
         [Fact]
@@ -266,6 +274,10 @@ namespace Program.Tests
             Assert.Equal(new uint[] { 36, 2, 3, 4, 5 }, ReadBack<uint>(host, dynamicDraw, 5));
             dynamicArgs.Update(6, 1, 0, 0, 0, false, out dynamicDraw, out _);
             Assert.Equal(new uint[] { 6, 1, 0, 0, 0 }, ReadBack<uint>(host, dynamicDraw, 5));
+            // Recreate makes a new buffer: it holds the current arguments, not the initial ones.
+            dynamicArgs.Update(6, 1, 0, 0, 0, true, out var recreated, out var rebuilt);
+            Assert.True(rebuilt);
+            Assert.Equal(new uint[] { 6, 1, 0, 0, 0 }, ReadBack<uint>(host, recreated, 5));
         }
 
         [Fact]
@@ -297,6 +309,9 @@ namespace Program.Tests
             Assert.Equal(new Vector3(9f, 10f, 11f), asVec3[3]);
             ReadBackVec4.Create(host.Context).Update(buffer, 3, 1, out var asVec4);
             Assert.Equal(new Vector4(4f, 5f, 6f, 7f), asVec4[1]);
+            // No elements asked for: an empty array.
+            ReadBackBuffer<float>.Create(host.Context).Update(buffer, 0, 1, 0f, true, out var none);
+            Assert.Empty(none);
         }
 
         [Fact]
@@ -384,6 +399,27 @@ namespace Program.Tests
                 Assert.NotNull(output);
                 Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
             }
+
+            // Unpadded frame numbers order by their value, also in a folder whose name holds digits.
+            var numbered = Directory.CreateDirectory(Path.Combine(directory, "take1234567890")).FullName;
+            for (int f = 0; f < frames.Length; f++)
+                WriteImage(numbered, $"frame{f + 8}.png", frames[f], 2, 1);
+            var numberedPlayer = _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride_P.Create(host.Context);
+            foreach (var frame in new[] { 0, 2 })
+            {
+                Texture output = null;
+                var deadline = DateTime.UtcNow.AddSeconds(10);
+                do
+                {
+                    numberedPlayer.Update(new VL.Lib.IO.Path(numbered), "*.png", false, 0, 3, Array.Empty<int>(), 1, 1, 2, false, frame, out output, out _, out _, out _);
+                    if (output != null && output.GetData<uint>(Commands(host)).SequenceEqual(frames[frame]))
+                        break;
+                    System.Threading.Thread.Sleep(10);
+                }
+                while (DateTime.UtcNow < deadline);
+                Assert.NotNull(output);
+                Assert.Equal(frames[frame], output.GetData<uint>(Commands(host)));
+            }
         }
 
         [Fact]
@@ -422,6 +458,13 @@ namespace Program.Tests
             Assert.Equal(Stride.Rendering.RenderGroupMask.None, reset);
             selector.Update(masks, true, out var held);
             Assert.Equal(union, held);
+
+            // ParameterCollection Set with a Count: the one First Value given is what the key holds.
+            var parameters = new Stride.Rendering.ParameterCollection();
+            var key = Stride.Rendering.ParameterKeys.NewValue(0f, "Test.Value");
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set(parameters, key, 2, 0.5f, out var written);
+            Assert.Same(parameters, written);
+            Assert.Equal(0.5f, parameters.Get(key));
         }
 
         [Fact]

@@ -66,6 +66,23 @@ namespace Program.Tests
             Assert.True(visible);
             Assert.False(isFullscreen);
 
+            // Before a window is connected the outputs are the defaults; once it is gone they keep its last values.
+            var fresh = _VL_Stride_Engine_.Stride.Windowing.WindowState_P.Create(host.Context);
+            fresh.Update(null, out output, out title, out _, out _, out _, out position, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Null(output);
+            Assert.Equal("", title);
+            fresh.Update(window, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            fresh.Update(null, out _, out title, out _, out _, out _, out position, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Equal("Stride", title);
+            Assert.Equal(new Int2(100, 50), position);
+            var other = _VL_Stride_Engine_.Stride.Windowing.WindowState_K1VrI5BG6AkNVmV9NXzc9S.Create(host.Context);
+            other.Update(null, out output, out title, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Null(output);
+            Assert.Equal("", title);
+            other.Update(window, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            other.Update(null, out _, out title, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _, out _);
+            Assert.Equal("Stride", title);
+
             var fullscreen = _VL_Stride_Engine_.Stride.Windowing.SetFullscreen_P.Create(host.Context);
             fullscreen.Update(window, false, false, true, out _);
             Assert.True(window.IsFullscreen);
@@ -106,6 +123,12 @@ namespace Program.Tests
             Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, api.Api);
             Assert.Equal(1.5f, api.ResolutionScale);
             Assert.Same(overlay, Assert.Single(settings.Overlays));
+
+            // The other version offers OpenXR, Oculus and OpenVR, each at the resolution scale given.
+            var three = _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H.Create(host.Context);
+            three.Update(true, true, false, false, 1.5f, true, new[] { overlay }, out settings);
+            Assert.Equal(new[] { Stride.VirtualReality.VRApi.OpenXR, Stride.VirtualReality.VRApi.Oculus, Stride.VirtualReality.VRApi.OpenVR }, System.Linq.Enumerable.Select(settings.RequiredApis, d => d.Api));
+            Assert.All(settings.RequiredApis, d => Assert.Equal(1.5f, d.ResolutionScale));
         }
 
         [Fact]
@@ -139,6 +162,9 @@ namespace Program.Tests
         {
             using var host = new Host();
             var postFX = _VL_Stride_Engine_.Stride.Rendering.PostFX_C.Create(host.Context);
+            // Before any setter, the default tone map made at creation is there; the same one is used later.
+            postFX.Update(out var initial);
+            var created = Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(initial.ColorTransforms));
             var bloom = new Stride.Rendering.Images.Bloom();
             var fog = new Stride.Rendering.Images.Fog();
             postFX.SetBloom(bloom).SetFog(fog).SetColorTransforms(VL.Lib.Collections.Spread<Stride.Rendering.Images.ColorTransform>.Empty, true);
@@ -148,6 +174,7 @@ namespace Program.Tests
             Assert.Null(effects.DepthOfField);
             // No tone map given: the default one is added, a Hejl2 tone map at half resolution with key value 1.01.
             var toneMap = Assert.IsType<Stride.Rendering.Images.ToneMap>(Assert.Single(effects.ColorTransforms));
+            Assert.Same(created, toneMap);
             Assert.IsType<Stride.Rendering.Images.ToneMapHejl2Operator>(toneMap.Operator);
             Assert.True(toneMap.HalfResolution);
             Assert.False(toneMap.AutoKeyValue);
@@ -258,6 +285,12 @@ namespace Program.Tests
             Assert.Same(source, camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
             CompilationHelper.ReadPin(cameraInput.Outputs[1], out IInputSource handed);
             Assert.Same(source, handed);
+            // Enable Camera off, all else the same: the camera's input component is no longer handed the window's input.
+            node.Update(scene, camera, null, allStages, new Stride.Rendering.RootRenderFeature[0],
+                VL.Lib.Collections.Spread<Stride.Rendering.Compositing.ISceneRenderer>.Empty, false);
+            camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource = null;
+            compositor.Game.Draw(new Stride.Rendering.RenderDrawContext(renderContext, VL.Stride.Resources.GetGraphicsContext(host.Context)));
+            Assert.Null(camera.Get<VL.Stride.Input.CameraInputSourceComponent>().InputSource);
             var disabled = false;
             CompilationHelper.WritePin(cameraInput.Inputs[0], ref disabled);
             CompilationHelper.ReadPin(cameraInput.Outputs[1], out handed);
@@ -338,6 +371,10 @@ namespace Program.Tests
 
             settings.Views[1].Draw(new Stride.Rendering.RenderDrawContext(new Stride.Rendering.RenderContext(), VL.Stride.Resources.GetGraphicsContext(host.Context)));
             Assert.Equal(-7, scene.View.View.M43, 4);
+
+            // No renderers: no views.
+            grid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[0], new[] { left, right }, out settings);
+            Assert.Empty(settings.Views);
         }
 
         [Fact]
