@@ -152,7 +152,7 @@ namespace _VL_Stride_Cameras_.Stride.Cameras
             global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Window_Inout_Source_In, out var local_NYD2qAW1kNFOKZLiJKjRmR, out var local_NDHL798P8l7L7RENKP1FUz);
             var local_NkmcfOxPPIsLPcLgib6qRu = Window_Inout_Source_In;
             var local_K4r6XaKdHMJNVC3l607OVc = __p_K4r6XaKdHMJNVC3l607OVc;
-            var local_NjDh3xwjUAzOyX9brB6YZf = (float)(0.3F);
+            var local_NjDh3xwjUAzOyX9brB6YZf = 0.3F;
             // The orbit controls run first, because their output feeds the camera at the end of
             // this method. The 0.3 is fixed here rather than exposed as a pin. Output is passed in
             // as read, since Update never assigns it.
@@ -165,7 +165,7 @@ namespace _VL_Stride_Cameras_.Stride.Cameras
             var local_OzO6Fx4EdurOLnAN0Zi5zj = __p_OzO6Fx4EdurOLnAN0Zi5zj;
             // This camera input is always false from this node. It cannot be switched from
             // outside.
-            var local_OJqLTw51WzAOQ91nbGv8VU = (bool)(false);
+            var local_OJqLTw51WzAOQ91nbGv8VU = false;
             // The initial interest, yaw, pitch, distance, FOV, aspect ratio and clip planes are
             // passed on unchanged every frame. Their ranges are not checked here, so a negative
             // distance such as the default -5 reaches the camera as given.

@@ -128,7 +128,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             hs = hs.Update(hr, out hu);
             var hv = local.__p_JEANkFaTAaSQUceWeL02AE;
             // Constant false fed to the camera update; no pin drives it.
-            var hw = (bool)false;
+            var hw = false;
             
             _VL_Cameras_.Editors._3D.CameraState_R hy;
             hv = hv.Update(hb, hc, hd, he, hf, hg, hh, hq, hw, hu, out hy);

@@ -65,7 +65,7 @@ namespace _VL_Stride_Engine_.Stride.Input
             // Output index 1 of the InputSourceComponent node is the fetched input source, whereas
             // __Create__ reads index 0 for the component itself. The two indices must stay
             // distinct.
-            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Input.IInputSource>(InputSourceNode.Outputs[(int)1], out __input__);
+            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Input.IInputSource>(InputSourceNode.Outputs[1], out __input__);
             var fetchedInputSource = __input__;
 
             global::Stride.Input.IInputSource __p_spin0__;
@@ -179,7 +179,7 @@ namespace _VL_Stride_Engine_.Stride.Input
             var __p_spin0__ = VL.AppServices.CompilationHelper.CreateNodeById(Node_Context, "InputSourceComponent", "Stride.Experimental.Input.Advanced");
 
             VL.Stride.Input.InputSourceComponent inputSource_Out;
-            VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.InputSourceComponent>(__p_spin0__.Outputs[(int)0], out inputSource_Out);
+            VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.InputSourceComponent>(__p_spin0__.Outputs[0], out inputSource_Out);
 
 
             // Builds a one-element spread holding the InputSourceComponent. It is later passed to

@@ -407,12 +407,12 @@ namespace _VL_Stride_Engine_.Stride.Models
                 // These literals repeat the SerializedDefaultValue attributes on SetupModel
                 // (height 1, radius 0.5, angles 0 to 1, capped, no back face). Change both places
                 // together.
-                var v7c9489f0eb504559a13cad6735a368f4 = (float)1f;
-                var vffd996f732ca472d81aa28deb30c0e89 = (float)0.5f;
-                var v7f122f5aeb8145949598f141bb5a3f58 = (float)0f;
-                var v5e1555175d604c7f80d9b9abef2f5ae4 = (float)1f;
-                var vd7d40ec0051248f2943b76ea06c0a9ac = (bool)true;
-                var vcac9ed1c0f454da9939151b53dd8d92d = (bool)false;
+                var v7c9489f0eb504559a13cad6735a368f4 = 1f;
+                var vffd996f732ca472d81aa28deb30c0e89 = 0.5f;
+                var v7f122f5aeb8145949598f141bb5a3f58 = 0f;
+                var v5e1555175d604c7f80d9b9abef2f5ae4 = 1f;
+                var vd7d40ec0051248f2943b76ea06c0a9ac = true;
+                var vcac9ed1c0f454da9939151b53dd8d92d = false;
                 // Tessellation, anchor and UV mode come from static fields deserialized once at
                 // type load, for example "16, 1" for the tessellation.
                 var vc9b200e5037f481684cf7e917eacc79e = (global::Stride.Core.Mathematics.Int2)__v_D2tjW6Ji3ZZMlxN30lOWUV;

@@ -89,7 +89,7 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Rendering always goes to the Opaque stage and Randomize is always false; neither is
             // exposed as a pin.
             var __0__RenderStage = (VL.Stride.Rendering.DrawerRenderStage)(DefaultRenderStage);
-            var __1__Randomize = (bool)(false);
+            var __1__Randomize = false;
             var _if_2 = 1;
             var _local_Entity_2 = _local_Entity_1;
             if (_if_2 != 0)

@@ -52,9 +52,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             where AdM : struct, _VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<T>
         {
             var nodeContext = this.__GetContext__();
-            int setInputIndex = (int) 0;
-            bool setInputFlag = (bool) false;
-            int doSetInput = (int) 1;
+            int setInputIndex = 0;
+            bool setInputFlag = false;
+            int doSetInput = 1;
 
             var graphicsData = this.Graphics;
             if (doSetInput != 0)
@@ -208,8 +208,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 using (fallbackRegistry.MakeCurrentIfNone())
                 {
                     var state = VL.AppServices.CompilationHelper.Restore<SetDataState>(s_33, nodeContext);
-                    int arraySlice = (int) 0;
-                    int mipSlice = (int) 0;
+                    int arraySlice = 0;
+                    int mipSlice = 0;
                     var setDataOutput = default(global::Stride.Graphics.Texture);
                     // Both the array slice and the mip slice are fixed at 0, so only the top mip
                     // of the first slice is ever written.

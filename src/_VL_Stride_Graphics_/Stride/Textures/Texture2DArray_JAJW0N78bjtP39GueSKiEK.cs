@@ -65,7 +65,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             var __nodeContext = this.__GetContext__();
             // A delta of 0 and do set to false are fixed. GraphicsData only reads the input here,
             // and its set step is never forced.
-            int Set_Gen_Delta_25E__In = (int)0;
+            int Set_Gen_Delta_25E__In = 0;
             var Set_Gen_Do_25E__In = false;
             // GraphicsData (Stride)
             var __graphicsData__ = GraphicsData.SetInput<AdM>( Input_In, Set_Gen_Delta_25E__In, Set_Gen_Do_25E__In );
@@ -204,8 +204,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                         var Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV =  VL.AppServices.CompilationHelper.Restore<SetDataNodeState>(s_33, __nodeContext);
                         // Data always goes to mip level 0 and array slice 0, and no other level or
                         // slice is written.
-                        var Set_Gen_Set_50_31_Mip_Level_29E__In = (int)0;
-                        var Set_Gen_Set_50_31_Array_Index_40E__In = (int)0;
+                        var Set_Gen_Set_50_31_Mip_Level_29E__In = 0;
+                        var Set_Gen_Set_50_31_Array_Index_40E__In = 0;
                         // SetData
                         var Set_Output__Out = Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV.SetDataNode.Update( Texture_30_48_28_28_28_28_28_28, Output_5, Set_Gen_Set_50_31_Mip_Level_29E__In, Set_Gen_Set_50_31_Array_Index_40E__In, null, Output_10, out var Set_Texture__Out );
                         

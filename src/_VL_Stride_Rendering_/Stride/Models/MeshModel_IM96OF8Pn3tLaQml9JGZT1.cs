@@ -87,8 +87,8 @@ namespace _VL_Stride_Rendering_.Stride.Models
         {
             global::VL.Core.NodeContext __cachenodecontext__ = base.__GetContext__();
             global::Stride.Rendering.Material material = this.Material;
-            int cachePhase = (int)(0);
-            bool cacheRetained = (bool)(false);
+            int cachePhase = 0;
+            bool cacheRetained = false;
             global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Mesh>, System.ValueTuple<global::Stride.Rendering.Model>> __local_cache_0 = this.__cache_IgIkLJ5ldLeMfF9QSh3E8K;
             // On the first call the cache is created with a default (null) model as its output, so
             // callers never see a null cache.
@@ -111,7 +111,7 @@ namespace _VL_Stride_Rendering_.Stride.Models
                 // exactly once. A null mesh is filtered by the IsAssigned check inside the loop.
                 _VL_Collections_.Collections.Sequence._Operations_.FromValue<global::Stride.Rendering.Mesh>(Mesh_In, out meshes);
                 global::Stride.Rendering.Model model = newModel;
-                int loopIndex = (int)(0);
+                int loopIndex = 0;
                 bool anyMesh;
                 global::Stride.Rendering.Model materialModel, emptyModel, resultModel;
                 foreach (global::Stride.Rendering.Mesh mesh in meshes)
@@ -190,8 +190,8 @@ namespace _VL_Stride_Rendering_.Stride.Models
             {
                 if (childState == null)
                     childState = new MeshModelStateHolder();
-                int cachePhase = (int)(0);
-                bool cacheRetained = (bool)(false);
+                int cachePhase = 0;
+                bool cacheRetained = false;
                 global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Material>, System.ValueTuple> __local_cache_0__ = childState.Cache;
                 if (__local_cache_0__ == null)
                     __local_cache_0__ = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Material>, System.ValueTuple>(System.ValueTuple.Create());

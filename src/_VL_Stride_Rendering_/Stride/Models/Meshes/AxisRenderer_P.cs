@@ -121,7 +121,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             // Radius is passed through EnsureOne before it is used as the cache key, so the mesh
             // is built from the adjusted value rather than the raw pin value.
             _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Radius_In, out OneOf_b5f815bad9cf45be81bc52448f3d4359);
-            var force_f4412418f1a54994a33984e7190d3fd9 = (int)0;
+            var force_f4412418f1a54994a33984e7190d3fd9 = 0;
             var ignoreChange_f4412418f1a54994a33984e7190d3fd9 = false;
             var @__cache_EwEggbqKVMVNqMEqy70wop = this.__cache_EwEggbqKVMVNqMEqy70wop;
             // The cache is created lazily on the first Update, because both __Create__ and

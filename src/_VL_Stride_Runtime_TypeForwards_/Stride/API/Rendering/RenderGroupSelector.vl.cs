@@ -65,7 +65,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering
         {
             VL.Core.NodeContext context = __GetContext__();
             global::Stride.Rendering.RenderGroupMask noneMask = __slot_I4QKZnk6hD1L9s5wjnuYXl;
-            var forceUpdate = (int)0;
+            var forceUpdate = 0;
             var disposeOutputs = false;
             var cache = __cache_Ktx1UBgmRstMoCudcOHSjx;
             // The cache is created lazily on the first Update, because __Create__ and
@@ -85,7 +85,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering
     
                 global::Stride.Rendering.RenderGroupMask combined = __slot_R4kY9wrHDa3Ljt7D1H6wCD;
                 {
-                    var count = (int)0;
+                    var count = 0;
                     // Iterates a span over the spread, so the fold does not allocate.
                     var masks = VL.Core.CompilerServices.CollectionExtensions.AsSpan<global::Stride.Rendering.RenderGroupMask>(Input_In);
                     for (var i = 0; i < masks.Length; i++)

@@ -22,7 +22,7 @@ using _CoreLibBasics_.Primitive;
     [global::System.SerializableAttribute()]
     [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId=335183U, DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="G2DMWenfw22Mga5eArbGWN", Name="GetItemBuffer")]
     [NameAttribute("GetItemBuffer")]
-    [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(8))))]
+    [SmellAttribute(((global::VL.Core.SymbolSmell)(8)))]
     public sealed class GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> : PatchedObject, IDisposable
     {
         
@@ -31,7 +31,7 @@ using _CoreLibBasics_.Primitive;
         
         [CreateNewAttribute()]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="OMFTIxikMHFMFNwTWZRvQ4", Name="Create")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public static GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> Create([PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
         {
@@ -41,7 +41,7 @@ using _CoreLibBasics_.Primitive;
         
         [CreateDefaultAttribute()]
         [global::VL.AppServices.CompilerServices.ElementAttribute(Name="CreateDefault")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public static GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> CreateDefault()
         {
@@ -50,7 +50,7 @@ using _CoreLibBasics_.Primitive;
         }
         
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="FEVXHysD1wyLTK3tcXlZhJ", Name="Update")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="State Output", IsFillPin=true)]
         public GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> Update(DeclBuffer Buffer_In, SetVar<uint> Index_In, [PinAttribute(Name="Output")] out SetVar<T> Output_Out)
         {
@@ -116,7 +116,7 @@ using _CoreLibBasics_.Primitive;
         [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId=335346U, DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="LJpRFPjMCa8OZijOVK2Aim", Name="__slot_LJpRFPjMCa8OZijOVK2Aim")]
         public static string __slot_LJpRFPjMCa8OZijOVK2Aim = "BufferItem";
         
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> __Create__([PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
         {
@@ -126,7 +126,7 @@ using _CoreLibBasics_.Primitive;
             return instance;
         }
         
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public GetItemBuffer_G2DMWenfw22Mga5eArbGWN<T> __CreateDefault__()
         {

@@ -21,7 +21,7 @@ using _CoreLibBasics_.Primitive;
     [global::System.SerializableAttribute()]
     [global::VL.AppServices.CompilerServices.ElementAttribute(TracingId=335544U, DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="JDQNdZOdfAwPAClNGRUjD2", Name="SetItemRWBuffer")]
     [NameAttribute("SetItemRWBuffer")]
-    [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(8))))]
+    [SmellAttribute(((global::VL.Core.SymbolSmell)(8)))]
     public sealed class SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> : PatchedObject, IDisposable
     {
         
@@ -30,7 +30,7 @@ using _CoreLibBasics_.Primitive;
         
         [CreateNewAttribute()]
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="VtXZiaf4Ox7NWjTNEX9k5D", Name="Create")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public static SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> Create([PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
         {
@@ -40,7 +40,7 @@ using _CoreLibBasics_.Primitive;
         
         [CreateDefaultAttribute()]
         [global::VL.AppServices.CompilerServices.ElementAttribute(Name="CreateDefault")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public static SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> CreateDefault()
         {
@@ -49,7 +49,7 @@ using _CoreLibBasics_.Primitive;
         }
         
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="DQL66iyG0RsNp5TnQQQeKA", Name="Update")]
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="State Output", IsFillPin=true)]
         public SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> Update<AdM>(DeclBuffer Buffer_In, [PinAttribute(Name="Value")] SetVar<T> Value_In, SetVar<uint> Index_In, [PinAttribute(Name="Output")] out IComputeVoid Output_Out) where AdM : struct, IAdaptiveCreateDefault<T>
         {
@@ -110,7 +110,7 @@ using _CoreLibBasics_.Primitive;
             return node;
         }
         
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> __Create__([PinAttribute(Name="Node Context", Visibility=global::VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
         {
@@ -120,7 +120,7 @@ using _CoreLibBasics_.Primitive;
             return instance;
         }
         
-        [SmellAttribute(((global::VL.Core.SymbolSmell)((int)(10))))]
+        [SmellAttribute(((global::VL.Core.SymbolSmell)(10)))]
         [return: PinAttribute(Name="Output", IsFillPin=true)]
         public SetItemRWBuffer_JDQNdZOdfAwPAClNGRUjD2<T> __CreateDefault__()
         {

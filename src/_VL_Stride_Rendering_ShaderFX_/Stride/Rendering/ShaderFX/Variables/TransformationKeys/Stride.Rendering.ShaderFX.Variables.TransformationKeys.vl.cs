@@ -34,8 +34,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Tra
         public WorldView Update([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("PerDraw", false)]string Constant_Buffer_Name_In, [global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, false, global::VL.Model.PinGroupKind.None, 0)]out global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Matrix> Output_Out)
         {
             var __context__ = this.__GetContext__();
-            var __versionNumber__ = (int)0;
-            var __pureIsRequested__ = (bool)false;
+            var __versionNumber__ = 0;
+            var __pureIsRequested__ = false;
             var @__cache_FPxzzC0WmhiN6nAZ3xSJCR__ = __cache_FPxzzC0WmhiN6nAZ3xSJCR;
             // A null cache means the node was just created or reset by __Create__ or
             // __CreateDefault__, so a fresh cache starts out with a null SetVar output.
@@ -243,8 +243,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Tra
         public Eye Update([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("PerView", false)]string Constant_Buffer_Name_In, [global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, false, global::VL.Model.PinGroupKind.None, 0)]out global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> Output_Out)
         {
             var __context__ = this.__GetContext__();
-            var __versionNumber__ = (int)0;
-            var __pureIsRequested__ = (bool)false;
+            var __versionNumber__ = 0;
+            var __pureIsRequested__ = false;
             var @__cache_O5i5G2vX7YbNcCQpORPFEz__ = __cache_O5i5G2vX7YbNcCQpORPFEz;
             if (@__cache_O5i5G2vX7YbNcCQpORPFEz__ is null)
             {
