@@ -214,10 +214,9 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 
                 var __p_LGGSlJRv3sIQE8hjAspUcw_temp__ = _s.__p_LGGSlJRv3sIQE8hjAspUcw;
                 var __p_Prov7elNulyQP7YLcVgvQq_node__ = layerOrEmpty;
-                // The group's own enabled flag is passed as false; both child layers are still
-                // added, and each controls its own visibility through Fill Enabled and Stroke
-                // Enabled.
-                var _enabled_1 = false;
+                // The group does not render its children first; both child layers are added, and
+                // each controls its own visibility through Fill Enabled and Stroke Enabled.
+                var renderChildrenFirst = false;
                 var useTransparentGroup = true;
                 // Reuses the previous spread when the two items are unchanged, so the group sees
                 // an equal input and can skip work.
@@ -227,7 +226,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 innerBuilder.Add(__p_Prov7elNulyQP7YLcVgvQq_node__);
                 var __pin_group_Input_In_LGGSlJRv3sIQE8hjAspUcw = innerBuilder.Commit();
                 var __p_LGGSlJRv3sIQE8hjAspUcw_node__ = default(VL.Skia.ILayer);
-                __p_LGGSlJRv3sIQE8hjAspUcw_temp__ = __p_LGGSlJRv3sIQE8hjAspUcw_temp__.Update(__pin_group_Input_In_LGGSlJRv3sIQE8hjAspUcw, _enabled_1, useTransparentGroup, ref __p_LGGSlJRv3sIQE8hjAspUcw_node__);
+                __p_LGGSlJRv3sIQE8hjAspUcw_temp__ = __p_LGGSlJRv3sIQE8hjAspUcw_temp__.Update(__pin_group_Input_In_LGGSlJRv3sIQE8hjAspUcw, renderChildrenFirst, useTransparentGroup, ref __p_LGGSlJRv3sIQE8hjAspUcw_node__);
                 
                 var __p_GQjdz0Avu7ELOQbbPQher9_temp__ = _s.__p_GQjdz0Avu7ELOQbbPQher9;
                 var __p_GQjdz0Avu7ELOQbbPQher9_node__ = default(VL.Skia.ILayer);
