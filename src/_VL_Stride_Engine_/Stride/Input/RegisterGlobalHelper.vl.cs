@@ -81,65 +81,65 @@ namespace _VL_Stride_Engine_.Stride.Input
         public RegisterGlobalHelper_C Update(
             [VL.Core.Import.PinAttribute(Name = "Input")] _VL_Stride_Engine_.Stride.Cameras.IHelper_I Input_In)
         {
-            var @this = this.__GetContext__();
+            var nodeContext = this.__GetContext__();
             // Remembered so Dispose_ can remove the same helper that was last registered.
             __slot_ExG1a5yBckkOR0lLouQXsU = Input_In;
-            var by = Input_In;
-            var @do = false;
-            var gp = false;
-            var gq = __cache_RmlI7v1MNiNMmoZgoLYY2S;
-            if (gq is null) gq = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<_VL_Stride_Engine_.Stride.Cameras.IHelper_I>, System.ValueTuple>(System.ValueTuple.Create());
-            var gr = System.ValueTuple.Create(by);
-            var gs = gq.Outputs;
+            var input = Input_In;
+            var forceUpdate = false;
+            var disposeOutputs = false;
+            var cache = __cache_RmlI7v1MNiNMmoZgoLYY2S;
+            if (cache is null) cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<_VL_Stride_Engine_.Stride.Cameras.IHelper_I>, System.ValueTuple>(System.ValueTuple.Create());
+            var cacheInputs = System.ValueTuple.Create(input);
+            var cacheOutputs = cache.Outputs;
             // The add/remove work only runs when Input differs from the cached previous value;
             // repeated frames with the same input leave the collection untouched.
-            if (((((@do || gq.InputsChanged(gr)))) || false))
+            if (((((forceUpdate || cache.InputsChanged(cacheInputs)))) || false))
             {
-                if (gp) gq.DisposeOutputs();
+                if (disposeOutputs) cache.DisposeOutputs();
                 // State restored from the cache; null on the first change, so the Helpers accessor
                 // and the one-frame delay are created then.
-                var gt = VL.AppServices.CompilationHelper.Restore<__P5g6Qal3854LEgBUTx79sW>(gq.State, @this);
-                if (gt is null)
+                var state = VL.AppServices.CompilationHelper.Restore<__P5g6Qal3854LEgBUTx79sW>(cache.State, nodeContext);
+                if (state is null)
                 {
-                    gt = new __P5g6Qal3854LEgBUTx79sW();
-                    var ha = gt.__p_UUYNUeKu9WNPMCUE90OqSo;
-                    ha = Helpers_HY5VJysqc1LQFeJlap0U05.Create(@this.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "UUCMWfIf1JTDBTNH71IaFw"));
-                    gt.__p_UUYNUeKu9WNPMCUE90OqSo = ha;
-                    var hb = gt.__p_SaNXMLIXW6CNCxIdXFxgUg;
-                    var hc = @this.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "SaFKRFQNM2IYXoQdQFlpWg");
-                    var hd = default(global::_VL_Stride_Engine_.Stride.Cameras.IHelper_I);
+                    state = new __P5g6Qal3854LEgBUTx79sW();
+                    var newHelpersNode = state.__p_UUYNUeKu9WNPMCUE90OqSo;
+                    newHelpersNode = Helpers_HY5VJysqc1LQFeJlap0U05.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "UUCMWfIf1JTDBTNH71IaFw"));
+                    state.__p_UUYNUeKu9WNPMCUE90OqSo = newHelpersNode;
+                    var newPreviousHelperDelay = state.__p_SaNXMLIXW6CNCxIdXFxgUg;
+                    var delayContext = nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "SaFKRFQNM2IYXoQdQFlpWg");
+                    var defaultHelper = default(global::_VL_Stride_Engine_.Stride.Cameras.IHelper_I);
                     // The delay starts with a default helper, so on the first change the removal
                     // step gets a null or default value rather than a previous input.
-                    hb = _CoreLibBasics_.Control.FrameDelay_P<global::_VL_Stride_Engine_.Stride.Cameras.IHelper_I>.Create(hc, hd);
-                    gt.__p_SaNXMLIXW6CNCxIdXFxgUg = hb;
+                    newPreviousHelperDelay = _CoreLibBasics_.Control.FrameDelay_P<global::_VL_Stride_Engine_.Stride.Cameras.IHelper_I>.Create(delayContext, defaultHelper);
+                    state.__p_SaNXMLIXW6CNCxIdXFxgUg = newPreviousHelperDelay;
                 }
-                var gu = gt.__p_UUYNUeKu9WNPMCUE90OqSo;
-                gu = gu.Update(out var gv);
-                var gw = gt.__p_SaNXMLIXW6CNCxIdXFxgUg;
+                var helpersNode = state.__p_UUYNUeKu9WNPMCUE90OqSo;
+                helpersNode = helpersNode.Update(out var helpers);
+                var previousHelperDelay = state.__p_SaNXMLIXW6CNCxIdXFxgUg;
                 // GetValue yields the helper stored on the previous change, i.e. the one
                 // registered last time.
-                gw = gw.GetValue(out _VL_Stride_Engine_.Stride.Cameras.IHelper_I gx);
+                previousHelperDelay = previousHelperDelay.GetValue(out _VL_Stride_Engine_.Stride.Cameras.IHelper_I previousHelper);
                 // Removal of the old helper comes before adding the new one so a swap leaves
                 // exactly one entry from this node; when the input is unchanged this whole block
                 // is skipped, so nothing is added twice.
-                var he = gv.Remove(gx);
-                var gy = by;
+                var helpersWithoutPrevious = helpers.Remove(previousHelper);
+                var inputToRemember = input;
                 // Stores the new input so the next change can remove it.
-                gw = gw.SetValue(gy);
-                var gz = by;
+                previousHelperDelay = previousHelperDelay.SetValue(inputToRemember);
+                var inputToAdd = input;
                 // Added to the collection returned by Remove, so the add applies to the state
                 // after the old entry is gone.
-                he.Add(gz);
-                gt.__p_UUYNUeKu9WNPMCUE90OqSo = gu;
-                gt.__p_SaNXMLIXW6CNCxIdXFxgUg = gw;
-                gs = System.ValueTuple.Create();
+                helpersWithoutPrevious.Add(inputToAdd);
+                state.__p_UUYNUeKu9WNPMCUE90OqSo = helpersNode;
+                state.__p_SaNXMLIXW6CNCxIdXFxgUg = previousHelperDelay;
+                cacheOutputs = System.ValueTuple.Create();
                 // Stores the new input and branch state in the cache so the next frame compares
                 // against this input.
-                gq = gq.Update(gr, @this.IsImmutable, gp, gt, gs);
+                cache = cache.Update(cacheInputs, nodeContext.IsImmutable, disposeOutputs, state, cacheOutputs);
             }
             else
-                gq.Update(gr, @this.IsImmutable, gp);
-            __cache_RmlI7v1MNiNMmoZgoLYY2S = gq;
+                cache.Update(cacheInputs, nodeContext.IsImmutable, disposeOutputs);
+            __cache_RmlI7v1MNiNMmoZgoLYY2S = cache;
             return this;
         }
     
@@ -148,12 +148,12 @@ namespace _VL_Stride_Engine_.Stride.Input
         public RegisterGlobalHelper_C __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = (VL.Model.PinVisibility)2)] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var @this = Node_Context;
-            var @do = __p_T32K3SNmQUJNAMdEgx3P4P;
+            var nodeContext = Node_Context;
+            var helpersNode = __p_T32K3SNmQUJNAMdEgx3P4P;
             // A separate Helpers instance is created up front for disposal, since the one inside
             // the cached state is only created once Update runs.
-            @do = Helpers_HY5VJysqc1LQFeJlap0U05.Create(@this.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "T33J7CXhOUSTAOzJxj3I6I"));
-            __p_T32K3SNmQUJNAMdEgx3P4P = @do;
+            helpersNode = Helpers_HY5VJysqc1LQFeJlap0U05.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "T33J7CXhOUSTAOzJxj3I6I"));
+            __p_T32K3SNmQUJNAMdEgx3P4P = helpersNode;
             __slot_ExG1a5yBckkOR0lLouQXsU = default;
             __cache_RmlI7v1MNiNMmoZgoLYY2S = default;
             return this;
@@ -170,13 +170,13 @@ namespace _VL_Stride_Engine_.Stride.Input
             {
                 // The last input seen by Update; if Update never ran this is null and Remove
                 // receives null.
-                var @this = __slot_ExG1a5yBckkOR0lLouQXsU;
-                var @do = __p_T32K3SNmQUJNAMdEgx3P4P;
-                @do = @do.Update(out var gp);
-                __p_T32K3SNmQUJNAMdEgx3P4P = @do;
+                var lastHelper = __slot_ExG1a5yBckkOR0lLouQXsU;
+                var helpersNode = __p_T32K3SNmQUJNAMdEgx3P4P;
+                helpersNode = helpersNode.Update(out var helpers);
+                __p_T32K3SNmQUJNAMdEgx3P4P = helpersNode;
                 // Unregisters this node's helper from the shared collection before the owned
                 // instances are disposed.
-                gp.Remove(@this);
+                helpers.Remove(lastHelper);
                 return this;
             }
             finally
