@@ -108,8 +108,8 @@ namespace _VL_Stride_Engine_.Stride.Lights
 	[return: VL.Core.Import.PinAttribute(IsState = true)]
 	public static PointLightHelper_C Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = (VL.Model.PinVisibility)(2))] VL.Core.NodeContext Node_Context)
 	{		Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "RyG189HMKMOQrkITMua0mO").WithIsImmutable(false);
-		PointLightHelper_C @as = new PointLightHelper_C(Node_Context, VL.Core.PatchedObject.NewIdentity());
-		return @as.__Create__(Node_Context);
+		PointLightHelper_C instance = new PointLightHelper_C(Node_Context, VL.Core.PatchedObject.NewIdentity());
+		return instance.__Create__(Node_Context);
 	}
 	[VL.Core.CompilerServices.CreateDefaultAttribute]
 	[VL.AppServices.CompilerServices.ElementAttribute]
@@ -123,8 +123,8 @@ namespace _VL_Stride_Engine_.Stride.Lights
 	    if (__instanceBeingConstructed__ is object) return VL.AppServices.CompilationHelper.ReportRecursive<PointLightHelper_C>(__instanceBeingConstructed__);
 	    try
 	    {
-	        var @as = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "RyG189HMKMOQrkITMua0mO").WithIsImmutable(false);
-	        return (__instanceBeingConstructed__ = new PointLightHelper_C(@as, VL.Core.PatchedObject.NewIdentity())).__CreateDefault__();;
+	        var nodeContext = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "RyG189HMKMOQrkITMua0mO").WithIsImmutable(false);
+	        return (__instanceBeingConstructed__ = new PointLightHelper_C(nodeContext, VL.Core.PatchedObject.NewIdentity())).__CreateDefault__();;
 	    }
 	    finally
 	    {
@@ -173,117 +173,117 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
 		public PointLightHelper_C Renderer_([VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Rendering.IGraphicsRendererBase Output_Out)
 		{
-		    var @as = base.__GetContext__();
-		    var by = this.__slot_ICFgYzMcPCVLshWAWxRpri;
-		    var @do = this.__slot_B0nHxsfUsIdNZ5Ip0NLUsH;
-		    var gp = this.__slot_CO5Y2fITop5PvZGLkRaXRG;
+		    var nodeContext = base.__GetContext__();
+		    var entity = this.__slot_ICFgYzMcPCVLshWAWxRpri;
+		    var enabled = this.__slot_B0nHxsfUsIdNZ5Ip0NLUsH;
+		    var color = this.__slot_CO5Y2fITop5PvZGLkRaXRG;
 		    
 		    // The helper draws only when an entity is assigned AND Enabled is true. Checking the
 		    // entity first prevents the transform lookup from running on null.
-		    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)by, out var gq, out var gr);
-		    _CoreLibBasics_.Primitive.Boolean._Operations_.AND(gq, @do,out var gs);
-		    VL.Stride.Rendering.GraphicsRendererGroup gt;
+		    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)entity, out var entityAssigned, out var entityNotAssigned);
+		    _CoreLibBasics_.Primitive.Boolean._Operations_.AND(entityAssigned, enabled,out var shouldDraw);
+		    VL.Stride.Rendering.GraphicsRendererGroup groupRenderer;
 		    // Restores the per-branch state saved in __if_UMJoZxxTeVkMrz3flJ1eR5. It is null
 		    // before the first enabled frame. It is only written back inside the enabled branch,
 		    // so a disabled frame keeps the old renderers alive instead of recreating them.
-		    var gu = VL.AppServices.CompilationHelper.Restore<__HXOg6TdboW2Mrr0OZmXqrG>(__if_UMJoZxxTeVkMrz3flJ1eR5, @as);
-		    global::Stride.Rendering.IGraphicsRendererBase gv;
-		    if (gs){
+		    var state = VL.AppServices.CompilationHelper.Restore<__HXOg6TdboW2Mrr0OZmXqrG>(__if_UMJoZxxTeVkMrz3flJ1eR5, nodeContext);
+		    global::Stride.Rendering.IGraphicsRendererBase renderer;
+		    if (shouldDraw){
 		        // The four child renderers are created lazily, only the first time the helper is
 		        // drawn while enabled with an entity. After that they are reused.
-		        if (gu is null){
-		            gu = new __HXOg6TdboW2Mrr0OZmXqrG()
+		        if (state is null){
+		            state = new __HXOg6TdboW2Mrr0OZmXqrG()
 		            {__pin_group_Input_In_SaieqjP5Cg8LLnqLUKn5mS = null};
 		            
-		            var ic = gu.__p_BrEf9N98cDKPTAeE80l4r6;
-		            ic = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(@as.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","BrLc4K68lGHLHClB11y5x4"));
-		            gu.__p_BrEf9N98cDKPTAeE80l4r6 = ic;
+		            var newFirstCircle = state.__p_BrEf9N98cDKPTAeE80l4r6;
+		            newFirstCircle = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","BrLc4K68lGHLHClB11y5x4"));
+		            state.__p_BrEf9N98cDKPTAeE80l4r6 = newFirstCircle;
 		            
 		            
-		            var id = gu.__p_SaieqjP5Cg8LLnqLUKn5mS;
-		            id = _VL_Stride_Rendering_.Stride.Rendering.Group_P.Create(@as.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","SanqunV1Ak5QGuiVOCt6gI"));
-		            gu.__p_SaieqjP5Cg8LLnqLUKn5mS = id;
+		            var newGroup = state.__p_SaieqjP5Cg8LLnqLUKn5mS;
+		            newGroup = _VL_Stride_Rendering_.Stride.Rendering.Group_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","SanqunV1Ak5QGuiVOCt6gI"));
+		            state.__p_SaieqjP5Cg8LLnqLUKn5mS = newGroup;
 		            
 		            
-		            var ie = gu.__p_U1vQBAQGARYMaADFqSTGJD;
-		            ie = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(@as.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","U1vQBAQGARYMaADFqSTGJD"));
-		            gu.__p_U1vQBAQGARYMaADFqSTGJD = ie;
+		            var newSecondCircle = state.__p_U1vQBAQGARYMaADFqSTGJD;
+		            newSecondCircle = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","U1vQBAQGARYMaADFqSTGJD"));
+		            state.__p_U1vQBAQGARYMaADFqSTGJD = newSecondCircle;
 		            
 		            
-		            var @if = gu.__p_AQ1qc5nfsVxNGvMuRr5uS0;
-		            @if = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(@as.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","AQ8es2mndLeAHdPnWb3uZ9"));
-		            gu.__p_AQ1qc5nfsVxNGvMuRr5uS0 = @if;
+		            var newThirdCircle = state.__p_AQ1qc5nfsVxNGvMuRr5uS0;
+		            newThirdCircle = _VL_Stride_Rendering_.Stride.Models.Meshes.CircleRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","AQ8es2mndLeAHdPnWb3uZ9"));
+		            state.__p_AQ1qc5nfsVxNGvMuRr5uS0 = newThirdCircle;
 		            
 		            
 		        }
-		        _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.Transform(by,out var gw,out var gx);
-		        var ih = gx.WorldMatrix;
+		        _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.Transform(entity,out var entityOutput,out var transformComponent);
+		        var worldMatrix = transformComponent.WorldMatrix;
 		        // Scales the entity's world matrix uniformly by 0.26 before the circles are
 		        // placed, so each circle radius of 0.5 spans about 0.13 world units. Any scale
 		        // already in the entity's transform is kept and multiplied.
-		        var gy = 0.26f;
-		        _CoreLibBasics_._3D.Transform._Operations_.UniformScale(ih, gy, out var gz);
-		        var ha = gu.__p_BrEf9N98cDKPTAeE80l4r6;
-		        var hb = PointLightHelper_C.__v_CX2iUk5b7IwPobzoURc6l4;
+		        var scale = 0.26f;
+		        _CoreLibBasics_._3D.Transform._Operations_.UniformScale(worldMatrix, scale, out var scaledWorldMatrix);
+		        var firstCircle = state.__p_BrEf9N98cDKPTAeE80l4r6;
+		        var firstCircleShape = PointLightHelper_C.__v_CX2iUk5b7IwPobzoURc6l4;
 		        // Each circle uses 36 segments and the current colour. Colour changes take effect
 		        // on the next call with no rebuild.
-		        ha = ha.Update(gz, hb, gp, 36, true, out var he);
-		        global::Stride.Rendering.IGraphicsRendererBase hf;
-		        hf = he;
-		        var hg = PointLightHelper_C.__v_M7AEV17S2fpPYY7zO9Hb6C;
+		        firstCircle = firstCircle.Update(scaledWorldMatrix, firstCircleShape, color, 36, true, out var firstCircleMesh);
+		        global::Stride.Rendering.IGraphicsRendererBase firstCircleRenderer;
+		        firstCircleRenderer = firstCircleMesh;
+		        var secondRotation = PointLightHelper_C.__v_M7AEV17S2fpPYY7zO9Hb6C;
 		        // Builds the second circle's transform by rotating the scaled world matrix around
 		        // X by the (0.25, 0, 0) vector, so this circle lies in a different axis plane from
 		        // the first.
-		        _CoreLibBasics_._3D.Transform._Operations_.Rotate(gz, hg, out var hh);
-		        var hi = gu.__p_U1vQBAQGARYMaADFqSTGJD;
-		        var hj = PointLightHelper_C.__v_DPSDybhLIofMGuAhvq5CES;
-		        hi = hi.Update(hh, hj, gp, 36, true, out var hm);
-		        global::Stride.Rendering.IGraphicsRendererBase hn;
-		        hn = hm;
-		        var ho = PointLightHelper_C.__v_TixwpE0e1OHNKp5d8uo8yO;
+		        _CoreLibBasics_._3D.Transform._Operations_.Rotate(scaledWorldMatrix, secondRotation, out var secondCircleTransform);
+		        var secondCircle = state.__p_U1vQBAQGARYMaADFqSTGJD;
+		        var secondCircleShape = PointLightHelper_C.__v_DPSDybhLIofMGuAhvq5CES;
+		        secondCircle = secondCircle.Update(secondCircleTransform, secondCircleShape, color, 36, true, out var secondCircleMesh);
+		        global::Stride.Rendering.IGraphicsRendererBase secondCircleRenderer;
+		        secondCircleRenderer = secondCircleMesh;
+		        var thirdRotation = PointLightHelper_C.__v_TixwpE0e1OHNKp5d8uo8yO;
 		        // The third circle uses the same scaled matrix rotated by the (0, 0.25, 0) vector,
-		        // giving the remaining axis plane. Both rotations start from gz, not from each
+		        // giving the remaining axis plane. Both rotations start from scaledWorldMatrix, not from each
 		        // other's result.
-		        _CoreLibBasics_._3D.Transform._Operations_.Rotate(gz, ho, out var hp);
-		        var hq = gu.__p_AQ1qc5nfsVxNGvMuRr5uS0;
-		        var hr = PointLightHelper_C.__v_SaZll94pmiYLvrlpsmHlml;
-		        hq = hq.Update(hp, hr, gp, 36, true, out var hu);
-		        global::Stride.Rendering.IGraphicsRendererBase hv;
-		        hv = hu;
-		        var hw = gu.__p_SaieqjP5Cg8LLnqLUKn5mS;
-		        global::Stride.Rendering.IGraphicsRendererBase hx;
-		        hx = null;
-		        var hy = true;
+		        _CoreLibBasics_._3D.Transform._Operations_.Rotate(scaledWorldMatrix, thirdRotation, out var thirdCircleTransform);
+		        var thirdCircle = state.__p_AQ1qc5nfsVxNGvMuRr5uS0;
+		        var thirdCircleShape = PointLightHelper_C.__v_SaZll94pmiYLvrlpsmHlml;
+		        thirdCircle = thirdCircle.Update(thirdCircleTransform, thirdCircleShape, color, 36, true, out var thirdCircleMesh);
+		        global::Stride.Rendering.IGraphicsRendererBase thirdCircleRenderer;
+		        thirdCircleRenderer = thirdCircleMesh;
+		        var group = state.__p_SaieqjP5Cg8LLnqLUKn5mS;
+		        global::Stride.Rendering.IGraphicsRendererBase nullRenderer;
+		        nullRenderer = null;
+		        var groupEnabled = true;
 		        // Reuses the spread from the previous frame as a builder base, with a capacity of
 		        // 4, so that an unchanged set of renderers can come back as the same spread.
-		        var hz = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Rendering.IGraphicsRendererBase>(gu.__pin_group_Input_In_SaieqjP5Cg8LLnqLUKn5mS, 4);
+		        var renderersBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Rendering.IGraphicsRendererBase>(state.__pin_group_Input_In_SaieqjP5Cg8LLnqLUKn5mS, 4);
 		        // The first entry is always null, so the group always gets four items with a null
 		        // at index 0. Keep this order if the consumer relies on positions.
-		        hz.Add(hx);
-		        hz.Add(hf);
-		        hz.Add(hn);
-		        hz.Add(hv);
-		        var ia = hz.Commit();
-		        hw = hw.Update(ia, hy, out var ib);
-		        gt = ib;
+		        renderersBuilder.Add(nullRenderer);
+		        renderersBuilder.Add(firstCircleRenderer);
+		        renderersBuilder.Add(secondCircleRenderer);
+		        renderersBuilder.Add(thirdCircleRenderer);
+		        var renderers = renderersBuilder.Commit();
+		        group = group.Update(renderers, groupEnabled, out var groupOutput);
+		        groupRenderer = groupOutput;
 		        // Writes the updated child nodes and the committed spread back into the state
 		        // object. If these lines are skipped, the next frame restores stale nodes.
-		        gu.__p_BrEf9N98cDKPTAeE80l4r6 = ha;
-		        gu.__p_U1vQBAQGARYMaADFqSTGJD = hi;
-		        gu.__p_AQ1qc5nfsVxNGvMuRr5uS0 = hq;
-		        gu.__pin_group_Input_In_SaieqjP5Cg8LLnqLUKn5mS = ia;
-		        gu.__p_SaieqjP5Cg8LLnqLUKn5mS = hw;
+		        state.__p_BrEf9N98cDKPTAeE80l4r6 = firstCircle;
+		        state.__p_U1vQBAQGARYMaADFqSTGJD = secondCircle;
+		        state.__p_AQ1qc5nfsVxNGvMuRr5uS0 = thirdCircle;
+		        state.__pin_group_Input_In_SaieqjP5Cg8LLnqLUKn5mS = renderers;
+		        state.__p_SaieqjP5Cg8LLnqLUKn5mS = group;
 		        // Only stored here, so the state survives across calls but never changes while the
 		        // helper is off.
-		        __if_UMJoZxxTeVkMrz3flJ1eR5 = gu;
+		        __if_UMJoZxxTeVkMrz3flJ1eR5 = state;
 		    }
 		    else{
 		        // If the entity is null or Enabled is false, the output is null rather than an
 		        // empty group. Callers must handle a null renderer.
-		        gt = null;
+		        groupRenderer = null;
 		    }
-		    gv = gt;
-		    Output_Out = gv;
+		    renderer = groupRenderer;
+		    Output_Out = renderer;
 		    return this;
 		}
 		/// <summary>
@@ -303,20 +303,20 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public PointLightHelper_C Scene_([VL.Core.Import.PinAttribute(Name = "Scene")] out global::Stride.Engine.Scene Scene_Out)
 		{
-		    var @as = this.__slot_ICFgYzMcPCVLshWAWxRpri;
+		    var entity = this.__slot_ICFgYzMcPCVLshWAWxRpri;
 		    
-		    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)@as, out var by, out var @do);
-		    global::Stride.Engine.Scene gp;
-		    if (by){
-		        _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.Scene(@as,out var gr,out var gs);
-		        gp = gs;
+		    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)entity, out var entityAssigned, out var entityNotAssigned);
+		    global::Stride.Engine.Scene scene;
+		    if (entityAssigned){
+		        _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.Scene(entity,out var entityOutput,out var entityScene);
+		        scene = entityScene;
 		    }
 		    else{
-		        gp = null;
+		        scene = null;
 		    }
-		    global::Stride.Engine.Scene gq;
-		    gq = gp;
-		    Scene_Out = gq;
+		    global::Stride.Engine.Scene sceneOutput;
+		    sceneOutput = scene;
+		    Scene_Out = sceneOutput;
 		    return this;
 		}
 		/// <summary>
@@ -381,13 +381,13 @@ namespace _VL_Stride_Engine_.Stride.Lights
 				   global::Stride.Core.Mathematics.Color4 __slot_CO5Y2fITop5PvZGLkRaXRG,
 				   object __if_UMJoZxxTeVkMrz3flJ1eR5)
 	{
-	PointLightHelper_C @as = this;
+	PointLightHelper_C instance = this;
 	
 		this.__slot_B0nHxsfUsIdNZ5Ip0NLUsH = __slot_B0nHxsfUsIdNZ5Ip0NLUsH;
 		this.__slot_ICFgYzMcPCVLshWAWxRpri = __slot_ICFgYzMcPCVLshWAWxRpri;
 		this.__slot_CO5Y2fITop5PvZGLkRaXRG = __slot_CO5Y2fITop5PvZGLkRaXRG;
 		this.__if_UMJoZxxTeVkMrz3flJ1eR5 = __if_UMJoZxxTeVkMrz3flJ1eR5;
-		return @as;
+		return instance;
 	}
 	/// <summary>
 	/// Unknown keys return null, which matches a null entity. Callers cannot tell the two apart.
