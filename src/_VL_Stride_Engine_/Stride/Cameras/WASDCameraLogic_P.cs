@@ -9,7 +9,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
     [global::System.Serializable]
     [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "EiI8xIsYpXMY6oelOEv0F7")]
     [VL.Core.CompilerServices.NameAttribute("WASDCameraLogic")]
-    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell) ((VL.Core.SymbolSmell.Collection | VL.Core.SymbolSmell.Processing)))]
+    [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.Collection | VL.Core.SymbolSmell.Processing))]
     public sealed class WASDCameraLogic_P : VL.Core.PatchedObject<WASDCameraLogic_P>, global::System.IDisposable
     {
         /// <summary>
@@ -35,7 +35,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         [VL.Core.CompilerServices.CreateNewAttribute()]
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "Sz0eqcFQqPtOUOx6cHmqgK")]
         [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection)))]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection))]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public static WASDCameraLogic_P Create([VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)]VL.Core.NodeContext Node_Context)
         {
@@ -51,7 +51,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
         [VL.AppServices.CompilerServices.ElementAttribute()]
         [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection)))]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection))]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public static WASDCameraLogic_P CreateDefault()
         {
@@ -76,7 +76,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         #region processpin
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "QN5SOQrhgCdNYKXHlpD6Iz")]
         [VL.Core.CompilerServices.ShowCategoryAttribute(true)]
-        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection)))]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection))]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public WASDCameraLogic_P Update([VL.Core.Import.PinAttribute(Name="Initial Interest")] global::Stride.Core.Mathematics.Vector3 Initial_Interest_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)]
         [VL.Core.Import.PinAttribute(Name="Initial Yaw")] float Initial_Yaw_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("-0.05", false)]
@@ -89,71 +89,71 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         {
             #pragma warning disable 219
             
-            var _ = this;
-            var local = _;
+            var original = this;
+            var current = original;
             // Output is read here but never reassigned in Update, so the same controls record is
             // passed in every frame.
-            var ha = Output;
-            var hb = Initial_Interest_In;
-            var hc = Initial_Yaw_In;
-            var hd = Initial_Pitch_In;
-            var he = Initial_Distance_In;
-            var hf = Initial_FOV_In;
-            var hg = Near_Plane_In;
-            var hh = Far_Plane_In;
-            var hi = Window_Inout_Source_In;
-            var hj = Speed_In;
-            var hk = High_Speed_In;
+            var controlsRecord = Output;
+            var initialInterest = Initial_Interest_In;
+            var initialYaw = Initial_Yaw_In;
+            var initialPitch = Initial_Pitch_In;
+            var initialDistance = Initial_Distance_In;
+            var initialFov = Initial_FOV_In;
+            var nearPlane = Near_Plane_In;
+            var farPlane = Far_Plane_In;
+            var inputSource = Window_Inout_Source_In;
+            var moveSpeed = Speed_In;
+            var highSpeed = High_Speed_In;
             
-            bool hl;
-            bool hm;
+            bool inputSourceAssigned;
+            bool inputSourceNotAssigned;
             // Only the first result of the assignment check on the input source is used. It is
             // passed into the controls update.
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Window_Inout_Source_In, out hl, out hm);
-            var hn = local.__p_M9XPGommpF7NAisqAXO2oB;
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Window_Inout_Source_In, out inputSourceAssigned, out inputSourceNotAssigned);
+            var controls = current.__p_M9XPGommpF7NAisqAXO2oB;
             // Fixed value handed to the controls update. Unlike the other controls arguments, it
             // is not exposed as a pin.
-            var ho = (float)0.3;
+            var controlsSpeed = (float)0.3;
             
-            _VL_Cameras_.Editors._3D.CameraControls_R hq;
-            // Controls must update before the camera, because the camera consumes hq from this
+            _VL_Cameras_.Editors._3D.CameraControls_R updatedControls;
+            // Controls must update before the camera, because the camera consumes updatedControls from this
             // call in the same frame.
-            hn = hn.Update(ha, ho, hi, hj, hk, hl, out hq);
-            var hr = Reset_In;
-            var hs = local.__p_JJNcmI6H9aZPoHPqpSxj5O;
+            controls = controls.Update(controlsRecord, controlsSpeed, inputSource, moveSpeed, highSpeed, inputSourceAssigned, out updatedControls);
+            var reset = Reset_In;
+            var onOpen = current.__p_JJNcmI6H9aZPoHPqpSxj5O;
             
-            bool hu;
-            // The Reset pin goes through the OnOpen node, and its output hu is what reaches the
+            bool resetBang;
+            // The Reset pin goes through the OnOpen node, and its output resetBang is what reaches the
             // camera.
-            hs = hs.Update(hr, out hu);
-            var hv = local.__p_JEANkFaTAaSQUceWeL02AE;
+            onOpen = onOpen.Update(reset, out resetBang);
+            var wasdCamera = current.__p_JEANkFaTAaSQUceWeL02AE;
             // Constant false fed to the camera update; no pin drives it.
-            var hw = false;
+            var externUpdate = false;
             
-            _VL_Cameras_.Editors._3D.CameraState_R hy;
-            hv = hv.Update(hb, hc, hd, he, hf, hg, hh, hq, hw, hu, out hy);
-            var hz = hy;
+            _VL_Cameras_.Editors._3D.CameraState_R cameraState;
+            wasdCamera = wasdCamera.Update(initialInterest, initialYaw, initialPitch, initialDistance, initialFov, nearPlane, farPlane, updatedControls, externUpdate, resetBang, out cameraState);
+            var cameraState3d = cameraState;
             
-            CameraState3d_Out = hz;
+            CameraState3d_Out = cameraState3d;
             var result = this;
             // In an immutable context a new node is returned only when a child update produced a
             // different child. Otherwise the same instance comes back.
             if (__GetContext__().IsImmutable)
             {
-                result = (object.Equals(hn, local.__p_M9XPGommpF7NAisqAXO2oB) && object.Equals(hs, local.__p_JJNcmI6H9aZPoHPqpSxj5O) && object.Equals(hv, local.__p_JEANkFaTAaSQUceWeL02AE)) ? result : new WASDCameraLogic_P(_)
+                result = (object.Equals(controls, current.__p_M9XPGommpF7NAisqAXO2oB) && object.Equals(onOpen, current.__p_JJNcmI6H9aZPoHPqpSxj5O) && object.Equals(wasdCamera, current.__p_JEANkFaTAaSQUceWeL02AE)) ? result : new WASDCameraLogic_P(original)
                 {
-                    __p_M9XPGommpF7NAisqAXO2oB = hn,
-                                        __p_JJNcmI6H9aZPoHPqpSxj5O = hs,
-                                        __p_JEANkFaTAaSQUceWeL02AE = hv,
+                    __p_M9XPGommpF7NAisqAXO2oB = controls,
+                                        __p_JJNcmI6H9aZPoHPqpSxj5O = onOpen,
+                                        __p_JEANkFaTAaSQUceWeL02AE = wasdCamera,
                 };
             }
             else
             {
                 // In a mutable context the updated children are written back in place and this
                 // instance is returned.
-                local.__p_M9XPGommpF7NAisqAXO2oB = hn;
-                local.__p_JJNcmI6H9aZPoHPqpSxj5O = hs;
-                local.__p_JEANkFaTAaSQUceWeL02AE = hv;
+                current.__p_M9XPGommpF7NAisqAXO2oB = controls;
+                current.__p_JJNcmI6H9aZPoHPqpSxj5O = onOpen;
+                current.__p_JEANkFaTAaSQUceWeL02AE = wasdCamera;
             }
             return result;
             
@@ -162,7 +162,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         #endregion processpin
         
         #region constructor implementation
-        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection)))]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection))]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public WASDCameraLogic_P __Create__([VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)]VL.Core.NodeContext Node_Context)
         {
@@ -189,7 +189,7 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         #endregion constructor implementation
         
         #region default constructor implementation
-        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection)))]
+        [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell.StateOutput | VL.Core.SymbolSmell.Collection))]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public WASDCameraLogic_P __CreateDefault__()
         {
