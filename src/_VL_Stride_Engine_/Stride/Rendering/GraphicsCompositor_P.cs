@@ -24,8 +24,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             // Tag the context with this node's definition so sub-nodes created under it are
             // identified as children of this compositor.
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "KhVAMuOdPRdEYW0YOEq46q");
-            var d = new GraphicsCompositor_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return d.@__Create__(Node_Context);
+            var instance = new GraphicsCompositor_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.@__Create__(Node_Context);
         }
 
         [VL.Core.CompilerServices.CreateDefault]
@@ -88,236 +88,236 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             // the resulting state. In an immutable context it returns a new instance whenever any
             // held node or cache changed, and this instance otherwise.
             var ctx = this.@__GetContext__();
-            var x0 = Scene_Renderer_In;
+            var sceneRenderer = Scene_Renderer_In;
             // With no Camera entity, a default camera is created and used, so the code below
             // always has an entity to look up components on.
             _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)Camera_In, out var isAssigned, out var isNotAssigned);
-            var x2 = Camera_In;
-            global::Stride.Engine.Entity x3;
-            var x4 = VL.AppServices.CompilationHelper.Restore<__AIENP7KybxMOw291Fect1V>(@__if_TjH3tMDDqiEL85e8voKEcy, ctx);
-            // The default camera's state lives in x4 and is created only the first time the Camera
+            var connectedCamera = Camera_In;
+            global::Stride.Engine.Entity camera;
+            var defaultCameraState = VL.AppServices.CompilationHelper.Restore<__AIENP7KybxMOw291Fect1V>(@__if_TjH3tMDDqiEL85e8voKEcy, ctx);
+            // The default camera's state lives in defaultCameraState and is created only the first time the Camera
             // pin is empty. If a camera is connected later, the stored default camera is kept in
             // the field unchanged.
             if (isNotAssigned)
             {
-                if (x4 is null)
+                if (defaultCameraState is null)
                 {
-                    x4 = new __AIENP7KybxMOw291Fect1V();
-                    var p = x4.@__p_MqqiGgEW4eOP7v9XtMwFsU;
+                    defaultCameraState = new __AIENP7KybxMOw291Fect1V();
+                    var newDefaultCamera = defaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU;
                     // The sub-context id keeps the default camera's identity stable across frames.
-                    p = _VL_Stride_Engine_.Stride.Cameras.DefaultCamera_P.Create(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MqqxClVQ6pYW0x8QdOnWvJ"));
-                    x4.@__p_MqqiGgEW4eOP7v9XtMwFsU = p;
+                    newDefaultCamera = _VL_Stride_Engine_.Stride.Cameras.DefaultCamera_P.Create(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MqqxClVQ6pYW0x8QdOnWvJ"));
+                    defaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU = newDefaultCamera;
                 }
-                var p0 = x4.@__p_MqqiGgEW4eOP7v9XtMwFsU;
+                var defaultCamera = defaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU;
                 // The default camera is updated every frame while it is in use, and its entity
                 // becomes the camera for the rest of Update.
-                p0 = p0.Update(out var p1);
-                x3 = p1;
+                defaultCamera = defaultCamera.Update(out var defaultCameraEntity);
+                camera = defaultCameraEntity;
                 // In an immutable context the stored state is never changed in place. A copy is
                 // made only when the default camera returned a different instance, so unchanged
                 // frames keep the same object.
                 if (this.@__GetContext__().IsImmutable)
                 {
-                    __AIENP7KybxMOw291Fect1V t;
-                    if ((object.Equals(p0, x4.@__p_MqqiGgEW4eOP7v9XtMwFsU)))
+                    __AIENP7KybxMOw291Fect1V updatedDefaultCameraState;
+                    if ((object.Equals(defaultCamera, defaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU)))
                     {
-                        t = x4;
+                        updatedDefaultCameraState = defaultCameraState;
                     }
                     else
                     {
-                        t = new __AIENP7KybxMOw291Fect1V(x4);
-                        t.@__p_MqqiGgEW4eOP7v9XtMwFsU = p0;
+                        updatedDefaultCameraState = new __AIENP7KybxMOw291Fect1V(defaultCameraState);
+                        updatedDefaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU = defaultCamera;
                     }
-                    x4 = t;
+                    defaultCameraState = updatedDefaultCameraState;
                 }
                 else
                 {
-                    x4.@__p_MqqiGgEW4eOP7v9XtMwFsU = p0;
+                    defaultCameraState.@__p_MqqiGgEW4eOP7v9XtMwFsU = defaultCamera;
                 }
             }
             else
             {
-                x3 = x2;
+                camera = connectedCamera;
             }
-            var x5 = Additional_Scene_Renderers_In;
-            var x6 = Enable_Camera_In;
-            // x8 is always 0 and x9 always false, so the pipeline is rebuilt only when the cache
+            var additionalRenderers = Additional_Scene_Renderers_In;
+            var enableCamera = Enable_Camera_In;
+            // forceRebuild is always 0 and disposeOutputs always false, so the pipeline is rebuilt only when the cache
             // inputs change, and old outputs are never disposed before a rebuild.
-            var x8 = 0;
-            var x9 = false;
-            var x10 = @__cache_SUUvO99Tr10NbI5YNppUoi;
+            var forceRebuild = 0;
+            var disposeOutputs = false;
+            var cache = @__cache_SUUvO99Tr10NbI5YNppUoi;
             // The first-time outputs are an empty spread and false, so the no-camera warning stays
             // off until a first build has run.
-            if (x10 is null)
-                x10 = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Engine.Entity, global::Stride.Rendering.Compositing.ISceneRenderer, VL.Lib.Collections.Spread<global::Stride.Rendering.Compositing.ISceneRenderer>), (VL.Lib.Collections.Spread<global::Stride.Rendering.Compositing.ISceneRenderer>, bool)>((_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Rendering.Compositing.ISceneRenderer>(), false));
+            if (cache is null)
+                cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Engine.Entity, global::Stride.Rendering.Compositing.ISceneRenderer, VL.Lib.Collections.Spread<global::Stride.Rendering.Compositing.ISceneRenderer>), (VL.Lib.Collections.Spread<global::Stride.Rendering.Compositing.ISceneRenderer>, bool)>((_VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Rendering.Compositing.ISceneRenderer>(), false));
             // The cache key is (camera entity, scene renderer, additional renderers). Single View,
             // render stages, render features and Enable Camera are not in it, so a change to only
             // those does not rebuild the camera chain.
-            var x11 = (x3, x0, x5);
-            var x12 = x10.Outputs;
-            if (x8 != 0 || x10.InputsChanged(x11))
+            var cacheKey = (camera, sceneRenderer, additionalRenderers);
+            var cacheOutputs = cache.Outputs;
+            if (forceRebuild != 0 || cache.InputsChanged(cacheKey))
             {
-                if (x9)
-                x10.DisposeOutputs();
+                if (disposeOutputs)
+                cache.DisposeOutputs();
                 // The camera renderer and input-source renderer nodes are kept in the cache state
                 // and created once, then reused across rebuilds, so their identity survives
                 // changes of camera or scene renderer.
-                var x13 = VL.AppServices.CompilationHelper.Restore<__LbHE4Kbf61RLYDGSMQ5RNL>(x10.State, ctx);
-                if (x13 is null)
+                var pipelineState = VL.AppServices.CompilationHelper.Restore<__LbHE4Kbf61RLYDGSMQ5RNL>(cache.State, ctx);
+                if (pipelineState is null)
                 {
-                    x13 = new __LbHE4Kbf61RLYDGSMQ5RNL()
+                    pipelineState = new __LbHE4Kbf61RLYDGSMQ5RNL()
                     {
                     __pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy = null,
                     __pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw = null
                     };
-                    var p3 = x13.@__p_D5uImZL5XsBNtOzK3OPGyi;
-                    p3 = VL.AppServices.CompilationHelper.CreateNodeById(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "D5hKeER1VlQJcUeL8OTClo"), "CameraRenderer", "Stride.Rendering.Advanced.Compositing");
-                    x13.@__p_D5uImZL5XsBNtOzK3OPGyi = p3;
-                    var p4 = x13.@__p_PlQ7uuclUyANsgTSGXVWfi;
-                    p4 = VL.AppServices.CompilationHelper.CreateNodeById(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "PlA0fnzgHwLTirWQJEKUsd"), "CameraInputSourceSceneRenderer", "Stride.Experimental.Input.Advanced");
-                    x13.@__p_PlQ7uuclUyANsgTSGXVWfi = p4;
+                    var newCameraRendererNode = pipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi;
+                    newCameraRendererNode = VL.AppServices.CompilationHelper.CreateNodeById(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "D5hKeER1VlQJcUeL8OTClo"), "CameraRenderer", "Stride.Rendering.Advanced.Compositing");
+                    pipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi = newCameraRendererNode;
+                    var newInputSourceRendererNode = pipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi;
+                    newInputSourceRendererNode = VL.AppServices.CompilationHelper.CreateNodeById(ctx.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "PlA0fnzgHwLTirWQJEKUsd"), "CameraInputSourceSceneRenderer", "Stride.Experimental.Input.Advanced");
+                    pipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi = newInputSourceRendererNode;
                 }
                 _ = __slot_IW6wbYTqZNcPFtm1hLx5rG;
                 _ = __slot_NXNABh8gWx0M51dMXK1Xq4;
-                // Looks up the CameraComponent on the chosen entity. x15 is empty when the entity
+                // Looks up the CameraComponent on the chosen entity. cameraComponent is empty when the entity
                 // holds no camera, and that emptiness drives the warning below.
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(x3, out var x14, out var x15);
-                var x16 = x13.@__p_D5uImZL5XsBNtOzK3OPGyi;
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(camera, out var cameraLookupEntity, out var cameraComponent);
+                var cameraRendererNode = pipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi;
                 // The camera renderer renders the scene renderer from this camera's perspective.
-                VL.AppServices.CompilationHelper.WritePin<global::Stride.Engine.CameraComponent>(x16.Inputs[0], ref x15);
-                VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(x16.Inputs[1], ref x0);
-                VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.SceneExternalCameraRenderer>(x16.Outputs[0], out var x17);
+                VL.AppServices.CompilationHelper.WritePin<global::Stride.Engine.CameraComponent>(cameraRendererNode.Inputs[0], ref cameraComponent);
+                VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(cameraRendererNode.Inputs[1], ref sceneRenderer);
+                VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.SceneExternalCameraRenderer>(cameraRendererNode.Outputs[0], out var cameraRenderer);
                 // The CameraInputSourceComponent is optional. When the entity has none, an empty
                 // component is written to the input-source renderer.
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<VL.Stride.Input.CameraInputSourceComponent>(x3, out var x18, out var x19);
-                var x20 = x13.@__p_PlQ7uuclUyANsgTSGXVWfi;
-                VL.AppServices.CompilationHelper.WritePin<VL.Stride.Input.CameraInputSourceComponent>(x20.Inputs[0], ref x19);
-                VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.CameraInputSourceSceneRenderer>(x20.Outputs[0], out var x21);
-                // x23 is true when the entity has no CameraComponent. It becomes the second cache
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<VL.Stride.Input.CameraInputSourceComponent>(camera, out var inputSourceLookupEntity, out var inputSourceComponent);
+                var inputSourceRendererNode = pipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi;
+                VL.AppServices.CompilationHelper.WritePin<VL.Stride.Input.CameraInputSourceComponent>(inputSourceRendererNode.Inputs[0], ref inputSourceComponent);
+                VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.CameraInputSourceSceneRenderer>(inputSourceRendererNode.Outputs[0], out var inputSourceRenderer);
+                // noCameraComponent is true when the entity has no CameraComponent. It becomes the second cache
                 // output and switches the warning on.
-                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)x15, out var x22, out var x23);
-                var x24 = x17;
-                var x25 = x21;
+                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object)cameraComponent, out var hasCameraComponent, out var noCameraComponent);
+                var cameraRendererToAdd = cameraRenderer;
+                var inputSourceRendererToAdd = inputSourceRenderer;
                 // Order matters. The input-source renderer is added before the camera renderer, so
                 // the camera's input source is set before the scene is drawn from that camera in
                 // the same frame.
-                var x26 = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Rendering.Compositing.SceneRendererBase>(x13.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy, 2);
-                x26.Add(x25);
-                x26.Add(x24);
-                var x27 = x26.Commit();
+                var cameraChainBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Rendering.Compositing.SceneRendererBase>(pipelineState.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy, 2);
+                cameraChainBuilder.Add(inputSourceRendererToAdd);
+                cameraChainBuilder.Add(cameraRendererToAdd);
+                var cameraChain = cameraChainBuilder.Commit();
                 // The two renderers are joined into one spread, which forms the first group of
                 // scene renderers.
-                _VL_Collections_.Collections.Spread._Operations_.Cons<global::Stride.Rendering.Compositing.SceneRendererBase>(x27, out var x28);
-                ((global::Stride.Rendering.IGraphicsRendererCore)x21).Enabled = x6;
-                var x29 = x28;
-                var x30 = x5;
+                _VL_Collections_.Collections.Spread._Operations_.Cons<global::Stride.Rendering.Compositing.SceneRendererBase>(cameraChain, out var cameraChainRenderers);
+                ((global::Stride.Rendering.IGraphicsRendererCore)inputSourceRenderer).Enabled = enableCamera;
+                var cameraChainGroup = cameraChainRenderers;
+                var additionalRenderersGroup = additionalRenderers;
                 // The camera chain comes first and the additional scene renderers after it, so
                 // extras draw after the camera pass. An empty Additional Scene Renderers spread
                 // leaves just the camera chain.
-                var x31 = VL.Core.Utils.CollectionBuilders.GetBuilder<global::System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.ISceneRenderer>>(x13.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw, 2);
-                x31.Add(x29);
-                x31.Add(x30);
-                var x32 = x31.Commit();
-                _VL_Collections_.Collections.Spread._Operations_.Concat<global::Stride.Rendering.Compositing.ISceneRenderer>(x32, out var x33);
+                var rendererGroupsBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.ISceneRenderer>>(pipelineState.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw, 2);
+                rendererGroupsBuilder.Add(cameraChainGroup);
+                rendererGroupsBuilder.Add(additionalRenderersGroup);
+                var rendererGroups = rendererGroupsBuilder.Commit();
+                _VL_Collections_.Collections.Spread._Operations_.Concat<global::Stride.Rendering.Compositing.ISceneRenderer>(rendererGroups, out var sceneRenderers);
                 // In an immutable context, the cache state is copied only when a node or pin group
                 // instance changed, so an unchanged state keeps its identity.
                 if (this.@__GetContext__().IsImmutable)
                 {
-                    __LbHE4Kbf61RLYDGSMQ5RNL t;
-                    if ((object.Equals(x16, x13.@__p_D5uImZL5XsBNtOzK3OPGyi) && object.Equals(x20, x13.@__p_PlQ7uuclUyANsgTSGXVWfi) && object.Equals(x27, x13.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy) && object.Equals(x32, x13.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw)))
+                    __LbHE4Kbf61RLYDGSMQ5RNL updatedPipelineState;
+                    if ((object.Equals(cameraRendererNode, pipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi) && object.Equals(inputSourceRendererNode, pipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi) && object.Equals(cameraChain, pipelineState.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy) && object.Equals(rendererGroups, pipelineState.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw)))
                     {
-                        t = x13;
+                        updatedPipelineState = pipelineState;
                     }
                     else
                     {
-                        t = new __LbHE4Kbf61RLYDGSMQ5RNL(x13);
-                        t.@__p_D5uImZL5XsBNtOzK3OPGyi = x16;
-                        t.@__p_PlQ7uuclUyANsgTSGXVWfi = x20;
-                        t.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy = x27;
-                        t.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw = x32;
+                        updatedPipelineState = new __LbHE4Kbf61RLYDGSMQ5RNL(pipelineState);
+                        updatedPipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi = cameraRendererNode;
+                        updatedPipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi = inputSourceRendererNode;
+                        updatedPipelineState.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy = cameraChain;
+                        updatedPipelineState.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw = rendererGroups;
                     }
-                    x13 = t;
+                    pipelineState = updatedPipelineState;
                 }
                 else
                 {
-                    x13.@__p_D5uImZL5XsBNtOzK3OPGyi = x16;
-                    x13.@__p_PlQ7uuclUyANsgTSGXVWfi = x20;
-                    x13.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy = x27;
-                    x13.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw = x32;
+                    pipelineState.@__p_D5uImZL5XsBNtOzK3OPGyi = cameraRendererNode;
+                    pipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi = inputSourceRendererNode;
+                    pipelineState.@__pin_group_Input_In_LBwA7B1mxcCOGuXS51tHRy = cameraChain;
+                    pipelineState.@__pin_group_Input_In_PtlNVJEDchMNU9CGB2paEw = rendererGroups;
                 }
                 // The built renderer list and the no-camera flag are stored as the cached outputs
                 // for frames where the key does not change.
-                x12 = (x33, x23);
-                x10 = x10.Update(x11, ctx.IsImmutable, x9, x13, x12);
+                cacheOutputs = (sceneRenderers, noCameraComponent);
+                cache = cache.Update(cacheKey, ctx.IsImmutable, disposeOutputs, pipelineState, cacheOutputs);
             }
             else
             {
                 // The key is unchanged, so the outputs from the last rebuild, already read into
-                // x12 above, are reused.
-                x10.Update(x11, ctx.IsImmutable, x9);
+                // cacheOutputs above, are reused.
+                cache.Update(cacheKey, ctx.IsImmutable, disposeOutputs);
             }
             // Enable Camera is not in the cache key, so the input-source renderer's Enabled flag
             // is written on every frame.
-            var x47 = VL.AppServices.CompilationHelper.Restore<__LbHE4Kbf61RLYDGSMQ5RNL>(x10.State, ctx);
-            VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.CameraInputSourceSceneRenderer>(x47.@__p_PlQ7uuclUyANsgTSGXVWfi.Outputs[0], out var x48);
-            ((global::Stride.Rendering.IGraphicsRendererCore)x48).Enabled = x6;
-            var x34 = x12;
-            var x7 = x34.Item1;
-            var x35 = x34.Item2;
-            var x36 = Single_View_In;
-            global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer> x37 = x7;
-            var x38 = @__p_RUcAzL3EUueMstgjrDjQib;
+            var currentPipelineState = VL.AppServices.CompilationHelper.Restore<__LbHE4Kbf61RLYDGSMQ5RNL>(cache.State, ctx);
+            VL.AppServices.CompilationHelper.ReadPin<VL.Stride.Input.CameraInputSourceSceneRenderer>(currentPipelineState.@__p_PlQ7uuclUyANsgTSGXVWfi.Outputs[0], out var currentInputSourceRenderer);
+            ((global::Stride.Rendering.IGraphicsRendererCore)currentInputSourceRenderer).Enabled = enableCamera;
+            var outputs = cacheOutputs;
+            var cachedSceneRenderers = outputs.Item1;
+            var cachedNoCameraComponent = outputs.Item2;
+            var singleView = Single_View_In;
+            global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer> sceneRendererList = cachedSceneRenderers;
+            var sceneRendererCollectionNode = @__p_RUcAzL3EUueMstgjrDjQib;
             // The renderer list, cached or fresh, is wrapped in a SceneRendererCollection every
             // frame.
-            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer>>(x38.Inputs[0], ref x37);
-            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.SceneRendererCollection>(x38.Outputs[0], out var x39);
-            global::Stride.Rendering.Compositing.ISceneRenderer x40 = x39;
-            var x41 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
+            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Compositing.ISceneRenderer>>(sceneRendererCollectionNode.Inputs[0], ref sceneRendererList);
+            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.SceneRendererCollection>(sceneRendererCollectionNode.Outputs[0], out var sceneRendererCollection);
+            global::Stride.Rendering.Compositing.ISceneRenderer collectionAsSceneRenderer = sceneRendererCollection;
+            var compositorNode = @__p_PZgOzGVwNZ7PfK1qS8nn09;
             // Input 0 takes the scene renderer collection and input 1 takes Single View. Stages
             // and features follow on inputs 2 and 3 and are passed through on every frame,
             // independent of the cache.
-            VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(x41.Inputs[0], ref x40);
-            VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(x41.Inputs[1], ref x36);
-            var x42 = Render_Stages_In;
-            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.RenderStage>>(x41.Inputs[2], ref x42);
-            var x43 = Render_Features_In;
-            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.RootRenderFeature>>(x41.Inputs[3], ref x43);
-            var x44 = x35;
-            var x45 = @__p_Iu8QPneK2c7OehVWrMkGGj;
+            VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(compositorNode.Inputs[0], ref collectionAsSceneRenderer);
+            VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Compositing.ISceneRenderer>(compositorNode.Inputs[1], ref singleView);
+            var renderStages = Render_Stages_In;
+            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.RenderStage>>(compositorNode.Inputs[2], ref renderStages);
+            var renderFeatures = Render_Features_In;
+            VL.AppServices.CompilationHelper.WritePin<global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.RootRenderFeature>>(compositorNode.Inputs[3], ref renderFeatures);
+            var warningEnabled = cachedNoCameraComponent;
+            var warning = @__p_Iu8QPneK2c7OehVWrMkGGj;
             // The warning is updated every frame with the cached flag, so it follows the last
             // rebuilt camera entity and not only the current frame.
-            x45 = x45.Update(x44);
-            var x46 = this;
+            warning = warning.Update(warningEnabled);
+            var result = this;
             // In an immutable context, a new instance is returned only when one of the five held
             // members changed. Otherwise the same instance is returned, which lets callers detect
             // that there was no change by reference.
             if (this.@__GetContext__().IsImmutable)
             {
-                GraphicsCompositor_P t;
-                if ((object.Equals(x4, this.@__if_TjH3tMDDqiEL85e8voKEcy) && object.Equals(x10, this.@__cache_SUUvO99Tr10NbI5YNppUoi) && object.Equals(x38, this.@__p_RUcAzL3EUueMstgjrDjQib) && object.Equals(x41, this.@__p_PZgOzGVwNZ7PfK1qS8nn09) && object.Equals(x45, this.@__p_Iu8QPneK2c7OehVWrMkGGj)))
+                GraphicsCompositor_P updatedInstance;
+                if ((object.Equals(defaultCameraState, this.@__if_TjH3tMDDqiEL85e8voKEcy) && object.Equals(cache, this.@__cache_SUUvO99Tr10NbI5YNppUoi) && object.Equals(sceneRendererCollectionNode, this.@__p_RUcAzL3EUueMstgjrDjQib) && object.Equals(compositorNode, this.@__p_PZgOzGVwNZ7PfK1qS8nn09) && object.Equals(warning, this.@__p_Iu8QPneK2c7OehVWrMkGGj)))
                 {
-                    t = x46;
+                    updatedInstance = result;
                 }
                 else
                 {
-                    t = new GraphicsCompositor_P(this);
-                    t.@__if_TjH3tMDDqiEL85e8voKEcy = x4;
-                    t.@__cache_SUUvO99Tr10NbI5YNppUoi = x10;
-                    t.@__p_RUcAzL3EUueMstgjrDjQib = x38;
-                    t.@__p_PZgOzGVwNZ7PfK1qS8nn09 = x41;
-                    t.@__p_Iu8QPneK2c7OehVWrMkGGj = x45;
+                    updatedInstance = new GraphicsCompositor_P(this);
+                    updatedInstance.@__if_TjH3tMDDqiEL85e8voKEcy = defaultCameraState;
+                    updatedInstance.@__cache_SUUvO99Tr10NbI5YNppUoi = cache;
+                    updatedInstance.@__p_RUcAzL3EUueMstgjrDjQib = sceneRendererCollectionNode;
+                    updatedInstance.@__p_PZgOzGVwNZ7PfK1qS8nn09 = compositorNode;
+                    updatedInstance.@__p_Iu8QPneK2c7OehVWrMkGGj = warning;
                 }
-                x46 = t;
+                result = updatedInstance;
             }
             else
             {
-                @__if_TjH3tMDDqiEL85e8voKEcy = x4;
-                @__cache_SUUvO99Tr10NbI5YNppUoi = x10;
-                @__p_RUcAzL3EUueMstgjrDjQib = x38;
-                @__p_PZgOzGVwNZ7PfK1qS8nn09 = x41;
-                @__p_Iu8QPneK2c7OehVWrMkGGj = x45;
+                @__if_TjH3tMDDqiEL85e8voKEcy = defaultCameraState;
+                @__cache_SUUvO99Tr10NbI5YNppUoi = cache;
+                @__p_RUcAzL3EUueMstgjrDjQib = sceneRendererCollectionNode;
+                @__p_PZgOzGVwNZ7PfK1qS8nn09 = compositorNode;
+                @__p_Iu8QPneK2c7OehVWrMkGGj = warning;
             }
-            return x46;
+            return result;
         }
 
         /// <param name="Output _">
@@ -334,30 +334,30 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         {
             // Reads the compositor built by the GraphicsCompositor node that Update last fed.
             // Before the first Update, it holds whatever that node gives for unset inputs.
-            var x0 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
-            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.GraphicsCompositor>(x0.Outputs[0], out var x1);
-            var x2 = x1;
-            Output__Out = x2;
-            var x3 = this;
+            var compositorNode = @__p_PZgOzGVwNZ7PfK1qS8nn09;
+            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.GraphicsCompositor>(compositorNode.Outputs[0], out var compositor);
+            var output = compositor;
+            Output__Out = output;
+            var result = this;
             if (this.@__GetContext__().IsImmutable)
             {
-                GraphicsCompositor_P t;
-                if ((object.Equals(x0, this.@__p_PZgOzGVwNZ7PfK1qS8nn09)))
+                GraphicsCompositor_P updatedInstance;
+                if ((object.Equals(compositorNode, this.@__p_PZgOzGVwNZ7PfK1qS8nn09)))
                 {
-                    t = x3;
+                    updatedInstance = result;
                 }
                 else
                 {
-                    t = new GraphicsCompositor_P(this);
-                    t.@__p_PZgOzGVwNZ7PfK1qS8nn09 = x0;
+                    updatedInstance = new GraphicsCompositor_P(this);
+                    updatedInstance.@__p_PZgOzGVwNZ7PfK1qS8nn09 = compositorNode;
                 }
-                x3 = t;
+                result = updatedInstance;
             }
             else
             {
-                @__p_PZgOzGVwNZ7PfK1qS8nn09 = x0;
+                @__p_PZgOzGVwNZ7PfK1qS8nn09 = compositorNode;
             }
-            return x3;
+            return result;
         }
 
         [VL.AppServices.CompilerServices.Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "IW6wbYTqZNcPFtm1hLx5rG", IsAutoGenerated = true)]
@@ -373,24 +373,24 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             // Creation can nest deeply through child nodes. This throws
             // InsufficientExecutionStackException instead of overflowing the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var x3 = Node_Context;
-            var p0 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
+            var nodeContext = Node_Context;
+            var compositorNode = @__p_PZgOzGVwNZ7PfK1qS8nn09;
             // These nodes are created once per instance with stable sub-context ids, so their
             // state persists across Update calls.
-            p0 = VL.AppServices.CompilationHelper.CreateNodeById(x3.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "PZlCfMGaFI5RkG2lI1ci64"), "GraphicsCompositor", "Stride.Rendering.Advanced.Compositing");
-            var p1 = @__p_RUcAzL3EUueMstgjrDjQib;
-            p1 = VL.AppServices.CompilationHelper.CreateNodeById(x3.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RUkUrV5JWlpLzljkhJpDmm"), "SceneRendererCollection", "Stride.Rendering.Advanced.Compositing");
-            var p2 = @__p_Iu8QPneK2c7OehVWrMkGGj;
+            compositorNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "PZlCfMGaFI5RkG2lI1ci64"), "GraphicsCompositor", "Stride.Rendering.Advanced.Compositing");
+            var sceneRendererCollectionNode = @__p_RUcAzL3EUueMstgjrDjQib;
+            sceneRendererCollectionNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RUkUrV5JWlpLzljkhJpDmm"), "SceneRendererCollection", "Stride.Rendering.Advanced.Compositing");
+            var warning = @__p_Iu8QPneK2c7OehVWrMkGGj;
             // The warning text is shown when the chosen camera entity holds no CameraComponent.
             // Its severity comes from the static field below.
-            p2 = _PublicAPI_.VL.Session.Warn_P.Create(x3.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Iu7AZapJ6n9ItbFOcEjQFg"), "That's no Camera! RootScene is your friend!", "", "", __v_LuOd26yXp3mNjF7HvBdvGz, 9999);
-            var x4 = this;
-            @__p_PZgOzGVwNZ7PfK1qS8nn09 = p0;
-            @__p_RUcAzL3EUueMstgjrDjQib = p1;
-            @__p_Iu8QPneK2c7OehVWrMkGGj = p2;
+            warning = _PublicAPI_.VL.Session.Warn_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Iu7AZapJ6n9ItbFOcEjQFg"), "That's no Camera! RootScene is your friend!", "", "", __v_LuOd26yXp3mNjF7HvBdvGz, 9999);
+            var result = this;
+            @__p_PZgOzGVwNZ7PfK1qS8nn09 = compositorNode;
+            @__p_RUcAzL3EUueMstgjrDjQib = sceneRendererCollectionNode;
+            @__p_Iu8QPneK2c7OehVWrMkGGj = warning;
             // The cache starts empty, so the first Update always builds the pipeline.
             @__cache_SUUvO99Tr10NbI5YNppUoi = default;
-            return x4;
+            return result;
         }
 
         /// <summary>
@@ -401,12 +401,12 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         [return: VL.Core.Import.Pin(IsState = true)]
         public GraphicsCompositor_P @__CreateDefault__()
         {
-            var x3 = this;
+            var result = this;
             @__cache_SUUvO99Tr10NbI5YNppUoi = default;
             @__p_RUcAzL3EUueMstgjrDjQib = default;
             @__p_PZgOzGVwNZ7PfK1qS8nn09 = default;
             @__p_Iu8QPneK2c7OehVWrMkGGj = _PublicAPI_.VL.Session.Warn_P.CreateDefault();
-            return x3;
+            return result;
         }
      
         [VL.AppServices.CompilerServices.Element(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "LuOd26yXp3mNjF7HvBdvGz", IsAutoGenerated = true)]
@@ -491,21 +491,21 @@ namespace _VL_Stride_Engine_.Stride.Rendering
             // and a copy otherwise. In a mutable context, it overwrites the fields in place.
             if (this.@__GetContext__().IsImmutable)
             {
-                GraphicsCompositor_P t;
+                GraphicsCompositor_P updatedInstance;
                 if ((object.Equals(@__if_TjH3tMDDqiEL85e8voKEcy, this.@__if_TjH3tMDDqiEL85e8voKEcy) && object.Equals(@__cache_SUUvO99Tr10NbI5YNppUoi, this.@__cache_SUUvO99Tr10NbI5YNppUoi) && object.Equals(@__p_RUcAzL3EUueMstgjrDjQib, this.@__p_RUcAzL3EUueMstgjrDjQib) && object.Equals(@__p_PZgOzGVwNZ7PfK1qS8nn09, this.@__p_PZgOzGVwNZ7PfK1qS8nn09) && object.Equals(@__p_Iu8QPneK2c7OehVWrMkGGj, this.@__p_Iu8QPneK2c7OehVWrMkGGj)))
                 {
-                    t = __instance__;
+                    updatedInstance = __instance__;
                 }
                 else
                 {
-                    t = new GraphicsCompositor_P(this);
-                    t.@__if_TjH3tMDDqiEL85e8voKEcy = @__if_TjH3tMDDqiEL85e8voKEcy;
-                    t.@__cache_SUUvO99Tr10NbI5YNppUoi = @__cache_SUUvO99Tr10NbI5YNppUoi;
-                    t.@__p_RUcAzL3EUueMstgjrDjQib = @__p_RUcAzL3EUueMstgjrDjQib;
-                    t.@__p_PZgOzGVwNZ7PfK1qS8nn09 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
-                    t.@__p_Iu8QPneK2c7OehVWrMkGGj = @__p_Iu8QPneK2c7OehVWrMkGGj;
+                    updatedInstance = new GraphicsCompositor_P(this);
+                    updatedInstance.@__if_TjH3tMDDqiEL85e8voKEcy = @__if_TjH3tMDDqiEL85e8voKEcy;
+                    updatedInstance.@__cache_SUUvO99Tr10NbI5YNppUoi = @__cache_SUUvO99Tr10NbI5YNppUoi;
+                    updatedInstance.@__p_RUcAzL3EUueMstgjrDjQib = @__p_RUcAzL3EUueMstgjrDjQib;
+                    updatedInstance.@__p_PZgOzGVwNZ7PfK1qS8nn09 = @__p_PZgOzGVwNZ7PfK1qS8nn09;
+                    updatedInstance.@__p_Iu8QPneK2c7OehVWrMkGGj = @__p_Iu8QPneK2c7OehVWrMkGGj;
                 }
-                __instance__ = t;
+                __instance__ = updatedInstance;
             }
             else
             {
