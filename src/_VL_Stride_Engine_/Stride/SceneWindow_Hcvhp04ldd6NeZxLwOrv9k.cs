@@ -170,7 +170,7 @@ namespace _VL_Stride_Engine_.Stride
                Enable_Keyboard_Shortcuts_In,
                Enabled_In,
                out Output_Out);
-            var fs = this;
+            var result = this;
             // This is the pattern repeated in every operation. In an immutable context, a new
             // SceneWindow is returned if any field changed, and this instance if none did, so
             // callers can compare by reference. In a mutable context, the fields are overwritten
@@ -190,7 +190,7 @@ namespace _VL_Stride_Engine_.Stride
                 value.CameraStateHolder = cameraState;
                 value.Compositor = compositor;
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
@@ -199,7 +199,7 @@ namespace _VL_Stride_Engine_.Stride
                 this.Compositor = compositor;
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -211,20 +211,20 @@ namespace _VL_Stride_Engine_.Stride
             // This only forwards the call to the render window. Only the Window field can change
             // here, so only that field is compared and reassigned.
             var window = Window.SetPresentInterval(Present_Interval_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<RenderWindow_Rd4WYJFTIKiPuj5DtuxddV>.Default.Equals(window, this.Window)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -237,20 +237,20 @@ namespace _VL_Stride_Engine_.Stride
             // new window state. That returned window must be stored, even for a read-only query,
             // or an immutable context would lose it.
             var window = Window.BackBuffer(out Back_Buffer_Out);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<RenderWindow_Rd4WYJFTIKiPuj5DtuxddV>.Default.Equals(window, this.Window)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -260,20 +260,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var window = Window.DepthBuffer(out Depth_Buffer_Out);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<RenderWindow_Rd4WYJFTIKiPuj5DtuxddV>.Default.Equals(window, this.Window)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -283,20 +283,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var window = Window.InputSource(out Input_Source_Out);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<RenderWindow_Rd4WYJFTIKiPuj5DtuxddV>.Default.Equals(window, this.Window)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -308,20 +308,20 @@ namespace _VL_Stride_Engine_.Stride
             // Light shafts, VR, subsurface scattering, MSAA, depth binding and viewport settings
             // all live in the compositor. Each of these setters touches only the Compositor field.
             var compositor = Compositor.SetLightShafts(Light_Shafts_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -331,20 +331,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var compositor = Compositor.SetVRSettings(VR_Settings_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -354,20 +354,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var compositor = Compositor.SetSubsurfaceScatteringBlurEffect(Subsurface_Scattering_Blur_Settings_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -380,20 +380,20 @@ namespace _VL_Stride_Engine_.Stride
             // the static MultisampleLevel, which is None, so the back buffer stays
             // non-multisampled whatever is set here.
             var compositor = Compositor.SetMSAA(MSAALevel_In, MSAAResolver_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -403,20 +403,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var compositor = Compositor.SetBindDepthDuringTransparentStage(Bind_Depth_As_Resource_During_Transparent_Rendering_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -426,20 +426,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var window = Window.ClientBounds(out Client_Bounds_Out);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<RenderWindow_Rd4WYJFTIKiPuj5DtuxddV>.Default.Equals(window, this.Window)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Window = window;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Window = window;
             }
-            return fs;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -449,20 +449,20 @@ namespace _VL_Stride_Engine_.Stride
         {
             var context = this.__GetContext__();
             var compositor = Compositor.SetViewportSettings(Viewport_Settings_In);
-            var fs = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C>.Default.Equals(compositor, this.Compositor)
                           ? this
                           : new SceneWindow_Hcvhp04ldd6NeZxLwOrv9k(this);
                 value.Compositor = compositor;
-                fs = value;
+                result = value;
             }
             else
             {
                 this.Compositor = compositor;
             }
-            return fs;
+            return result;
         }
         
         /// <summary>
@@ -489,14 +489,14 @@ namespace _VL_Stride_Engine_.Stride
             // Node_Context, so their identities are stable and separate from the window's.
             var compositor = _VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "ELzHQZkTViVThUM7pOior6", 367807u));
             var editMode = _VL_Stride_Engine_.Stride.Input.EditMode_C.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "NAyAAkLLVSAKB5AqeIAcme", 367862u));
-            var es = this;
+            var result = this;
             // Fields are assigned here only after all three children have been created. If a
             // child's Create throws, the fields stay unset. The camera state is not created here;
             // it is created on the first Update that needs it.
             Window = window;
             Compositor = compositor;
             InputEditMode = editMode;
-            return es;
+            return result;
         }
         
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal)]
@@ -504,13 +504,13 @@ namespace _VL_Stride_Engine_.Stride
         public SceneWindow_Hcvhp04ldd6NeZxLwOrv9k __CreateDefault__()
         {
             var context = VL.Core.NodeContext.Default;
-            var er = this;
+            var result = this;
             // The default instance uses each child's CreateDefault with NodeContext.Default. No
             // window bounds or buffer formats are applied, and no camera state is created.
             InputEditMode = _VL_Stride_Engine_.Stride.Input.EditMode_C.CreateDefault();
             Compositor = _VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C.CreateDefault();
             Window = RenderWindow_Rd4WYJFTIKiPuj5DtuxddV.CreateDefault();
-            return er;
+            return result;
         }
         
         /// <summary>
@@ -587,7 +587,7 @@ namespace _VL_Stride_Engine_.Stride
         /// </summary>
         internal SceneWindow_Hcvhp04ldd6NeZxLwOrv9k __WITH__(_VL_Stride_Engine_.Stride.Input.EditMode_C inputEditMode, System.Object cameraStateHolder, _VL_Stride_Engine_.Stride.Rendering.DefaultCompositor_C compositor, RenderWindow_Rd4WYJFTIKiPuj5DtuxddV window)
         {
-            var er = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
                 var value = System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Input.EditMode_C>.Default.Equals(inputEditMode, this.InputEditMode)
@@ -600,7 +600,7 @@ namespace _VL_Stride_Engine_.Stride
                 value.CameraStateHolder = cameraStateHolder;
                 value.Compositor = compositor;
                 value.Window = window;
-                er = value;
+                result = value;
             }
             else
             {
@@ -609,7 +609,7 @@ namespace _VL_Stride_Engine_.Stride
                 this.Compositor = compositor;
                 this.Window = window;
             }
-            return er;
+            return result;
         }
         /// <summary>
         /// Holds the orbit camera between frames. It is stored behind an object-typed field and
