@@ -242,10 +242,10 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             // Children are passed through as a read-only list; the entity node decides what an
             // empty or null spread means.
-            System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity> spreadBuilder = Children_In;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.SetEntities(spreadBuilder);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity> invalue_children = Children_In;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.SetEntities(invalue_children);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             return this;
         }
         
@@ -256,10 +256,10 @@ namespace _VL_Stride_Engine_.Stride.Models
          
         public Cone_C SetComponents([VL.Core.Import.PinAttribute(Name="Components")] Spread<global::Stride.Engine.EntityComponent> Components_In)
         {
-            var spreadBuilder = Components_In;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.SetComponents(spreadBuilder);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            var invalue_components = Components_In;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.SetComponents(invalue_components);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             return this;
         }
         
@@ -271,9 +271,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Cone_C SetTransformation([VL.Core.Import.PinAttribute(Name="Transformation")] global::Stride.Core.Mathematics.Matrix Transformation_In)
         {
             var invalue_transformation = Transformation_In;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.SetTransformation(invalue_transformation);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.SetTransformation(invalue_transformation);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             return this;
         }
         
@@ -285,9 +285,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Cone_C SetName([VL.Core.Import.PinAttribute(Name="Name")] string Name_In)
         {
             var invalue_name = Name_In;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.SetName(invalue_name);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.SetName(invalue_name);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             return this;
         }
         
@@ -299,9 +299,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Cone_C SetEnabled([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name="Enabled")] bool Enabled_In)
         {
             var invalue_enable = Enabled_In;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.SetEnabled(invalue_enable);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.SetEnabled(invalue_enable);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             return this;
         }
         
@@ -314,53 +314,53 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             var output_initialized = __slot_PV1Je0BbuP4LTDfeD0EG0H;
             var invalue_height = Height_In;
-            var node__p_KxCOoHJSt3bLFzi0E0EFJ6 = this.__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            var coneMeshNode = this.__p_KxCOoHJSt3bLFzi0E0EFJ6;
             // Input indices 0 to 8 follow the input order of the ConeMesh node: height, radius,
             // from angle, to angle, capped, back face, tessellation, anchor and slope UV mode.
             // Reordering the pins there shifts every value here.
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[0], ref invalue_height);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[0], ref invalue_height);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_radius = Radius_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[1], ref invalue_radius);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[1], ref invalue_radius);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_fromAngle = From_Angle_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[2], ref invalue_fromAngle);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[2], ref invalue_fromAngle);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_toAngle = To_Angle_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[3], ref invalue_toAngle);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[3], ref invalue_toAngle);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_capped = Capped_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[4], ref invalue_capped);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[4], ref invalue_capped);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_generateBackFace = Generate_Back_Face_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[5], ref invalue_generateBackFace);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
-            var invalue_spokes = Tessellation_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[6], ref invalue_spokes);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[5], ref invalue_generateBackFace);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
+            var invalue_tessellation = Tessellation_In;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[6], ref invalue_tessellation);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_anchor = Anchor_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[7], ref invalue_anchor);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[7], ref invalue_anchor);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_slopeUvMode = Slope_UVMode_In;
-            VL.AppServices.CompilationHelper.WritePin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Inputs[8], ref invalue_slopeUvMode);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.WritePin(coneMeshNode.Inputs[8], ref invalue_slopeUvMode);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             // The mesh is read only after all nine inputs are written, so it reflects this call's
             // parameters.
-            VL.AppServices.CompilationHelper.ReadPin(node__p_KxCOoHJSt3bLFzi0E0EFJ6.Outputs[0], out global::Stride.Rendering.Mesh outvalue_mesh);
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = node__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            VL.AppServices.CompilationHelper.ReadPin(coneMeshNode.Outputs[0], out global::Stride.Rendering.Mesh outvalue_mesh);
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
             var invalue_mesh = outvalue_mesh;
-            var p_DSl7CBWatI0PYU7yaMDPLu = this.__p_DSl7CBWatI0PYU7yaMDPLu;
+            var meshModelNode = this.__p_DSl7CBWatI0PYU7yaMDPLu;
             // The mesh model is always updated with shadow casting off. The effective shadow flag
             // is written separately by SetIsShadowCaster into input 2 of the ModelComponent node.
             var invalue_isShadowCaster = false;
-            p_DSl7CBWatI0PYU7yaMDPLu=p_DSl7CBWatI0PYU7yaMDPLu.Update(invalue_mesh, invalue_isShadowCaster, out global::Stride.Rendering.Model outvalue_model);
-            this.__p_DSl7CBWatI0PYU7yaMDPLu = p_DSl7CBWatI0PYU7yaMDPLu;
-            var node__p_SSJ5jRQmNI3K9VgZ6yLr43 = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
+            meshModelNode=meshModelNode.Update(invalue_mesh, invalue_isShadowCaster, out global::Stride.Rendering.Model outvalue_model);
+            this.__p_DSl7CBWatI0PYU7yaMDPLu = meshModelNode;
+            var modelComponentNode = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
             // The model goes into input 0 of the ModelComponent node, which is the same component
             // handed to the entity in __Create__. Updating it changes what the entity renders
             // without touching the entity itself.
-            VL.AppServices.CompilationHelper.WritePin(node__p_SSJ5jRQmNI3K9VgZ6yLr43.Inputs[0], ref outvalue_model);
-            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = node__p_SSJ5jRQmNI3K9VgZ6yLr43;
+            VL.AppServices.CompilationHelper.WritePin(modelComponentNode.Inputs[0], ref outvalue_model);
+            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = modelComponentNode;
             // Initialized is set last, after the mesh and model have been pushed through, and
             // always to the static slot value (true). Every SetupModel call, default or explicit,
             // marks the node as set up.
@@ -377,49 +377,49 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             var appHost = this.__GetContext__();
             var _initialized = Initialized;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
             // The entity is fetched before the entity node's own Update runs. The returned entity
             // is the one held at the start of this frame.
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.GetEntity(out global::Stride.Engine.Entity output_entity);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=entityNode.GetEntity(out global::Stride.Engine.Entity output_entity);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
             // A null expired entity is passed on every frame.
             var invalue_entityExpired = (global::VL.Stride.Engine.EntityUtils.IPatchedEntity)(default);
-            p_DE6HOcQ2xXgPfxbpuPokxz=p_DE6HOcQ2xXgPfxbpuPokxz.Update(invalue_entityExpired);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
-            var p_FAJfHqJ8ZJIMKMkGfBZxJq = this.__p_FAJfHqJ8ZJIMKMkGfBZxJq;
+            entityNode=entityNode.Update(invalue_entityExpired);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
+            var onOpenNode = this.__p_FAJfHqJ8ZJIMKMkGfBZxJq;
             // The OnOpen node is fed false on every call. Its output drives the one-time default
             // setup below.
             var invalue_state = false;
-            p_FAJfHqJ8ZJIMKMkGfBZxJq=p_FAJfHqJ8ZJIMKMkGfBZxJq.Update(invalue_state, out bool outvalue_onOpen);
-            this.__p_FAJfHqJ8ZJIMKMkGfBZxJq = p_FAJfHqJ8ZJIMKMkGfBZxJq;
+            onOpenNode=onOpenNode.Update(invalue_state, out bool outvalue_onOpen);
+            this.__p_FAJfHqJ8ZJIMKMkGfBZxJq = onOpenNode;
             // The default shape is built only when the OnOpen node reports true while Initialized
             // is still false. Because SetupModel sets Initialized, an explicit SetupModel call
             // made before this point stops these defaults from overwriting it.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(outvalue_onOpen, _initialized, out bool v48edf628ead34fe18a09070719a11b63);
-            var state_if_UCSApbxMg2qQTswsdh0g3G = VL.AppServices.CompilationHelper.Restore<__PdNqUQEDU09LJpQdYZ6dCX>(__if_UCSApbxMg2qQTswsdh0g3G, appHost);
-            if ((v48edf628ead34fe18a09070719a11b63))
+            _CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(outvalue_onOpen, _initialized, out bool applyDefaults);
+            var branchState = VL.AppServices.CompilationHelper.Restore<__PdNqUQEDU09LJpQdYZ6dCX>(__if_UCSApbxMg2qQTswsdh0g3G, appHost);
+            if ((applyDefaults))
             {
                 // The branch state object is created lazily on the first run and stored back, so
                 // Dispose can release it through __if_UCSApbxMg2qQTswsdh0g3G.
-                if((state_if_UCSApbxMg2qQTswsdh0g3G == null)) { state_if_UCSApbxMg2qQTswsdh0g3G = new __PdNqUQEDU09LJpQdYZ6dCX(); }
-                _ = state_if_UCSApbxMg2qQTswsdh0g3G.__p_GdwrLRCl3iULtE1E2X4RLw;
-                var v9fca7b94629340bb9fe11954c055ba30 = this;
+                if((branchState == null)) { branchState = new __PdNqUQEDU09LJpQdYZ6dCX(); }
+                _ = branchState.__p_GdwrLRCl3iULtE1E2X4RLw;
+                var self = this;
                 // These literals repeat the SerializedDefaultValue attributes on SetupModel
                 // (height 1, radius 0.5, angles 0 to 1, capped, no back face). Change both places
                 // together.
-                var v7c9489f0eb504559a13cad6735a368f4 = 1f;
-                var vffd996f732ca472d81aa28deb30c0e89 = 0.5f;
-                var v7f122f5aeb8145949598f141bb5a3f58 = 0f;
-                var v5e1555175d604c7f80d9b9abef2f5ae4 = 1f;
-                var vd7d40ec0051248f2943b76ea06c0a9ac = true;
-                var vcac9ed1c0f454da9939151b53dd8d92d = false;
+                var height = 1f;
+                var radius = 0.5f;
+                var fromAngle = 0f;
+                var toAngle = 1f;
+                var capped = true;
+                var generateBackFace = false;
                 // Tessellation, anchor and UV mode come from static fields deserialized once at
                 // type load, for example "16, 1" for the tessellation.
-                var vc9b200e5037f481684cf7e917eacc79e = (global::Stride.Core.Mathematics.Int2)__v_D2tjW6Ji3ZZMlxN30lOWUV;
-                var v35bc1b3cf92448efbe761a880082dbed = (global::VL.Stride.Rendering.Models.AnchorMode)__v_HbNTSMnBtPDPBTBxIqXpqi;
-                var v91bf188057da487d828cff55ba11b04a = (global::VL.Stride.Rendering.Models.SlopeUVMode)__v_JelQbelhWXVPCtN1cK0PDU;
-                v9fca7b94629340bb9fe11954c055ba30.SetupModel(v7c9489f0eb504559a13cad6735a368f4, vffd996f732ca472d81aa28deb30c0e89, v7f122f5aeb8145949598f141bb5a3f58, v5e1555175d604c7f80d9b9abef2f5ae4, vd7d40ec0051248f2943b76ea06c0a9ac, vcac9ed1c0f454da9939151b53dd8d92d, vc9b200e5037f481684cf7e917eacc79e, v35bc1b3cf92448efbe761a880082dbed, v91bf188057da487d828cff55ba11b04a);
-                __if_UCSApbxMg2qQTswsdh0g3G = state_if_UCSApbxMg2qQTswsdh0g3G;
+                var tessellation = __v_D2tjW6Ji3ZZMlxN30lOWUV;
+                var anchor = __v_HbNTSMnBtPDPBTBxIqXpqi;
+                var slopeUvMode = __v_JelQbelhWXVPCtN1cK0PDU;
+                self.SetupModel(height, radius, fromAngle, toAngle, capped, generateBackFace, tessellation, anchor, slopeUvMode);
+                __if_UCSApbxMg2qQTswsdh0g3G = branchState;
             }
             // The entity output is always the one read at the top, whether or not the default
             // setup ran.
@@ -435,9 +435,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Cone_C SetMaterial([VL.Core.Import.PinAttribute(Name="Material")] global::Stride.Rendering.Material Material_In)
         {
             var invalue_material = Material_In;
-            var p_DSl7CBWatI0PYU7yaMDPLu = this.__p_DSl7CBWatI0PYU7yaMDPLu;
-            p_DSl7CBWatI0PYU7yaMDPLu=p_DSl7CBWatI0PYU7yaMDPLu.SetMaterial(invalue_material);
-            this.__p_DSl7CBWatI0PYU7yaMDPLu = p_DSl7CBWatI0PYU7yaMDPLu;
+            var meshModelNode = this.__p_DSl7CBWatI0PYU7yaMDPLu;
+            meshModelNode=meshModelNode.SetMaterial(invalue_material);
+            this.__p_DSl7CBWatI0PYU7yaMDPLu = meshModelNode;
             return this;
         }
         
@@ -449,9 +449,9 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Cone_C SetIsShadowCaster([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name="Is Shadow Caster")] bool Is_Shadow_Caster_In)
         {
             var invalue_isShadowCaster = Is_Shadow_Caster_In;
-            var node__p_SSJ5jRQmNI3K9VgZ6yLr43 = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
-            VL.AppServices.CompilationHelper.WritePin(node__p_SSJ5jRQmNI3K9VgZ6yLr43.Inputs[2], ref invalue_isShadowCaster);
-            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = node__p_SSJ5jRQmNI3K9VgZ6yLr43;
+            var modelComponentNode = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
+            VL.AppServices.CompilationHelper.WritePin(modelComponentNode.Inputs[2], ref invalue_isShadowCaster);
+            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = modelComponentNode;
             return this;
         }
             [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)16)]
@@ -464,20 +464,20 @@ namespace _VL_Stride_Engine_.Stride.Models
             var outputNodeContext = Node_Context;
             __pin_group_Input_In_THevxSWimDiLqzQOr6wtEM = null;
             var invalue_name = Cone_C.__slot_F6znhMYHDj3QV5MuDQYUVw;
-            var n__p_SSJ5jRQmNI3K9VgZ6yLr43 = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
+            var modelComponentNode = this.__p_SSJ5jRQmNI3K9VgZ6yLr43;
             // The ModelComponent node has to exist before the entity is created, because its
             // output component is the one entry of the spread handed to Entity_P.Create.
-            n__p_SSJ5jRQmNI3K9VgZ6yLr43 = VL.AppServices.CompilationHelper.CreateNodeById(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "SSJ7iPLyXG5Y6MdG1mJe55"),"ModelComponent","Stride.Models");
-            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = n__p_SSJ5jRQmNI3K9VgZ6yLr43;
-            var p_DSl7CBWatI0PYU7yaMDPLu = this.__p_DSl7CBWatI0PYU7yaMDPLu;
-            p_DSl7CBWatI0PYU7yaMDPLu=_VL_Stride_Rendering_.Stride.Models.MeshModel_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DSj2ELGdmO5KCS8qdEVDHd"));
-            this.__p_DSl7CBWatI0PYU7yaMDPLu = p_DSl7CBWatI0PYU7yaMDPLu;
-            var n__p_KxCOoHJSt3bLFzi0E0EFJ6 = this.__p_KxCOoHJSt3bLFzi0E0EFJ6;
-            n__p_KxCOoHJSt3bLFzi0E0EFJ6 = VL.AppServices.CompilationHelper.CreateNodeById(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "KxUJzXIOe5rJPhk8O2KDS7"),"ConeMesh","Stride.Models.Meshes");
-            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = n__p_KxCOoHJSt3bLFzi0E0EFJ6;
-            VL.AppServices.CompilationHelper.ReadPin(n__p_SSJ5jRQmNI3K9VgZ6yLr43.Outputs[0], out global::Stride.Engine.ModelComponent outvalue_Output0);
-            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = n__p_SSJ5jRQmNI3K9VgZ6yLr43;
-            var invalue_components = outvalue_Output0;
+            modelComponentNode = VL.AppServices.CompilationHelper.CreateNodeById(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "SSJ7iPLyXG5Y6MdG1mJe55"),"ModelComponent","Stride.Models");
+            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = modelComponentNode;
+            var meshModelNode = this.__p_DSl7CBWatI0PYU7yaMDPLu;
+            meshModelNode=_VL_Stride_Rendering_.Stride.Models.MeshModel_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DSj2ELGdmO5KCS8qdEVDHd"));
+            this.__p_DSl7CBWatI0PYU7yaMDPLu = meshModelNode;
+            var coneMeshNode = this.__p_KxCOoHJSt3bLFzi0E0EFJ6;
+            coneMeshNode = VL.AppServices.CompilationHelper.CreateNodeById(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "KxUJzXIOe5rJPhk8O2KDS7"),"ConeMesh","Stride.Models.Meshes");
+            this.__p_KxCOoHJSt3bLFzi0E0EFJ6 = coneMeshNode;
+            VL.AppServices.CompilationHelper.ReadPin(modelComponentNode.Outputs[0], out global::Stride.Engine.ModelComponent outvalue_modelComponent);
+            this.__p_SSJ5jRQmNI3K9VgZ6yLr43 = modelComponentNode;
+            var invalue_components = outvalue_modelComponent;
             // The builder is sized for exactly one element, the model component.
             var spreadBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Engine.ModelComponent>((Spread<global::Stride.Engine.ModelComponent>)null,1);
             spreadBuilder.Add(invalue_components);
@@ -488,13 +488,13 @@ namespace _VL_Stride_Engine_.Stride.Models
             _VL_Collections_.Collections.Spread._Operations_.Cons<global::Stride.Engine.ModelComponent>(outvalue_spread, out VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent> outvalue_moreComponents);
             // The spread is widened to EntityComponent for the entity's component parameter. The
             // later SetComponents call goes to the entity node, not to this field.
-            var invalue_components_1 = (System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent>)outvalue_moreComponents;
-            var p_DE6HOcQ2xXgPfxbpuPokxz = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
-            p_DE6HOcQ2xXgPfxbpuPokxz=_VL_Stride_Engine_.Stride.Entity_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DE6HOcQ2xXgPfxbpuPokxz"), invalue_name, invalue_components_1);
-            this.__p_DE6HOcQ2xXgPfxbpuPokxz = p_DE6HOcQ2xXgPfxbpuPokxz;
-            var p_FAJfHqJ8ZJIMKMkGfBZxJq = this.__p_FAJfHqJ8ZJIMKMkGfBZxJq;
-            p_FAJfHqJ8ZJIMKMkGfBZxJq=_CoreLibBasics_.Control.OnOpen_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "FAZwHzB7IICWVBuUzJPjNj"));
-            this.__p_FAJfHqJ8ZJIMKMkGfBZxJq = p_FAJfHqJ8ZJIMKMkGfBZxJq;
+            var invalue_entityComponents = (System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent>)outvalue_moreComponents;
+            var entityNode = this.__p_DE6HOcQ2xXgPfxbpuPokxz;
+            entityNode=_VL_Stride_Engine_.Stride.Entity_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "DE6HOcQ2xXgPfxbpuPokxz"), invalue_name, invalue_entityComponents);
+            this.__p_DE6HOcQ2xXgPfxbpuPokxz = entityNode;
+            var onOpenNode = this.__p_FAJfHqJ8ZJIMKMkGfBZxJq;
+            onOpenNode=_CoreLibBasics_.Control.OnOpen_P.Create(outputNodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "FAZwHzB7IICWVBuUzJPjNj"));
+            this.__p_FAJfHqJ8ZJIMKMkGfBZxJq = onOpenNode;
             // Initialized starts false, so the first Update whose OnOpen output is true applies
             // the default cone.
             this.Initialized = false;
