@@ -77,9 +77,9 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetEntities([VL.Core.Import.Pin(Name = "Children")] VL.Lib.Collections.Spread<global::Stride.Engine.Entity> Children_In)
 		{
-			Entity_P __p_BDc2uMqdyDRMo1Mf3Q8jRo_ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			__p_BDc2uMqdyDRMo1Mf3Q8jRo_ = __p_BDc2uMqdyDRMo1Mf3Q8jRo_.SetEntities((System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity>)(Children_In));
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __p_BDc2uMqdyDRMo1Mf3Q8jRo_;
+			Entity_P entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			entityNode = entityNode.SetEntities((System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity>)(Children_In));
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
 			return this;
 		}
 		
@@ -89,9 +89,9 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetComponents([VL.Core.Import.Pin(Name = "Components")] VL.Lib.Collections.Spread<global::Stride.Engine.EntityComponent> Components_In)
 		{
-			Entity_P __p_BDc2uMqdyDRMo1Mf3Q8jRo_ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			__p_BDc2uMqdyDRMo1Mf3Q8jRo_ = __p_BDc2uMqdyDRMo1Mf3Q8jRo_.SetComponents((VL.Lib.Collections.Spread<global::Stride.Engine.EntityComponent>)(Components_In));
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __p_BDc2uMqdyDRMo1Mf3Q8jRo_;
+			Entity_P entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			entityNode = entityNode.SetComponents(Components_In);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
 			return this;
 		}
 		
@@ -101,9 +101,9 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetTransformation([VL.Core.Import.Pin(Name = "Transformation")] global::Stride.Core.Mathematics.Matrix Transformation_In)
 		{
-			Entity_P __p_BDc2uMqdyDRMo1Mf3Q8jRo_ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			__p_BDc2uMqdyDRMo1Mf3Q8jRo_ = __p_BDc2uMqdyDRMo1Mf3Q8jRo_.SetTransformation((global::Stride.Core.Mathematics.Matrix)(Transformation_In));
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __p_BDc2uMqdyDRMo1Mf3Q8jRo_;
+			Entity_P entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			entityNode = entityNode.SetTransformation(Transformation_In);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
 			return this;
 		}
 		
@@ -113,9 +113,9 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetName([VL.Core.Import.Pin(Name = "Name")] string Name_In)
 		{
-			Entity_P __p_BDc2uMqdyDRMo1Mf3Q8jRo_ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			__p_BDc2uMqdyDRMo1Mf3Q8jRo_ = __p_BDc2uMqdyDRMo1Mf3Q8jRo_.SetName((string)(Name_In));
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __p_BDc2uMqdyDRMo1Mf3Q8jRo_;
+			Entity_P entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			entityNode = entityNode.SetName(Name_In);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
 			return this;
 		}
 		
@@ -125,9 +125,9 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetEnabled([VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.Pin(Name = "Enabled")] bool Enabled_In)
 		{
-			Entity_P __p_BDc2uMqdyDRMo1Mf3Q8jRo_ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			__p_BDc2uMqdyDRMo1Mf3Q8jRo_ = __p_BDc2uMqdyDRMo1Mf3Q8jRo_.SetEnabled((bool)(Enabled_In));
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __p_BDc2uMqdyDRMo1Mf3Q8jRo_;
+			Entity_P entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			entityNode = entityNode.SetEnabled(Enabled_In);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
 			return this;
 		}
 		
@@ -138,37 +138,37 @@ namespace _VL_Stride_Engine_.Stride.Models
 		public Torus_C SetupModel([VL.AppServices.CompilerServices.SerializedDefaultValue("0.5", false)] [VL.Core.Import.Pin(Name = "Radius")] float Radius_In, [VL.AppServices.CompilerServices.SerializedDefaultValue("0.25", false)] [VL.Core.Import.Pin(Name = "Thickness")] float Thickness_In, [VL.AppServices.CompilerServices.SerializedDefaultValue("16", false)] [VL.Core.Import.Pin(Name = "Tessellation")] int Tessellation_In)
 		{
 			var __result__ = this;
-			var __local_0__ = __slot_A22v7U50EjKLh01Ypw7ylT;
-			var __local_4__ = Radius_In;
-			var __local_5__ = this.__p_IRXEJYehYkbNOmLxxahHNK;
-			VL.AppServices.CompilationHelper.WritePin<float>(__local_5__.Inputs[0], ref __local_4__);
-			this.__p_IRXEJYehYkbNOmLxxahHNK = __local_5__;
-			var __local_6__ = Thickness_In;
-			VL.AppServices.CompilationHelper.WritePin<float>(__local_5__.Inputs[1], ref __local_6__);
-			this.__p_IRXEJYehYkbNOmLxxahHNK = __local_5__;
-			var __local_7__ = Tessellation_In;
-			VL.AppServices.CompilationHelper.WritePin<int>(__local_5__.Inputs[2], ref __local_7__);
-			this.__p_IRXEJYehYkbNOmLxxahHNK = __local_5__;
-			global::Stride.Rendering.Mesh __local_8__;
+			var initialized = __slot_A22v7U50EjKLh01Ypw7ylT;
+			var radius = Radius_In;
+			var torusMeshNode = this.__p_IRXEJYehYkbNOmLxxahHNK;
+			VL.AppServices.CompilationHelper.WritePin<float>(torusMeshNode.Inputs[0], ref radius);
+			this.__p_IRXEJYehYkbNOmLxxahHNK = torusMeshNode;
+			var thickness = Thickness_In;
+			VL.AppServices.CompilationHelper.WritePin<float>(torusMeshNode.Inputs[1], ref thickness);
+			this.__p_IRXEJYehYkbNOmLxxahHNK = torusMeshNode;
+			var tessellation = Tessellation_In;
+			VL.AppServices.CompilationHelper.WritePin<int>(torusMeshNode.Inputs[2], ref tessellation);
+			this.__p_IRXEJYehYkbNOmLxxahHNK = torusMeshNode;
+			global::Stride.Rendering.Mesh outMesh;
 			// The mesh is read only after all three inputs are written, so it reflects the values
 			// passed in this call.
-			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Mesh>(__local_5__.Outputs[0], out __local_8__);
-			this.__p_IRXEJYehYkbNOmLxxahHNK = __local_5__;
-			var __local_3__ = __local_8__;
-			var __local_9__ = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
-			var __local_10__ = false;
-			global::Stride.Rendering.Model __local_11__;
+			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Mesh>(torusMeshNode.Outputs[0], out outMesh);
+			this.__p_IRXEJYehYkbNOmLxxahHNK = torusMeshNode;
+			var mesh = outMesh;
+			var meshModelNode = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
+			var isShadowCaster = false;
+			global::Stride.Rendering.Model model;
 			// The mesh model is updated with the new mesh, and the flag passed here is always
 			// false. The resulting model goes to input 0 of the model component.
-			__local_9__ = __local_9__.Update(__local_3__, __local_10__, out __local_11__);
-			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = __local_9__;
-			var __local_12__ = this.__p_BmFxnqCSgJHLPjlMw42etL;
-			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Model>(__local_12__.Inputs[0], ref __local_11__);
-			this.__p_BmFxnqCSgJHLPjlMw42etL = __local_12__;
+			meshModelNode = meshModelNode.Update(mesh, isShadowCaster, out model);
+			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = meshModelNode;
+			var modelComponentNode = this.__p_BmFxnqCSgJHLPjlMw42etL;
+			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Model>(modelComponentNode.Inputs[0], ref model);
+			this.__p_BmFxnqCSgJHLPjlMw42etL = modelComponentNode;
 			
 			// Marks the node as set up, so the first-frame setup in Update no longer runs. The
 			// flag takes the value of a static slot that is initialised to true.
-			Initialized = __local_0__;
+			Initialized = initialized;
 			return __result__;
 		}
 		
@@ -198,27 +198,27 @@ namespace _VL_Stride_Engine_.Stride.Models
 		public Torus_C Update([VL.Core.Import.Pin(Name = "Entity")] out global::Stride.Engine.Entity Entity_Out)
 		{
 			var __context__ = this.__GetContext__();
-			var __local_0__ = Initialized;
-			var __local_11__ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
-			global::Stride.Engine.Entity __local_12__;
-			__local_11__ = __local_11__.GetEntity(out __local_12__);
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __local_11__;
-			var __local_5__ = __local_12__;
-			VL.Stride.Engine.EntityUtils.IPatchedEntity? __local_13__ = default;
-			__local_11__ = __local_11__.Update(__local_13__);
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __local_11__;
-			var __local_14__ = this.__p_REN1zEuGrVOOLpI4HgG8W5;
-			bool __local_15__ = default;
-			bool __local_16__;
-			__local_14__ = __local_14__.Update(__local_15__, out __local_16__);
-			this.__p_REN1zEuGrVOOLpI4HgG8W5 = __local_14__;
-			bool __local_6__;
+			var initialized = Initialized;
+			var entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			global::Stride.Engine.Entity outEntity;
+			entityNode = entityNode.GetEntity(out outEntity);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
+			var entity = outEntity;
+			VL.Stride.Engine.EntityUtils.IPatchedEntity? entityExpired = default;
+			entityNode = entityNode.Update(entityExpired);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
+			var onOpenNode = this.__p_REN1zEuGrVOOLpI4HgG8W5;
+			bool open = default;
+			bool onOpen;
+			onOpenNode = onOpenNode.Update(open, out onOpen);
+			this.__p_REN1zEuGrVOOLpI4HgG8W5 = onOpenNode;
+			bool applyDefaults;
 			// Setup runs only when OnOpen reports true and Initialized is still false. If
 			// SetupModel was called before the first Update, Initialized is already true and the
 			// default torus is never built over it.
-			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(__local_16__, __local_0__, out __local_6__);
+			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(onOpen, initialized, out applyDefaults);
 			var __case__ = VL.AppServices.CompilationHelper.Restore<__I6jbktloEFTNiW57tdLxkl>(this.__if_CZ25iFpNfBCP0Rr6aftM7x, __context__);
-			if (__local_6__)
+			if (applyDefaults)
 			{
 				// The branch state is kept across frames, so a case object is created only the
 				// first time the branch runs and restored after that.
@@ -229,13 +229,13 @@ namespace _VL_Stride_Engine_.Stride.Models
 				var __result__ = this;
 				// Default torus: radius 0.5, thickness 0.25, tessellation 16. These match the pin
 				// defaults declared on SetupModel.
-				var __local_8__ = 0.5f;
-				var __local_9__ = 0.25f;
-				var __local_10__ = 16;
-				__result__.SetupModel(__local_8__, __local_9__, __local_10__);
+				var radius = 0.5f;
+				var thickness = 0.25f;
+				var tessellation = 16;
+				__result__.SetupModel(radius, thickness, tessellation);
 				this.__if_CZ25iFpNfBCP0Rr6aftM7x = (__case__);
 			}
-			Entity_Out = (global::Stride.Engine.Entity)(__local_5__);
+			Entity_Out = entity;
 			return this;
 		}
 		
@@ -245,10 +245,10 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetMaterial([VL.Core.Import.Pin(Name = "Material")] global::Stride.Rendering.Material Material_In)
 		{
-			var __local_4__ = Material_In;
-			var __local_5__ = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
-			__local_5__ = __local_5__.SetMaterial((global::Stride.Rendering.Material)(__local_4__));
-			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = __local_5__;
+			var material = Material_In;
+			var meshModelNode = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
+			meshModelNode = meshModelNode.SetMaterial(material);
+			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = meshModelNode;
 			
 			return this;
 		}
@@ -259,10 +259,10 @@ namespace _VL_Stride_Engine_.Stride.Models
 		[VL.Core.CompilerServices.ShowCategory(true)]
 		public Torus_C SetIsShadowCaster([VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.Pin(Name = "Is Shadow Caster")] bool Is_Shadow_Caster_In)
 		{
-			var __local_4__ = Is_Shadow_Caster_In;
-			var __local_5__ = this.__p_BmFxnqCSgJHLPjlMw42etL;
-			VL.AppServices.CompilationHelper.WritePin<bool>(__local_5__.Inputs[2], ref __local_4__);
-			this.__p_BmFxnqCSgJHLPjlMw42etL = __local_5__;
+			var isShadowCaster = Is_Shadow_Caster_In;
+			var modelComponentNode = this.__p_BmFxnqCSgJHLPjlMw42etL;
+			VL.AppServices.CompilationHelper.WritePin<bool>(modelComponentNode.Inputs[2], ref isShadowCaster);
+			this.__p_BmFxnqCSgJHLPjlMw42etL = modelComponentNode;
 			
 			return this;
 		}
@@ -274,38 +274,38 @@ namespace _VL_Stride_Engine_.Stride.Models
 			// Guards against deep recursion while child nodes are being constructed.
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
 			var __result__ = this;
-			var __local_0__ = Node_Context;
+			var nodeContext = Node_Context;
 			__pin_group_Input_In_BcHEKja44aWPPdnT860bnl = null;
-			var __local_7__ = __slot_EpBOEDInfH5POzKlJ8nWtO;
-			var __local_3__ = this.__p_BmFxnqCSgJHLPjlMw42etL;
-			__local_3__ = VL.AppServices.CompilationHelper.CreateNodeById(__local_0__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BmMmaoPNjITUVaoCh33jaH"), "ModelComponent", "Stride.Models");
-			this.__p_BmFxnqCSgJHLPjlMw42etL = __local_3__;
-			var __local_8__ = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
-			__local_8__ = _VL_Stride_Rendering_.Stride.Models.MeshModel_P.Create(__local_0__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Ve1ieCzZcwzAm0lgBx8xXC"));
-			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = __local_8__;
-			var __local_17__ = this.__p_IRXEJYehYkbNOmLxxahHNK;
-			__local_17__ = VL.AppServices.CompilationHelper.CreateNodeById(__local_0__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IRXEJYehYkbNOmLxxahHNK"), "TorusMesh", "Stride.Models.Meshes");
-			this.__p_IRXEJYehYkbNOmLxxahHNK = __local_17__;
-			global::Stride.Engine.ModelComponent __local_9__;
-			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Engine.ModelComponent>(__local_3__.Outputs[0], out __local_9__);
-			this.__p_BmFxnqCSgJHLPjlMw42etL = __local_3__;
-			var __local_4__ = __local_9__;
+			var name = __slot_EpBOEDInfH5POzKlJ8nWtO;
+			var modelComponentNode = this.__p_BmFxnqCSgJHLPjlMw42etL;
+			modelComponentNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BmMmaoPNjITUVaoCh33jaH"), "ModelComponent", "Stride.Models");
+			this.__p_BmFxnqCSgJHLPjlMw42etL = modelComponentNode;
+			var meshModelNode = this.__p_Ve4uxMuBqtnLh8cfUd1tCA;
+			meshModelNode = _VL_Stride_Rendering_.Stride.Models.MeshModel_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Ve1ieCzZcwzAm0lgBx8xXC"));
+			this.__p_Ve4uxMuBqtnLh8cfUd1tCA = meshModelNode;
+			var torusMeshNode = this.__p_IRXEJYehYkbNOmLxxahHNK;
+			torusMeshNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IRXEJYehYkbNOmLxxahHNK"), "TorusMesh", "Stride.Models.Meshes");
+			this.__p_IRXEJYehYkbNOmLxxahHNK = torusMeshNode;
+			global::Stride.Engine.ModelComponent outModelComponent;
+			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Engine.ModelComponent>(modelComponentNode.Outputs[0], out outModelComponent);
+			this.__p_BmFxnqCSgJHLPjlMw42etL = modelComponentNode;
+			var modelComponent = outModelComponent;
 			// Wraps the single model component in a one-element spread. The spread is also kept in
 			// the pin group field, so it stays reachable after construction.
-			var __local_18__ = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Engine.ModelComponent>((VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent>)(default), 1);
-			__local_18__.Add((global::Stride.Engine.ModelComponent)(__local_4__));
-			var __local_19__ = __pin_group_Input_In_BcHEKja44aWPPdnT860bnl = __local_18__.Commit();
-			VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent> __local_10__;
-			_VL_Collections_.Collections.Spread._Operations_.Cons<global::Stride.Engine.ModelComponent>(__local_19__, out __local_10__);
-			System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> __local_11__ = __local_10__;
-			var __local_12__ = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
+			var spreadBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Engine.ModelComponent>((VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent>)(default), 1);
+			spreadBuilder.Add(modelComponent);
+			var componentSpread = __pin_group_Input_In_BcHEKja44aWPPdnT860bnl = spreadBuilder.Commit();
+			VL.Lib.Collections.Spread<global::Stride.Engine.ModelComponent> components;
+			_VL_Collections_.Collections.Spread._Operations_.Cons<global::Stride.Engine.ModelComponent>(componentSpread, out components);
+			System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> entityComponents = components;
+			var entityNode = this.__p_BDc2uMqdyDRMo1Mf3Q8jRo;
 			// The entity is created with the name held in the static slot, "Torus", and with the
 			// model component as its initial components.
-			__local_12__ = Entity_P.Create(__local_0__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BDv9yNnxfJTPw6Bm2P8tKc"), __local_7__, __local_11__);
-			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = __local_12__;
-			var __local_13__ = this.__p_REN1zEuGrVOOLpI4HgG8W5;
-			__local_13__ = _CoreLibBasics_.Control.OnOpen_P.Create(__local_0__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "REC8qJvRzVSZPqQ0NvI6X8"));
-			this.__p_REN1zEuGrVOOLpI4HgG8W5 = __local_13__;
+			entityNode = Entity_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BDv9yNnxfJTPw6Bm2P8tKc"), name, entityComponents);
+			this.__p_BDc2uMqdyDRMo1Mf3Q8jRo = entityNode;
+			var onOpenNode = this.__p_REN1zEuGrVOOLpI4HgG8W5;
+			onOpenNode = _CoreLibBasics_.Control.OnOpen_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "REC8qJvRzVSZPqQ0NvI6X8"));
+			this.__p_REN1zEuGrVOOLpI4HgG8W5 = onOpenNode;
 			
 			// Starts uninitialised, so the next Update builds the default torus.
 			this.Initialized = false;
