@@ -23,33 +23,33 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingEntityTransformComponent_P SetEnabled([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)][global::VL.Core.Import.PinAttribute(Name="Enabled")]bool Enabled_In)
         {
-            var _ = (this);
-            var __1 = (Enabled_In);
-            var gr = (__p_OtPvtwA6ufgMSsYPRNvf1m);
-            gr = (gr.SetEnabled(__1));
-            InstancingEntityTransformComponent_P gs;
+            var self = (this);
+            var enabled = (Enabled_In);
+            var componentNode = (__p_OtPvtwA6ufgMSsYPRNvf1m);
+            componentNode = (componentNode.SetEnabled(enabled));
+            InstancingEntityTransformComponent_P result;
             // Immutable contexts must not mutate this instance. They return either this, when
             // nothing changed, or a shallow copy holding the new field. Mutable contexts overwrite
             // the field in place and return this.
             if (__GetContext__().IsImmutable)
             {
-                if (global::System.Object.Equals(gr, (__p_OtPvtwA6ufgMSsYPRNvf1m)))
+                if (global::System.Object.Equals(componentNode, (__p_OtPvtwA6ufgMSsYPRNvf1m)))
                 {
-                    gs = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gt = new InstancingEntityTransformComponent_P(this);
-                    gt.__p_OtPvtwA6ufgMSsYPRNvf1m = gr;
-                    gs = gt;
+                    var copy = new InstancingEntityTransformComponent_P(this);
+                    copy.__p_OtPvtwA6ufgMSsYPRNvf1m = componentNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_OtPvtwA6ufgMSsYPRNvf1m = gr;
-                gs = _;
+                __p_OtPvtwA6ufgMSsYPRNvf1m = componentNode;
+                result = self;
             }
-            return gs;
+            return result;
         }
         
         [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Node)]
@@ -59,39 +59,39 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Guards against stack overflow when patched nodes create each other recursively; it
             // throws instead of crashing the process.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var gq = (Node_Context);
-            var gr = (__p_RcQ4ZNbvBBwQCnSNePWIMq);
+            var nodeContext = (Node_Context);
+            var transformNode = (__p_RcQ4ZNbvBBwQCnSNePWIMq);
             // The transform node is created first because its instancing object must exist before
             // the component can be bound to it. Swapping these steps would pass an unset value to
             // SetType.
-            gr = (InstancingEntityTransform_C.Create(gq.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","RcY9NHnyPArPZxOUaOTKPh")));
-            global::Stride.Engine.InstancingEntityTransform gt;
+            transformNode = (InstancingEntityTransform_C.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","RcY9NHnyPArPZxOUaOTKPh")));
+            global::Stride.Engine.InstancingEntityTransform outInstancing;
             // GetInstancing hands back the instancing object through an out parameter. It is
             // upcast to IInstancing so the component accepts it as its type.
-            gr = (gr.GetInstancing(out gt));
-            var gu = (gt);
-            global::Stride.Engine.IInstancing gv = gu;
-            var gw = (__p_OtPvtwA6ufgMSsYPRNvf1m);
-            gw = (InstancingComponent_P.Create(gq.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","OtVtukV4beqKJxFJIAyk9h")));
+            transformNode = (transformNode.GetInstancing(out outInstancing));
+            var instancingTransform = (outInstancing);
+            global::Stride.Engine.IInstancing instancing = instancingTransform;
+            var componentNode = (__p_OtPvtwA6ufgMSsYPRNvf1m);
+            componentNode = (InstancingComponent_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","OtVtukV4beqKJxFJIAyk9h")));
             // The type is bound once here at creation and never rebound in this class. The
             // component keeps drawing from this same transform node for its whole lifetime.
-            gw = (gw.SetType(gv));
-            var gx = (this);
-            __p_RcQ4ZNbvBBwQCnSNePWIMq = gr;
-            __p_OtPvtwA6ufgMSsYPRNvf1m = gw;
-            return gx;
+            componentNode = (componentNode.SetType(instancing));
+            var self = (this);
+            __p_RcQ4ZNbvBBwQCnSNePWIMq = transformNode;
+            __p_OtPvtwA6ufgMSsYPRNvf1m = componentNode;
+            return self;
         }
 
         [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Node)]
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingEntityTransformComponent_P __CreateDefault__()
         {
-            var __ = (this);
+            var self = (this);
             // The default path creates the inner nodes without binding the type. Default instances
             // therefore carry an unconfigured component, unlike the Create path.
             __p_OtPvtwA6ufgMSsYPRNvf1m = (InstancingComponent_P.CreateDefault());
             __p_RcQ4ZNbvBBwQCnSNePWIMq = (InstancingEntityTransform_C.CreateDefault());
-            return __;
+            return self;
         }
     
         #region VL
@@ -105,8 +105,8 @@ namespace _VL_Stride_Engine_.Stride.Models
             // The definition id ties the context to this node type, so the sub-contexts created
             // inside carry the right parent.
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "N3t5bWtDBLhMu6yaJtKml0");
-            var _ = new InstancingEntityTransformComponent_P(Node_Context, PatchedObject.NewIdentity());
-            return _.__Create__(Node_Context);
+            var instance = new InstancingEntityTransformComponent_P(Node_Context, PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -135,31 +135,31 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingEntityTransformComponent_P GetComponent([global::VL.Core.Import.PinAttribute(Name="Component")]out global::Stride.Engine.InstancingComponent Component_Out)
         {
-            var _ = (this);
-            var gq = (__p_OtPvtwA6ufgMSsYPRNvf1m);
-            gq = (gq.GetComponent(out global::Stride.Engine.InstancingComponent gr));
-            var gs = (gr);
-            Component_Out = gs;
-            InstancingEntityTransformComponent_P gt;
+            var self = (this);
+            var componentNode = (__p_OtPvtwA6ufgMSsYPRNvf1m);
+            componentNode = (componentNode.GetComponent(out global::Stride.Engine.InstancingComponent outComponent));
+            var component = (outComponent);
+            Component_Out = component;
+            InstancingEntityTransformComponent_P result;
             if (__GetContext__().IsImmutable)
             {
-                if (global::System.Object.Equals(gq, (__p_OtPvtwA6ufgMSsYPRNvf1m)))
+                if (global::System.Object.Equals(componentNode, (__p_OtPvtwA6ufgMSsYPRNvf1m)))
                 {
-                    gt = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gu = new InstancingEntityTransformComponent_P(this);
-                    gu.__p_OtPvtwA6ufgMSsYPRNvf1m = gq;
-                    gt = gu;
+                    var copy = new InstancingEntityTransformComponent_P(this);
+                    copy.__p_OtPvtwA6ufgMSsYPRNvf1m = componentNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_OtPvtwA6ufgMSsYPRNvf1m = gq;
-                gt = _;
+                __p_OtPvtwA6ufgMSsYPRNvf1m = componentNode;
+                result = self;
             }
-            return gt;
+            return result;
         }
         #endregion VL
     
@@ -215,28 +215,28 @@ namespace _VL_Stride_Engine_.Stride.Models
         
         internal InstancingEntityTransformComponent_P __WITH__(InstancingComponent_P __p_OtPvtwA6ufgMSsYPRNvf1m, InstancingEntityTransform_C __p_RcQ4ZNbvBBwQCnSNePWIMq)
         {
-            InstancingEntityTransformComponent_P _;
+            InstancingEntityTransformComponent_P result;
             if (__GetContext__().IsImmutable)
             {
                 // Returns this when both fields compare equal, keeping identity stable for
                 // unchanged immutable updates.
                 if (global::System.Object.Equals(__p_OtPvtwA6ufgMSsYPRNvf1m, this.__p_OtPvtwA6ufgMSsYPRNvf1m) && 
                     global::System.Object.Equals(__p_RcQ4ZNbvBBwQCnSNePWIMq, this.__p_RcQ4ZNbvBBwQCnSNePWIMq))
-                    _ = this;
+                    result = this;
                 else
                 {
-                    _ = new InstancingEntityTransformComponent_P(this);
-                    _.__p_OtPvtwA6ufgMSsYPRNvf1m = __p_OtPvtwA6ufgMSsYPRNvf1m;
-                    _.__p_RcQ4ZNbvBBwQCnSNePWIMq = __p_RcQ4ZNbvBBwQCnSNePWIMq;
+                    result = new InstancingEntityTransformComponent_P(this);
+                    result.__p_OtPvtwA6ufgMSsYPRNvf1m = __p_OtPvtwA6ufgMSsYPRNvf1m;
+                    result.__p_RcQ4ZNbvBBwQCnSNePWIMq = __p_RcQ4ZNbvBBwQCnSNePWIMq;
                 }
             }
             else
             {
                 this.__p_OtPvtwA6ufgMSsYPRNvf1m = __p_OtPvtwA6ufgMSsYPRNvf1m;
                 this.__p_RcQ4ZNbvBBwQCnSNePWIMq = __p_RcQ4ZNbvBBwQCnSNePWIMq;
-                _ = this;
+                result = this;
             }
-            return _;
+            return result;
         }
         
         /// <summary>
@@ -275,45 +275,45 @@ namespace _VL_Stride_Engine_.Stride.Models
             // object is read back and handed to the component via SetType. Each call rebinds the
             // type, so the component always points at the instancing object produced by this
             // update.
-            var _ = (this);
-            var __1 = (Instance_Transformations_In);
-            var __2 = (Instance_Count_In);
-            var gr = (__p_Qk9e18awAOGOhivnQXygfE);
+            var self = (this);
+            var transformations = (Instance_Transformations_In);
+            var instanceCount = (Instance_Count_In);
+            var arrayNode = (__p_Qk9e18awAOGOhivnQXygfE);
             // Instance count defaults to -1 on the pin. The value is passed through unchanged, so
             // how a negative or oversized count is treated is decided by the array's
             // UpdateWorldMatrices.
-            gr = (gr.UpdateWorldMatrices(__1, __2));
-            global::Stride.Engine.InstancingUserArray gs;
-            gr = (gr.GetInstancing(out gs));
-            var gt = (gs);
-            global::Stride.Engine.IInstancing gu = gt;
-            var gv = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
-            gv = (gv.SetType(gu));
-            InstancingSpreadComponent_P gw;
+            arrayNode = (arrayNode.UpdateWorldMatrices(transformations, instanceCount));
+            global::Stride.Engine.InstancingUserArray outInstancing;
+            arrayNode = (arrayNode.GetInstancing(out outInstancing));
+            var userArray = (outInstancing);
+            global::Stride.Engine.IInstancing instancing = userArray;
+            var componentNode = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
+            componentNode = (componentNode.SetType(instancing));
+            InstancingSpreadComponent_P result;
             if (__GetContext__().IsImmutable)
             {
                 // In an immutable context a new node is returned only when either inner field
                 // changed. When both compare equal, the same instance flows on and downstream sees
                 // no change.
-                if (global::System.Object.Equals(gr, (__p_Qk9e18awAOGOhivnQXygfE)) && global::System.Object.Equals(gv, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
+                if (global::System.Object.Equals(arrayNode, (__p_Qk9e18awAOGOhivnQXygfE)) && global::System.Object.Equals(componentNode, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
                 {
-                    gw = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gx = new InstancingSpreadComponent_P(this);
-                    gx.__p_Qk9e18awAOGOhivnQXygfE = gr;
-                    gx.__p_FRhnIjD8pVgNfXo3n3GGIJ = gv;
-                    gw = gx;
+                    var copy = new InstancingSpreadComponent_P(this);
+                    copy.__p_Qk9e18awAOGOhivnQXygfE = arrayNode;
+                    copy.__p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_Qk9e18awAOGOhivnQXygfE = gr;
-                __p_FRhnIjD8pVgNfXo3n3GGIJ = gv;
-                gw = _;
+                __p_Qk9e18awAOGOhivnQXygfE = arrayNode;
+                __p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                result = self;
             }
-            return gw;
+            return result;
         }
         
         /// <summary>
@@ -327,30 +327,30 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             // Changing how the model transform is combined only touches the array field. The
             // component field is left as is, so an immutable copy can share it with the original.
-            var _ = (this);
-            var __1 = (Value_In);
-            var gr = (__p_Qk9e18awAOGOhivnQXygfE);
-            gr = (gr.SetModelTransformUsage(__1));
-            InstancingSpreadComponent_P gs;
+            var self = (this);
+            var modelTransformUsage = (Value_In);
+            var arrayNode = (__p_Qk9e18awAOGOhivnQXygfE);
+            arrayNode = (arrayNode.SetModelTransformUsage(modelTransformUsage));
+            InstancingSpreadComponent_P result;
             if (__GetContext__().IsImmutable)
             {
-                if (global::System.Object.Equals(gr, (__p_Qk9e18awAOGOhivnQXygfE)))
+                if (global::System.Object.Equals(arrayNode, (__p_Qk9e18awAOGOhivnQXygfE)))
                 {
-                    gs = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gt = new InstancingSpreadComponent_P(this);
-                    gt.__p_Qk9e18awAOGOhivnQXygfE = gr;
-                    gs = gt;
+                    var copy = new InstancingSpreadComponent_P(this);
+                    copy.__p_Qk9e18awAOGOhivnQXygfE = arrayNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_Qk9e18awAOGOhivnQXygfE = gr;
-                gs = _;
+                __p_Qk9e18awAOGOhivnQXygfE = arrayNode;
+                result = self;
             }
-            return gs;
+            return result;
         }
         
         [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Node)]
@@ -359,33 +359,33 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingSpreadComponent_P GetComponent([global::VL.Core.Import.PinAttribute(Name="Component")]out global::Stride.Engine.InstancingComponent Component_Out)
         {
-            var _ = (this);
-            var __ = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
+            var self = (this);
+            var componentNode = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
             // Reading the component may still produce a new inner node in immutable contexts. That
             // is why the returned node, not this, must be used afterwards.
-            __ = (__.GetComponent(out global::Stride.Engine.InstancingComponent ___));
-            var gs = (___);
-            Component_Out = gs;
-            InstancingSpreadComponent_P gt;
+            componentNode = (componentNode.GetComponent(out global::Stride.Engine.InstancingComponent outComponent));
+            var component = (outComponent);
+            Component_Out = component;
+            InstancingSpreadComponent_P result;
             if (__GetContext__().IsImmutable)
             {
-                if (global::System.Object.Equals(__, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
+                if (global::System.Object.Equals(componentNode, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
                 {
-                    gt = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gu = new InstancingSpreadComponent_P(this);
-                    gu.__p_FRhnIjD8pVgNfXo3n3GGIJ = __;
-                    gt = gu;
+                    var copy = new InstancingSpreadComponent_P(this);
+                    copy.__p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_FRhnIjD8pVgNfXo3n3GGIJ = __;
-                gt = _;
+                __p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                result = self;
             }
-            return gt;
+            return result;
         }
 
         /// <summary>
@@ -397,30 +397,30 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingSpreadComponent_P SetEnabled([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)][global::VL.Core.Import.PinAttribute(Name="Enabled")]bool Enabled_In)
         {
-            var _ = (this);
-            var __1 = (Enabled_In);
-            var gr = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
-            gr = (gr.SetEnabled(__1));
-            InstancingSpreadComponent_P gs;
+            var self = (this);
+            var enabled = (Enabled_In);
+            var componentNode = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
+            componentNode = (componentNode.SetEnabled(enabled));
+            InstancingSpreadComponent_P result;
             if (__GetContext__().IsImmutable)
             {
-                if (global::System.Object.Equals(gr, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
+                if (global::System.Object.Equals(componentNode, (__p_FRhnIjD8pVgNfXo3n3GGIJ)))
                 {
-                    gs = (_);
+                    result = (self);
                 }
                 else
                 {
-                    var gt = new InstancingSpreadComponent_P(this);
-                    gt.__p_FRhnIjD8pVgNfXo3n3GGIJ = gr;
-                    gs = gt;
+                    var copy = new InstancingSpreadComponent_P(this);
+                    copy.__p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                    result = copy;
                 }
             }
             else
             {
-                __p_FRhnIjD8pVgNfXo3n3GGIJ = gr;
-                gs = _;
+                __p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+                result = self;
             }
-            return gs;
+            return result;
         }
         
         /// <summary>
@@ -433,28 +433,28 @@ namespace _VL_Stride_Engine_.Stride.Models
         public InstancingSpreadComponent_P __Create__([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var gr = (Node_Context);
-            var gs = (__p_Qk9e18awAOGOhivnQXygfE);
+            var nodeContext = (Node_Context);
+            var arrayNode = (__p_Qk9e18awAOGOhivnQXygfE);
             // Both sub-contexts are keyed by the field's persistent id. This keeps each inner
             // node's identity stable across recompiles, so renaming or reusing an id would mix up
             // their state.
-            gs = (InstancingArray_C.Create(gr.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","Qk0k19whUWMJubztNDwnuF")));
-            var gt = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
-            gt = (InstancingComponent_P.Create(gr.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","FRkhYvS8mMiHkLi8f0GBQV")));
-            var gu = (this);
-            __p_Qk9e18awAOGOhivnQXygfE = gs;
-            __p_FRhnIjD8pVgNfXo3n3GGIJ = gt;
-            return gu;
+            arrayNode = (InstancingArray_C.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","Qk0k19whUWMJubztNDwnuF")));
+            var componentNode = (__p_FRhnIjD8pVgNfXo3n3GGIJ);
+            componentNode = (InstancingComponent_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","FRkhYvS8mMiHkLi8f0GBQV")));
+            var self = (this);
+            __p_Qk9e18awAOGOhivnQXygfE = arrayNode;
+            __p_FRhnIjD8pVgNfXo3n3GGIJ = componentNode;
+            return self;
         }
 
         [global::VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Node)]
         [return: global::VL.Core.Import.PinAttribute(IsState=true)]
         public InstancingSpreadComponent_P __CreateDefault__()
         {
-            var __ = (this);
+            var self = (this);
             __p_Qk9e18awAOGOhivnQXygfE = (InstancingArray_C.CreateDefault());
             __p_FRhnIjD8pVgNfXo3n3GGIJ = (InstancingComponent_P.CreateDefault());
-            return __;
+            return self;
         }
     
         #region VL
@@ -466,8 +466,8 @@ namespace _VL_Stride_Engine_.Stride.Models
         public static InstancingSpreadComponent_P Create([global::VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.OnlyInspector)]global::VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "PKWJRZOqHFsQoE9crbp05p");
-            var _ = new InstancingSpreadComponent_P(Node_Context, PatchedObject.NewIdentity());
-            return _.__Create__(Node_Context);
+            var instance = new InstancingSpreadComponent_P(Node_Context, PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -540,26 +540,26 @@ namespace _VL_Stride_Engine_.Stride.Models
         
         internal InstancingSpreadComponent_P __WITH__(InstancingArray_C __p_Qk9e18awAOGOhivnQXygfE, InstancingComponent_P __p_FRhnIjD8pVgNfXo3n3GGIJ)
         {
-            InstancingSpreadComponent_P _;
+            InstancingSpreadComponent_P result;
             if (__GetContext__().IsImmutable)
             {
                 if (global::System.Object.Equals(__p_Qk9e18awAOGOhivnQXygfE, this.__p_Qk9e18awAOGOhivnQXygfE) && 
                     global::System.Object.Equals(__p_FRhnIjD8pVgNfXo3n3GGIJ, this.__p_FRhnIjD8pVgNfXo3n3GGIJ))
-                    _ = this;
+                    result = this;
                 else
                 {
-                    _ = new InstancingSpreadComponent_P(this);
-                    _.__p_Qk9e18awAOGOhivnQXygfE = __p_Qk9e18awAOGOhivnQXygfE;
-                    _.__p_FRhnIjD8pVgNfXo3n3GGIJ = __p_FRhnIjD8pVgNfXo3n3GGIJ;
+                    result = new InstancingSpreadComponent_P(this);
+                    result.__p_Qk9e18awAOGOhivnQXygfE = __p_Qk9e18awAOGOhivnQXygfE;
+                    result.__p_FRhnIjD8pVgNfXo3n3GGIJ = __p_FRhnIjD8pVgNfXo3n3GGIJ;
                 }
             }
             else
             {
                 this.__p_Qk9e18awAOGOhivnQXygfE = __p_Qk9e18awAOGOhivnQXygfE;
                 this.__p_FRhnIjD8pVgNfXo3n3GGIJ = __p_FRhnIjD8pVgNfXo3n3GGIJ;
-                _ = this;
+                result = this;
             }
-            return _;
+            return result;
         }
         
         /// <summary>
