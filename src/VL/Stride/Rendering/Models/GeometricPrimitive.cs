@@ -19,7 +19,7 @@ namespace VL.Stride.Rendering.Models
             public static GeometricMeshData<VertexPositionNormalTexture> New(Vector3 size, int tessellation = 1)
             {
                 if (tessellation < 1) tessellation = 1;
-                var b = new Builder();
+                var builder = new Builder();
                 // Each face: normal n and in-plane axes u, v with u x v = n.
                 var faces = new[]
                 {
@@ -30,15 +30,15 @@ namespace VL.Stride.Rendering.Models
                     (n: Vector3.UnitZ, u: Vector3.UnitX, v: Vector3.UnitY),
                     (n: -Vector3.UnitZ, u: -Vector3.UnitX, v: Vector3.UnitY),
                 };
-                foreach (var f in faces)
+                foreach (var face in faces)
                 {
-                    b.Grid(tessellation, tessellation, (row, col) =>
+                    builder.Grid(tessellation, tessellation, (row, col) =>
                     {
-                        var p = (f.n * 0.5f + f.u * ((float)col / tessellation - 0.5f) + f.v * ((float)row / tessellation - 0.5f)) * size;
-                        return new VertexPositionNormalTexture(p, f.n, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
+                        var position = (face.n * 0.5f + face.u * ((float)col / tessellation - 0.5f) + face.v * ((float)row / tessellation - 0.5f)) * size;
+                        return new VertexPositionNormalTexture(position, face.n, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
                     });
                 }
-                return b.ToData();
+                return builder.ToData();
             }
         }
 
@@ -51,11 +51,11 @@ namespace VL.Stride.Rendering.Models
                 tessellationX = Math.Max(1, tessellationX);
                 tessellationY = Math.Max(1, tessellationY);
                 var (n, u, v) = Axes(normalDirection);
-                var b = new Builder();
-                b.Grid(tessellationY, tessellationX, (row, col) => new VertexPositionNormalTexture(
+                var builder = new Builder();
+                builder.Grid(tessellationY, tessellationX, (row, col) => new VertexPositionNormalTexture(
                     u * (((float)col / tessellationX - 0.5f) * sizeX) + v * (((float)row / tessellationY - 0.5f) * sizeY),
                     n, new Vector2((float)col / tessellationX, 1 - (float)row / tessellationY)), generateBackFace);
-                return b.ToData();
+                return builder.ToData();
             }
 
             /// <summary>The normal and the in-plane axes (u x v = normal) of a normal direction.</summary>
@@ -75,13 +75,13 @@ namespace VL.Stride.Rendering.Models
                 if (tessellation < 3) throw new ArgumentOutOfRangeException(nameof(tessellation), "A sphere needs a tessellation of at least 3.");
                 var rows = tessellation;
                 var cols = tessellation * 2;
-                var b = new Builder();
-                b.Grid(rows, cols, (row, col) =>
+                var builder = new Builder();
+                builder.Grid(rows, cols, (row, col) =>
                 {
-                    var n = Ring(MathUtil.Pi * row / rows - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
-                    return new VertexPositionNormalTexture(n * (diameter / 2), n, new Vector2((float)col / cols, 1 - (float)row / rows));
+                    var normal = Ring(MathUtil.Pi * row / rows - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
+                    return new VertexPositionNormalTexture(normal * (diameter / 2), normal, new Vector2((float)col / cols, 1 - (float)row / rows));
                 });
-                return b.ToData();
+                return builder.ToData();
             }
         }
 
@@ -94,12 +94,12 @@ namespace VL.Stride.Rendering.Models
             public static GeometricMeshData<VertexPositionNormalTexture> New(float diameter = 1.0f, int tessellation = 3)
             {
                 if (tessellation < 0) throw new ArgumentOutOfRangeException(nameof(tessellation), "The tessellation can't be negative.");
-                var t = (1 + MathF.Sqrt(5)) / 2;
+                var goldenRatio = (1 + MathF.Sqrt(5)) / 2;
                 var points = new List<Vector3>
                 {
-                    new(-1, t, 0), new(1, t, 0), new(-1, -t, 0), new(1, -t, 0),
-                    new(0, -1, t), new(0, 1, t), new(0, -1, -t), new(0, 1, -t),
-                    new(t, 0, -1), new(t, 0, 1), new(-t, 0, -1), new(-t, 0, 1),
+                    new(-1, goldenRatio, 0), new(1, goldenRatio, 0), new(-1, -goldenRatio, 0), new(1, -goldenRatio, 0),
+                    new(0, -1, goldenRatio), new(0, 1, goldenRatio), new(0, -1, -goldenRatio), new(0, 1, -goldenRatio),
+                    new(goldenRatio, 0, -1), new(goldenRatio, 0, 1), new(-goldenRatio, 0, -1), new(-goldenRatio, 0, 1),
                 };
                 for (var i = 0; i < points.Count; i++) points[i] = Vector3.Normalize(points[i]);
                 var faces = new List<int>
@@ -122,16 +122,16 @@ namespace VL.Stride.Rendering.Models
                         return index;
                     }
                     var next = new List<int>(faces.Count * 4);
-                    for (var f = 0; f < faces.Count; f += 3)
+                    for (var triangle = 0; triangle < faces.Count; triangle += 3)
                     {
-                        int a = faces[f], b = faces[f + 1], c = faces[f + 2];
+                        int a = faces[triangle], b = faces[triangle + 1], c = faces[triangle + 2];
                         int ab = Middle(a, b), bc = Middle(b, c), ca = Middle(c, a);
                         next.AddRange(new[] { a, ab, ca, b, bc, ab, c, ca, bc, ab, bc, ca });
                     }
                     faces = next;
                 }
-                var vertices = points.ConvertAll(n => new VertexPositionNormalTexture(n * (diameter / 2), n,
-                    new Vector2(0.5f + MathF.Atan2(n.X, n.Z) / MathUtil.TwoPi, 0.5f - MathF.Asin(Math.Clamp(n.Y, -1f, 1f)) / MathUtil.Pi)));
+                var vertices = points.ConvertAll(point => new VertexPositionNormalTexture(point * (diameter / 2), point,
+                    new Vector2(0.5f + MathF.Atan2(point.X, point.Z) / MathUtil.TwoPi, 0.5f - MathF.Asin(Math.Clamp(point.Y, -1f, 1f)) / MathUtil.Pi)));
                 return new GeometricMeshData<VertexPositionNormalTexture>(vertices.ToArray(), faces.ToArray(), false);
             }
         }
@@ -145,17 +145,17 @@ namespace VL.Stride.Rendering.Models
                 var half = tessellation / 2 * 2 == tessellation ? tessellation / 2 : tessellation / 2 + 1;
                 var rings = half * 2; // rows of quads: one half-sphere each side of the equator plus the cylinder between
                 var cols = tessellation * 2;
-                var b = new Builder();
-                b.Grid(rings + 1, cols, (row, col) =>
+                var builder = new Builder();
+                builder.Grid(rings + 1, cols, (row, col) =>
                 {
                     // Rows 0..half run over the lower half-sphere, rows half+1..2*half+1 over the upper one.
                     var upper = row > half;
-                    var k = upper ? row - 1 : row;
-                    var n = Ring(MathUtil.Pi * k / rings - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
-                    var p = n * radius + new Vector3(0, upper ? length / 2 : -length / 2, 0);
-                    return new VertexPositionNormalTexture(p, n, new Vector2((float)col / cols, 1 - (float)row / (rings + 1)));
+                    var ring = upper ? row - 1 : row;
+                    var normal = Ring(MathUtil.Pi * ring / rings - MathUtil.PiOverTwo, MathUtil.TwoPi * col / cols);
+                    var position = normal * radius + new Vector3(0, upper ? length / 2 : -length / 2, 0);
+                    return new VertexPositionNormalTexture(position, normal, new Vector2((float)col / cols, 1 - (float)row / (rings + 1)));
                 });
-                return b.ToData();
+                return builder.ToData();
             }
         }
 
@@ -165,16 +165,16 @@ namespace VL.Stride.Rendering.Models
             public static GeometricMeshData<VertexPositionNormalTexture> New(float radius = 0.5f, float thickness = 0.25f, int tessellation = 16)
             {
                 if (tessellation < 3) throw new ArgumentOutOfRangeException(nameof(tessellation), "A torus needs a tessellation of at least 3.");
-                var b = new Builder();
-                b.Grid(tessellation, tessellation, (row, col) =>
+                var builder = new Builder();
+                builder.Grid(tessellation, tessellation, (row, col) =>
                 {
                     var outer = MathUtil.TwoPi * col / tessellation;
                     var inner = MathUtil.TwoPi * row / tessellation;
-                    var e = new Vector3(MathF.Sin(outer), 0, MathF.Cos(outer));
-                    var n = e * MathF.Cos(inner) + Vector3.UnitY * MathF.Sin(inner);
-                    return new VertexPositionNormalTexture(e * radius + n * thickness, n, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
+                    var radial = new Vector3(MathF.Sin(outer), 0, MathF.Cos(outer));
+                    var normal = radial * MathF.Cos(inner) + Vector3.UnitY * MathF.Sin(inner);
+                    return new VertexPositionNormalTexture(radial * radius + normal * thickness, normal, new Vector2((float)col / tessellation, 1 - (float)row / tessellation));
                 });
-                return b.ToData();
+                return builder.ToData();
             }
         }
 
@@ -190,23 +190,23 @@ namespace VL.Stride.Rendering.Models
             {
                 if (tessellation < 1) throw new ArgumentOutOfRangeException(nameof(tessellation), "A cylinder needs a tessellation of at least 1.");
                 verticalTessellation = Math.Max(1, verticalTessellation);
-                var b = new Builder();
+                var builder = new Builder();
                 var slope = height != 0 ? (baseRadius - topRadius) / height : 0;
-                b.Grid(verticalTessellation, tessellation, (row, col) =>
+                builder.Grid(verticalTessellation, tessellation, (row, col) =>
                 {
-                    var a = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * col / tessellation);
-                    var e = new Vector3(MathF.Sin(a), 0, MathF.Cos(a));
-                    var t = (float)row / verticalTessellation;
-                    var r = baseRadius + (topRadius - baseRadius) * t;
-                    var n = Vector3.Normalize(e + Vector3.UnitY * slope);
-                    return new VertexPositionNormalTexture(e * r + Vector3.UnitY * (bottom + height * t), n, new Vector2((float)col / tessellation, 1 - t));
+                    var angle = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * col / tessellation);
+                    var radial = new Vector3(MathF.Sin(angle), 0, MathF.Cos(angle));
+                    var fraction = (float)row / verticalTessellation;
+                    var ringRadius = baseRadius + (topRadius - baseRadius) * fraction;
+                    var normal = Vector3.Normalize(radial + Vector3.UnitY * slope);
+                    return new VertexPositionNormalTexture(radial * ringRadius + Vector3.UnitY * (bottom + height * fraction), normal, new Vector2((float)col / tessellation, 1 - fraction));
                 }, generateBackFace);
                 if (capped)
                 {
-                    if (topRadius > 0) b.Fan(bottom + height, topRadius, tessellation, fromAngle, toAngle, true);
-                    if (baseRadius > 0) b.Fan(bottom, baseRadius, tessellation, fromAngle, toAngle, false);
+                    if (topRadius > 0) builder.Fan(bottom + height, topRadius, tessellation, fromAngle, toAngle, true);
+                    if (baseRadius > 0) builder.Fan(bottom, baseRadius, tessellation, fromAngle, toAngle, false);
                 }
-                return b.ToData();
+                return builder.ToData();
             }
         }
 
@@ -227,7 +227,7 @@ namespace VL.Stride.Rendering.Models
             {
                 AddGrid(rows, cols, vertex, false);
                 if (generateBackFace)
-                    AddGrid(rows, cols, (r, c) => { var v = vertex(r, c); v.Normal = -v.Normal; return v; }, true);
+                    AddGrid(rows, cols, (row, col) => { var backVertex = vertex(row, col); backVertex.Normal = -backVertex.Normal; return backVertex; }, true);
             }
 
             private void AddGrid(int rows, int cols, Func<int, int, VertexPositionNormalTexture> vertex, bool flip)
@@ -254,20 +254,20 @@ namespace VL.Stride.Rendering.Models
             /// <summary>A disc cap at height y facing up (+Y) or down (-Y): a center and a ring of segments.</summary>
             public void Fan(float y, float radius, int segments, float fromAngle, float toAngle, bool up)
             {
-                var n = up ? Vector3.UnitY : -Vector3.UnitY;
+                var normal = up ? Vector3.UnitY : -Vector3.UnitY;
                 var center = vertices.Count;
-                vertices.Add(new VertexPositionNormalTexture(new Vector3(0, y, 0), n, new Vector2(0.5f, 0.5f)));
+                vertices.Add(new VertexPositionNormalTexture(new Vector3(0, y, 0), normal, new Vector2(0.5f, 0.5f)));
                 for (var i = 0; i <= segments; i++)
                 {
-                    var a = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * i / segments);
-                    var e = new Vector3(MathF.Sin(a), 0, MathF.Cos(a));
-                    vertices.Add(new VertexPositionNormalTexture(e * radius + new Vector3(0, y, 0), n, new Vector2(0.5f + e.X / 2, 0.5f - e.Z / 2)));
+                    var angle = MathUtil.TwoPi * (fromAngle + (toAngle - fromAngle) * i / segments);
+                    var radial = new Vector3(MathF.Sin(angle), 0, MathF.Cos(angle));
+                    vertices.Add(new VertexPositionNormalTexture(radial * radius + new Vector3(0, y, 0), normal, new Vector2(0.5f + radial.X / 2, 0.5f - radial.Z / 2)));
                 }
                 for (var i = 0; i < segments; i++)
                 {
-                    var r0 = center + 1 + i;
-                    if (up) indices.AddRange(new[] { center, r0, r0 + 1 });
-                    else indices.AddRange(new[] { center, r0 + 1, r0 });
+                    var rimVertex = center + 1 + i;
+                    if (up) indices.AddRange(new[] { center, rimVertex, rimVertex + 1 });
+                    else indices.AddRange(new[] { center, rimVertex + 1, rimVertex });
                 }
             }
 
