@@ -36,66 +36,66 @@ namespace _VL_Stride_Rendering_Instancer_.Stride.Rendering
 		[return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, true, global::VL.Model.PinGroupKind.Normal, 0)]
 		public _VL_Stride_Rendering_Instancer_.Stride.Rendering.AnalyzeMesh_Jeoc7D9B7h9PBUqptKAvLO Update(global::Stride.Rendering.Mesh @Mesh_In, out global::Stride.Rendering.MeshDraw @Mesh_Draw_Out, out bool @Has_Tangent_Out, out int @Draw_Count_Out)
 		{
-			var obj = this;
+			var self = this;
 			var ctx = this.__GetContext__();
-			var cct = ctx.IsImmutable;
+			var isImmutable = ctx.IsImmutable;
 			var cID = default(int);
-			var cIC = false;
-			var cm = __cache_D39C2NzScu1QPzSJiNtBJw;
+			var disposeOutputs = false;
+			var cacheManager = __cache_D39C2NzScu1QPzSJiNtBJw;
 			// On the first call the manager starts with a default output tuple, so nothing is read
 			// from it before the inputs are checked.
-			if (cm is null)
-				cm = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Mesh>, (global::Stride.Rendering.MeshDraw, bool, int)>(default((global::Stride.Rendering.MeshDraw, bool, int)));
-			var argcache = global::System.ValueTuple.Create(@Mesh_In);
-			var tupleCache = cm.Outputs;
+			if (cacheManager is null)
+				cacheManager = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Mesh>, (global::Stride.Rendering.MeshDraw, bool, int)>(default((global::Stride.Rendering.MeshDraw, bool, int)));
+			var cacheInputs = global::System.ValueTuple.Create(@Mesh_In);
+			var outputs = cacheManager.Outputs;
 			// Analysis runs only when the mesh input differs from the one cached last time.
 			// Otherwise the previous draw data, tangent flag and index count are reused.
-			if ((cID != 0) || cm.InputsChanged(argcache))
+			if ((cID != 0) || cacheManager.InputsChanged(cacheInputs))
 			{
-				if (cIC)
-					cm.DisposeOutputs();
-				var @__temp_17 = @Mesh_In.Draw;
-				var @__temp_20 = @__temp_17.VertexBuffers;
+				if (disposeOutputs)
+					cacheManager.DisposeOutputs();
+				var meshDraw = @Mesh_In.Draw;
+				var vertexBuffers = meshDraw.VertexBuffers;
 				// This is the index count, not the vertex count, and it is cached as the draw
 				// count; a mesh drawn without indices gives its own draw count.
-				var @__temp_21 = @__temp_17.IndexBuffer?.Count ?? @__temp_17.DrawCount;
+				var drawCount = meshDraw.IndexBuffer?.Count ?? meshDraw.DrawCount;
 				// Only the first vertex buffer binding is examined, so a tangent stream bound in a
 				// later buffer leaves the flag false.
-				_VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<global::Stride.Graphics.VertexBufferBinding[], global::Stride.Graphics.VertexBufferBinding>(@__temp_20, default(global::Stride.Graphics.VertexBufferBinding), out var @__temp_18, out var @__temp_19);
-				var @__temp_22 = @__temp_19.Declaration.VertexElements;
-				var @__fallback___17 = global::VL.Core.ServiceRegistry.CurrentOrGlobal;
-				_VL_Collections_.Collections.Sequence._Operations_.Any_Predicate<global::Stride.Graphics.VertexElement>(@__temp_22, Input_In_19 => 
+				_VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<global::Stride.Graphics.VertexBufferBinding[], global::Stride.Graphics.VertexBufferBinding>(vertexBuffers, default(global::Stride.Graphics.VertexBufferBinding), out var vertexBuffersOut, out var firstBinding);
+				var vertexElements = firstBinding.Declaration.VertexElements;
+				var serviceRegistry = global::VL.Core.ServiceRegistry.CurrentOrGlobal;
+				_VL_Collections_.Collections.Sequence._Operations_.Any_Predicate<global::Stride.Graphics.VertexElement>(vertexElements, element => 
 				{
 					// The predicate runs with the captured service registry made current, so
 					// string comparison inside it sees the same services as the caller.
-					using (global::VL.Core.ServiceRegistry.CurrentSubscription @async = @__fallback___17.MakeCurrentIfNone())
+					using (global::VL.Core.ServiceRegistry.CurrentSubscription registrySubscription = serviceRegistry.MakeCurrentIfNone())
 					{
 						// The flag is true when any element of that first layout has the Tangent
 						// semantic name.
-						_CoreLibBasics_.Primitive.String._Operations_.OperatorEquals(Input_In_19.SemanticName, global::Stride.Graphics.VertexElementUsage.Tangent, out var @__temp_24);
-						return @__temp_24;
+						_CoreLibBasics_.Primitive.String._Operations_.OperatorEquals(element.SemanticName, global::Stride.Graphics.VertexElementUsage.Tangent, out var isTangent);
+						return isTangent;
 					}
-				}, out var @Has_Tangent_Out___);
+				}, out var hasTangent);
 				// Tuple order is draw data, tangent flag, index count, and the three outputs below
 				// read Item1 to Item3 in that order. For example, a mesh whose first layout has a
 				// Tangent element and whose index buffer has 36 indices caches (draw, true, 36).
-				tupleCache = ((@__temp_17, @Has_Tangent_Out___, @__temp_21));
+				outputs = ((meshDraw, hasTangent, drawCount));
 				// The manager returned here is kept because Update may hand back a different
 				// instance, and the check before returning compares it against the field.
-				cm = cm.Update(argcache, cct, cIC, null, tupleCache);
+				cacheManager = cacheManager.Update(cacheInputs, isImmutable, disposeOutputs, null, outputs);
 			}
 			else
-				cm.Update(argcache, cct, cIC);
+				cacheManager.Update(cacheInputs, isImmutable, disposeOutputs);
 			// This holds either the freshly computed tuple or the cached one, depending on the
 			// branch above.
-			var renderDataTuple = tupleCache;
+			var renderDataTuple = outputs;
 			@Mesh_Draw_Out = renderDataTuple.Item1;
 			@Has_Tangent_Out = renderDataTuple.Item2;
 			@Draw_Count_Out = renderDataTuple.Item3;
 			// In an immutable context the node is never changed in place: a copy carrying the new
 			// cache manager is returned, and the same instance only when the manager is unchanged.
 			// Otherwise the field is overwritten and this instance is returned.
-			return ctx.IsImmutable ? (global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Mesh>, (global::Stride.Rendering.MeshDraw, bool, int)>>.Default.Equals(cm, __cache_D39C2NzScu1QPzSJiNtBJw) ? obj : new _VL_Stride_Rendering_Instancer_.Stride.Rendering.AnalyzeMesh_Jeoc7D9B7h9PBUqptKAvLO(this) { __cache_D39C2NzScu1QPzSJiNtBJw = cm }) : (this.__cache_D39C2NzScu1QPzSJiNtBJw = cm, this).Item2;
+			return ctx.IsImmutable ? (global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Mesh>, (global::Stride.Rendering.MeshDraw, bool, int)>>.Default.Equals(cacheManager, __cache_D39C2NzScu1QPzSJiNtBJw) ? self : new _VL_Stride_Rendering_Instancer_.Stride.Rendering.AnalyzeMesh_Jeoc7D9B7h9PBUqptKAvLO(this) { __cache_D39C2NzScu1QPzSJiNtBJw = cacheManager }) : (this.__cache_D39C2NzScu1QPzSJiNtBJw = cacheManager, this).Item2;
 		}
 		
 		[global::VL.Core.CompilerServices.SmellAttribute(global::VL.Core.SymbolSmell.Internal)]
