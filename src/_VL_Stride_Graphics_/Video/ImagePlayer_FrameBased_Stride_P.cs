@@ -208,34 +208,34 @@ namespace _VL_Stride_Graphics_.Video
          
          public ImagePlayer_FrameBased_Stride_P Update([global::VL.Core.Import.Pin(Name = "Directory")] global::VL.Lib.IO.Path Directory_In, [global::VL.Core.Import.Pin(Name = "Search Pattern")] string Search_Pattern_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("False", false)] [global::VL.Core.Import.Pin(Name = "Rescan Directory")] bool Rescan_Directory_In, [global::VL.Core.Import.Pin(Name = "Loop From")] int Loop_From_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("-1", false)] [global::VL.Core.Import.Pin(Name = "Loop To")] int Loop_To_In, [global::VL.Core.Import.Pin(Name = "Seek Frames")] global::System.Collections.Generic.IEnumerable<int> Seek_Frames_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("0", false)] int Frame_Step_Descending_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("1", false)] int Frame_Step_Ascending_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("2", false)] [global::VL.Core.Import.Pin(Name = "Preload Count")] int Preload_Count_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] bool Is_sRGB_In, [global::VL.Core.Import.Pin(Name = "Frame to Display")] int Frame_to_Display_In, [global::VL.Core.Import.Pin(Name = "Output")] out global::Stride.Graphics.Texture Output_Out, [global::VL.Core.Import.Pin(Name = "On Scanning Complete")] out bool On_Scanning_Complete_Out, [global::VL.Core.Import.Pin(Name = "Frame Count")] out int Frame_Count_Out, out global::VL.Lib.Collections.Spread<int> Preloaded_Frames_Out)
          {
-             global::VL.Lib.Collections.Spread<global::System.Collections.Generic.IEnumerable<int>> ns = default;
+             global::VL.Lib.Collections.Spread<global::System.Collections.Generic.IEnumerable<int>> seekPreloadIdSpreads = default;
              NodeContext nodeContext = this.__GetContext__();
              Regex __sm_H9lVRkeQPSXPDGbNhBd548_container = this.__slot_H9lVRkeQPSXPDGbNhBd548;
-             global::VL.Lib.IO.Path Directory_In_20 = Directory_In;
-             bool Rescan_Directory_In_20 = Rescan_Directory_In;
-             string Search_Pattern_In_20 = Search_Pattern_In;
+             global::VL.Lib.IO.Path directory = Directory_In;
+             bool rescanDirectory = Rescan_Directory_In;
+             string searchPattern = Search_Pattern_In;
              bool OutputsUnused = false;
              var __cm_PwznP4BJL15OMXuJgkvkrt_cell = this.__cache_PwznP4BJL15OMXuJgkvkrt ?? new CacheManager<(global::VL.Lib.IO.Path, string), ValueTuple<IObservable<Spread<global::VL.Lib.IO.Path>>>>(ValueTuple.Create(_VL_Reactive_.Reactive.Observable._Operations_.CreateDefault<Spread<global::VL.Lib.IO.Path>>()));
-             var __cm_PwznP4BJL15OMXuJgkvkrt_key = (Directory_In_20, Search_Pattern_In_20);
+             var __cm_PwznP4BJL15OMXuJgkvkrt_key = (directory, searchPattern);
              var __cm_PwznP4BJL15OMXuJgkvkrt_container = __cm_PwznP4BJL15OMXuJgkvkrt_cell.Outputs;
-             int PerfPad__Op1835002879;
-             IObservable<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>> Output_Out_3;
+             int loopFrom;
+             IObservable<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>> scanResults;
              global::VL.Lib.Reactive.HoldLatest<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>> __p_ENhxIQKqPZvOnhZH7Q1flg_container;
-             global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> __loopingSpread_935H1x3HPKPe__va;
-             bool Output_Out_4;
-             int PerfPad__Op2011820696;
-             int PerfPad__Op2016063204;
-             bool PerfPad__Op12042071;
-             global::System.Collections.Generic.IEnumerable<int> Output_Out_18;
-             int PerfPad__Op310319910;
-             int Output_Out_9;
-             int Frame_Step_Descending_In_871;
-             int Preload_Count_In_758;
-             int Output_Out_8;
-             bool Rescan_Directory_In_1;
+             global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> sortedFiles;
+             bool scanningComplete;
+             int frameCount;
+             int noFrames;
+             bool hasFrames;
+             global::System.Collections.Generic.IEnumerable<int> seekFrames;
+             int preloadCount;
+             int seekFrameStepDescending;
+             int frameStepDescending;
+             int seekKeyPreloadCount;
+             int seekFrameStepAscending;
+             bool resetHeldFiles;
              // An explicit Rescan forces a new scan even when Directory and Search Pattern are
              // unchanged, so files added to the folder are picked up.
-             if (Rescan_Directory_In_20 || __cm_PwznP4BJL15OMXuJgkvkrt_cell.InputsChanged(__cm_PwznP4BJL15OMXuJgkvkrt_key))
+             if (rescanDirectory || __cm_PwznP4BJL15OMXuJgkvkrt_cell.InputsChanged(__cm_PwznP4BJL15OMXuJgkvkrt_key))
              {
              if (OutputsUnused)
                  __cm_PwznP4BJL15OMXuJgkvkrt_cell.DisposeOutputs();
@@ -254,7 +254,7 @@ namespace _VL_Stride_Graphics_.Video
              // The scan runs on a pool thread, so Update does not block on the file system. The
              // task is built only when Rescan is set or when the (Directory, Search Pattern) key
              // changes. Otherwise the cached observable from an earlier scan is reused.
-             var __t_Iybl2KqBshcOaCkiwpCFkR = System.Threading.Tasks.Task.Run
+             var scanTask = System.Threading.Tasks.Task.Run
              
              
              (delegate
@@ -263,50 +263,50 @@ namespace _VL_Stride_Graphics_.Video
              // before they call VL operations. The pool thread would not otherwise have one.
              using (this.__GetAppHost__().MakeCurrentIfNone())
              {
-             bool gP_Op12005265 = false;
-             bool gC_Op12005265 = false;
-             _CoreLibBasics_.IO.Path._Operations_.GetFiles(Directory_In_20, Search_Pattern_In_20, gP_Op12005265, gC_Op12005265, out global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> gA_Op12005265);
-             bool gP_OrderBy = false;
+             bool recursive = false;
+             bool includeHidden = false;
+             _CoreLibBasics_.IO.Path._Operations_.GetFiles(directory, searchPattern, recursive, includeHidden, out global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> foundFiles);
+             bool descending = false;
              
-             global::System.Func<global::VL.Lib.IO.Path, int> gP_OrderBy_base;
-             gP_OrderBy_base = delegate (global::VL.Lib.IO.Path Input_In_20)
+             global::System.Func<global::VL.Lib.IO.Path, int> sortKeySelector;
+             sortKeySelector = delegate (global::VL.Lib.IO.Path filePath)
              {
              using (this.__GetAppHost__().MakeCurrentIfNone())
              {
-             _CoreLibBasics_.IO.Path._Operations_.ToString(Input_In_20, out string gA_Op12370554);
-             string gP_Op12353108 = "";
-             bool gC_Op12349444;
+             _CoreLibBasics_.IO.Path._Operations_.ToString(filePath, out string pathString);
+             string noDigits = "";
+             bool parsed;
              // The key is taken from the digits of the file name alone, not of its folders. When
              // TryParse fails, for example because a file name contains no digits or its joined
              // digits overflow an int, the key is 0, what TryParse writes to its out value on
              // failure, so such files keep the order in which they were listed.
-             _CoreLibBasics_.Primitive.Integer32._Operations_.TryParse(__sm_H9lVRkeQPSXPDGbNhBd548_container.Replace(System.IO.Path.GetFileName(gA_Op12370554), gP_Op12353108), out gC_Op12349444, out int gA_Op12344706);
+             _CoreLibBasics_.Primitive.Integer32._Operations_.TryParse(__sm_H9lVRkeQPSXPDGbNhBd548_container.Replace(System.IO.Path.GetFileName(pathString), noDigits), out parsed, out int sortKey);
              
              
-             return gA_Op12344706;
+             return sortKey;
              
              }}
              ;
-             _VL_Collections_.Collections.Spread._Operations_.OrderBy(gA_Op12005265, gP_OrderBy, gP_OrderBy_base, out global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> gA_OrderBy);
+             _VL_Collections_.Collections.Spread._Operations_.OrderBy(foundFiles, descending, sortKeySelector, out global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> orderedFiles);
              
              
              
-             return gA_OrderBy;
+             return orderedFiles;
              }
              
              })
              ;
              _CoreLibBasics_.Control.OnOpen_P __p_RPxHF5mfsSzNG0M5IxOHii_container = __cm_PwznP4BJL15OMXuJgkvkrt_state.__p_RPxHF5mfsSzNG0M5IxOHii;
-             bool gDo_OnOpen = false;
-             __p_RPxHF5mfsSzNG0M5IxOHii_container = __p_RPxHF5mfsSzNG0M5IxOHii_container.Update(gDo_OnOpen, out var gState__p_RPxHF5mfsSzNG0M5IxOHii);
+             bool forceOpen = false;
+             __p_RPxHF5mfsSzNG0M5IxOHii_container = __p_RPxHF5mfsSzNG0M5IxOHii_container.Update(forceOpen, out var isFirstScan);
              // On the first evaluation of this cache state, OnOpen reports true and the scan is
              // waited for synchronously, so the first result is already in place. Later rescans
              // stay asynchronous and deliver through the observable.
-             if (gState__p_RPxHF5mfsSzNG0M5IxOHii)
+             if (isFirstScan)
              {
-                 __t_Iybl2KqBshcOaCkiwpCFkR.Wait();
+                 scanTask.Wait();
              }
-             _VL_Reactive_.Reactive.Task._Operations_.ToObservable(__t_Iybl2KqBshcOaCkiwpCFkR, out IObservable<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>> gA_ToObservable);
+             _VL_Reactive_.Reactive.Task._Operations_.ToObservable(scanTask, out IObservable<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>> scanObservable);
              // In an immutable context, the state is copied only if the OnOpen node changed.
              // Otherwise the same instance is reused to avoid allocation.
              if (this.__GetContext__().IsImmutable)
@@ -327,7 +327,7 @@ namespace _VL_Stride_Graphics_.Video
              {
                  __cm_PwznP4BJL15OMXuJgkvkrt_state.__p_RPxHF5mfsSzNG0M5IxOHii = __p_RPxHF5mfsSzNG0M5IxOHii_container;
              }
-             __cm_PwznP4BJL15OMXuJgkvkrt_container = ValueTuple.Create(gA_ToObservable)
+             __cm_PwznP4BJL15OMXuJgkvkrt_container = ValueTuple.Create(scanObservable)
              ;
              __cm_PwznP4BJL15OMXuJgkvkrt_cell = __cm_PwznP4BJL15OMXuJgkvkrt_cell.Update(__cm_PwznP4BJL15OMXuJgkvkrt_key, nodeContext.IsImmutable, OutputsUnused, __cm_PwznP4BJL15OMXuJgkvkrt_state, __cm_PwznP4BJL15OMXuJgkvkrt_container);
              }
@@ -335,51 +335,51 @@ namespace _VL_Stride_Graphics_.Video
              {
              __cm_PwznP4BJL15OMXuJgkvkrt_cell.Update(__cm_PwznP4BJL15OMXuJgkvkrt_key, nodeContext.IsImmutable, OutputsUnused);
              }
-             Output_Out_3 = __cm_PwznP4BJL15OMXuJgkvkrt_container.Item1;
-             PerfPad__Op1835002879 = Loop_From_In;
+             scanResults = __cm_PwznP4BJL15OMXuJgkvkrt_container.Item1;
+             loopFrom = Loop_From_In;
              __p_ENhxIQKqPZvOnhZH7Q1flg_container = __p_ENhxIQKqPZvOnhZH7Q1flg;
-             Rescan_Directory_In_1 = false;
+             resetHeldFiles = false;
              // HoldLatest holds the last spread that the scan observable delivered. Until the
              // first result arrives, it holds the empty default spread that __Create__ passed in.
              // The false Rescan flag given here never resets it.
-             _VL_Reactive_.Reactive.HoldLatest._Operations_.Update_H(__p_ENhxIQKqPZvOnhZH7Q1flg_container, Output_Out_3, Rescan_Directory_In_1, out __p_ENhxIQKqPZvOnhZH7Q1flg_container);
+             _VL_Reactive_.Reactive.HoldLatest._Operations_.Update_H(__p_ENhxIQKqPZvOnhZH7Q1flg_container, scanResults, resetHeldFiles, out __p_ENhxIQKqPZvOnhZH7Q1flg_container);
              // The looping spread is the sorted file list that all frame indices refer to. The
              // bool output reports whether the scan has completed and is passed out as On Scanning
              // Complete.
-             _VL_Reactive_.Reactive.HoldLatest._Operations_.GetData_H(__p_ENhxIQKqPZvOnhZH7Q1flg_container, out __p_ENhxIQKqPZvOnhZH7Q1flg_container, out __loopingSpread_935H1x3HPKPe__va, out Output_Out_4);
-             _VL_Collections_.Collections.Spread._Operations_.Count<global::VL.Lib.IO.Path>(__loopingSpread_935H1x3HPKPe__va, out PerfPad__Op2011820696);
+             _VL_Reactive_.Reactive.HoldLatest._Operations_.GetData_H(__p_ENhxIQKqPZvOnhZH7Q1flg_container, out __p_ENhxIQKqPZvOnhZH7Q1flg_container, out sortedFiles, out scanningComplete);
+             _VL_Collections_.Collections.Spread._Operations_.Count<global::VL.Lib.IO.Path>(sortedFiles, out frameCount);
              
-             PerfPad__Op2016063204 = 0;
+             noFrames = 0;
              // Playback and preloading run only when at least one file was found. With an empty
              // list the else branch outputs a null texture and an empty frame spread.
-             _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(PerfPad__Op2011820696, PerfPad__Op2016063204, out PerfPad__Op12042071);
+             _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(frameCount, noFrames, out hasFrames);
              
-             Output_Out_18 = Seek_Frames_In;
-             Output_Out_9 = Frame_Step_Descending_In;
+             seekFrames = Seek_Frames_In;
+             seekFrameStepDescending = Frame_Step_Descending_In;
              
-             Preload_Count_In_758 = Preload_Count_In;
-             Output_Out_8 = Frame_Step_Ascending_In;
+             seekKeyPreloadCount = Preload_Count_In;
+             seekFrameStepAscending = Frame_Step_Ascending_In;
              
              
-             PerfPad__Op310319910 = Preload_Count_In;
-             Frame_Step_Descending_In_871 = Frame_Step_Descending_In;
-             int Frame_Step_Ascending_In_41 = Frame_Step_Ascending_In;
-             global::System.Collections.Generic.IEnumerable<int> PerfPad__Op1151448700 = Seek_Frames_In;
-             int Output_Out_Ah56V0Lt9IZL3dGJzWotm8 = Loop_To_In;
-             int Loop_From_In_929 = Loop_From_In;
-             bool Is_sRGB_In_751 = Is_sRGB_In;
-             int Frame_to_Display_In_4 = Frame_to_Display_In;
-             int Loop_To_In_33 = Loop_To_In;
+             preloadCount = Preload_Count_In;
+             frameStepDescending = Frame_Step_Descending_In;
+             int frameStepAscending = Frame_Step_Ascending_In;
+             global::System.Collections.Generic.IEnumerable<int> rawSeekFrames = Seek_Frames_In;
+             int loopTo = Loop_To_In;
+             int preloadLoopFrom = Loop_From_In;
+             bool isSRGB = Is_sRGB_In;
+             int frameToDisplay = Frame_to_Display_In;
+             int positiveLoopTo = Loop_To_In;
              
-             int Loop_From_In_33 = Loop_From_In;
+             int seekLoopFrom = Loop_From_In;
              
-             global::Stride.Graphics.Texture Output_Out_2;
-             global::VL.Lib.Collections.Spread<int> Output_Out_26;
+             global::Stride.Graphics.Texture outputTexture;
+             global::VL.Lib.Collections.Spread<int> preloadedFrames;
              // This state holds the preload caches and readers. It is restored before the branch,
              // and on an empty file list it is carried over untouched. Readers are therefore kept
              // while a rescan is pending.
              var __if_TdNoNkNz3BuOtsxUYqmHO0_container = CompilationHelper.Restore<ImagePlayer_FrameBased_Stride_P.CacheState_D4o6q6noPCZNjDd3iNo1u8>(__if_TdNoNkNz3BuOtsxUYqmHO0, nodeContext);
-             if (PerfPad__Op12042071)
+             if (hasFrames)
              {
              // pad scope
              if (__if_TdNoNkNz3BuOtsxUYqmHO0_container is null)
@@ -390,140 +390,140 @@ namespace _VL_Stride_Graphics_.Video
              __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<TextureReader_Async_C>();
              __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
              }
-             int Input_In_F2eX6AnhS1mPzGDUfiRRkF = 0;
-             bool gP_GreaterThan;
+             int openLoopTo = 0;
+             bool hasLoopTo;
              // Loop To values of zero or below mean "up to the last frame", so the end is count-1.
              // A positive Loop To is clamped to count-1, so it cannot index past the list. For
              // example, with 100 files: Loop To -1 gives an end of 99, Loop To 50 gives 50, and
              // Loop To 500 gives 99.
-             _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(Output_Out_Ah56V0Lt9IZL3dGJzWotm8, Input_In_F2eX6AnhS1mPzGDUfiRRkF, out gP_GreaterThan);
-             int gA_Switch_Boolean2;
-             int Input_In_7 = PerfPad__Op2011820696;
-             int gA_Dec;
-             _CoreLibBasics_.Primitive.Integer32._Operations_.Dec(Input_In_7, out gA_Dec);
-             int Input_In_8 = Loop_To_In_33;
-             int gA_Min;
-             _CoreLibBasics_.Math.Ranges.Generic._Operations_.Min<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(gA_Dec, Input_In_8, out gA_Min);
-             _CoreLibBasics_.Control._Operations_.Switch_Boolean(gP_GreaterThan, gA_Dec, gA_Min, out gA_Switch_Boolean2);
+             _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreaterThan(loopTo, openLoopTo, out hasLoopTo);
+             int loopEnd;
+             int frameCountForEnd = frameCount;
+             int lastFrame;
+             _CoreLibBasics_.Primitive.Integer32._Operations_.Dec(frameCountForEnd, out lastFrame);
+             int loopToCandidate = positiveLoopTo;
+             int clampedLoopTo;
+             _CoreLibBasics_.Math.Ranges.Generic._Operations_.Min<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(lastFrame, loopToCandidate, out clampedLoopTo);
+             _CoreLibBasics_.Control._Operations_.Switch_Boolean(hasLoopTo, lastFrame, clampedLoopTo, out loopEnd);
              
-             int gP_Wrap = Frame_to_Display_In_4;
-             int gP_Wrap2 = PerfPad__Op1835002879;
-             int gP_Wrap3 = gA_Switch_Boolean2 + 1;
-             int gA_Wrap;
+             int frameToWrap = frameToDisplay;
+             int wrapMinimum = loopFrom;
+             int wrapMaximum = loopEnd + 1;
+             int wrappedFrame;
              // Frame to Display wraps into the range [Loop From, end], so any integer maps to a
              // frame. Frame 0 is displayed first because its reader is the first slice below.
-             _CoreLibBasics_.Math.Ranges.Generic._Operations_.Wrap<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(gP_Wrap, gP_Wrap2, gP_Wrap3, out gA_Wrap);
-             int Output_Out_11 = gA_Wrap;
+             _CoreLibBasics_.Math.Ranges.Generic._Operations_.Wrap<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(frameToWrap, wrapMinimum, wrapMaximum, out wrappedFrame);
+             int currentFrame = wrappedFrame;
              
              
              // A single-element spread holding the wrapped current frame is built, so it can lead
              // the concatenation of preload ids.
-             global::VL.Core.Utils.CollectionBuilders.SpreadBuilder<int> aCreateSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<int>(__if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7, 1);
-             aCreateSpreadBuilder.Add(Output_Out_11);
-             global::VL.Lib.Collections.Spread<int> __pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder = aCreateSpreadBuilder.Commit();
+             global::VL.Core.Utils.CollectionBuilders.SpreadBuilder<int> currentFrameSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<int>(__if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7, 1);
+             currentFrameSpreadBuilder.Add(currentFrame);
+             global::VL.Lib.Collections.Spread<int> __pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder = currentFrameSpreadBuilder.Commit();
              
-             global::VL.Lib.Collections.Spread<int> pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7;
-             _VL_Collections_.Collections.Spread._Operations_.FromValue<int>(__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder, out pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7);
-             global::System.Collections.Generic.IEnumerable<int> __auto_HC8gnsTidIvMWjY77Ma58J = pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7;
-             global::System.Collections.Generic.IEnumerable<int> gA_PreloadIds;
+             global::VL.Lib.Collections.Spread<int> currentFrameSpread;
+             _VL_Collections_.Collections.Spread._Operations_.FromValue<int>(__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder, out currentFrameSpread);
+             global::System.Collections.Generic.IEnumerable<int> currentFrameIds = currentFrameSpread;
+             global::System.Collections.Generic.IEnumerable<int> currentFrameNeighbourIds;
              // This requests the frames around the displayed frame, using the full Preload Count
              // and the descending and ascending steps within the loop range.
-             _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride._Operations_.PreloadIds(Output_Out_11, PerfPad__Op310319910, Frame_Step_Descending_In_871, Loop_From_In_929, gA_Switch_Boolean2, Frame_Step_Ascending_In_41, out gA_PreloadIds);
+             _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride._Operations_.PreloadIds(currentFrame, preloadCount, frameStepDescending, preloadLoopFrom, loopEnd, frameStepAscending, out currentFrameNeighbourIds);
              
              
-             int Input_In_F2dUqIhBBZx91Bfnmpac3h6 = 0;
-             bool gP_Op1918319593 = false;
+             int forceSeekRebuild = 0;
+             bool seekOutputsUnused = false;
              
-             var gP_Switch_Case12 = __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP;
+             var seekPreloadCache = __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP;
              
-             if (gP_Switch_Case12 is null)
+             if (seekPreloadCache is null)
              {
-             gP_Switch_Case12 = new CacheManager<(global::System.Collections.Generic.IEnumerable<int>, int, int, int, int, int), ValueTuple<global::VL.Lib.Collections.Spread<int>>>(ValueTuple.Create(_VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>()));
+             seekPreloadCache = new CacheManager<(global::System.Collections.Generic.IEnumerable<int>, int, int, int, int, int), ValueTuple<global::VL.Lib.Collections.Spread<int>>>(ValueTuple.Create(_VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>()));
              }
              
-             var gP_Switch_Case13 = (Output_Out_18, Preload_Count_In_758, Output_Out_9, Loop_From_In_33, gA_Switch_Boolean2, Output_Out_8);
+             var seekPreloadKey = (seekFrames, seekKeyPreloadCount, seekFrameStepDescending, seekLoopFrom, loopEnd, seekFrameStepAscending);
              
-             var gA_Switch_Case12 = gP_Switch_Case12.Outputs;
+             var seekPreloadOutputs = seekPreloadCache.Outputs;
              
              // Seek-frame preloading is cached on (Seek Frames, Preload Count, steps, Loop From,
              // end). The per-seek expansion is recomputed only when one of these changes. The
              // constant 0 and false never force a rebuild or dispose the outputs.
-             if (Input_In_F2dUqIhBBZx91Bfnmpac3h6 != 0 || gP_Switch_Case12.InputsChanged(gP_Switch_Case13))
+             if (forceSeekRebuild != 0 || seekPreloadCache.InputsChanged(seekPreloadKey))
              {
-             if (gP_Op1918319593)
-                 gP_Switch_Case12.DisposeOutputs();
-             var __cm_BQWo8FIDkMPOWERXPHIxwP_state = CompilationHelper.Restore<ImagePlayer_FrameBased_Stride_P.CacheState_RX2WzSdBcz9LHAOSzMRYMz>(gP_Switch_Case12.State, nodeContext);
+             if (seekOutputsUnused)
+                 seekPreloadCache.DisposeOutputs();
+             var __cm_BQWo8FIDkMPOWERXPHIxwP_state = CompilationHelper.Restore<ImagePlayer_FrameBased_Stride_P.CacheState_RX2WzSdBcz9LHAOSzMRYMz>(seekPreloadCache.State, nodeContext);
              if (__cm_BQWo8FIDkMPOWERXPHIxwP_state is null)
              {
                  __cm_BQWo8FIDkMPOWERXPHIxwP_state = new ImagePlayer_FrameBased_Stride_P.CacheState_RX2WzSdBcz9LHAOSzMRYMz();
                  __cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2 = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::System.Collections.Generic.IEnumerable<int>>();
              }
-             int PerfPad__Op804414738;
+             int seekNeighbourCount;
              // Seek targets get one fewer neighbour than the displayed frame, Preload Count minus
              // 1, so a count of 2 gives each seek frame 1 extra id.
-             _CoreLibBasics_.Primitive.Integer32._Operations_.Dec(Preload_Count_In_758, out PerfPad__Op804414738);
-             int Output_Out_7 = gA_Switch_Boolean2;
+             _CoreLibBasics_.Primitive.Integer32._Operations_.Dec(seekKeyPreloadCount, out seekNeighbourCount);
+             int seekLoopEnd = loopEnd;
              
-             var aForSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<global::System.Collections.Generic.IEnumerable<int>>(__cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2, 16);
+             var seekPreloadIdsBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<global::System.Collections.Generic.IEnumerable<int>>(__cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2, 16);
              try
              {
-             foreach (var input_In in Output_Out_18)
+             foreach (var input_In in seekFrames)
              {
-             global::System.Collections.Generic.IEnumerable<int> gA_PreloadIds2;
-             _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride._Operations_.PreloadIds(input_In, PerfPad__Op804414738, Output_Out_9, Loop_From_In_33, Output_Out_7, Output_Out_8, out gA_PreloadIds2);
-             aForSpreadBuilder.Add(gA_PreloadIds2);
+             global::System.Collections.Generic.IEnumerable<int> seekNeighbourIds;
+             _VL_Stride_Graphics_.Video.ImagePlayer_FrameBased_Stride._Operations_.PreloadIds(input_In, seekNeighbourCount, seekFrameStepDescending, seekLoopFrom, seekLoopEnd, seekFrameStepAscending, out seekNeighbourIds);
+             seekPreloadIdsBuilder.Add(seekNeighbourIds);
              }
              
              }
              finally
              {
-             ns = aForSpreadBuilder.Commit();
+             seekPreloadIdSpreads = seekPreloadIdsBuilder.Commit();
              }
              
-             _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::System.Collections.Generic.IEnumerable<int>>, int>(ns, out Spread<int> Output_Out_19);
+             _VL_Collections_.Collections.Spread._Operations_.Flatten<global::VL.Lib.Collections.Spread<global::System.Collections.Generic.IEnumerable<int>>, int>(seekPreloadIdSpreads, out Spread<int> flattenedSeekIds);
              if (this.__GetContext__().IsImmutable)
              {
                  ImagePlayer_FrameBased_Stride_P.CacheState_RX2WzSdBcz9LHAOSzMRYMz newState;
-                 if (object.Equals(ns, __cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2))
+                 if (object.Equals(seekPreloadIdSpreads, __cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2))
                  {
                      newState = __cm_BQWo8FIDkMPOWERXPHIxwP_state;
                  }
                  else
                  {
                      newState = new ImagePlayer_FrameBased_Stride_P.CacheState_RX2WzSdBcz9LHAOSzMRYMz(__cm_BQWo8FIDkMPOWERXPHIxwP_state);
-                     newState.__cp_Kz0lbhukznnMymlyi06xB2 = ns;
+                     newState.__cp_Kz0lbhukznnMymlyi06xB2 = seekPreloadIdSpreads;
                  }
                  __cm_BQWo8FIDkMPOWERXPHIxwP_state = newState;
              }
              else
              {
-                 __cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2 = ns;
+                 __cm_BQWo8FIDkMPOWERXPHIxwP_state.__cp_Kz0lbhukznnMymlyi06xB2 = seekPreloadIdSpreads;
              }
-             gA_Switch_Case12 = ValueTuple.Create(Output_Out_19);
-             gP_Switch_Case12 = gP_Switch_Case12.Update(gP_Switch_Case13, nodeContext.IsImmutable, gP_Op1918319593, __cm_BQWo8FIDkMPOWERXPHIxwP_state, gA_Switch_Case12);
+             seekPreloadOutputs = ValueTuple.Create(flattenedSeekIds);
+             seekPreloadCache = seekPreloadCache.Update(seekPreloadKey, nodeContext.IsImmutable, seekOutputsUnused, __cm_BQWo8FIDkMPOWERXPHIxwP_state, seekPreloadOutputs);
              }
              else
              {
-             gP_Switch_Case12.Update(gP_Switch_Case13, nodeContext.IsImmutable, gP_Op1918319593);
+             seekPreloadCache.Update(seekPreloadKey, nodeContext.IsImmutable, seekOutputsUnused);
              }
-             global::System.Collections.Generic.IEnumerable<int> Output_Out_20 = gA_Switch_Case12.Item1;
+             global::System.Collections.Generic.IEnumerable<int> seekPreloadIds = seekPreloadOutputs.Item1;
              
              // The order of this concatenation matters. The wrapped current frame comes first,
              // then its neighbours, then the raw seek frames, then their neighbours. After
              // Distinct keeps first occurrences, the current frame is always element 0, and
              // FirstOrDefault below relies on that.
              var aConcatSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<global::System.Collections.Generic.IEnumerable<int>>(__if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7, 4);
-             aConcatSpreadBuilder.Add(__auto_HC8gnsTidIvMWjY77Ma58J);
-             aConcatSpreadBuilder.Add(gA_PreloadIds);
+             aConcatSpreadBuilder.Add(currentFrameIds);
+             aConcatSpreadBuilder.Add(currentFrameNeighbourIds);
              // Seek frames are added unwrapped, so ids outside the file range reach GetSlice,
              // which maps them into the list.
-             aConcatSpreadBuilder.Add(PerfPad__Op1151448700);
-             aConcatSpreadBuilder.Add(Output_Out_20);
+             aConcatSpreadBuilder.Add(rawSeekFrames);
+             aConcatSpreadBuilder.Add(seekPreloadIds);
              global::VL.Lib.Collections.Spread<global::System.Collections.Generic.IEnumerable<int>> __pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder = aConcatSpreadBuilder.Commit();
-             _VL_Collections_.Collections.Spread._Operations_.Concat<int>(__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder, out global::VL.Lib.Collections.Spread<int> Output_Out_21);
+             _VL_Collections_.Collections.Spread._Operations_.Concat<int>(__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder, out global::VL.Lib.Collections.Spread<int> concatenatedIds);
              // Distinct makes each frame id get exactly one reader per evaluation. Without it,
              // duplicate ids would consume extra reader slots and load the same file twice.
-             _VL_Collections_.Collections.Spread._Operations_.Distinct<int>(Output_Out_21, out global::VL.Lib.Collections.Spread<int> Output_Out_22);
+             _VL_Collections_.Collections.Spread._Operations_.Distinct<int>(concatenatedIds, out global::VL.Lib.Collections.Spread<int> distinctIds);
              
              // Readers are kept by position in the distinct id list, not by frame id. When the
              // list shifts, a slot's reader receives a new path and reloads. Slots beyond the new
@@ -532,14 +532,14 @@ namespace _VL_Stride_Graphics_.Video
              LifetimeManager.Iterator __loop_UJ60QAKi0gvPkG03AF4R6j_iterator = __loop_UJ60QAKi0gvPkG03AF4R6j_container.GetIterator(nodeContext);
              var aReaderSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<TextureReader_Async_C>(__if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG, 16);
              var aFrameSpreadBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<int>(__if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf, 16);
-             global::VL.Lib.Collections.Spread<TextureReader_Async_C> Output_Out_43;
-             global::VL.Lib.Collections.Spread<int> Output_Out_48;
+             global::VL.Lib.Collections.Spread<TextureReader_Async_C> readers;
+             global::VL.Lib.Collections.Spread<int> readerFrames;
              try
              {
-             ReadOnlySpan<int> __span_Output_Out_22 = global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<int>(Output_Out_22);
-             for (int i = 0; i < __span_Output_Out_22.Length; i++)
+             ReadOnlySpan<int> distinctIdSpan = global::VL.Core.CompilerServices.CollectionExtensions.AsSpan<int>(distinctIds);
+             for (int i = 0; i < distinctIdSpan.Length; i++)
              {
-             int input_In = __span_Output_Out_22[i];
+             int input_In = distinctIdSpan[i];
              ImagePlayer_FrameBased_Stride_P.CacheState_KaWsydn8UKjMUNGa9sT6DG __loop_state;
              if (!__loop_UJ60QAKi0gvPkG03AF4R6j_iterator.MoveNext<ImagePlayer_FrameBased_Stride_P.CacheState_KaWsydn8UKjMUNGa9sT6DG>(out __loop_state))
              {
@@ -547,17 +547,17 @@ namespace _VL_Stride_Graphics_.Video
                  __loop_UJ60QAKi0gvPkG03AF4R6j_iterator.Add(__loop_state);
                  __loop_state.__p_MVTtTJo1AFYOqugiTTrUDI = TextureReader_Async_C.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "MVAsCBo6FSVNhusgKGoEBU"));
              }
-             global::VL.Lib.IO.Path gA_GetSlice;
+             global::VL.Lib.IO.Path framePath;
              // GetSlice wraps the index modulo the file count, so negative or too-large seek ids
              // still select a file. The default path is used only for an empty spread, and that
              // case cannot occur here.
-             _VL_Collections_.Collections.Spread._Operations_.GetSlice<global::VL.Lib.IO.Path>(__loopingSpread_935H1x3HPKPe__va, __v_OFHqPKwSKNEQSeFhCrE3Mf, input_In, out gA_GetSlice);
+             _VL_Collections_.Collections.Spread._Operations_.GetSlice<global::VL.Lib.IO.Path>(sortedFiles, __v_OFHqPKwSKNEQSeFhCrE3Mf, input_In, out framePath);
              TextureReader_Async_C __p_MVTtTJo1AFYOqugiTTrUDI_container = __loop_state.__p_MVTtTJo1AFYOqugiTTrUDI;
-             global::Stride.Graphics.Texture gP_TextureReader = null;
+             global::Stride.Graphics.Texture fallbackTexture = null;
              // Each reader loads its path asynchronously, in sRGB or linear format depending on Is
              // sRGB. A null fallback texture is passed, so nothing is shown until the load
              // finishes.
-             __p_MVTtTJo1AFYOqugiTTrUDI_container = __p_MVTtTJo1AFYOqugiTTrUDI_container.Update(gA_GetSlice, Is_sRGB_In_751, gP_TextureReader, out global::Stride.Graphics.Texture gA_TextureReader);
+             __p_MVTtTJo1AFYOqugiTTrUDI_container = __p_MVTtTJo1AFYOqugiTTrUDI_container.Update(framePath, isSRGB, fallbackTexture, out global::Stride.Graphics.Texture frameTexture);
              if (this.__GetContext__().IsImmutable)
              {
                  ImagePlayer_FrameBased_Stride_P.CacheState_KaWsydn8UKjMUNGa9sT6DG newState;
@@ -586,22 +586,22 @@ namespace _VL_Stride_Graphics_.Video
              // The commits run in finally so the reader lifetimes and the output spreads stay
              // consistent even if a reader update throws partway through the loop.
              __loop_UJ60QAKi0gvPkG03AF4R6j_container = __loop_UJ60QAKi0gvPkG03AF4R6j_iterator.Commit();
-             Output_Out_43 = aReaderSpreadBuilder.Commit();
-             Output_Out_48 = aFrameSpreadBuilder.Commit();
+             readers = aReaderSpreadBuilder.Commit();
+             readerFrames = aFrameSpreadBuilder.Commit();
              }
              
-             TextureReader_Async_C gP_FirstOrDefault = TextureReader_Async_C.CreateDefault();
-             _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<global::VL.Lib.Collections.Spread<TextureReader_Async_C>, TextureReader_Async_C>(Output_Out_43, gP_FirstOrDefault, out global::VL.Lib.Collections.Spread<TextureReader_Async_C> Output_Out_44, out TextureReader_Async_C Output_Out_45);
+             TextureReader_Async_C defaultReader = TextureReader_Async_C.CreateDefault();
+             _VL_Collections_.Collections.Sequence._Operations_.FirstOrDefault<global::VL.Lib.Collections.Spread<TextureReader_Async_C>, TextureReader_Async_C>(readers, defaultReader, out global::VL.Lib.Collections.Spread<TextureReader_Async_C> unusedReaders, out TextureReader_Async_C currentReader);
              // This blocks until the current frame's texture is ready, so Output never lags the
              // requested frame. Neighbour readers keep loading without being waited on.
-             Output_Out_45.WaitForTexture(out global::Stride.Graphics.Texture Output_Out_46);
+             currentReader.WaitForTexture(out global::Stride.Graphics.Texture currentTexture);
              
-             Output_Out_2 = Output_Out_46;
-             Output_Out_26 = Output_Out_48;
+             outputTexture = currentTexture;
+             preloadedFrames = readerFrames;
              if (this.__GetContext__().IsImmutable)
              {
                  ImagePlayer_FrameBased_Stride_P.CacheState_D4o6q6noPCZNjDd3iNo1u8 newState;
-                 if (object.Equals(__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7) && object.Equals(gP_Switch_Case12, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP) && object.Equals(__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7) && __loop_UJ60QAKi0gvPkG03AF4R6j_container == __if_TdNoNkNz3BuOtsxUYqmHO0_container.__loop_UJ60QAKi0gvPkG03AF4R6j && object.Equals(Output_Out_43, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG) && object.Equals(Output_Out_48, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf))
+                 if (object.Equals(__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7) && object.Equals(seekPreloadCache, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP) && object.Equals(__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7) && __loop_UJ60QAKi0gvPkG03AF4R6j_container == __if_TdNoNkNz3BuOtsxUYqmHO0_container.__loop_UJ60QAKi0gvPkG03AF4R6j && object.Equals(readers, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG) && object.Equals(readerFrames, __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf))
                  {
                      newState = __if_TdNoNkNz3BuOtsxUYqmHO0_container;
                  }
@@ -609,42 +609,42 @@ namespace _VL_Stride_Graphics_.Video
                  {
                      newState = new ImagePlayer_FrameBased_Stride_P.CacheState_D4o6q6noPCZNjDd3iNo1u8(__if_TdNoNkNz3BuOtsxUYqmHO0_container);
                      newState.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7 = __pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder;
-                     newState.__cache_BQWo8FIDkMPOWERXPHIxwP = gP_Switch_Case12;
+                     newState.__cache_BQWo8FIDkMPOWERXPHIxwP = seekPreloadCache;
                      newState.__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7 = __pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder;
                      newState.__loop_UJ60QAKi0gvPkG03AF4R6j = __loop_UJ60QAKi0gvPkG03AF4R6j_container;
-                     newState.__cp_Lx7GCNqbNq8PP3Zf4tW6wG = Output_Out_43;
-                     newState.__cp_TqjScqnZFDMM34LTkKc5Kf = Output_Out_48;
+                     newState.__cp_Lx7GCNqbNq8PP3Zf4tW6wG = readers;
+                     newState.__cp_TqjScqnZFDMM34LTkKc5Kf = readerFrames;
                  }
                  __if_TdNoNkNz3BuOtsxUYqmHO0_container = newState;
              }
              else
              {
                  __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7 = __pin_group_Input_In_Pz7cIMzdvPoOIG1Ha1ySL7_builder;
-                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP = gP_Switch_Case12;
+                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cache_BQWo8FIDkMPOWERXPHIxwP = seekPreloadCache;
                  __if_TdNoNkNz3BuOtsxUYqmHO0_container.__pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7 = __pin_group_Input_In_BM9x9KcoJt5P0yoS8gwUQ7_builder;
                  __if_TdNoNkNz3BuOtsxUYqmHO0_container.__loop_UJ60QAKi0gvPkG03AF4R6j = __loop_UJ60QAKi0gvPkG03AF4R6j_container;
-                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG = Output_Out_43;
-                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf = Output_Out_48;
+                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_Lx7GCNqbNq8PP3Zf4tW6wG = readers;
+                 __if_TdNoNkNz3BuOtsxUYqmHO0_container.__cp_TqjScqnZFDMM34LTkKc5Kf = readerFrames;
              }
              }
              else
              {
-             Output_Out_2 = default;
+             outputTexture = default;
              
              
              
-             Output_Out_26 = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
+             preloadedFrames = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<int>();
              
              
              
              
              }
-             Output_Out = Output_Out_2;
-             On_Scanning_Complete_Out = Output_Out_4;
+             Output_Out = outputTexture;
+             On_Scanning_Complete_Out = scanningComplete;
              
              
-             Frame_Count_Out = PerfPad__Op2011820696;
-             Preloaded_Frames_Out = Output_Out_26;
+             Frame_Count_Out = frameCount;
+             Preloaded_Frames_Out = preloadedFrames;
              ImagePlayer_FrameBased_Stride_P ToOutput = this;
              // Immutable contexts get a new node instance only when one of the three state fields
              // changed, so callers can compare by reference to detect change.
@@ -680,41 +680,41 @@ namespace _VL_Stride_Graphics_.Video
          public ImagePlayer_FrameBased_Stride_P __Create__([global::VL.Core.Import.Pin(Name = "Node Context", Visibility = global::VL.Model.PinVisibility.Hidden)] NodeContext Node_Context)
          {
              RuntimeHelpers.EnsureSufficientExecutionStack();global::VL.Core.NodeContext Node_Context_In = Node_Context;
-             string gP_Op8 = "[^0-9]+";
-             global::System.Text.RegularExpressions.RegexOptions gState_BehZ4cEPLNtMawJ0lAccJl = ImagePlayer_FrameBased_Stride_P.__v_BehZ4cEPLNtMawJ0lAccJl;
+             string nonDigitPattern = "[^0-9]+";
+             global::System.Text.RegularExpressions.RegexOptions regexOptions = ImagePlayer_FrameBased_Stride_P.__v_BehZ4cEPLNtMawJ0lAccJl;
              // The pattern "[^0-9]+" matches every run of non-digit characters, so replacing those
              // runs with an empty string leaves only the digits of a path, and that string is then
              // parsed as the sort key. For example, "shot_0042.png" becomes "0042" and sorts as
              // 42. Only the file name part of the path is used, so digits in folder names such
              // as "take2" do not enter the key.
-             System.Text.RegularExpressions.Regex gA_Op8 = new System.Text.RegularExpressions.Regex(gP_Op8, gState_BehZ4cEPLNtMawJ0lAccJl);
+             System.Text.RegularExpressions.Regex nonDigitRegex = new System.Text.RegularExpressions.Regex(nonDigitPattern, regexOptions);
              var __p_ENhxIQKqPZvOnhZH7Q1flg_container = this.__p_ENhxIQKqPZvOnhZH7Q1flg;
-             global::VL.Core.NodeContext OnOpen2_Id804557428 = Node_Context_In.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "ENmuVSCmCKwTdnBK5G3min");
-             global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> gDefaultValue_ENhxIQKqPZvOnhZH7Q1flg = ImagePlayer_FrameBased_Stride_P.__v_QQ5RqHrqbWFL8yE7Yyo57i;
-             _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H(OnOpen2_Id804557428, gDefaultValue_ENhxIQKqPZvOnhZH7Q1flg, out __p_ENhxIQKqPZvOnhZH7Q1flg_container);
-             ImagePlayer_FrameBased_Stride_P OnOpenOnOpenOnOpen = this;
-             OnOpenOnOpenOnOpen.__slot_H9lVRkeQPSXPDGbNhBd548 = gA_Op8;
-             OnOpenOnOpenOnOpen.__p_ENhxIQKqPZvOnhZH7Q1flg = __p_ENhxIQKqPZvOnhZH7Q1flg_container;
+             global::VL.Core.NodeContext holdLatestContext = Node_Context_In.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "ENmuVSCmCKwTdnBK5G3min");
+             global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path> initialFiles = ImagePlayer_FrameBased_Stride_P.__v_QQ5RqHrqbWFL8yE7Yyo57i;
+             _VL_Reactive_.Reactive.HoldLatest._Operations_.Create_H(holdLatestContext, initialFiles, out __p_ENhxIQKqPZvOnhZH7Q1flg_container);
+             ImagePlayer_FrameBased_Stride_P instance = this;
+             instance.__slot_H9lVRkeQPSXPDGbNhBd548 = nonDigitRegex;
+             instance.__p_ENhxIQKqPZvOnhZH7Q1flg = __p_ENhxIQKqPZvOnhZH7Q1flg_container;
              // Leaving the scan cache null makes the first Update build a new CacheManager and
              // start a scan straight away.
-             OnOpenOnOpenOnOpen.__cache_PwznP4BJL15OMXuJgkvkrt = null;
-             return OnOpenOnOpenOnOpen;
+             instance.__cache_PwznP4BJL15OMXuJgkvkrt = null;
+             return instance;
          }
          
          [global::VL.Core.Import.Smell(global::VL.Core.SymbolSmell.Other)]
          [return: global::VL.Core.Import.Pin(IsState = true)]
          public ImagePlayer_FrameBased_Stride_P __CreateDefault__()
          {
-             ImagePlayer_FrameBased_Stride_P System_Object_Stroke = this;
+             ImagePlayer_FrameBased_Stride_P instance = this;
              // A default instance has no regex and no HoldLatest, and this shown code never
              // creates them later. The Update method works only on instances made through Create.
              global::System.Text.RegularExpressions.Regex __slot_H9lVRkeQPSXPDGbNhBd548Cfg_default = null;
-             System_Object_Stroke.__slot_H9lVRkeQPSXPDGbNhBd548 = __slot_H9lVRkeQPSXPDGbNhBd548Cfg_default;
+             instance.__slot_H9lVRkeQPSXPDGbNhBd548 = __slot_H9lVRkeQPSXPDGbNhBd548Cfg_default;
              CacheManager<(global::VL.Lib.IO.Path, string), ValueTuple<IObservable<Spread<global::VL.Lib.IO.Path>>>>? __cache_PwznP4BJL15OMXuJgkvkrtCfg_default = null;
-             System_Object_Stroke.__cache_PwznP4BJL15OMXuJgkvkrt = __cache_PwznP4BJL15OMXuJgkvkrtCfg_default;
+             instance.__cache_PwznP4BJL15OMXuJgkvkrt = __cache_PwznP4BJL15OMXuJgkvkrtCfg_default;
              global::VL.Lib.Reactive.HoldLatest<global::VL.Lib.Collections.Spread<global::VL.Lib.IO.Path>>? __p_ENhxIQKqPZvOnhZH7Q1flgCfg_default = null;
-             System_Object_Stroke.__p_ENhxIQKqPZvOnhZH7Q1flg = __p_ENhxIQKqPZvOnhZH7Q1flgCfg_default;
-             return System_Object_Stroke;
+             instance.__p_ENhxIQKqPZvOnhZH7Q1flg = __p_ENhxIQKqPZvOnhZH7Q1flgCfg_default;
+             return instance;
          }
          public void Dispose() {
              try
