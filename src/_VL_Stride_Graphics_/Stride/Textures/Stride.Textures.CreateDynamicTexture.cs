@@ -47,8 +47,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         public static DynamicTexture2D_P Create([VL.Core.Import.PinAttribute(Name=@"Node Context", Visibility=VL.Model.PinVisibility.OnlyInspector)] VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "F1h3WgNagO0OclAx2Km917");
-            var nc = new DynamicTexture2D_P(Node_Context, NewIdentity());
-            return nc.__Create__(Node_Context);
+            var instance = new DynamicTexture2D_P(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -64,8 +64,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             }
             try 
             {
-                var node = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "F1h3WgNagO0OclAx2Km917");
-                return (__instanceBeingConstructed__ = new DynamicTexture2D_P(node, NewIdentity())).__CreateDefault__();
+                var nodeContext = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "F1h3WgNagO0OclAx2Km917");
+                return (__instanceBeingConstructed__ = new DynamicTexture2D_P(nodeContext, NewIdentity())).__CreateDefault__();
             }
             finally 
             {
@@ -89,251 +89,251 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             )
             where AdM : struct, _VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<T>
         {
-            // Output_3 is the graphics-data provider built from Input; Output_9 is the upload
+            // graphicsData is the graphics-data provider built from Input; uploadEnabled is the upload
             // gate, true only when Input is assigned and Apply is on, so a null input never
             // reaches SetData even with Apply set.
-            VL.Stride.Graphics.IGraphicsDataProvider Output_3;
-            bool Output_9;
-            var nc_19 = __GetContext__();
-            var by = Input_In;
-            var p = __p_AIyu9gHmzYnNLh1P6xtFa2;
-            var gp = 0;
-            // The input goes into the graphics-data node before its Update, so Output_3 always
+            VL.Stride.Graphics.IGraphicsDataProvider graphicsData;
+            bool uploadEnabled;
+            var nodeContext = __GetContext__();
+            var inputValue = Input_In;
+            var graphicsDataNode = __p_AIyu9gHmzYnNLh1P6xtFa2;
+            var inputIndex = 0;
+            // The input goes into the graphics-data node before its Update, so graphicsData always
             // reflects this frame's Input; the zero passed along is a fixed argument of SetInput.
-            p = p.SetInput<T, AdM>(by, gp);
-            p = p.Update(out Output_3);
-            object gq;
-            _CoreLibBasics_.Primitive.Object._Operations_.AsObject<T>(Input_In, out gq);
-            bool gr, gs;
+            graphicsDataNode = graphicsDataNode.SetInput<T, AdM>(inputValue, inputIndex);
+            graphicsDataNode = graphicsDataNode.Update(out graphicsData);
+            object inputObject;
+            _CoreLibBasics_.Primitive.Object._Operations_.AsObject<T>(Input_In, out inputObject);
+            bool isAssigned, isNotAssigned;
             // Only the first output of IsAssigned feeds the gate; a value-type input boxed by
             // AsObject always counts as assigned.
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(gq, out gr, out gs);
-            var gt = Apply_In;
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(gr, gt, out Output_9);
-            var gu = Size_In;
-            var gv = Format_In;
-            var gw = Recreate_In;
-            var ig = Recreate_In;
-            // With gx fixed at false the cache never disposes its previous outputs on rebuild, and
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out isAssigned, out isNotAssigned);
+            var apply = Apply_In;
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, apply, out uploadEnabled);
+            var size = Size_In;
+            var format = Format_In;
+            var recreate = Recreate_In;
+            var forceRebuild = Recreate_In;
+            // With disposeOutputs fixed at false the cache never disposes its previous outputs on rebuild, and
             // Update is told the same; the old texture's lifetime is left to the Texture node held
             // in the cache state.
-            var gx = false;
-            var c = __cache_U1TQz7qmiD9L6PE7IS5DEb;
+            var disposeOutputs = false;
+            var textureCache = __cache_U1TQz7qmiD9L6PE7IS5DEb;
             // The cache starts out null after __Create__ and __CreateDefault__, so the first
             // Update builds one whose initial output is a null texture. Because that default
             // output is seen before any rebuild, InputsChanged must report true on the first call
             // for a texture to exist.
-            if (c is null) 
+            if (textureCache is null) 
             {
-                c = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>, System.ValueTuple<global::Stride.Graphics.Texture>>(System.ValueTuple.Create<global::Stride.Graphics.Texture>(default(global::Stride.Graphics.Texture)));
+                textureCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>, System.ValueTuple<global::Stride.Graphics.Texture>>(System.ValueTuple.Create<global::Stride.Graphics.Texture>(default(global::Stride.Graphics.Texture)));
             }
             
             // The cache key is only (Size, Format): changing either one rebuilds the texture, and
             // the same pair on later frames reuses it unless Recreate is set.
-            var input = new System.ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>(gu, gv);
-            var output = c.Outputs;
+            var input = new System.ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>(size, format);
+            var output = textureCache.Outputs;
             // Recreate forces a rebuild even when Size and Format are unchanged. The same flag is
             // also written to the Texture node's input 3, so that node can recreate its resource
             // when the cache key alone would not.
-            var gy = ig || c.InputsChanged(input);
-            if (gy) 
+            var rebuild = forceRebuild || textureCache.InputsChanged(input);
+            if (rebuild) 
             {
-                if (gx) 
+                if (disposeOutputs) 
                 {
-                    c.DisposeOutputs();
+                    textureCache.DisposeOutputs();
                 }
                 
                 // The three helper nodes live in the cache state, not in this object; they are
                 // restored from the previous rebuild and created only when no state exists yet, so
                 // one Texture node is kept across rebuilds.
-                var nm = VL.AppServices.CompilationHelper.Restore<DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh>(c.State, nc_19);
-                if (nm is null) 
+                var helperNodes = VL.AppServices.CompilationHelper.Restore<DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh>(textureCache.State, nodeContext);
+                if (helperNodes is null) 
                 {
-                    nm = new DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh();
-                    var gz = nm.__p_MZLBPBbtLsGL0fcu7BYsv6;
-                    gz = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "MZPRVWoqSpLD5bsh6MDmc7"), "Texture", "Stride.Graphics.Advanced");
-                    nm.__p_MZLBPBbtLsGL0fcu7BYsv6 = gz;
-                    var ha = nm.__p_DnlcBKi2TfNLg4F80V1uT0;
-                    ha = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DnzyRPf2QgOIf4P21K2rN0"), "TextureDescription", "Stride.Graphics.Advanced");
-                    nm.__p_DnlcBKi2TfNLg4F80V1uT0 = ha;
-                    var hb = nm.__p_Tv8BtFk8WOFNQyGQdcJ6nN;
-                    hb = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Tv0JeVo0WPIAHfMOxvA0rO"), "TextureViewDescription", "Stride.Graphics.Advanced");
-                    nm.__p_Tv8BtFk8WOFNQyGQdcJ6nN = hb;
+                    helperNodes = new DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh();
+                    var newTextureNode = helperNodes.__p_MZLBPBbtLsGL0fcu7BYsv6;
+                    newTextureNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "MZPRVWoqSpLD5bsh6MDmc7"), "Texture", "Stride.Graphics.Advanced");
+                    helperNodes.__p_MZLBPBbtLsGL0fcu7BYsv6 = newTextureNode;
+                    var newDescriptionNode = helperNodes.__p_DnlcBKi2TfNLg4F80V1uT0;
+                    newDescriptionNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DnzyRPf2QgOIf4P21K2rN0"), "TextureDescription", "Stride.Graphics.Advanced");
+                    helperNodes.__p_DnlcBKi2TfNLg4F80V1uT0 = newDescriptionNode;
+                    var newViewDescriptionNode = helperNodes.__p_Tv8BtFk8WOFNQyGQdcJ6nN;
+                    newViewDescriptionNode = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Tv0JeVo0WPIAHfMOxvA0rO"), "TextureViewDescription", "Stride.Graphics.Advanced");
+                    helperNodes.__p_Tv8BtFk8WOFNQyGQdcJ6nN = newViewDescriptionNode;
                 }
                 
-                var hc = __slot_FeDltGaW8q0PR4B9HXFXXn;
-                int hd, he;
+                var usage = __slot_FeDltGaW8q0PR4B9HXFXXn;
+                int width, height;
                 // Size is split into width and height; EnsureOne raises each to at least one, so a
                 // size of (0, 0) or negative values still builds a 1 x 1 texture rather than an
                 // invalid description.
-                _CoreLibBasics_.Primitive.Int2._Operations_.Split(gu, out hd, out he);
-                int hf;
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(hd, out hf);
-                var hg = nm.__p_DnlcBKi2TfNLg4F80V1uT0;
+                _CoreLibBasics_.Primitive.Int2._Operations_.Split(size, out width, out height);
+                int safeWidth;
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(width, out safeWidth);
+                var descriptionNode = helperNodes.__p_DnlcBKi2TfNLg4F80V1uT0;
                 // The TextureDescription inputs are addressed by position: 1 width, 2 height, 6
                 // format, 8 usage. Reordering pins on that node would silently send these values
                 // to the wrong fields.
-                VL.AppServices.CompilationHelper.WritePin(hg.Inputs[1], ref hf);
-                int hh;
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(he, out hh);
-                VL.AppServices.CompilationHelper.WritePin(hg.Inputs[2], ref hh);
-                VL.AppServices.CompilationHelper.WritePin(hg.Inputs[6], ref gv);
+                VL.AppServices.CompilationHelper.WritePin(descriptionNode.Inputs[1], ref safeWidth);
+                int safeHeight;
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(height, out safeHeight);
+                VL.AppServices.CompilationHelper.WritePin(descriptionNode.Inputs[2], ref safeHeight);
+                VL.AppServices.CompilationHelper.WritePin(descriptionNode.Inputs[6], ref format);
                 // Usage comes from the static slot deserialized as Dynamic, which is what allows
                 // the texture to be written from the CPU on every frame.
-                VL.AppServices.CompilationHelper.WritePin(hg.Inputs[8], ref hc);
-                global::Stride.Graphics.TextureDescription hi;
-                VL.AppServices.CompilationHelper.ReadPin(hg.Outputs[0], out hi);
-                var hj = hi;
-                var hk = nm.__p_MZLBPBbtLsGL0fcu7BYsv6;
-                VL.AppServices.CompilationHelper.WritePin<global::Stride.Graphics.TextureDescription>(hk.Inputs[0], ref hj);
-                var hl = nm.__p_Tv8BtFk8WOFNQyGQdcJ6nN;
+                VL.AppServices.CompilationHelper.WritePin(descriptionNode.Inputs[8], ref usage);
+                global::Stride.Graphics.TextureDescription description;
+                VL.AppServices.CompilationHelper.ReadPin(descriptionNode.Outputs[0], out description);
+                var textureDescription = description;
+                var textureNode = helperNodes.__p_MZLBPBbtLsGL0fcu7BYsv6;
+                VL.AppServices.CompilationHelper.WritePin<global::Stride.Graphics.TextureDescription>(textureNode.Inputs[0], ref textureDescription);
+                var viewDescriptionNode = helperNodes.__p_Tv8BtFk8WOFNQyGQdcJ6nN;
                 // The view description takes the same format as the texture, so the view always
                 // matches the resource built here.
-                VL.AppServices.CompilationHelper.WritePin<global::Stride.Graphics.PixelFormat>(hl.Inputs[0], ref gv);
-                global::Stride.Graphics.TextureViewDescription hm;
-                VL.AppServices.CompilationHelper.ReadPin(hl.Outputs[0], out hm);
-                var hn = hm;
-                VL.AppServices.CompilationHelper.WritePin(hk.Inputs[1], ref hn);
-                VL.AppServices.CompilationHelper.WritePin(hk.Inputs[3], ref gw);
-                global::Stride.Graphics.Texture ho;
+                VL.AppServices.CompilationHelper.WritePin<global::Stride.Graphics.PixelFormat>(viewDescriptionNode.Inputs[0], ref format);
+                global::Stride.Graphics.TextureViewDescription viewDescription;
+                VL.AppServices.CompilationHelper.ReadPin(viewDescriptionNode.Outputs[0], out viewDescription);
+                var textureViewDescription = viewDescription;
+                VL.AppServices.CompilationHelper.WritePin(textureNode.Inputs[1], ref textureViewDescription);
+                VL.AppServices.CompilationHelper.WritePin(textureNode.Inputs[3], ref recreate);
+                global::Stride.Graphics.Texture builtTexture;
                 // The texture is read only after the description, view description and recreate
                 // flag have all been written, because the Texture node builds its resource from
                 // those inputs.
-                VL.AppServices.CompilationHelper.ReadPin(hk.Outputs[0], out ho);
-                var output_out = ho;
+                VL.AppServices.CompilationHelper.ReadPin(textureNode.Outputs[0], out builtTexture);
+                var output_out = builtTexture;
                 // In an immutable context the state holder is copied only when one of its nodes
                 // was replaced, so an earlier snapshot of the state is never changed in place;
                 // otherwise the fields are updated directly.
-                if (nc_19.IsImmutable) 
+                if (nodeContext.IsImmutable) 
                 {
-                    DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh info2;
-                    if (object.Equals(hg, nm.__p_DnlcBKi2TfNLg4F80V1uT0) && object.Equals(hk, nm.__p_MZLBPBbtLsGL0fcu7BYsv6) && object.Equals(hl, nm.__p_Tv8BtFk8WOFNQyGQdcJ6nN))
+                    DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh newState;
+                    if (object.Equals(descriptionNode, helperNodes.__p_DnlcBKi2TfNLg4F80V1uT0) && object.Equals(textureNode, helperNodes.__p_MZLBPBbtLsGL0fcu7BYsv6) && object.Equals(viewDescriptionNode, helperNodes.__p_Tv8BtFk8WOFNQyGQdcJ6nN))
                     {
-                        info2 = nm;
+                        newState = helperNodes;
                     }
                     else
                     {
-                        info2 = new DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh(nm);
-                        info2.__p_DnlcBKi2TfNLg4F80V1uT0 = hg;
-                        info2.__p_MZLBPBbtLsGL0fcu7BYsv6 = hk;
-                        info2.__p_Tv8BtFk8WOFNQyGQdcJ6nN = hl;
+                        newState = new DynamicTexture2D_P.__Ru2VA3ZGzasLfP8rO7ixBh(helperNodes);
+                        newState.__p_DnlcBKi2TfNLg4F80V1uT0 = descriptionNode;
+                        newState.__p_MZLBPBbtLsGL0fcu7BYsv6 = textureNode;
+                        newState.__p_Tv8BtFk8WOFNQyGQdcJ6nN = viewDescriptionNode;
                     }
                     
-                    nm = info2;
+                    helperNodes = newState;
                 }
                 else
                 {
-                    nm.__p_DnlcBKi2TfNLg4F80V1uT0 = hg;
-                    nm.__p_MZLBPBbtLsGL0fcu7BYsv6 = hk;
-                    nm.__p_Tv8BtFk8WOFNQyGQdcJ6nN = hl;
+                    helperNodes.__p_DnlcBKi2TfNLg4F80V1uT0 = descriptionNode;
+                    helperNodes.__p_MZLBPBbtLsGL0fcu7BYsv6 = textureNode;
+                    helperNodes.__p_Tv8BtFk8WOFNQyGQdcJ6nN = viewDescriptionNode;
                 }
                 
                 output = System.ValueTuple.Create<global::Stride.Graphics.Texture>(output_out);
                 // On a rebuild the cache stores the new key, the new state and the new texture
                 // together; without a rebuild only the key bookkeeping is refreshed and the stored
                 // texture is returned again.
-                c = c.Update(input, nc_19.IsImmutable, gx, (object)nm, output);
+                textureCache = textureCache.Update(input, nodeContext.IsImmutable, disposeOutputs, (object)helperNodes, output);
             }
             else
             {
-                c.Update(input, nc_19.IsImmutable, gx);
+                textureCache.Update(input, nodeContext.IsImmutable, disposeOutputs);
             }
             
             // The same texture is both the target of the upload and the value Try passes on, so
             // Output is the cached texture whether or not an upload happens.
-            var i0 = output.Item1;
-            var Input_39 = i0;
-            var Output_16 = i0;
-            // The Try body restores its own SetData state and uploads Output_3 into the texture
-            // starting at offsets 0, 0 with no region, i.e. the whole texture. Output_9 is passed
+            var cachedTexture = output.Item1;
+            var uploadTarget = cachedTexture;
+            var fallbackTexture = cachedTexture;
+            // The Try body restores its own SetData state and uploads graphicsData into the texture
+            // starting at offsets 0, 0 with no region, i.e. the whole texture. uploadEnabled is passed
             // so the upload is skipped when there is no input or Apply is off.
-            var hp = new System.Func<object, System.Tuple<object, global::Stride.Graphics.Texture>>((s_45) => 
+            var uploadBody = new System.Func<object, System.Tuple<object, global::Stride.Graphics.Texture>>((state) => 
             {
                 // MakeCurrentIfNone installs the app host only when none is active on this thread,
                 // since Try may run the body outside the caller's scope.
-                using (var sc_45 = __GetAppHost__().MakeCurrentIfNone())
+                using (var hostScope = __GetAppHost__().MakeCurrentIfNone())
                 {
-                    var dm = VL.AppServices.CompilationHelper.Restore<DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D>(s_45, nc_19);
-                    var p_46 = dm.__p_IIuKrAscJWvLmarsYiG9tf;
-                    var io = 0;
-                    var ip = 0;
+                    var setDataState = VL.AppServices.CompilationHelper.Restore<DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D>(state, nodeContext);
+                    var setDataNode = setDataState.__p_IIuKrAscJWvLmarsYiG9tf;
+                    var arraySlice = 0;
+                    var mipSlice = 0;
                     var ResourceRegion_In = default(System.Nullable<global::Stride.Graphics.ResourceRegion>);
-                    p_46 = p_46.Update(Input_39, Output_3, io, ip, ResourceRegion_In, Output_9, out var Output_24);
-                    var i1 = Output_24;
-                    if (nc_19.IsImmutable) 
+                    setDataNode = setDataNode.Update(uploadTarget, graphicsData, arraySlice, mipSlice, ResourceRegion_In, uploadEnabled, out var uploadedTexture);
+                    var uploadResult = uploadedTexture;
+                    if (nodeContext.IsImmutable) 
                     {
-                        DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D info2;
-                        if (object.Equals(p_46, dm.__p_IIuKrAscJWvLmarsYiG9tf))
+                        DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D newState;
+                        if (object.Equals(setDataNode, setDataState.__p_IIuKrAscJWvLmarsYiG9tf))
                         {
-                            info2 = dm;
+                            newState = setDataState;
                         }
                         else
                         {
-                            info2 = new DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D(dm);
-                            info2.__p_IIuKrAscJWvLmarsYiG9tf = p_46;
+                            newState = new DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D(setDataState);
+                            newState.__p_IIuKrAscJWvLmarsYiG9tf = setDataNode;
                         }
                         
-                        dm = info2;
+                        setDataState = newState;
                     }
                     else
                     {
-                        dm.__p_IIuKrAscJWvLmarsYiG9tf = p_46;
+                        setDataState.__p_IIuKrAscJWvLmarsYiG9tf = setDataNode;
                     }
                     
-                    return System.Tuple.Create<object, global::Stride.Graphics.Texture>(dm, i1);
+                    return System.Tuple.Create<object, global::Stride.Graphics.Texture>(setDataState, uploadResult);
                 }
             }
             );
             // Creates the SetData state the first time Try needs it, under a fixed sub-context id
             // so its identity stays stable across calls.
-            var hq = new System.Func<object>(() => 
+            var createSetDataState = new System.Func<object>(() => 
             {
-                using (var sc_46 = __GetAppHost__().MakeCurrentIfNone())
+                using (var appHostScope = __GetAppHost__().MakeCurrentIfNone())
                 {
-                    var dm = new DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D();
-                    var p_46 = dm.__p_IIuKrAscJWvLmarsYiG9tf;
-                    p_46 = SetData_P.Create(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "IIbXdUgjOKwOvoimQuE7jw"));
-                    dm.__p_IIuKrAscJWvLmarsYiG9tf = p_46;
-                    return dm;
+                    var setDataState = new DynamicTexture2D_P.__STPq6mDGlEAMidI47J4x9D();
+                    var setDataNode = setDataState.__p_IIuKrAscJWvLmarsYiG9tf;
+                    setDataNode = SetData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "IIbXdUgjOKwOvoimQuE7jw"));
+                    setDataState.__p_IIuKrAscJWvLmarsYiG9tf = setDataNode;
+                    return setDataState;
                 }
             }
             );
-            var try_47 = __p_VlsZrTgXtJ2Mvh96XI1tER;
-            var id_47 = Output_16;
+            var tryNode = __p_VlsZrTgXtJ2Mvh96XI1tER;
+            var tryDefault = fallbackTexture;
             // Try receives the cached texture as its fallback value, so when the upload throws the
             // exception is captured and Output still yields the texture instead of failing the
             // node.
-            var ie_47 = false;
-            var i2 = try_47.Update(hq, hp, id_47, ie_47, out var Has_Changed_50, out var Exception_50);
-            Output_Out = i2;
+            var keepStateOnError = false;
+            var outputTexture = tryNode.Update(createSetDataState, uploadBody, tryDefault, keepStateOnError, out var uploadFailed, out var errorMessage);
+            Output_Out = outputTexture;
             // Has Changed reports only a rebuild of the texture, triggered by Recreate or a change
             // in Size or Format; a data upload alone leaves it false.
-            Has_Changed_Out = gy;
+            Has_Changed_Out = rebuild;
             var result = this;
             // In an immutable context a new instance is returned only when one of the three
             // managed fields changed; otherwise this instance is returned unchanged.
-            if (nc_19.IsImmutable) 
+            if (nodeContext.IsImmutable) 
             {
-                DynamicTexture2D_P info2;
-                if (object.Equals(p, __p_AIyu9gHmzYnNLh1P6xtFa2) && object.Equals(c, __cache_U1TQz7qmiD9L6PE7IS5DEb) && object.Equals(try_47, __p_VlsZrTgXtJ2Mvh96XI1tER))
+                DynamicTexture2D_P newState;
+                if (object.Equals(graphicsDataNode, __p_AIyu9gHmzYnNLh1P6xtFa2) && object.Equals(textureCache, __cache_U1TQz7qmiD9L6PE7IS5DEb) && object.Equals(tryNode, __p_VlsZrTgXtJ2Mvh96XI1tER))
                 {
-                    info2 = result;
+                    newState = result;
                 }
                 else
                 {
-                    info2 = new DynamicTexture2D_P(this);
-                    info2.__p_AIyu9gHmzYnNLh1P6xtFa2 = p;
-                    info2.__cache_U1TQz7qmiD9L6PE7IS5DEb = c;
-                    info2.__p_VlsZrTgXtJ2Mvh96XI1tER = try_47;
+                    newState = new DynamicTexture2D_P(this);
+                    newState.__p_AIyu9gHmzYnNLh1P6xtFa2 = graphicsDataNode;
+                    newState.__cache_U1TQz7qmiD9L6PE7IS5DEb = textureCache;
+                    newState.__p_VlsZrTgXtJ2Mvh96XI1tER = tryNode;
                 }
                 
-                result = info2;
+                result = newState;
             }
             else
             {
-                __p_AIyu9gHmzYnNLh1P6xtFa2 = p;
-                __cache_U1TQz7qmiD9L6PE7IS5DEb = c;
-                __p_VlsZrTgXtJ2Mvh96XI1tER = try_47;
+                __p_AIyu9gHmzYnNLh1P6xtFa2 = graphicsDataNode;
+                __cache_U1TQz7qmiD9L6PE7IS5DEb = textureCache;
+                __p_VlsZrTgXtJ2Mvh96XI1tER = tryNode;
             }
             
             return result;
@@ -345,15 +345,15 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         {
             // Guards against stack overflow when nested node creation recurses deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var nc_=Node_Context;
-            var _p = __p_AIyu9gHmzYnNLh1P6xtFa2;
-            _p = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nc_.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "AIba4rWybTvEQx9J4crXh7"));
-            var _try = __p_VlsZrTgXtJ2Mvh96XI1tER;
-            _try = new VL.Lib.Control.TryStateful<object>
+            var nodeContext=Node_Context;
+            var graphicsDataNode = __p_AIyu9gHmzYnNLh1P6xtFa2;
+            graphicsDataNode = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "AIba4rWybTvEQx9J4crXh7"));
+            var tryNode = __p_VlsZrTgXtJ2Mvh96XI1tER;
+            tryNode = new VL.Lib.Control.TryStateful<object>
             ();
             var result = this;
-            __p_AIyu9gHmzYnNLh1P6xtFa2 = _p;
-            __p_VlsZrTgXtJ2Mvh96XI1tER = _try;
+            __p_AIyu9gHmzYnNLh1P6xtFa2 = graphicsDataNode;
+            __p_VlsZrTgXtJ2Mvh96XI1tER = tryNode;
             // The cache is left null on purpose; it is built lazily on the first Update so the
             // texture is created with the first real Size and Format.
             __cache_U1TQz7qmiD9L6PE7IS5DEb = null;
@@ -436,20 +436,20 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             var result = this;
             if (__GetContext__().IsImmutable) 
             {
-                DynamicTexture2D_P info2;
+                DynamicTexture2D_P newInstance;
                 if (object.Equals(__p_AIyu9gHmzYnNLh1P6xtFa2, this.__p_AIyu9gHmzYnNLh1P6xtFa2) && object.Equals(__cache_U1TQz7qmiD9L6PE7IS5DEb, this.__cache_U1TQz7qmiD9L6PE7IS5DEb) && object.Equals(__p_VlsZrTgXtJ2Mvh96XI1tER, this.__p_VlsZrTgXtJ2Mvh96XI1tER))
                 {
-                    info2 = result;
+                    newInstance = result;
                 }
                 else
                 {
-                    info2 = new DynamicTexture2D_P(this);
-                    info2.__p_AIyu9gHmzYnNLh1P6xtFa2 = __p_AIyu9gHmzYnNLh1P6xtFa2;
-                    info2.__cache_U1TQz7qmiD9L6PE7IS5DEb = __cache_U1TQz7qmiD9L6PE7IS5DEb;
-                    info2.__p_VlsZrTgXtJ2Mvh96XI1tER = __p_VlsZrTgXtJ2Mvh96XI1tER;
+                    newInstance = new DynamicTexture2D_P(this);
+                    newInstance.__p_AIyu9gHmzYnNLh1P6xtFa2 = __p_AIyu9gHmzYnNLh1P6xtFa2;
+                    newInstance.__cache_U1TQz7qmiD9L6PE7IS5DEb = __cache_U1TQz7qmiD9L6PE7IS5DEb;
+                    newInstance.__p_VlsZrTgXtJ2Mvh96XI1tER = __p_VlsZrTgXtJ2Mvh96XI1tER;
                 }
                 
-                result = info2;
+                result = newInstance;
             }
             else
             {
