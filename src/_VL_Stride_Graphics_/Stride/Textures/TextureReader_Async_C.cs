@@ -82,119 +82,119 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         [return: Pin(Name = "State Output", IsState = true)]
         public @TextureReader_Async_C @Update([SerializedDefaultValue("..\\..\\..\\..\\Downloads\\", false)] [Pin(Name = "File Path")] VL.Lib.IO.Path @File_Path_In, [SerializedDefaultValue("True", false)] bool @Is_sRGB_In, [Pin(Name = "Default")] g::Texture @Default_In, [Pin(Name = "Output")] out g::Texture @Output_Out)
         {
-            var nc_10 = __GetContext__();
-            var by = @File_Path_In;
-            g::GraphicsDevice Device_13;
-            g::GraphicsDevice gp;
+            var nodeContext = __GetContext__();
+            var filePath = @File_Path_In;
+            g::GraphicsDevice loadDevice;
+            g::GraphicsDevice device;
             
             @__p_DE5BoK65A2hN1mtjBNrGkW = 
-            @__p_DE5BoK65A2hN1mtjBNrGkW.Update(out gp);
+            @__p_DE5BoK65A2hN1mtjBNrGkW.Update(out device);
             
-            var gq = 
+            var isSRGB = 
             @Is_sRGB_In;
             
-            var hg = 0;
-            var gr = false;
+            var forceRebuild = 0;
+            var disposeOutputs = false;
             
-            var gs = __cache_Fnr7rwwqtr0QBsm2EbMJwR;
-            if (gs == null) gs = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(g::GraphicsDevice GraphicsDevice, VL.Lib.IO.Path Path, bool Is_sRGB), System.ValueTuple<IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C>>>(System.ValueTuple.Create(_CoreLibBasics_.System.Resources.Provider._Operations_.CreateDefault<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>()));
+            var providerCache = __cache_Fnr7rwwqtr0QBsm2EbMJwR;
+            if (providerCache == null) providerCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(g::GraphicsDevice GraphicsDevice, VL.Lib.IO.Path Path, bool Is_sRGB), System.ValueTuple<IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C>>>(System.ValueTuple.Create(_CoreLibBasics_.System.Resources.Provider._Operations_.CreateDefault<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>()));
             
-            var gt = (gp, by, gq);
-            var gu = gs.Outputs;
-            g::Texture gv;
-            IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> gw;
+            var cacheKey = (device, filePath, isSRGB);
+            var cacheOutputs = providerCache.Outputs;
+            g::Texture fallbackTexture;
+            IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> provider;
             
-            _CoreLibBasics_.System.Resources.@Using_Process_P<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> gx;
+            _CoreLibBasics_.System.Resources.@Using_Process_P<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> usingProcess;
             
             
-            _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C gy;
+            _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C loadTask;
             
-            g::Texture gz;
-            g::Texture ha;
+            g::Texture texture;
+            g::Texture outputTexture;
             
             // The cache is keyed on (device, path, sRGB); a new provider is built only when one of
             // these differs from the previous frame, otherwise the existing provider is kept so
             // loading is not restarted every frame.
-            if (hg != 0 || gs.InputsChanged(gt))
+            if (forceRebuild != 0 || providerCache.InputsChanged(cacheKey))
             {
-                // gr is always false here, so old outputs are never disposed at this point;
+                // disposeOutputs is always false here, so old outputs are never disposed at this point;
                 // replacing the provider is left to the cache update and to the Using process
                 // below.
-                if (gr)
-                    gs.DisposeOutputs();
-                (VL.Lib.IO.Path, bool) hb;
-                _CoreLibBasics_.Primitive.@ValueTuple__2_Items._Operations_.ValueTuple_Create<VL.Lib.IO.Path, bool>(by, gq, out hb);
-                // The lambda captures this local rather than gp, so the device used for loading is
+                if (disposeOutputs)
+                    providerCache.DisposeOutputs();
+                (VL.Lib.IO.Path, bool) poolKey;
+                _CoreLibBasics_.Primitive.@ValueTuple__2_Items._Operations_.ValueTuple_Create<VL.Lib.IO.Path, bool>(filePath, isSRGB, out poolKey);
+                // The lambda captures this local rather than device, so the device used for loading is
                 // the one seen when the provider was built.
-                Device_13 = gp;
-                var hc = 0;
-                var hd = 
-                new System.Func<(VL.Lib.IO.Path, bool), _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C>(Input_In_16 =>
+                loadDevice = device;
+                var delay = 0;
+                var factory = 
+                new System.Func<(VL.Lib.IO.Path, bool), _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C>(requestedKey =>
                 {
                     // The factory may run outside the node's own update, so it makes the app host
                     // current if no host is active before creating the load task.
                     using (var frame = __GetAppHost__().MakeCurrentIfNone())
                     {
-                        VL.Lib.IO.Path hh;
-                        bool hk;
-                        _CoreLibBasics_.Primitive.@ValueTuple__2_Items._Operations_.ValueTuple_Split<VL.Lib.IO.Path, bool>(Input_In_16, out hh, out hk);
-                        // The device is not part of the pooling key passed in hi; it only reaches
-                        // the task through the captured Device_13, which is why the outer cache
+                        VL.Lib.IO.Path requestedPath;
+                        bool requestedIsSRGB;
+                        _CoreLibBasics_.Primitive.@ValueTuple__2_Items._Operations_.ValueTuple_Split<VL.Lib.IO.Path, bool>(requestedKey, out requestedPath, out requestedIsSRGB);
+                        // The device is not part of the pooling key passed in pooledKey; it only reaches
+                        // the task through the captured loadDevice, which is why the outer cache
                         // includes the device and rebuilds the provider when it changes.
-                        return _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C.Create(nc_10.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "NuX0oox0j4OY43hEewk5cz"), Device_13, hh, hk);
+                        return _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.TextureLoadTask_C.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "NuX0oox0j4OY43hEewk5cz"), loadDevice, requestedPath, requestedIsSRGB);
                     }
                 });
-                var hi = hb;
-                IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> he;
-                var hf = hc;
+                var pooledKey = poolKey;
+                IResourceProvider<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C> newProvider;
+                var pooledDelay = delay;
                 // Pooled per app and keyed on (path, sRGB), so several nodes asking for the same
                 // file and colour-space setting share one load task instead of each reading the
                 // file.
-                _CoreLibBasics_.System.Resources._Operations_.NewPooled_PerApp<(VL.Lib.IO.Path, bool), _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C>(hi, hd, hf, out he);
-                gu = System.ValueTuple.Create(he);
+                _CoreLibBasics_.System.Resources._Operations_.NewPooled_PerApp<(VL.Lib.IO.Path, bool), _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C>(pooledKey, factory, pooledDelay, out newProvider);
+                cacheOutputs = System.ValueTuple.Create(newProvider);
                 // Stores the new key and provider; the old cache object is replaced by the
                 // returned one and written back to the field below.
-                gs = gs.Update(gt, nc_10.IsImmutable, gr, null, gu);
+                providerCache = providerCache.Update(cacheKey, nodeContext.IsImmutable, disposeOutputs, null, cacheOutputs);
             }
             else
             {
-                // Inputs are unchanged, so the cached provider in gu is reused as is.
-                gs.Update(gt, nc_10.IsImmutable, gr);
+                // Inputs are unchanged, so the cached provider in cacheOutputs is reused as is.
+                providerCache.Update(cacheKey, nodeContext.IsImmutable, disposeOutputs);
             }
             
-            var hj = gu.Item1;
+            var currentProvider = cacheOutputs.Item1;
             
-            __cache_Fnr7rwwqtr0QBsm2EbMJwR = gs;
-            gv = 
+            __cache_Fnr7rwwqtr0QBsm2EbMJwR = providerCache;
+            fallbackTexture = 
             @Default_In;
-            gw = 
-            hj;
+            provider = 
+            currentProvider;
             
-            gx = 
+            usingProcess = 
             @__p_BSo7Ne0Nl5LMTGsEgIugsX;
             
             // Using takes the provider each frame and holds the resource it hands out; when the
             // provider changes, the previously held task is released through this process.
-            gx = 
-            gx.Update(gw);
-            @__p_BSo7Ne0Nl5LMTGsEgIugsX = gx;
+            usingProcess = 
+            usingProcess.Update(provider);
+            @__p_BSo7Ne0Nl5LMTGsEgIugsX = usingProcess;
             
-            gx = 
-            gx.GetResource(out gy);
-            @__p_BSo7Ne0Nl5LMTGsEgIugsX = gx;
+            usingProcess = 
+            usingProcess.GetResource(out loadTask);
+            @__p_BSo7Ne0Nl5LMTGsEgIugsX = usingProcess;
             
             // Returns the fallback passed in as Default until the image has finished loading, so
             // Output is never left without a texture while the file is read.
-            gy.TryGetTexture(gv, out gz);
+            loadTask.TryGetTexture(fallbackTexture, out texture);
             
             // The current task is stored so WaitForTexture acts on the same file and settings as
             // the last Update.
-            @__slot_SUEG4fDOc1iOgNXY0baaCw = gy;
+            @__slot_SUEG4fDOc1iOgNXY0baaCw = loadTask;
             
-            ha = gz;
+            outputTexture = texture;
             
             Output_Out = 
-            ha;
+            outputTexture;
             return this;
         }
         
@@ -206,17 +206,17 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         {
             g::Texture texture;
             
-            var jg = @__slot_SUEG4fDOc1iOgNXY0baaCw;
+            var loadTask = @__slot_SUEG4fDOc1iOgNXY0baaCw;
             
             // Blocks until the stored task has a texture. Before the first Update the slot holds a
             // default task from creation, not one for any file.
-            jg.WaitForTexture(out texture);
+            loadTask.WaitForTexture(out texture);
             
-            var do_12 = 
+            var waitedTexture = 
             texture;
             
             Texture_Out = 
-            do_12;
+            waitedTexture;
             return this;
         }
         
@@ -228,39 +228,39 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // InsufficientExecutionStackException early instead of overflowing the stack.
             RuntimeHelpers.EnsureSufficientExecutionStack();
             var __node_context__ = Node_Context;
-            var do_11 = 
+            var deviceNode = 
             @__p_DE5BoK65A2hN1mtjBNrGkW;
             
-            do_11 = @_VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(__node_context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DE0IjV93S6eP7ktwIWeKnU"));
+            deviceNode = @_VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(__node_context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DE0IjV93S6eP7ktwIWeKnU"));
             @__p_DE5BoK65A2hN1mtjBNrGkW = 
-            do_11;
+            deviceNode;
             
-            var by = 
+            var usingProcess = 
             @__p_BSo7Ne0Nl5LMTGsEgIugsX;
             
-            by = _CoreLibBasics_.System.Resources.@Using_Process_P<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C>.Create(__node_context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "BSm5Le3Bn1FBOGuHnSgucX"));
+            usingProcess = _CoreLibBasics_.System.Resources.@Using_Process_P<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C>.Create(__node_context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "BSm5Le3Bn1FBOGuHnSgucX"));
             @__p_BSo7Ne0Nl5LMTGsEgIugsX = 
-            by;
+            usingProcess;
             
-            var dz = 
+            var loadTask = 
             @__slot_SUEG4fDOc1iOgNXY0baaCw;
             
-            dz = 
+            loadTask = 
             _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C.CreateDefault();
             
             @__slot_SUEG4fDOc1iOgNXY0baaCw = 
-            dz;
+            loadTask;
             
-            var ea = 
+            var providerCache = 
             @__cache_Fnr7rwwqtr0QBsm2EbMJwR;
             
             // Starts with no cache so the first Update always counts as changed and builds a
             // provider.
-            ea = 
+            providerCache = 
             null;
             
             __cache_Fnr7rwwqtr0QBsm2EbMJwR = 
-            ea;
+            providerCache;
             return this;
         }
         
@@ -291,41 +291,41 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         [return: Pin(IsState = true)]
         public @TextureReader_Async_C @__CreateDefault__()
         {
-            var ea = 
+            var loadTask = 
             @__slot_SUEG4fDOc1iOgNXY0baaCw;
             
-            ea = 
+            loadTask = 
             _VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C.CreateDefault();
             
             @__slot_SUEG4fDOc1iOgNXY0baaCw = 
-            ea;
+            loadTask;
             
-            var eb = 
+            var deviceNode = 
             @__p_DE5BoK65A2hN1mtjBNrGkW;
             
-            eb = 
+            deviceNode = 
             _VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.CreateDefault();
             
             @__p_DE5BoK65A2hN1mtjBNrGkW = 
-            eb;
+            deviceNode;
             
-            var ez = 
+            var providerCache = 
             @__cache_Fnr7rwwqtr0QBsm2EbMJwR;
             
-            ez = 
+            providerCache = 
             null;
             
             __cache_Fnr7rwwqtr0QBsm2EbMJwR = 
-            ez;
+            providerCache;
             
-            var dh = 
+            var usingProcess = 
             @__p_BSo7Ne0Nl5LMTGsEgIugsX;
             
-            dh = 
+            usingProcess = 
             _CoreLibBasics_.System.Resources.@Using_Process_P<_VL_Stride_Graphics_.Stride.Textures.TextureReader_Async.@TextureLoadTask_C>.CreateDefault();
             
             @__p_BSo7Ne0Nl5LMTGsEgIugsX = 
-            dh;
+            usingProcess;
             return this;
         }
         
