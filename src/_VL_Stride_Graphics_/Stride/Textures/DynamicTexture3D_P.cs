@@ -89,229 +89,229 @@ public sealed class DynamicTexture3D_P : VLObject, global::System.IDisposable
     [return: Pin(Name = "State Output", IsState = true)]
     public DynamicTexture3D_P Update<T, AdM>([Pin(Name = "Input")] T Input_In, [SerializedDefaultValue("16, 16, 16", false)][Pin(Name = "Size")] global::Stride.Core.Mathematics.Int3 Size_In, [SerializedDefaultValue("R8G8B8A8_UNorm_SRgb", false)][Pin(Name = "Format")] global::Stride.Graphics.PixelFormat Format_In, [Pin(Name = "Recreate")] bool Recreate_In, [SerializedDefaultValue("True", false)][Pin(Name = "Apply")] bool Apply_In, [Pin(Name = "Output")] out global::Stride.Graphics.Texture Output_Out, [Pin(Name = "Has Changed")] out bool Has_Changed_Out) where AdM : struct, IAdaptiveSetGraphicsData<T>
     {
-        VL.Core.NodeContext nc = this.__GetContext__();
-        global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P __copy = __p_L4NUuHh7Cq3MWMDMbwNrMy;
-        var gt = __cache_K3trXq3aYRwMNQXMdm9RmY;
-        var gC = __p_NsTxMqg7Zi8O7nYkThszRR;
+        VL.Core.NodeContext nodeContext = this.__GetContext__();
+        global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P graphicsDataNode = __p_L4NUuHh7Cq3MWMDMbwNrMy;
+        var textureCache = __cache_K3trXq3aYRwMNQXMdm9RmY;
+        var tryNode = __p_NsTxMqg7Zi8O7nYkThszRR;
         
         {
-            const int gp = default;
+            const int inputIndex = default;
             // The input is written into the graphics data holder first so that the Update on the
             // next line yields the data description the upload step consumes.
-            __copy = __copy.SetInput<T, AdM>(Input_In, gp);
-            __copy = __copy.Update(out var gl);
+            graphicsDataNode = graphicsDataNode.SetInput<T, AdM>(Input_In, inputIndex);
+            graphicsDataNode = graphicsDataNode.Update(out var graphicsData);
             _CoreLibBasics_.Primitive.Object._Operations_.AsObject<T>(Input_In, out var inputObject);
-            global::System.Boolean gr;
-            global::System.Boolean gs;
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out gr, out gs);
-            global::System.Boolean gu;
+            global::System.Boolean isAssigned;
+            global::System.Boolean isNotAssigned;
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out isAssigned, out isNotAssigned);
+            global::System.Boolean uploadEnabled;
             // Uploading happens only when the input converts to an assigned object and Apply is
             // true; a null input or Apply off leaves the texture contents as they were.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(gr, Apply_In, out gu);
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, Apply_In, out uploadEnabled);
             
-            var gw = Size_In;
-            var gx = Format_In;
-            const System.Boolean gy = false;
+            var size = Size_In;
+            var format = Format_In;
+            const System.Boolean disposeOutputs = false;
             
-            if (gt == null)
-                gt = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat>, global::System.ValueTuple<global::Stride.Graphics.Texture>>(global::System.ValueTuple.Create<global::Stride.Graphics.Texture>(null));
-            var gv = new global::System.ValueTuple<global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat>(gw, gx);
-            var gz = gt.Outputs;
+            if (textureCache == null)
+                textureCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat>, global::System.ValueTuple<global::Stride.Graphics.Texture>>(global::System.ValueTuple.Create<global::Stride.Graphics.Texture>(null));
+            var cacheKey = new global::System.ValueTuple<global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat>(size, format);
+            var cacheOutputs = textureCache.Outputs;
             // The texture is rebuilt only when Recreate is set or the (size, format) pair differs
             // from the one cached last frame; otherwise the cached texture from earlier frames is
             // reused as is.
-            var ik = Recreate_In || gt.InputsChanged(gv);
+            var rebuild = Recreate_In || textureCache.InputsChanged(cacheKey);
             
-            if (ik)
+            if (rebuild)
             {
-                // gy is the constant false, so the old texture is not disposed here.
-                if (gy)
-                    gt.DisposeOutputs();
+                // disposeOutputs is the constant false, so the old texture is not disposed here.
+                if (disposeOutputs)
+                    textureCache.DisposeOutputs();
                 
-                var chainedState__gN = gt.State;
+                var cachedState = textureCache.State;
                 // The chained state kept by the cache is restored so the three description and
                 // texture nodes survive between rebuilds; they are created fresh only when no
                 // state can be restored.
-                var chainNode__gN = CompilationHelper.Restore<__Ry95y78KYorNnjqQzZnlBv>((object)chainedState__gN, nc);
-                if (chainNode__gN == null)
+                var helperNodes = CompilationHelper.Restore<__Ry95y78KYorNnjqQzZnlBv>(cachedState, nodeContext);
+                if (helperNodes == null)
                 {
-                    chainNode__gN = new(); // create new chained state
-                    chainNode__gN.__p_UsqU78CBhepPslejS2f7kK = CompilationHelper.CreateNodeById(nc.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "UsqU78CBhepPslejS2f7kK"), "Texture", "Stride.Graphics.Advanced");
-                    chainNode__gN.__p_OzKj8sjMDafPiYQy7bawxN = CompilationHelper.CreateNodeById(nc.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "OzXq6xqFKpwQpQMa4jctpH"), "TextureDescription", "Stride.Graphics.Advanced");
-                    chainNode__gN.__p_DIF8pI3lDC3L9iSHOkEHL0 = CompilationHelper.CreateNodeById(nc.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DIF3fB9vSN8S5lSHUdGFZ2"), "TextureViewDescription", "Stride.Graphics.Advanced");
+                    helperNodes = new(); // create new chained state
+                    helperNodes.__p_UsqU78CBhepPslejS2f7kK = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "UsqU78CBhepPslejS2f7kK"), "Texture", "Stride.Graphics.Advanced");
+                    helperNodes.__p_OzKj8sjMDafPiYQy7bawxN = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "OzXq6xqFKpwQpQMa4jctpH"), "TextureDescription", "Stride.Graphics.Advanced");
+                    helperNodes.__p_DIF8pI3lDC3L9iSHOkEHL0 = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "DIF3fB9vSN8S5lSHUdGFZ2"), "TextureViewDescription", "Stride.Graphics.Advanced");
                 }
                 
-                var gn = __slot_RqbmdpWWHeXLWkKaEtX46C;
-                var go = __slot_LodqwtQanEkLgijY0XVIUx;
-                var gq = chainNode__gN.__p_OzKj8sjMDafPiYQy7bawxN;
+                var usage = __slot_RqbmdpWWHeXLWkKaEtX46C;
+                var dimension = __slot_LodqwtQanEkLgijY0XVIUx;
+                var descriptionNode = helperNodes.__p_OzKj8sjMDafPiYQy7bawxN;
                 
                 {
                     // The dimension is always Texture3D and the usage always Dynamic, taken from
                     // the static slots; only size and format come from the pins.
-                    var input__gU = go;
-                    CompilationHelper.WritePin(gq.Inputs[0], ref input__gU);
+                    var dimensionInput = dimension;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[0], ref dimensionInput);
                 }
                 
                 {
-                    _CoreLibBasics_.Primitive.Int3._Operations_.Split(gw, out var Int3__gV, out var Int3__gW, out var Int3__gX);
+                    _CoreLibBasics_.Primitive.Int3._Operations_.Split(size, out var width, out var height, out var depth);
                     // Each axis goes through EnsureOne before reaching the description node; Size
                     // is split into its three components so that width, height and depth are
                     // written separately.
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Int3__gV, out var gY);
-                    var input__gZ = gY;
-                    CompilationHelper.WritePin(gq.Inputs[1], ref input__gZ);
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Int3__gW, out var gZ);
-                    var input__ga = gZ;
-                    CompilationHelper.WritePin(gq.Inputs[2], ref input__ga);
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(Int3__gX, out var ga);
-                    var input__gb = ga;
-                    CompilationHelper.WritePin(gq.Inputs[3], ref input__gb);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(width, out var safeWidth);
+                    var widthInput = safeWidth;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[1], ref widthInput);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(height, out var safeHeight);
+                    var heightInput = safeHeight;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[2], ref heightInput);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<global::System.Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(depth, out var safeDepth);
+                    var depthInput = safeDepth;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[3], ref depthInput);
                 }
                 
                 {
-                    var input__gc = gx;
+                    var formatInput = format;
                     // The pixel format feeds both the texture description and the view
                     // description, so the view always matches the format the texture was created
                     // with.
-                    CompilationHelper.WritePin(gq.Inputs[6], ref input__gc);
-                    var input__gd = gn;
-                    CompilationHelper.WritePin(gq.Inputs[8], ref input__gd);
+                    CompilationHelper.WritePin(descriptionNode.Inputs[6], ref formatInput);
+                    var usageInput = usage;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[8], ref usageInput);
                 }
                 
                 {
-                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureDescription>(gq.Outputs[0], out var output__ge);
-                    var gc = output__ge;
-                    var gd = chainNode__gN.__p_UsqU78CBhepPslejS2f7kK;
+                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureDescription>(descriptionNode.Outputs[0], out var descriptionOutput);
+                    var textureDescription = descriptionOutput;
+                    var textureNode = helperNodes.__p_UsqU78CBhepPslejS2f7kK;
                     
                     {
-                        var input__gf = gc;
-                        CompilationHelper.WritePin(gd.Inputs[0], ref input__gf);
+                        var descriptionInput = textureDescription;
+                        CompilationHelper.WritePin(textureNode.Inputs[0], ref descriptionInput);
                     }
                     
-                    var ge = chainNode__gN.__p_DIF8pI3lDC3L9iSHOkEHL0;
+                    var viewDescriptionNode = helperNodes.__p_DIF8pI3lDC3L9iSHOkEHL0;
                     
                     {
-                        var input__gh = gx;
-                        CompilationHelper.WritePin(ge.Inputs[0], ref input__gh);
+                        var viewFormatInput = format;
+                        CompilationHelper.WritePin(viewDescriptionNode.Inputs[0], ref viewFormatInput);
                     }
                     
                     {
-                        CompilationHelper.ReadPin<global::Stride.Graphics.TextureViewDescription>(ge.Outputs[0], out var output__gi);
-                        CompilationHelper.WritePin(gd.Inputs[1], ref output__gi);
+                        CompilationHelper.ReadPin<global::Stride.Graphics.TextureViewDescription>(viewDescriptionNode.Outputs[0], out var viewDescription);
+                        CompilationHelper.WritePin(textureNode.Inputs[1], ref viewDescription);
                     }
                     
                     {
                         // Recreate is passed on to the texture node as well, so asking for a
                         // rebuild also reaches the node that creates the GPU texture.
-                        var input__gj = Recreate_In;
-                        CompilationHelper.WritePin(gd.Inputs[3], ref input__gj);
+                        var recreateInput = Recreate_In;
+                        CompilationHelper.WritePin(textureNode.Inputs[3], ref recreateInput);
                     }
                     
                     {
-                        CompilationHelper.ReadPin<global::Stride.Graphics.Texture>(gd.Outputs[0], out var output__gk);
-                        var gg = output__gk;
+                        CompilationHelper.ReadPin<global::Stride.Graphics.Texture>(textureNode.Outputs[0], out var textureOutput);
+                        var builtTexture = textureOutput;
                         
                         // In an immutable context a changed node set produces a new chained state
                         // object instead of mutating the one shared with earlier snapshots; an
                         // unchanged set keeps the same instance.
-                        if (nc.IsImmutable)
+                        if (nodeContext.IsImmutable)
                         {
-                            chainNode__gN = object.Equals(gq, chainNode__gN.__p_OzKj8sjMDafPiYQy7bawxN) && object.Equals(gd, chainNode__gN.__p_UsqU78CBhepPslejS2f7kK) && object.Equals(ge, chainNode__gN.__p_DIF8pI3lDC3L9iSHOkEHL0) ? chainNode__gN : new(chainNode__gN) {
-                                __p_OzKj8sjMDafPiYQy7bawxN = gq,
-                                __p_UsqU78CBhepPslejS2f7kK = gd,
-                                __p_DIF8pI3lDC3L9iSHOkEHL0 = ge
+                            helperNodes = object.Equals(descriptionNode, helperNodes.__p_OzKj8sjMDafPiYQy7bawxN) && object.Equals(textureNode, helperNodes.__p_UsqU78CBhepPslejS2f7kK) && object.Equals(viewDescriptionNode, helperNodes.__p_DIF8pI3lDC3L9iSHOkEHL0) ? helperNodes : new(helperNodes) {
+                                __p_OzKj8sjMDafPiYQy7bawxN = descriptionNode,
+                                __p_UsqU78CBhepPslejS2f7kK = textureNode,
+                                __p_DIF8pI3lDC3L9iSHOkEHL0 = viewDescriptionNode
                             };
                         }
                         else
                         {
-                            chainNode__gN.__p_OzKj8sjMDafPiYQy7bawxN = gq;
-                            chainNode__gN.__p_UsqU78CBhepPslejS2f7kK = gd;
-                            chainNode__gN.__p_DIF8pI3lDC3L9iSHOkEHL0 = ge;
+                            helperNodes.__p_OzKj8sjMDafPiYQy7bawxN = descriptionNode;
+                            helperNodes.__p_UsqU78CBhepPslejS2f7kK = textureNode;
+                            helperNodes.__p_DIF8pI3lDC3L9iSHOkEHL0 = viewDescriptionNode;
                         }
                         
-                        gz = global::System.ValueTuple.Create<global::Stride.Graphics.Texture>(gg);
+                        cacheOutputs = global::System.ValueTuple.Create<global::Stride.Graphics.Texture>(builtTexture);
                         // The cache records the new (size, format) key together with the chained
                         // state and the new texture, which makes the next frame compare against
                         // these values.
-                        gt = gt.Update(gv, nc.IsImmutable, gy, (object)chainNode__gN, gz);
+                        textureCache = textureCache.Update(cacheKey, nodeContext.IsImmutable, disposeOutputs, (object)helperNodes, cacheOutputs);
                     }
                 }
             }
             else
-                gt.Update(gv, nc.IsImmutable, gy);
+                textureCache.Update(cacheKey, nodeContext.IsImmutable, disposeOutputs);
             
-            // On frames without a rebuild, gz still holds the cached outputs read before the
+            // On frames without a rebuild, cacheOutputs still holds the cached outputs read before the
             // branch, so the texture handed to the upload and to Output is always the current
             // cached one.
-            var gA = gz.Item1;
-            var ha = gA;
-            var gB = gA;
-            const global::System.Boolean gD = default;
+            var cachedTexture = cacheOutputs.Item1;
+            var uploadTarget = cachedTexture;
+            var fallbackTexture = cachedTexture;
+            const global::System.Boolean keepStateOnError = default;
             // Runs the upload inside the Try node: the SetData state is restored from the Try's
             // stored state, updated with the texture, the data description and the apply flag, and
             // returned alongside the resulting texture.
-            global::System.Func<global::System.Object, global::System.Tuple<global::System.Object, global::Stride.Graphics.Texture>> gE = (object s) =>
+            global::System.Func<global::System.Object, global::System.Tuple<global::System.Object, global::Stride.Graphics.Texture>> uploadBody = (object state) =>
             {
                 // The app host is made current for the duration of the callback because it may be
                 // invoked outside the normal update.
-                using var __h = __GetAppHost__().MakeCurrentIfNone();
+                using var hostScope = __GetAppHost__().MakeCurrentIfNone();
                 
-                var preLoadedState__gL = CompilationHelper.Restore<__B9Pb0didu7pMUBDi2k9Ctn>(s, nc);
-                var chainNode__gM = preLoadedState__gL;
+                var restoredState = CompilationHelper.Restore<__B9Pb0didu7pMUBDi2k9Ctn>(state, nodeContext);
+                var setDataState = restoredState;
                 {
-                    var run__gM = chainNode__gM.__p_EcTDAdcOMQIOQS2Hh2XNzI;
-                    run__gM = run__gM.Update(ha, gl, 0, 0, default(global::Stride.Graphics.ResourceRegion?), gu, out var input__gM);
+                    var setDataNode = setDataState.__p_EcTDAdcOMQIOQS2Hh2XNzI;
+                    setDataNode = setDataNode.Update(uploadTarget, graphicsData, 0, 0, default(global::Stride.Graphics.ResourceRegion?), uploadEnabled, out var uploadedTexture);
                     
                     if (__GetContext__().IsImmutable)
                     {
-                        preLoadedState__gL = object.Equals(run__gM, preLoadedState__gL.__p_EcTDAdcOMQIOQS2Hh2XNzI) ? preLoadedState__gL : new(preLoadedState__gL) {
-                            __p_EcTDAdcOMQIOQS2Hh2XNzI = run__gM
+                        restoredState = object.Equals(setDataNode, restoredState.__p_EcTDAdcOMQIOQS2Hh2XNzI) ? restoredState : new(restoredState) {
+                            __p_EcTDAdcOMQIOQS2Hh2XNzI = setDataNode
                         };
                     }
                     else
                     {
-                        chainNode__gM.__p_EcTDAdcOMQIOQS2Hh2XNzI = run__gM;
+                        setDataState.__p_EcTDAdcOMQIOQS2Hh2XNzI = setDataNode;
                     }
-                    return global::System.Tuple.Create<object, global::Stride.Graphics.Texture>((object)preLoadedState__gL, input__gM);
+                    return global::System.Tuple.Create<object, global::Stride.Graphics.Texture>((object)restoredState, uploadedTexture);
                 }
             };
             // Factory for the Try node's state, creating a fresh SetData node under its own sub
             // context when no state exists yet.
-            global::System.Func<global::System.Object> gF = () =>
+            global::System.Func<global::System.Object> createSetDataState = () =>
             {
-                using var __h = __GetAppHost__().MakeCurrentIfNone();
+                using var hostScope = __GetAppHost__().MakeCurrentIfNone();
                 
-                var chainNode__gM = new __B9Pb0didu7pMUBDi2k9Ctn();
-                chainNode__gM.__p_EcTDAdcOMQIOQS2Hh2XNzI = _VL_Stride_Graphics_.Stride.Textures.SetData_P.Create(nc.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "EcARGujIHXTKBV8Rm6VWiR"));
-                return chainNode__gM;
+                var setDataState = new __B9Pb0didu7pMUBDi2k9Ctn();
+                setDataState.__p_EcTDAdcOMQIOQS2Hh2XNzI = _VL_Stride_Graphics_.Stride.Textures.SetData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "EcARGujIHXTKBV8Rm6VWiR"));
+                return setDataState;
             };
             
-            // The upload runs guarded by the Try node; gB, the cached texture, is given as the
+            // The upload runs guarded by the Try node; fallbackTexture, the cached texture, is given as the
             // fallback value, and the Try node's result is what reaches Output.
-            var gG = gC.Update<global::Stride.Graphics.Texture>(gF, gE, gB, gD, out var gH, out var gI);
-            var gJ = ik;
-            Output_Out = (gG);
+            var outputTexture = tryNode.Update<global::Stride.Graphics.Texture>(createSetDataState, uploadBody, fallbackTexture, keepStateOnError, out var uploadFailed, out var errorMessage);
+            var hasChanged = rebuild;
+            Output_Out = (outputTexture);
             // Has Changed is true exactly on the frames where the texture was rebuilt, including
             // frames where Recreate was set.
-            Has_Changed_Out = (gJ);
+            Has_Changed_Out = (hasChanged);
         }
         var __result = this;
 
         // State fields are written back at the end; in an immutable context a new instance is made
         // only if one of the three fields changed.
-        if (nc.IsImmutable)
+        if (nodeContext.IsImmutable)
         {
-            __result = object.Equals(__copy, __result.__p_L4NUuHh7Cq3MWMDMbwNrMy) && object.Equals(gt, __result.__cache_K3trXq3aYRwMNQXMdm9RmY) && object.Equals(gC, __result.__p_NsTxMqg7Zi8O7nYkThszRR) ? __result : new(__result) {
-                __p_L4NUuHh7Cq3MWMDMbwNrMy = __copy,
-                __cache_K3trXq3aYRwMNQXMdm9RmY = gt,
-                __p_NsTxMqg7Zi8O7nYkThszRR = gC
+            __result = object.Equals(graphicsDataNode, __result.__p_L4NUuHh7Cq3MWMDMbwNrMy) && object.Equals(textureCache, __result.__cache_K3trXq3aYRwMNQXMdm9RmY) && object.Equals(tryNode, __result.__p_NsTxMqg7Zi8O7nYkThszRR) ? __result : new(__result) {
+                __p_L4NUuHh7Cq3MWMDMbwNrMy = graphicsDataNode,
+                __cache_K3trXq3aYRwMNQXMdm9RmY = textureCache,
+                __p_NsTxMqg7Zi8O7nYkThszRR = tryNode
             };
         }
         else
         {
-            __result.__p_L4NUuHh7Cq3MWMDMbwNrMy = __copy;
-            __result.__cache_K3trXq3aYRwMNQXMdm9RmY = gt;
-            __result.__p_NsTxMqg7Zi8O7nYkThszRR = gC;
+            __result.__p_L4NUuHh7Cq3MWMDMbwNrMy = graphicsDataNode;
+            __result.__cache_K3trXq3aYRwMNQXMdm9RmY = textureCache;
+            __result.__p_NsTxMqg7Zi8O7nYkThszRR = tryNode;
         }
 
         return __result;
@@ -326,13 +326,13 @@ public sealed class DynamicTexture3D_P : VLObject, global::System.IDisposable
         RuntimeHelpers.EnsureSufficientExecutionStack();
         
         var nodeContext = Node_Context;
-        var L4NUuHh7Cq3MWMDMbwNrMy = this.__p_L4NUuHh7Cq3MWMDMbwNrMy;
-        L4NUuHh7Cq3MWMDMbwNrMy = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "L4UPoZw4Rr7UYSTNycKaPf"));
-        var NsTxMqg7Zi8O7nYkThszRR = this.__p_NsTxMqg7Zi8O7nYkThszRR;
-        NsTxMqg7Zi8O7nYkThszRR = new VL.Lib.Control.TryStateful<System.Object>();
+        var graphicsDataNode = this.__p_L4NUuHh7Cq3MWMDMbwNrMy;
+        graphicsDataNode = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "L4UPoZw4Rr7UYSTNycKaPf"));
+        var tryNode = this.__p_NsTxMqg7Zi8O7nYkThszRR;
+        tryNode = new VL.Lib.Control.TryStateful<System.Object>();
         var instance = this;
-        instance.__p_L4NUuHh7Cq3MWMDMbwNrMy = L4NUuHh7Cq3MWMDMbwNrMy;
-        instance.__p_NsTxMqg7Zi8O7nYkThszRR = NsTxMqg7Zi8O7nYkThszRR;
+        instance.__p_L4NUuHh7Cq3MWMDMbwNrMy = graphicsDataNode;
+        instance.__p_NsTxMqg7Zi8O7nYkThszRR = tryNode;
         
         // The cache starts empty and is created on the first Update, so no texture exists before
         // the node is first updated.
@@ -366,7 +366,7 @@ public sealed class DynamicTexture3D_P : VLObject, global::System.IDisposable
     void System.IDisposable.Dispose()
     {
         // Disposal can come from outside an update, so the app host is made current first.
-        using var __h = __GetAppHost__().MakeCurrentIfNone();
+        using var hostScope = __GetAppHost__().MakeCurrentIfNone();
         Dispose();
     }
 
