@@ -36,8 +36,8 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             // Tags the context with this node's definition before construction so sub-contexts
             // derive from it.
             Node_Context = Node_Context.WithDefinitionId(DocumentId: "BzGvoB2aLhzP7WO4jVw5sI", PersistentId: "AWwbKDAYDeTMwV5aTlalg1");
-            var t = new Polygon_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return t.__Create__(Node_Context);
+            var instance = new Polygon_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
     
         [VL.AppServices.CompilerServices.ElementAttribute]
@@ -110,41 +110,41 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             out global::Stride.Graphics.Texture Output_Out)
         {
             var nodectx = this.__GetContext__();
-            var in0 = Points_In;
-            var in1 = Closed_In;
-            var in2 = Transformation_In;
-            var in3 = Background_Color_In;
-            var in4 = Fill_Color_In;
-            var in5 = Fill_Enabled_In;
-            var in6 = Stroke_Color_In;
-            var in7 = Stroke_Width_In;
-            var in8 = Stroke_Join_In;
-            var in9 = Stroke_Cap_In;
-            var in10 = Stroke_Miter_In;
-            var in11 = Stroke_Enabled_In;
-            var in13 = Output_Size_In;
-            var in14 = Output_Format_In;
+            var points = Points_In;
+            var closed = Closed_In;
+            var transformation = Transformation_In;
+            var backgroundColor = Background_Color_In;
+            var fillColor = Fill_Color_In;
+            var fillEnabled = Fill_Enabled_In;
+            var strokeColor = Stroke_Color_In;
+            var strokeWidth = Stroke_Width_In;
+            var strokeJoin = Stroke_Join_In;
+            var strokeCap = Stroke_Cap_In;
+            var strokeMiter = Stroke_Miter_In;
+            var strokeEnabled = Stroke_Enabled_In;
+            var outputSize = Output_Size_In;
+            var outputFormat = Output_Format_In;
     
             // Fixed at 0, so the cache is never forced to recompute; only a changed input tuple
             // triggers a redraw.
-            var in15 = 0;
+            var forceRecompute = 0;
             // Fixed at false, so outputs are never disposed before recomputing and the cache is
             // told not to dispose them either.
-            var in16 = false;
+            var disposeOutputs = false;
     
             var outputCache = __cache_VTkYXbDw4eVLtrfJdefzMK;
             if (outputCache is null) outputCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Collections.Generic.IEnumerable<global::Stride.Core.Mathematics.Vector2>, bool, global::Stride.Core.Mathematics.Color4, bool, global::Stride.Core.Mathematics.Color4, float, SkiaSharp.SKStrokeJoin, System.ValueTuple<SkiaSharp.SKStrokeCap, float, bool, global::Stride.Core.Mathematics.Matrix, global::Stride.Core.Mathematics.Int2, global::Stride.Core.Mathematics.Color4, global::Stride.Graphics.PixelFormat>>, System.ValueTuple<global::Stride.Graphics.Texture>>(System.ValueTuple.Create<global::Stride.Graphics.Texture>(default));
             // The inputs are packed in a different order from the parameters and nested after
             // seven items, since a ValueTuple holds at most seven elements plus a rest tuple. Any
             // new input must be added here and to the cache type in the same position.
-            var inputs = (in0, in1/* Closed */, in4/* Fill Color */, in5/* Fill Enabled */, in6/* Stroke Color */, in7/* Stroke Width */, in8/* Stroke Join */, in9/* Stroke Cap */, in10/* Stroke Miter */, in11/* Stroke Enabled */, in2/* Transformation */, in13/* Output Size */, in3/* Background Color */, in14/* Output Format */);
+            var inputs = (points, closed/* Closed */, fillColor/* Fill Color */, fillEnabled/* Fill Enabled */, strokeColor/* Stroke Color */, strokeWidth/* Stroke Width */, strokeJoin/* Stroke Join */, strokeCap/* Stroke Cap */, strokeMiter/* Stroke Miter */, strokeEnabled/* Stroke Enabled */, transformation/* Transformation */, outputSize/* Output Size */, backgroundColor/* Background Color */, outputFormat/* Output Format */);
             var outputs = outputCache.Outputs;
             global::Stride.Graphics.Texture _SkiaTexture;
             // Recompute only when some value in the input tuple differs from the last call;
             // otherwise the cached texture is returned unchanged.
-            if (in15 != 0 || outputCache.InputsChanged(inputs))
+            if (forceRecompute != 0 || outputCache.InputsChanged(inputs))
             {
-                if (in16) outputCache.DisposeOutputs();
+                if (disposeOutputs) outputCache.DisposeOutputs();
                 // The inner nodes live in the cache state, so they survive between recomputations
                 // and only get built on the first changed call.
                 var state = VL.AppServices.CompilationHelper.Restore<__TmSawbFPd7WL3hk74bqXQk>(outputCache.State, nodectx);
@@ -168,75 +168,75 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 }
                 // The fill paint always starts from the same shared static default paint and sets
                 // only its color, with no shader.
-                var assign0/*Fill_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
+                var fillPaint/*Fill_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
                 var fillNode = state.__p_BSMgJQp4QYlNyLP3DXa4UK.Update(
                     Paint_In: __v_Cvatjrr6j9vLDQpUwOPziq, 
-                    Fill_Color_In: in4/* Fill Color */, 
+                    Fill_Color_In: fillColor/* Fill Color */, 
                     Shader_In: null, 
-                    ref assign0/*Fill_Paint_Out*/);
+                    ref fillPaint/*Fill_Paint_Out*/);
                 // The fill polygon is always built. Fill Enabled is passed through, so a disabled
                 // fill still takes a slot in the group rather than being left out.
-                var assign1/*Output*/ = default(VL.Skia.ILayer);
+                var fillPolygon/*Output*/ = default(VL.Skia.ILayer);
                 var fillLayerNode = state.__p_PTg6XAdX34DMl0jY3Y03JM.Update(
-                    Points_In: in0, 
-                    Closed_In: in1/* Closed */, 
-                    Paint_In: assign0/*Fill_Paint_Out*/, 
+                    Points_In: points, 
+                    Closed_In: closed/* Closed */, 
+                    Paint_In: fillPaint/*Fill_Paint_Out*/, 
                     FillType_In: default(SkiaSharp.SKPathFillType), 
-                    Enabled_In: in5/* Fill Enabled */, 
-                    ref assign1/*Output*/);
-                VL.Skia.ILayer assign2/*Fill_Layer_Out*/ = assign1/*Output*/;
+                    Enabled_In: fillEnabled/* Fill Enabled */, 
+                    ref fillPolygon/*Output*/);
+                VL.Skia.ILayer fillLayer/*Fill_Layer_Out*/ = fillPolygon/*Output*/;
                 // The stroke paint starts from its own static default paint, separate from the
                 // fill paint, so stroke settings never leak into the fill.
-                var assign3/*Stroke_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
+                var strokePaint/*Stroke_Paint_Out*/ = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
                 var strokeNode = state.__p_B5cIyCpF5TePtqjZeNNVvJ.Update(
                     Paint_In: __v_DVSVV2o5FKMN0ad0QhRjnY, 
-                    Stroke_Color_In: in6/* Stroke Color */, 
-                    Stroke_Width_In: in7/* Stroke Width */, 
-                    Stroke_Join_In: in8/* Stroke Join */, 
-                    Stroke_Cap_In: in9/* Stroke Cap */, 
-                    Stroke_Miter_In: in10/* Stroke Miter */, 
-                    ref assign3/*Stroke_Paint_Out*/);
-                var assign4/*Output*/ = default(VL.Skia.ILayer);
+                    Stroke_Color_In: strokeColor/* Stroke Color */, 
+                    Stroke_Width_In: strokeWidth/* Stroke Width */, 
+                    Stroke_Join_In: strokeJoin/* Stroke Join */, 
+                    Stroke_Cap_In: strokeCap/* Stroke Cap */, 
+                    Stroke_Miter_In: strokeMiter/* Stroke Miter */, 
+                    ref strokePaint/*Stroke_Paint_Out*/);
+                var strokePolygon/*Output*/ = default(VL.Skia.ILayer);
                 var strokeLayerNode = state.__p_DuDXfndMw0lNxxsGTaN35q.Update(
-                    Points_In: in0, 
-                    Closed_In: in1/* Closed */, 
-                    Paint_In: assign3/*Stroke_Paint_Out*/, 
+                    Points_In: points, 
+                    Closed_In: closed/* Closed */, 
+                    Paint_In: strokePaint/*Stroke_Paint_Out*/, 
                     FillType_In: default(SkiaSharp.SKPathFillType), 
-                    Enabled_In: in11/* Stroke Enabled */, 
-                    ref assign4/*Output*/);
-                VL.Skia.ILayer assign5/*Stroke_Layer_Out*/ = assign4/*Output*/;
+                    Enabled_In: strokeEnabled/* Stroke Enabled */, 
+                    ref strokePolygon/*Output*/);
+                VL.Skia.ILayer strokeLayer/*Stroke_Layer_Out*/ = strokePolygon/*Output*/;
                 // Capacity 2, for the fill and stroke layers. Passing the previous spread lets the
                 // builder reuse it when the contents are unchanged.
                 var groupBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<VL.Skia.ILayer>(state.__pin_group_Input_In_DJHo39eGocXODSmGvMMH91, 2);
                 // Fill is added before stroke so the stroke outline draws on top of the fill.
-                groupBuilder.Add(assign2/*Fill_Layer_Out*/);
-                groupBuilder.Add(assign5/*Stroke_Layer_Out*/);
+                groupBuilder.Add(fillLayer/*Fill_Layer_Out*/);
+                groupBuilder.Add(strokeLayer/*Stroke_Layer_Out*/);
                 var groupContents = groupBuilder.Commit();
-                var assign6/*Output*/ = default(VL.Skia.ILayer);
+                var groupOutput/*Output*/ = default(VL.Skia.ILayer);
                 var groupNode = state.__p_DJHo39eGocXODSmGvMMH91.Update(
                     Contents_In: groupContents, 
                     RenderChildrenFirst_In: false, 
                     GroupOpacityLikeFigma_In: true, 
-                    ref assign6/*Output*/);
-                var assign7/*Group_Out*/ = assign6/*Output*/;
+                    ref groupOutput/*Output*/);
+                var group/*Group_Out*/ = groupOutput/*Output*/;
                 // The transformation applies to the whole group, so fill and stroke always move
                 // together.
-                var assign8/*Output*/ = default(VL.Skia.ILayer);
+                var transformedLayer/*Output*/ = default(VL.Skia.ILayer);
                 var transformNode = state.__p_MqkTJGbxgO6PlgXZx9BDiL.Update(
-                    Layer_In: assign7/*Group_Out*/, 
-                    Matrix_In: in2/* Transformation */, 
-                    ref assign8/*Output*/);
+                    Layer_In: group/*Group_Out*/, 
+                    Matrix_In: transformation/* Transformation */, 
+                    ref transformedLayer/*Output*/);
                 var skiaTexture = state.__p_PiehjrjJqcMOVg4dBXkAGK;
                 // Draws into a texture of Output Size with the Background Color and Output Format.
                 // Space, text bounds and multisampling are fixed here and are not exposed as
                 // inputs.
-                var assign9/*Output*/ = skiaTexture.Update(
-                    layer_In: assign8/*Output*/, 
-                    Size_In: in13/* Output Size */, 
+                var renderedTexture/*Output*/ = skiaTexture.Update(
+                    layer_In: transformedLayer/*Output*/, 
+                    Size_In: outputSize/* Output Size */, 
                     Space_In: default(VL.Skia.CommonSpace), 
                     Draw_text_bounds_In: true, 
-                    Background_Color_In: in3/* Background Color */, 
-                    Format_In: in14/* Output Format */, 
+                    Background_Color_In: backgroundColor/* Background Color */, 
+                    Format_In: outputFormat/* Output Format */, 
                     Multisampling_In: false);
                 // In an immutable context the state object is never mutated. A copy is made only
                 // when some node returned a new instance, so unchanged state keeps its identity.
@@ -275,17 +275,17 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                     state.__p_MqkTJGbxgO6PlgXZx9BDiL = transformNode;
                     state.__p_PiehjrjJqcMOVg4dBXkAGK = skiaTexture;
                 }
-                _SkiaTexture = assign9/*Output*/;
+                _SkiaTexture = renderedTexture/*Output*/;
                 outputs = System.ValueTuple.Create(_SkiaTexture);
                 // Stores the new inputs, state and outputs. Any later call with equal inputs then
                 // skips everything above.
-                outputCache = outputCache.Update(inputs, nodectx.IsImmutable, in16, state, outputs);
+                outputCache = outputCache.Update(inputs, nodectx.IsImmutable, disposeOutputs, state, outputs);
             }
             else
             {
                 // Inputs are unchanged, so only the bookkeeping is refreshed and the cached
                 // texture is kept.
-                outputCache.Update(inputs, nodectx.IsImmutable, in16);
+                outputCache.Update(inputs, nodectx.IsImmutable, disposeOutputs);
             }
             _SkiaTexture = outputs.Item1;
             Output_Out = _SkiaTexture;
@@ -311,22 +311,22 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
         [return:VL.Core.Import.PinAttribute(IsState=true)]
         public Polygon_P __Create__([VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
-            var _ = this;
+            var instance = this;
             // Throws InsufficientExecutionStackException instead of overflowing the stack when
             // node creation nests too deeply.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             // The cache starts empty and Update creates it lazily on the first call.
             __cache_VTkYXbDw4eVLtrfJdefzMK = default;
-            return _;
+            return instance;
         }
     
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)(8))]
         [return:VL.Core.Import.PinAttribute(IsState=true)]
         public Polygon_P __CreateDefault__()
         {
-            var _ = this;
+            var instance = this;
             __cache_VTkYXbDw4eVLtrfJdefzMK = default;
-            return _;
+            return instance;
         }
     
         public void Dispose()
@@ -348,8 +348,8 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
         /// </summary>
         void global::System.IDisposable.Dispose()
         {
-            var nodectx = this.__GetAppHost__();
-            using var cf = nodectx.MakeCurrentIfNone();
+            var appHost = this.__GetAppHost__();
+            using var hostScope = appHost.MakeCurrentIfNone();
             this.Dispose();
         }
 
