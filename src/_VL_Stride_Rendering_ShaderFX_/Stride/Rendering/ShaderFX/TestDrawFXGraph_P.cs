@@ -97,125 +97,125 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
     [return: VL.Core.Import.PinAttribute(Name="State Output", IsState=true)]
     public TestDrawFXGraph_P Update([VL.Core.Import.PinAttribute(Name="Output")] out CustomEffect_C @Output_Out) 
     {
-        var __local_0__ = this.__p_SB5ygewL9zQLRbZ8xUSEPz;
-        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> __local_1__;
-        __local_0__ = __local_0__.Update(out __local_1__);
-        var __local_3__ = this.__p_Tog8BiuHHOlLMM1gwjWMUk;
-        VL.Stride.Shaders.ShaderFX.SetVar<float> __local_4__;
-        __local_3__ = __local_3__.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(__local_1__, out __local_4__);
-        var __local_6__ = this.__p_ViVL0oTQ4h1PC7gYHL0wGw;
-        VL.Stride.Shaders.ShaderFX.SetVar<float> __local_7__;
-        __local_6__ = __local_6__.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(__local_1__, out __local_7__);
-        var __local_9__ = this.__p_MdvGVBrhBjBMVOk13Cxa6W;
-        VL.Stride.Shaders.ShaderFX.SetVar<float> __local_10__;
-        __local_9__ = __local_9__.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(__local_1__, out __local_10__);
-        var __local_12__ = this.__p_UuINm6Car8HPUhPBnFbCrP;
+        var positionNode = this.__p_SB5ygewL9zQLRbZ8xUSEPz;
+        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> position;
+        positionNode = positionNode.Update(out position);
+        var componentXNode = this.__p_Tog8BiuHHOlLMM1gwjWMUk;
+        VL.Stride.Shaders.ShaderFX.SetVar<float> positionX;
+        componentXNode = componentXNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(position, out positionX);
+        var componentYNode = this.__p_ViVL0oTQ4h1PC7gYHL0wGw;
+        VL.Stride.Shaders.ShaderFX.SetVar<float> positionY;
+        componentYNode = componentYNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(position, out positionY);
+        var componentZNode = this.__p_MdvGVBrhBjBMVOk13Cxa6W;
+        VL.Stride.Shaders.ShaderFX.SetVar<float> positionZ;
+        componentZNode = componentZNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(position, out positionZ);
+        var constantNode = this.__p_UuINm6Car8HPUhPBnFbCrP;
         // Constant w component, fed to the Vector4 node below.
-        var __local_13__ = (float)(1);
-        VL.Stride.Shaders.ShaderFX.SetVar<float> __local_14__;
-        __local_12__ = __local_12__.Update(__local_13__, out __local_14__);
-        var __local_16__ = this.__p_HRPQcqIhDIaON4EFmx9WcG;
-        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> __local_17__;
+        var constantW = (float)(1);
+        VL.Stride.Shaders.ShaderFX.SetVar<float> positionW;
+        constantNode = constantNode.Update(constantW, out positionW);
+        var vector4Node = this.__p_HRPQcqIhDIaON4EFmx9WcG;
+        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> rebuiltPosition;
         // The x, y and z components of POSITION are recombined with a constant w of 1, so the
         // vertex is treated as a point and picks up the translation part of the matrix in the next
         // step.
-        __local_16__ = __local_16__.Update(__local_4__, __local_7__, __local_10__, __local_14__, out __local_17__);
-        var __local_19__ = global::Stride.Rendering.TransformationKeys.WorldViewProjection;
-        var __local_20__ = this.__p_Sx7Q9MxRpaSPz9rSMGlG59;
-        var __local_21__ = (string)("PerDraw");
-        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Matrix> __local_22__;
+        vector4Node = vector4Node.Update(positionX, positionY, positionZ, positionW, out rebuiltPosition);
+        var worldViewProjectionKey = global::Stride.Rendering.TransformationKeys.WorldViewProjection;
+        var keyNode = this.__p_Sx7Q9MxRpaSPz9rSMGlG59;
+        var constantBufferName = "PerDraw";
+        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Matrix> worldViewProjection;
         // The world-view-projection key is bound with the "PerDraw" group, so the matrix is read
         // from the per-draw parameters of the draw.
-        __local_20__ = __local_20__.Update(__local_19__, __local_21__, out __local_22__);
-        var __local_24__ = this.__p_Kma9n2kasjxQIO5qRQ4lqJ;
-        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> __local_25__;
+        keyNode = keyNode.Update(worldViewProjectionKey, constantBufferName, out worldViewProjection);
+        var transformNode = this.__p_Kma9n2kasjxQIO5qRQ4lqJ;
+        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> transformedPosition;
         // Transform multiplies the rebuilt position by the bound matrix; its output is the
         // position that DrawFXGraph receives.
-        __local_24__ = __local_24__.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(__local_17__, __local_22__, out __local_25__);
-        var __local_27__ = this.__p_K3c3sxbN8j9L3o7VZKCUgw;
-        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4> __local_28__;
-        __local_27__ = __local_27__.Update(out __local_28__);
-        var __local_30__ = this.__p_OmJGpPHmSmkOuoTkF7OwBe;
-        System.String __local_31__;
-        CustomEffect_C __local_32__;
+        transformNode = transformNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(rebuiltPosition, worldViewProjection, out transformedPosition);
+        var colorInNode = this.__p_K3c3sxbN8j9L3o7VZKCUgw;
+        VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4> color;
+        colorInNode = colorInNode.Update(out color);
+        var drawFXGraphNode = this.__p_OmJGpPHmSmkOuoTkF7OwBe;
+        System.String lastError;
+        CustomEffect_C effect;
         // DrawFXGraph takes the default matrix, the transformed position and the colour variable,
         // and returns the compiled effect plus a string kept in the slot field, compared on each
         // Update.
-        __local_30__ = __local_30__.Update(__v_Bxa9BWQbjvvLRROhlS5vnL, __local_25__, __local_28__, out __local_32__, out __local_31__);
-        var __local_33__ = __local_32__;
+        drawFXGraphNode = drawFXGraphNode.Update(__v_Bxa9BWQbjvvLRROhlS5vnL, transformedPosition, color, out effect, out lastError);
+        var outputEffect = effect;
         // The colour is pushed into the In node after DrawFXGraph has already read its output this
         // frame, so a change to the green constant reaches the effect one Update later.
-        __local_27__ = __local_27__.SetValue(__slot_Mdffd9xatqJM5kKklGcbmx);
-        VL.Stride.Rendering.IEffect __local_35__ = __local_32__;
-        var __local_36__ = this.__p_H6fODEbxK0nQPuNuDvUPpK;
-        __local_36__ = __local_36__.SetEffect(__local_35__);
+        colorInNode = colorInNode.SetValue(__slot_Mdffd9xatqJM5kKklGcbmx);
+        VL.Stride.Rendering.IEffect rendererEffect = effect;
+        var meshRendererNode = this.__p_H6fODEbxK0nQPuNuDvUPpK;
+        meshRendererNode = meshRendererNode.SetEffect(rendererEffect);
         // The topology is set after the effect on the same renderer state, and it is the static
         // LineStrip slot, so the sphere draws as connected lines instead of triangles.
-        __local_36__ = __local_36__.SetTopology(__slot_JR9Lx3oUDveNyO2QjHHPiN);
-        var __local_37__ = this.__p_FHVeYrP850bP8pGMeSvt1h;
-        global::Stride.Rendering.Mesh __local_38__;
+        meshRendererNode = meshRendererNode.SetTopology(__slot_JR9Lx3oUDveNyO2QjHHPiN);
+        var sphereMeshNode = this.__p_FHVeYrP850bP8pGMeSvt1h;
+        global::Stride.Rendering.Mesh sphereMesh;
         // The sphere node is created by id in __Create__, so its mesh is read from its first
         // output pin; after CreateDefault the node field is default, and only __Create__ assigns
         // it.
-        VL.AppServices.CompilationHelper.ReadPin(__local_37__.Outputs[0], out __local_38__);
-        var __local_39__ = __local_38__;
-        var __local_40__ = (int)(1);
-        var __local_41__ = (string)("Mesh Renderer");
-        var __local_42__ = (bool)(true);
+        VL.AppServices.CompilationHelper.ReadPin(sphereMeshNode.Outputs[0], out sphereMesh);
+        var mesh = sphereMesh;
+        var instanceCount = 1;
+        var rendererName = "Mesh Renderer";
+        var enabled = true;
         // The renderer receives the mesh with count 1, the name "Mesh Renderer" and the flag true;
         // its returned state replaces the previous one.
-        __local_36__ = __local_36__.Update(__local_39__, __local_40__, __local_41__, __local_42__);
+        meshRendererNode = meshRendererNode.Update(mesh, instanceCount, rendererName, enabled);
         // The effect is output even when it was produced by the same DrawFXGraph state as before.
-        @Output_Out = __local_33__;
-        var __local_43__ = this;
+        @Output_Out = outputEffect;
+        var result = this;
         // Mutable contexts write the new node states straight into this instance, and Update
         // returns this.
         if (this.__GetContext__().IsImmutable)
         {
-            var __local_44__ = default(TestDrawFXGraph_P);
+            var updated = default(TestDrawFXGraph_P);
             // In an immutable context the instance is reused only when every node reference and
             // the compiler output string came back unchanged; any difference forces a copy so the
             // caller's previous state stays untouched.
-            if (global::System.Object.Equals(__local_0__, this.__p_SB5ygewL9zQLRbZ8xUSEPz) && global::System.Object.Equals(__local_3__, this.__p_Tog8BiuHHOlLMM1gwjWMUk) && global::System.Object.Equals(__local_6__, this.__p_ViVL0oTQ4h1PC7gYHL0wGw) && global::System.Object.Equals(__local_9__, this.__p_MdvGVBrhBjBMVOk13Cxa6W) && global::System.Object.Equals(__local_12__, this.__p_UuINm6Car8HPUhPBnFbCrP) && global::System.Object.Equals(__local_16__, this.__p_HRPQcqIhDIaON4EFmx9WcG) && global::System.Object.Equals(__local_20__, this.__p_Sx7Q9MxRpaSPz9rSMGlG59) && global::System.Object.Equals(__local_24__, this.__p_Kma9n2kasjxQIO5qRQ4lqJ) && global::System.Object.Equals(__local_27__, this.__p_K3c3sxbN8j9L3o7VZKCUgw) && global::System.Object.Equals(__local_30__, this.__p_OmJGpPHmSmkOuoTkF7OwBe) && __local_31__ == this.__slot_Teu9ik6Q29PMtOBprlRhlp && global::System.Object.Equals(__local_36__, this.__p_H6fODEbxK0nQPuNuDvUPpK) && global::System.Object.Equals(__local_37__, this.__p_FHVeYrP850bP8pGMeSvt1h))
+            if (global::System.Object.Equals(positionNode, this.__p_SB5ygewL9zQLRbZ8xUSEPz) && global::System.Object.Equals(componentXNode, this.__p_Tog8BiuHHOlLMM1gwjWMUk) && global::System.Object.Equals(componentYNode, this.__p_ViVL0oTQ4h1PC7gYHL0wGw) && global::System.Object.Equals(componentZNode, this.__p_MdvGVBrhBjBMVOk13Cxa6W) && global::System.Object.Equals(constantNode, this.__p_UuINm6Car8HPUhPBnFbCrP) && global::System.Object.Equals(vector4Node, this.__p_HRPQcqIhDIaON4EFmx9WcG) && global::System.Object.Equals(keyNode, this.__p_Sx7Q9MxRpaSPz9rSMGlG59) && global::System.Object.Equals(transformNode, this.__p_Kma9n2kasjxQIO5qRQ4lqJ) && global::System.Object.Equals(colorInNode, this.__p_K3c3sxbN8j9L3o7VZKCUgw) && global::System.Object.Equals(drawFXGraphNode, this.__p_OmJGpPHmSmkOuoTkF7OwBe) && lastError == this.__slot_Teu9ik6Q29PMtOBprlRhlp && global::System.Object.Equals(meshRendererNode, this.__p_H6fODEbxK0nQPuNuDvUPpK) && global::System.Object.Equals(sphereMeshNode, this.__p_FHVeYrP850bP8pGMeSvt1h))
             {
-                __local_44__ = __local_43__;
+                updated = result;
             }
             else
             {
-                __local_44__ = new TestDrawFXGraph_P(this);
-                __local_44__.__p_SB5ygewL9zQLRbZ8xUSEPz = __local_0__;
-                __local_44__.__p_Tog8BiuHHOlLMM1gwjWMUk = __local_3__;
-                __local_44__.__p_ViVL0oTQ4h1PC7gYHL0wGw = __local_6__;
-                __local_44__.__p_MdvGVBrhBjBMVOk13Cxa6W = __local_9__;
-                __local_44__.__p_UuINm6Car8HPUhPBnFbCrP = __local_12__;
-                __local_44__.__p_HRPQcqIhDIaON4EFmx9WcG = __local_16__;
-                __local_44__.__p_Sx7Q9MxRpaSPz9rSMGlG59 = __local_20__;
-                __local_44__.__p_Kma9n2kasjxQIO5qRQ4lqJ = __local_24__;
-                __local_44__.__p_K3c3sxbN8j9L3o7VZKCUgw = __local_27__;
-                __local_44__.__p_OmJGpPHmSmkOuoTkF7OwBe = __local_30__;
-                __local_44__.__slot_Teu9ik6Q29PMtOBprlRhlp = __local_31__;
-                __local_44__.__p_H6fODEbxK0nQPuNuDvUPpK = __local_36__;
-                __local_44__.__p_FHVeYrP850bP8pGMeSvt1h = __local_37__;
+                updated = new TestDrawFXGraph_P(this);
+                updated.__p_SB5ygewL9zQLRbZ8xUSEPz = positionNode;
+                updated.__p_Tog8BiuHHOlLMM1gwjWMUk = componentXNode;
+                updated.__p_ViVL0oTQ4h1PC7gYHL0wGw = componentYNode;
+                updated.__p_MdvGVBrhBjBMVOk13Cxa6W = componentZNode;
+                updated.__p_UuINm6Car8HPUhPBnFbCrP = constantNode;
+                updated.__p_HRPQcqIhDIaON4EFmx9WcG = vector4Node;
+                updated.__p_Sx7Q9MxRpaSPz9rSMGlG59 = keyNode;
+                updated.__p_Kma9n2kasjxQIO5qRQ4lqJ = transformNode;
+                updated.__p_K3c3sxbN8j9L3o7VZKCUgw = colorInNode;
+                updated.__p_OmJGpPHmSmkOuoTkF7OwBe = drawFXGraphNode;
+                updated.__slot_Teu9ik6Q29PMtOBprlRhlp = lastError;
+                updated.__p_H6fODEbxK0nQPuNuDvUPpK = meshRendererNode;
+                updated.__p_FHVeYrP850bP8pGMeSvt1h = sphereMeshNode;
             }
-            __local_43__ = __local_44__;
+            result = updated;
         }
         else
         {
-            __p_SB5ygewL9zQLRbZ8xUSEPz = __local_0__;
-            __p_Tog8BiuHHOlLMM1gwjWMUk = __local_3__;
-            __p_ViVL0oTQ4h1PC7gYHL0wGw = __local_6__;
-            __p_MdvGVBrhBjBMVOk13Cxa6W = __local_9__;
-            __p_UuINm6Car8HPUhPBnFbCrP = __local_12__;
-            __p_HRPQcqIhDIaON4EFmx9WcG = __local_16__;
-            __p_Sx7Q9MxRpaSPz9rSMGlG59 = __local_20__;
-            __p_Kma9n2kasjxQIO5qRQ4lqJ = __local_24__;
-            __p_K3c3sxbN8j9L3o7VZKCUgw = __local_27__;
-            __p_OmJGpPHmSmkOuoTkF7OwBe = __local_30__;
-            __slot_Teu9ik6Q29PMtOBprlRhlp = __local_31__;
-            __p_H6fODEbxK0nQPuNuDvUPpK = __local_36__;
-            __p_FHVeYrP850bP8pGMeSvt1h = __local_37__;
+            __p_SB5ygewL9zQLRbZ8xUSEPz = positionNode;
+            __p_Tog8BiuHHOlLMM1gwjWMUk = componentXNode;
+            __p_ViVL0oTQ4h1PC7gYHL0wGw = componentYNode;
+            __p_MdvGVBrhBjBMVOk13Cxa6W = componentZNode;
+            __p_UuINm6Car8HPUhPBnFbCrP = constantNode;
+            __p_HRPQcqIhDIaON4EFmx9WcG = vector4Node;
+            __p_Sx7Q9MxRpaSPz9rSMGlG59 = keyNode;
+            __p_Kma9n2kasjxQIO5qRQ4lqJ = transformNode;
+            __p_K3c3sxbN8j9L3o7VZKCUgw = colorInNode;
+            __p_OmJGpPHmSmkOuoTkF7OwBe = drawFXGraphNode;
+            __slot_Teu9ik6Q29PMtOBprlRhlp = lastError;
+            __p_H6fODEbxK0nQPuNuDvUPpK = meshRendererNode;
+            __p_FHVeYrP850bP8pGMeSvt1h = sphereMeshNode;
         }
-        return __local_43__;
+        return result;
         
     }
     
@@ -226,56 +226,56 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
             // Guards the recursive creation of nested patches, throwing a controlled error instead
             // of overflowing the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __local_0__ = Node_Context;
-            var __local_1__ = this.__p_OmJGpPHmSmkOuoTkF7OwBe;
-            __local_1__ = DrawFXGraph_P.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "OmJGpPHmSmkOuoTkF7OwBe"));
-            var __local_2__ = this.__p_Kma9n2kasjxQIO5qRQ4lqJ;
-            __local_2__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Kma9n2kasjxQIO5qRQ4lqJ"));
-            var __local_3__ = this.__p_HRPQcqIhDIaON4EFmx9WcG;
-            __local_3__ = Vector4_P.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "HRPQcqIhDIaON4EFmx9WcG"));
-            var __local_4__ = this.__p_Tog8BiuHHOlLMM1gwjWMUk;
-            __local_4__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Tog8BiuHHOlLMM1gwjWMUk"));
-            var __local_5__ = this.__p_SB5ygewL9zQLRbZ8xUSEPz;
-            __local_5__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_P.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "SB5ygewL9zQLRbZ8xUSEPz"));
-            var __local_6__ = this.__p_ViVL0oTQ4h1PC7gYHL0wGw;
-            __local_6__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "ViVL0oTQ4h1PC7gYHL0wGw"));
-            var __local_7__ = this.__p_MdvGVBrhBjBMVOk13Cxa6W;
-            __local_7__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "MdvGVBrhBjBMVOk13Cxa6W"));
-            var __local_8__ = this.__p_UuINm6Car8HPUhPBnFbCrP;
-            __local_8__ = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_P<float>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "UuINm6Car8HPUhPBnFbCrP"));
-            var __local_9__ = this.__p_Sx7Q9MxRpaSPz9rSMGlG59;
-            __local_9__ = Key_P<global::Stride.Core.Mathematics.Matrix>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Sx7Q9MxRpaSPz9rSMGlG59"));
-            var __local_10__ = this.__p_K3c3sxbN8j9L3o7VZKCUgw;
+            var context = Node_Context;
+            var drawFXGraphNode = this.__p_OmJGpPHmSmkOuoTkF7OwBe;
+            drawFXGraphNode = DrawFXGraph_P.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "OmJGpPHmSmkOuoTkF7OwBe"));
+            var transformNode = this.__p_Kma9n2kasjxQIO5qRQ4lqJ;
+            transformNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Kma9n2kasjxQIO5qRQ4lqJ"));
+            var vector4Node = this.__p_HRPQcqIhDIaON4EFmx9WcG;
+            vector4Node = Vector4_P.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "HRPQcqIhDIaON4EFmx9WcG"));
+            var componentXNode = this.__p_Tog8BiuHHOlLMM1gwjWMUk;
+            componentXNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Tog8BiuHHOlLMM1gwjWMUk"));
+            var positionNode = this.__p_SB5ygewL9zQLRbZ8xUSEPz;
+            positionNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_P.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "SB5ygewL9zQLRbZ8xUSEPz"));
+            var componentYNode = this.__p_ViVL0oTQ4h1PC7gYHL0wGw;
+            componentYNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "ViVL0oTQ4h1PC7gYHL0wGw"));
+            var componentZNode = this.__p_MdvGVBrhBjBMVOk13Cxa6W;
+            componentZNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "MdvGVBrhBjBMVOk13Cxa6W"));
+            var constantNode = this.__p_UuINm6Car8HPUhPBnFbCrP;
+            constantNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_P<float>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "UuINm6Car8HPUhPBnFbCrP"));
+            var keyNode = this.__p_Sx7Q9MxRpaSPz9rSMGlG59;
+            keyNode = Key_P<global::Stride.Core.Mathematics.Matrix>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "Sx7Q9MxRpaSPz9rSMGlG59"));
+            var colorInNode = this.__p_K3c3sxbN8j9L3o7VZKCUgw;
             // The In node starts with an empty name and the default colour; the green value is
             // only applied later in Update.
-            __local_10__ = In_P<global::Stride.Core.Mathematics.Color4>.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "K3c3sxbN8j9L3o7VZKCUgw"), "", __v_RN6ltoz8esaP3MqfHPNtql);
-            var __local_11__ = this.__p_FHVeYrP850bP8pGMeSvt1h;
-            __local_11__ = VL.AppServices.CompilationHelper.CreateNodeById(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "FHVeYrP850bP8pGMeSvt1h"), "SphereMesh", "Stride.Models.Meshes");
-            var __local_12__ = this.__p_H6fODEbxK0nQPuNuDvUPpK;
-            __local_12__ = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.Create(__local_0__.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "H6fODEbxK0nQPuNuDvUPpK"));
-            var __local_13__ = this;
-            __p_OmJGpPHmSmkOuoTkF7OwBe = __local_1__;
-            __p_Kma9n2kasjxQIO5qRQ4lqJ = __local_2__;
-            __p_HRPQcqIhDIaON4EFmx9WcG = __local_3__;
-            __p_Tog8BiuHHOlLMM1gwjWMUk = __local_4__;
-            __p_SB5ygewL9zQLRbZ8xUSEPz = __local_5__;
-            __p_ViVL0oTQ4h1PC7gYHL0wGw = __local_6__;
-            __p_MdvGVBrhBjBMVOk13Cxa6W = __local_7__;
-            __p_UuINm6Car8HPUhPBnFbCrP = __local_8__;
-            __p_Sx7Q9MxRpaSPz9rSMGlG59 = __local_9__;
-            __p_K3c3sxbN8j9L3o7VZKCUgw = __local_10__;
-            __p_FHVeYrP850bP8pGMeSvt1h = __local_11__;
-            __p_H6fODEbxK0nQPuNuDvUPpK = __local_12__;
+            colorInNode = In_P<global::Stride.Core.Mathematics.Color4>.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "K3c3sxbN8j9L3o7VZKCUgw"), "", __v_RN6ltoz8esaP3MqfHPNtql);
+            var sphereMeshNode = this.__p_FHVeYrP850bP8pGMeSvt1h;
+            sphereMeshNode = VL.AppServices.CompilationHelper.CreateNodeById(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "FHVeYrP850bP8pGMeSvt1h"), "SphereMesh", "Stride.Models.Meshes");
+            var meshRendererNode = this.__p_H6fODEbxK0nQPuNuDvUPpK;
+            meshRendererNode = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.Create(context.CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "H6fODEbxK0nQPuNuDvUPpK"));
+            var result = this;
+            __p_OmJGpPHmSmkOuoTkF7OwBe = drawFXGraphNode;
+            __p_Kma9n2kasjxQIO5qRQ4lqJ = transformNode;
+            __p_HRPQcqIhDIaON4EFmx9WcG = vector4Node;
+            __p_Tog8BiuHHOlLMM1gwjWMUk = componentXNode;
+            __p_SB5ygewL9zQLRbZ8xUSEPz = positionNode;
+            __p_ViVL0oTQ4h1PC7gYHL0wGw = componentYNode;
+            __p_MdvGVBrhBjBMVOk13Cxa6W = componentZNode;
+            __p_UuINm6Car8HPUhPBnFbCrP = constantNode;
+            __p_Sx7Q9MxRpaSPz9rSMGlG59 = keyNode;
+            __p_K3c3sxbN8j9L3o7VZKCUgw = colorInNode;
+            __p_FHVeYrP850bP8pGMeSvt1h = sphereMeshNode;
+            __p_H6fODEbxK0nQPuNuDvUPpK = meshRendererNode;
             // The slot starts empty so the first Update compares against a defined string.
             __slot_Teu9ik6Q29PMtOBprlRhlp = "";
-            return __local_13__;
+            return result;
     }
     
     [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.Internal | VL.Core.SymbolSmell.Experimental)]
     [return: VL.Core.Import.PinAttribute(IsState=true)]
     public TestDrawFXGraph_P __CreateDefault__()
     {
-            var __local_0__ = this;
+            var result = this;
             // Default construction uses empty child defaults, while the sphere node stays default
             // and has no outputs to read.
             __slot_Teu9ik6Q29PMtOBprlRhlp = global::System.String.Empty;
@@ -291,7 +291,7 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
             __p_OmJGpPHmSmkOuoTkF7OwBe = DrawFXGraph_P.CreateDefault();
             __p_H6fODEbxK0nQPuNuDvUPpK = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             __p_FHVeYrP850bP8pGMeSvt1h = default(VL.Core.IVLNode);
-            return __local_0__;
+            return result;
     }
 
     public void Dispose() 
@@ -322,7 +322,7 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
     {
         // The explicit interface path makes this app host current, if none is, for the length of
         // disposal, so children that need a current host can find one.
-        using (var __local_0__ = this.__GetAppHost__().MakeCurrentIfNone())
+        using (var appHostScope = this.__GetAppHost__().MakeCurrentIfNone())
         {
             Dispose();
         }
@@ -366,34 +366,34 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
 
     internal TestDrawFXGraph_P __WITH__(string __slot_Teu9ik6Q29PMtOBprlRhlp, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_P __p_SB5ygewL9zQLRbZ8xUSEPz, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4> __p_Tog8BiuHHOlLMM1gwjWMUk, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentY<global::Stride.Core.Mathematics.Vector4> __p_ViVL0oTQ4h1PC7gYHL0wGw, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.ExtractZComponent<global::Stride.Core.Mathematics.Vector4> __p_MdvGVBrhBjBMVOk13Cxa6W, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.Constant_P<float> __p_UuINm6Car8HPUhPBnFbCrP, Vector4_P __p_HRPQcqIhDIaON4EFmx9WcG, Key_P<global::Stride.Core.Mathematics.Matrix> __p_Sx7Q9MxRpaSPz9rSMGlG59, _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4> __p_Kma9n2kasjxQIO5qRQ4lqJ, In_P<global::Stride.Core.Mathematics.Color4> __p_K3c3sxbN8j9L3o7VZKCUgw, DrawFXGraph_P __p_OmJGpPHmSmkOuoTkF7OwBe, _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C __p_H6fODEbxK0nQPuNuDvUPpK, VL.Core.IVLNode __p_FHVeYrP850bP8pGMeSvt1h)
     {
-        var __local_0__ = this;
+        var result = this;
         if (this.__GetContext__().IsImmutable)
         {
-            var __local_1__ = default(TestDrawFXGraph_P);
+            var updated = default(TestDrawFXGraph_P);
             // Returns this when nothing differs; otherwise in an immutable context a copy carries
             // the new values and this stays unchanged.
             if (!(__slot_Teu9ik6Q29PMtOBprlRhlp != this.__slot_Teu9ik6Q29PMtOBprlRhlp) && global::System.Object.Equals(__p_SB5ygewL9zQLRbZ8xUSEPz, this.__p_SB5ygewL9zQLRbZ8xUSEPz) && global::System.Object.Equals(__p_Tog8BiuHHOlLMM1gwjWMUk, this.__p_Tog8BiuHHOlLMM1gwjWMUk) && global::System.Object.Equals(__p_ViVL0oTQ4h1PC7gYHL0wGw, this.__p_ViVL0oTQ4h1PC7gYHL0wGw) && global::System.Object.Equals(__p_MdvGVBrhBjBMVOk13Cxa6W, this.__p_MdvGVBrhBjBMVOk13Cxa6W) && global::System.Object.Equals(__p_UuINm6Car8HPUhPBnFbCrP, this.__p_UuINm6Car8HPUhPBnFbCrP) && global::System.Object.Equals(__p_HRPQcqIhDIaON4EFmx9WcG, this.__p_HRPQcqIhDIaON4EFmx9WcG) && global::System.Object.Equals(__p_Sx7Q9MxRpaSPz9rSMGlG59, this.__p_Sx7Q9MxRpaSPz9rSMGlG59) && global::System.Object.Equals(__p_Kma9n2kasjxQIO5qRQ4lqJ, this.__p_Kma9n2kasjxQIO5qRQ4lqJ) && global::System.Object.Equals(__p_K3c3sxbN8j9L3o7VZKCUgw, this.__p_K3c3sxbN8j9L3o7VZKCUgw) && global::System.Object.Equals(__p_OmJGpPHmSmkOuoTkF7OwBe, this.__p_OmJGpPHmSmkOuoTkF7OwBe) && global::System.Object.Equals(__p_H6fODEbxK0nQPuNuDvUPpK, this.__p_H6fODEbxK0nQPuNuDvUPpK) && global::System.Object.Equals(__p_FHVeYrP850bP8pGMeSvt1h, this.__p_FHVeYrP850bP8pGMeSvt1h))
             {
-                __local_1__ = __local_0__;
+                updated = result;
             }
             else
             {
-                __local_1__ = new TestDrawFXGraph_P(this);
-                __local_1__.__slot_Teu9ik6Q29PMtOBprlRhlp = __slot_Teu9ik6Q29PMtOBprlRhlp;
-                __local_1__.__p_SB5ygewL9zQLRbZ8xUSEPz = __p_SB5ygewL9zQLRbZ8xUSEPz;
-                __local_1__.__p_Tog8BiuHHOlLMM1gwjWMUk = __p_Tog8BiuHHOlLMM1gwjWMUk;
-                __local_1__.__p_ViVL0oTQ4h1PC7gYHL0wGw = __p_ViVL0oTQ4h1PC7gYHL0wGw;
-                __local_1__.__p_MdvGVBrhBjBMVOk13Cxa6W = __p_MdvGVBrhBjBMVOk13Cxa6W;
-                __local_1__.__p_UuINm6Car8HPUhPBnFbCrP = __p_UuINm6Car8HPUhPBnFbCrP;
-                __local_1__.__p_HRPQcqIhDIaON4EFmx9WcG = __p_HRPQcqIhDIaON4EFmx9WcG;
-                __local_1__.__p_Sx7Q9MxRpaSPz9rSMGlG59 = __p_Sx7Q9MxRpaSPz9rSMGlG59;
-                __local_1__.__p_Kma9n2kasjxQIO5qRQ4lqJ = __p_Kma9n2kasjxQIO5qRQ4lqJ;
-                __local_1__.__p_K3c3sxbN8j9L3o7VZKCUgw = __p_K3c3sxbN8j9L3o7VZKCUgw;
-                __local_1__.__p_OmJGpPHmSmkOuoTkF7OwBe = __p_OmJGpPHmSmkOuoTkF7OwBe;
-                __local_1__.__p_H6fODEbxK0nQPuNuDvUPpK = __p_H6fODEbxK0nQPuNuDvUPpK;
-                __local_1__.__p_FHVeYrP850bP8pGMeSvt1h = __p_FHVeYrP850bP8pGMeSvt1h;
+                updated = new TestDrawFXGraph_P(this);
+                updated.__slot_Teu9ik6Q29PMtOBprlRhlp = __slot_Teu9ik6Q29PMtOBprlRhlp;
+                updated.__p_SB5ygewL9zQLRbZ8xUSEPz = __p_SB5ygewL9zQLRbZ8xUSEPz;
+                updated.__p_Tog8BiuHHOlLMM1gwjWMUk = __p_Tog8BiuHHOlLMM1gwjWMUk;
+                updated.__p_ViVL0oTQ4h1PC7gYHL0wGw = __p_ViVL0oTQ4h1PC7gYHL0wGw;
+                updated.__p_MdvGVBrhBjBMVOk13Cxa6W = __p_MdvGVBrhBjBMVOk13Cxa6W;
+                updated.__p_UuINm6Car8HPUhPBnFbCrP = __p_UuINm6Car8HPUhPBnFbCrP;
+                updated.__p_HRPQcqIhDIaON4EFmx9WcG = __p_HRPQcqIhDIaON4EFmx9WcG;
+                updated.__p_Sx7Q9MxRpaSPz9rSMGlG59 = __p_Sx7Q9MxRpaSPz9rSMGlG59;
+                updated.__p_Kma9n2kasjxQIO5qRQ4lqJ = __p_Kma9n2kasjxQIO5qRQ4lqJ;
+                updated.__p_K3c3sxbN8j9L3o7VZKCUgw = __p_K3c3sxbN8j9L3o7VZKCUgw;
+                updated.__p_OmJGpPHmSmkOuoTkF7OwBe = __p_OmJGpPHmSmkOuoTkF7OwBe;
+                updated.__p_H6fODEbxK0nQPuNuDvUPpK = __p_H6fODEbxK0nQPuNuDvUPpK;
+                updated.__p_FHVeYrP850bP8pGMeSvt1h = __p_FHVeYrP850bP8pGMeSvt1h;
             }
-            __local_0__ = __local_1__;
+            result = updated;
         }
         else
         {
@@ -411,7 +411,7 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
             this.__p_H6fODEbxK0nQPuNuDvUPpK = __p_H6fODEbxK0nQPuNuDvUPpK;
             this.__p_FHVeYrP850bP8pGMeSvt1h = __p_FHVeYrP850bP8pGMeSvt1h;
         }
-        return __local_0__;
+        return result;
     }
 
     /// <summary>
