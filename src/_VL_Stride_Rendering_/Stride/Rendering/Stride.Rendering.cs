@@ -21,8 +21,8 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         public static _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.OnlyInspector)]VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("PwY6LKPeo6iO0yovVrdC7t", "Id9B818kJPhG3ChPb2AOPM");
-            var instance_20 = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return instance_20.__Create__(Node_Context);
+            var instance = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
         [VL.AppServices.CompilerServices.ElementAttribute()]
@@ -68,142 +68,142 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         [return: VL.Core.Import.PinAttribute(Name = "State Output", IsState = true)]
         public _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P Update([VL.Core.Import.PinAttribute(Name = "Input")]global::Stride.Rendering.IGraphicsRendererBase Input_In, [VL.Core.Import.PinAttribute(Name = "Initial Interest")]global::Stride.Core.Mathematics.Vector3 Initial_Interest_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false), VL.Core.Import.PinAttribute(Name = "Initial Yaw")]float Initial_Yaw_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("-0.05", false), VL.Core.Import.PinAttribute(Name = "Initial Pitch")]float Initial_Pitch_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("-5", false), VL.Core.Import.PinAttribute(Name = "Initial Distance")]float Initial_Distance_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0.2", false), VL.Core.Import.PinAttribute(Name = "Initial FOV")]float Initial_FOV_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0.05", false), VL.Core.Import.PinAttribute(Name = "Near Plane")]float Near_Plane_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("100", false), VL.Core.Import.PinAttribute(Name = "Far Plane")]float Far_Plane_In, [VL.Core.Import.PinAttribute(Name = "Reset")]bool Reset_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false), VL.Core.Import.PinAttribute(Name = "Enabled")]bool Enabled_In, [VL.Core.Import.PinAttribute(Name = "Output")]out global::Stride.Rendering.IGraphicsRendererBase Output_Out, [VL.Core.Import.PinAttribute(Name = "View Projection")]out global::Stride.Core.Mathematics.Matrix View_Projection_Out, [VL.Core.Import.PinAttribute(Name = "View")]out global::Stride.Core.Mathematics.Matrix View_Out, [VL.Core.Import.PinAttribute(Name = "Projection")]out global::Stride.Core.Mathematics.Matrix Projection_Out, [VL.Core.Import.PinAttribute(Name = "Inverse View")]out global::Stride.Core.Mathematics.Matrix Inverse_View_Out, [VL.Core.Import.PinAttribute(Name = "Position")]out global::Stride.Core.Mathematics.Vector3 Position_Out, [VL.Core.Import.PinAttribute(Name = "Interest")]out global::Stride.Core.Mathematics.Vector3 Interest_Out, [VL.Core.Import.PinAttribute(Name = "FOV")]out float FOV_Out, [VL.Core.Import.PinAttribute(Name = "Distance")]out float Distance_Out, [VL.Core.Import.PinAttribute(Name = "Idle")]out bool Idle_Out)
         {
-            var nc_21 = base.__GetContext__();
-            var __auto_0 = Input_In;
-            var do_1 = default(bool);
-            var __auto_1 = default(bool);
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In, out do_1, out __auto_1);
-            var gp_1 = Enabled_In;
-            var gq = default(bool);
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(do_1, gp_1, out gq);
-            var gr = __p_Ix3EZVJUlVOOLn0SSC6tPz;
-            var gs = default(_CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>);
+            var nodeContext = base.__GetContext__();
+            var inputRenderer = Input_In;
+            var isAssigned = default(bool);
+            var isNotAssigned = default(bool);
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In, out isAssigned, out isNotAssigned);
+            var enabled = Enabled_In;
+            var renderEnabled = default(bool);
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, enabled, out renderEnabled);
+            var stateReferenceHolder = __p_Ix3EZVJUlVOOLn0SSC6tPz;
+            var stateReference = default(_CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>);
             // The camera state is kept behind a reference to a reference so the draw delegate can
             // publish new states through the inner reference without replacing the node's own
             // field.
-            gr = gr.Data_(out gs);
-            var gt = default(_VL_Cameras_.Editors._3D.CameraState_R);
-            var Output_16 = gs.Data_(out gt);
-            var gu = default(global::Stride.Rendering.IGraphicsRendererBase);
+            stateReferenceHolder = stateReferenceHolder.Data_(out stateReference);
+            var cameraState = default(_VL_Cameras_.Editors._3D.CameraState_R);
+            var sharedStateReference = stateReference.Data_(out cameraState);
+            var chosenRenderer = default(global::Stride.Rendering.IGraphicsRendererBase);
             // The holder for the custom renderer is stored as object and restored here; it stays
             // null until the node is first enabled with an assigned input.
-            var gv = VL.AppServices.CompilationHelper.Restore<_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y>(__if_Uw7R3zFgNMALBVlKq46QVR, nc_21);
-            var gw = default(global::Stride.Rendering.IGraphicsRendererBase);
-            var gx = default(global::Stride.Core.Mathematics.Matrix);
-            var gy = default(global::Stride.Core.Mathematics.Matrix);
-            var gz = default(global::Stride.Core.Mathematics.Matrix);
-            var ha = default(global::Stride.Core.Mathematics.Matrix);
-            var hb = default(global::Stride.Core.Mathematics.Vector3);
-            var hc = default(global::Stride.Core.Mathematics.Vector3);
-            var hd = default(float);
-            var he = default(float);
+            var customRendererHolder = VL.AppServices.CompilationHelper.Restore<_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y>(__if_Uw7R3zFgNMALBVlKq46QVR, nodeContext);
+            var output = default(global::Stride.Rendering.IGraphicsRendererBase);
+            var viewProjection = default(global::Stride.Core.Mathematics.Matrix);
+            var view = default(global::Stride.Core.Mathematics.Matrix);
+            var projection = default(global::Stride.Core.Mathematics.Matrix);
+            var inverseView = default(global::Stride.Core.Mathematics.Matrix);
+            var position = default(global::Stride.Core.Mathematics.Vector3);
+            var interest = default(global::Stride.Core.Mathematics.Vector3);
+            var fov = default(float);
+            var distance = default(float);
             var hf = default(bool);
             var hg = default(int);
             var hh = default(bool);
-            var hi = default(bool);
-            var hj = default(global::Stride.Core.Mathematics.Matrix);
-            var hk = default(global::Stride.Core.Mathematics.Matrix);
-            var hl = default(global::Stride.Core.Mathematics.Matrix);
-            var hm = default(global::Stride.Core.Mathematics.Matrix);
-            var hn = default(global::Stride.Core.Mathematics.Vector3);
-            var ho = default(global::Stride.Core.Mathematics.Vector3);
-            var hp = default(float);
-            var hq = default(float);
-            var hr = default(bool);
-            var hs = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P);
+            var idle = default(bool);
+            var viewProjectionOutput = default(global::Stride.Core.Mathematics.Matrix);
+            var viewOutput = default(global::Stride.Core.Mathematics.Matrix);
+            var projectionOutput = default(global::Stride.Core.Mathematics.Matrix);
+            var inverseViewOutput = default(global::Stride.Core.Mathematics.Matrix);
+            var positionOutput = default(global::Stride.Core.Mathematics.Vector3);
+            var interestOutput = default(global::Stride.Core.Mathematics.Vector3);
+            var fovOutput = default(float);
+            var distanceOutput = default(float);
+            var idleOutput = default(bool);
+            var result = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P);
             // Custom rendering runs only when an input renderer is assigned and Enabled is true;
             // otherwise the input is passed straight through and no camera input is processed.
-            if (gq)
+            if (renderEnabled)
             {
-                var ht = default(CustomRenderer_P<object>);
-                var hw = default(global::Stride.Rendering.Compositing.ISceneRenderer);
+                var customRendererNode = default(CustomRenderer_P<object>);
+                var sceneRenderer = default(global::Stride.Rendering.Compositing.ISceneRenderer);
                 // The custom renderer and its holder are created lazily on the first enabled frame
                 // and then reused, so disabling and re-enabling keeps the same camera state.
-                if (gv == null)
+                if (customRendererHolder == null)
                 {
-                    gv = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y();
-                    var hx = CustomRenderer_P<object>.Create(nc_21.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "MppdP9zBbEXUokQvaC48Mb"));
-                    gv.__p_MplnP0cPrXFNfmJtxC41Lz = hx;
+                    customRendererHolder = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y();
+                    var newCustomRendererNode = CustomRenderer_P<object>.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "MppdP9zBbEXUokQvaC48Mb"));
+                    customRendererHolder.__p_MplnP0cPrXFNfmJtxC41Lz = newCustomRendererNode;
                 }
-                ht = gv.__p_MplnP0cPrXFNfmJtxC41Lz;
+                customRendererNode = customRendererHolder.__p_MplnP0cPrXFNfmJtxC41Lz;
                 // This delegate runs inside the custom renderer's draw call, not during Update, so
                 // it captures the pin values of the Update that created it and reads the shared
-                // state reference captured in Output_16.
-                var hu = new System.Func<object, global::Stride.Rendering.RenderDrawContext, object>((s_26, Input_1_In_27) =>
+                // state reference captured in sharedStateReference.
+                var updateDrawState = new System.Func<object, global::Stride.Rendering.RenderDrawContext, object>((drawStateObject, drawContextIn) =>
                 {
                     // The app host is made current only if none is, so nested calls inside an
                     // existing host keep that host.
                     using (this.__GetAppHost__().MakeCurrentIfNone())
                     {
-                        var ic = VL.AppServices.CompilationHelper.Restore<_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0>(s_26, nc_21);
-                        var jm = Input_1_In_27;
-                        var id = jm.RenderContext;
-                        var ie = jm.CommandList;
-                        var if_ = jm;
-                        var ig = default(global::Stride.Graphics.Texture);
-                        var ih = default(global::Stride.Core.Mathematics.Int2);
-                        var ii = default(global::Stride.Graphics.PixelFormat);
-                        var ij = default(bool);
+                        var drawState = VL.AppServices.CompilationHelper.Restore<_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0>(drawStateObject, nodeContext);
+                        var drawContext = drawContextIn;
+                        var renderContext = drawContext.RenderContext;
+                        var commandList = drawContext.CommandList;
+                        var inputDrawContext = drawContext;
+                        var renderTarget = default(global::Stride.Graphics.Texture);
+                        var viewSize = default(global::Stride.Core.Mathematics.Int2);
+                        var viewFormat = default(global::Stride.Graphics.PixelFormat);
+                        var renderTargetExists = default(bool);
                         // The size is taken from the command list's current render target at draw
                         // time, so the aspect ratio follows whatever target this renderer is drawn
                         // into, not a fixed window size.
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.Texture._Operations_.ViewSize(ie.RenderTarget, out ig, out ih, out ii, out ij);
-                        var ik = default(int);
-                        var il = default(int);
-                        _CoreLibBasics_.Primitive.Int2._Operations_.Int2_Split(ih, out ik, out il);
-                        float jn = ik;
-                        float im_1 = il;
-                        var in_1 = default(float);
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.Texture._Operations_.ViewSize(commandList.RenderTarget, out renderTarget, out viewSize, out viewFormat, out renderTargetExists);
+                        var width = default(int);
+                        var height = default(int);
+                        _CoreLibBasics_.Primitive.Int2._Operations_.Int2_Split(viewSize, out width, out height);
+                        float widthFloat = width;
+                        float heightFloat = height;
+                        var aspectRatio = default(float);
                         // The aspect ratio is width divided by height in floating point; a 1920 by
                         // 1080 target gives about 1.778. A zero height yields infinity or NaN
                         // rather than an exception.
-                        _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(jn, im_1, out in_1);
+                        _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(widthFloat, heightFloat, out aspectRatio);
                         // Mouse and keyboard input for the camera are read from the window that
                         // owns this render context, so the camera reacts to the window it is drawn
                         // into.
-                        var io = VL.Stride.Input.InputExtensions.GetWindowInputSource(id);
-                        var ip = ic.__p_Ds4KcboeEdBPbDQHtfxTkM;
-                        var iq = default(_VL_Cameras_.Editors._3D.CameraState_R);
+                        var windowInputSource = VL.Stride.Input.InputExtensions.GetWindowInputSource(renderContext);
+                        var cameraLogicNode = drawState.__p_Ds4KcboeEdBPbDQHtfxTkM;
+                        var newCameraState = default(_VL_Cameras_.Editors._3D.CameraState_R);
                         // The initial values only seed the camera; later frames keep the state
                         // held by the camera logic node until Reset is set.
-                        ip = ip.Update(Initial_Interest_In, Initial_Yaw_In, Initial_Pitch_In, Initial_Distance_In, Initial_FOV_In, in_1, Near_Plane_In, Far_Plane_In, io, Reset_In, out iq);
-                        var ir = default(_VL_Cameras_.Editors._3D.CameraState_R);
-                        var is_1 = default(global::Stride.Core.Mathematics.Matrix);
-                        var it = default(global::Stride.Core.Mathematics.Matrix);
-                        var iu = default(global::Stride.Core.Mathematics.Matrix);
-                        var iv = default(global::Stride.Core.Mathematics.Matrix);
-                        var iw = default(global::Stride.Core.Mathematics.Vector3);
-                        var ix = default(global::Stride.Core.Mathematics.Vector3);
-                        var iy = default(float);
-                        var iz = default(float);
+                        cameraLogicNode = cameraLogicNode.Update(Initial_Interest_In, Initial_Yaw_In, Initial_Pitch_In, Initial_Distance_In, Initial_FOV_In, aspectRatio, Near_Plane_In, Far_Plane_In, windowInputSource, Reset_In, out newCameraState);
+                        var splitCameraState = default(_VL_Cameras_.Editors._3D.CameraState_R);
+                        var cameraViewProjection = default(global::Stride.Core.Mathematics.Matrix);
+                        var cameraView = default(global::Stride.Core.Mathematics.Matrix);
+                        var cameraProjection = default(global::Stride.Core.Mathematics.Matrix);
+                        var cameraInverseView = default(global::Stride.Core.Mathematics.Matrix);
+                        var cameraPosition = default(global::Stride.Core.Mathematics.Vector3);
+                        var cameraInterest = default(global::Stride.Core.Mathematics.Vector3);
+                        var cameraFov = default(float);
+                        var cameraDistance = default(float);
                         var ja = default(bool);
                         var jb = default(int);
                         var jc = default(bool);
-                        var jd = default(bool);
-                        ir = iq.Split(out is_1, out it, out iu, out iv, out iw, out ix, out iy, out iz, out ja, out jb, out jc, out jd);
-                        var je = ic.__p_KiiQjA6mvmrLAl8CbssY4Y;
-                        var jf = default(global::Stride.Rendering.RenderView);
+                        var cameraIdle = default(bool);
+                        splitCameraState = newCameraState.Split(out cameraViewProjection, out cameraView, out cameraProjection, out cameraInverseView, out cameraPosition, out cameraInterest, out cameraFov, out cameraDistance, out ja, out jb, out jc, out cameraIdle);
+                        var renderViewNode = drawState.__p_KiiQjA6mvmrLAl8CbssY4Y;
+                        var renderView = default(global::Stride.Rendering.RenderView);
                         // The view and projection come from the freshly updated camera state, so
                         // the wrapped content is drawn with this frame's input already applied.
-                        je = je.Update(it, iu, Near_Plane_In, Far_Plane_In, out jf);
+                        renderViewNode = renderViewNode.Update(cameraView, cameraProjection, Near_Plane_In, Far_Plane_In, out renderView);
                         // The render view is pushed only around the wrapped Draw call and restored
                         // on dispose, so renderers drawn after this one keep the view that was
                         // current before it.
-                        using (var jk = id.PushRenderViewAndRestore(jf))
+                        using (var renderViewScope = renderContext.PushRenderViewAndRestore(renderView))
                         {
-                            __auto_0.Draw(@if_);
+                            inputRenderer.Draw(inputDrawContext);
                         }
-                        var jg = ic.__p_PgEiV3ClreFOTfkNnEdpn5;
-                        var jh = default(bool);
-                        var ji = default(bool);
-                        jg = jg.Update(ir, out jh, out ji);
-                        var jj = Output_16;
+                        var changedNode = drawState.__p_PgEiV3ClreFOTfkNnEdpn5;
+                        var stateChanged = default(bool);
+                        var changedOutput = default(bool);
+                        changedNode = changedNode.Update(splitCameraState, out stateChanged, out changedOutput);
+                        var sharedReference = sharedStateReference;
                         // The shared camera state is written only when the Changed node reports a
                         // change, so unchanged frames leave the reference untouched and downstream
                         // readers see the same value.
-                        if (jh)
+                        if (stateChanged)
                         {
-                            jj = jj.SetData(ir);
+                            sharedReference = sharedReference.SetData(splitCameraState);
                         }
                         // When the context is immutable, the draw state is never mutated in place:
                         // the same instance is kept if every slot and child node is unchanged,
@@ -211,148 +211,148 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
                         // state stays valid.
                         if (base.__GetContext__().IsImmutable)
                         {
-                            var jo = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0);
+                            var updatedDrawState = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0);
                             // The comparison covers every stored field, so a change in any one of
                             // them, including the width slot, produces a new state object rather
                             // than an update of the shared one.
-                            if (ik == ic.__slot_DTt8veCQ2kTPvXF6G3IPjv && object.Equals(ip, ic.__p_Ds4KcboeEdBPbDQHtfxTkM) && object.Equals(je, ic.__p_KiiQjA6mvmrLAl8CbssY4Y) && object.Equals(jg, ic.__p_PgEiV3ClreFOTfkNnEdpn5) && jd == ic.__slot_JlpARXrXWfaMniUMd9hraU)
+                            if (width == drawState.__slot_DTt8veCQ2kTPvXF6G3IPjv && object.Equals(cameraLogicNode, drawState.__p_Ds4KcboeEdBPbDQHtfxTkM) && object.Equals(renderViewNode, drawState.__p_KiiQjA6mvmrLAl8CbssY4Y) && object.Equals(changedNode, drawState.__p_PgEiV3ClreFOTfkNnEdpn5) && cameraIdle == drawState.__slot_JlpARXrXWfaMniUMd9hraU)
                             {
-                                jo = ic;
+                                updatedDrawState = drawState;
                             }
                             else
                             {
-                                jo = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0(ic);
+                                updatedDrawState = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0(drawState);
                                 // The width is an int here but the slot is a float, so it is
                                 // widened on assignment; widths beyond 16,777,216 would lose
                                 // precision, which no real render target reaches.
-                                jo.__slot_DTt8veCQ2kTPvXF6G3IPjv = ik;
-                                jo.__p_Ds4KcboeEdBPbDQHtfxTkM = ip;
-                                jo.__p_KiiQjA6mvmrLAl8CbssY4Y = je;
-                                jo.__p_PgEiV3ClreFOTfkNnEdpn5 = jg;
-                                jo.__slot_JlpARXrXWfaMniUMd9hraU = jd;
+                                updatedDrawState.__slot_DTt8veCQ2kTPvXF6G3IPjv = width;
+                                updatedDrawState.__p_Ds4KcboeEdBPbDQHtfxTkM = cameraLogicNode;
+                                updatedDrawState.__p_KiiQjA6mvmrLAl8CbssY4Y = renderViewNode;
+                                updatedDrawState.__p_PgEiV3ClreFOTfkNnEdpn5 = changedNode;
+                                updatedDrawState.__slot_JlpARXrXWfaMniUMd9hraU = cameraIdle;
                             }
-                            ic = jo;
+                            drawState = updatedDrawState;
                         }
                         else
                         {
-                            ic.__slot_DTt8veCQ2kTPvXF6G3IPjv = ik;
-                            ic.__p_Ds4KcboeEdBPbDQHtfxTkM = ip;
-                            ic.__p_KiiQjA6mvmrLAl8CbssY4Y = je;
-                            ic.__p_PgEiV3ClreFOTfkNnEdpn5 = jg;
-                            ic.__slot_JlpARXrXWfaMniUMd9hraU = jd;
+                            drawState.__slot_DTt8veCQ2kTPvXF6G3IPjv = width;
+                            drawState.__p_Ds4KcboeEdBPbDQHtfxTkM = cameraLogicNode;
+                            drawState.__p_KiiQjA6mvmrLAl8CbssY4Y = renderViewNode;
+                            drawState.__p_PgEiV3ClreFOTfkNnEdpn5 = changedNode;
+                            drawState.__slot_JlpARXrXWfaMniUMd9hraU = cameraIdle;
                         }
-                        return ic;
+                        return drawState;
                     }
                 }
                 );
-                var hv = new System.Func<object>(() =>
+                var createDrawState = new System.Func<object>(() =>
                 {
                     using (this.__GetAppHost__().MakeCurrentIfNone())
                     {
                         // This factory builds the per-draw state the first time the custom
                         // renderer needs it; the width slot starts at 0 and the child nodes each
                         // get their own sub-context.
-                        var ju = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0()
+                        var newDrawState = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__G8W9UZ9ShRKOxo5CoGzJB0()
                         {
                             __slot_DTt8veCQ2kTPvXF6G3IPjv = 0
                         };
-                        var jp = ju.__p_Ds4KcboeEdBPbDQHtfxTkM;
-                        jp = _VL_Stride_Cameras_.Stride.Cameras.CameraLogic_P.Create(nc_21.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ds6UpvjdMcHCyAAFryxAdG"));
-                        ju.__p_Ds4KcboeEdBPbDQHtfxTkM = jp;
-                        var jq = ju.__p_KiiQjA6mvmrLAl8CbssY4Y;
-                        jq = RenderView_P.Create(nc_21.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "KibLdD9njkgUUp8ItftQ2M"));
-                        ju.__p_KiiQjA6mvmrLAl8CbssY4Y = jq;
-                        var jr = ju.__p_PgEiV3ClreFOTfkNnEdpn5;
-                        var jv = nc_21.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "PgKdA1YrkuMZKgrMdEvfl1");
-                        var js = true;
+                        var cameraLogicNode = newDrawState.__p_Ds4KcboeEdBPbDQHtfxTkM;
+                        cameraLogicNode = _VL_Stride_Cameras_.Stride.Cameras.CameraLogic_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ds6UpvjdMcHCyAAFryxAdG"));
+                        newDrawState.__p_Ds4KcboeEdBPbDQHtfxTkM = cameraLogicNode;
+                        var renderViewNode = newDrawState.__p_KiiQjA6mvmrLAl8CbssY4Y;
+                        renderViewNode = RenderView_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "KibLdD9njkgUUp8ItftQ2M"));
+                        newDrawState.__p_KiiQjA6mvmrLAl8CbssY4Y = renderViewNode;
+                        var changedNode = newDrawState.__p_PgEiV3ClreFOTfkNnEdpn5;
+                        var changedContext = nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "PgKdA1YrkuMZKgrMdEvfl1");
+                        var changedOnCreate = true;
                         // The Changed node is created with true as its second argument, so the
                         // first camera state is meant to count as a change and gets published to
                         // the shared reference on the first frame.
-                        jr = _CoreLibBasics_.Control.Changed_P<_VL_Cameras_.Editors._3D.CameraState_R>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(jv, js);
-                        ju.__p_PgEiV3ClreFOTfkNnEdpn5 = jr;
-                        return ju;
+                        changedNode = _CoreLibBasics_.Control.Changed_P<_VL_Cameras_.Editors._3D.CameraState_R>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(changedContext, changedOnCreate);
+                        newDrawState.__p_PgEiV3ClreFOTfkNnEdpn5 = changedNode;
+                        return newDrawState;
                     }
                 }
                 );
-                var hz_1 = ht;
-                var hy_1 = hu;
-                ht = hz_1.Update(hv, hy_1, out hw);
-                gu = hw;
+                var customRendererToUpdate = customRendererNode;
+                var updateFunc = updateDrawState;
+                customRendererNode = customRendererToUpdate.Update(createDrawState, updateFunc, out sceneRenderer);
+                chosenRenderer = sceneRenderer;
                 // The holder is replaced with a copy only if the custom renderer instance changed,
                 // keeping earlier snapshots of the holder unaltered in an immutable context.
                 if (base.__GetContext__().IsImmutable)
                 {
-                    var ia = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y);
-                    if (object.Equals(ht, gv.__p_MplnP0cPrXFNfmJtxC41Lz))
+                    var updatedHolder = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y);
+                    if (object.Equals(customRendererNode, customRendererHolder.__p_MplnP0cPrXFNfmJtxC41Lz))
                     {
-                        ia = gv;
+                        updatedHolder = customRendererHolder;
                     }
                     else
                     {
-                        ia = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y(gv);
-                        ia.__p_MplnP0cPrXFNfmJtxC41Lz = ht;
+                        updatedHolder = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P.__HyNO2Ii5RAnLbLMNPy8C0y(customRendererHolder);
+                        updatedHolder.__p_MplnP0cPrXFNfmJtxC41Lz = customRendererNode;
                     }
-                    gv = ia;
+                    customRendererHolder = updatedHolder;
                 }
                 else
                 {
-                    gv.__p_MplnP0cPrXFNfmJtxC41Lz = ht;
+                    customRendererHolder.__p_MplnP0cPrXFNfmJtxC41Lz = customRendererNode;
                 }
             }
             else
             {
                 // When bypassed, the output is the raw input renderer, possibly null, drawn with
                 // whatever view the caller already has.
-                gu = __auto_0;
+                chosenRenderer = inputRenderer;
             }
-            gw = gu;
+            output = chosenRenderer;
             // The outputs come from the state read at the start of Update, which the draw delegate
             // writes during rendering, so the matrices and position lag the drawn frame by one
             // Update.
-            gt.Split(out gx, out gy, out gz, out ha, out hb, out hc, out hd, out he, out hf, out hg, out hh, out hi);
-            hj = gx;
-            hk = gy;
-            hl = gz;
-            hm = ha;
-            hn = hb;
-            ho = hc;
-            hp = hd;
-            hq = he;
-            hr = hi;
-            Output_Out = gw;
-            View_Projection_Out = hj;
-            View_Out = hk;
-            Projection_Out = hl;
-            Inverse_View_Out = hm;
-            Position_Out = hn;
-            Interest_Out = ho;
-            FOV_Out = hp;
-            Distance_Out = hq;
-            Idle_Out = hr;
-            hs = this;
+            cameraState.Split(out viewProjection, out view, out projection, out inverseView, out position, out interest, out fov, out distance, out hf, out hg, out hh, out idle);
+            viewProjectionOutput = viewProjection;
+            viewOutput = view;
+            projectionOutput = projection;
+            inverseViewOutput = inverseView;
+            positionOutput = position;
+            interestOutput = interest;
+            fovOutput = fov;
+            distanceOutput = distance;
+            idleOutput = idle;
+            Output_Out = output;
+            View_Projection_Out = viewProjectionOutput;
+            View_Out = viewOutput;
+            Projection_Out = projectionOutput;
+            Inverse_View_Out = inverseViewOutput;
+            Position_Out = positionOutput;
+            Interest_Out = interestOutput;
+            FOV_Out = fovOutput;
+            Distance_Out = distanceOutput;
+            Idle_Out = idleOutput;
+            result = this;
             // The node itself follows the same immutable rule as the draw state: it is copied only
             // when the reference or the holder object changed.
             if (base.__GetContext__().IsImmutable)
             {
-                var ib = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P);
-                if (object.Equals(gr, __p_Ix3EZVJUlVOOLn0SSC6tPz) && object.Equals(gv, __if_Uw7R3zFgNMALBVlKq46QVR))
+                var updated = default(_VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P);
+                if (object.Equals(stateReferenceHolder, __p_Ix3EZVJUlVOOLn0SSC6tPz) && object.Equals(customRendererHolder, __if_Uw7R3zFgNMALBVlKq46QVR))
                 {
-                    ib = hs;
+                    updated = result;
                 }
                 else
                 {
-                    ib = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P(this);
-                    ib.__p_Ix3EZVJUlVOOLn0SSC6tPz = gr;
-                    ib.__if_Uw7R3zFgNMALBVlKq46QVR = gv;
+                    updated = new _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P(this);
+                    updated.__p_Ix3EZVJUlVOOLn0SSC6tPz = stateReferenceHolder;
+                    updated.__if_Uw7R3zFgNMALBVlKq46QVR = customRendererHolder;
                 }
-                hs = ib;
+                result = updated;
             }
             else
             {
-                __p_Ix3EZVJUlVOOLn0SSC6tPz = gr;
-                __if_Uw7R3zFgNMALBVlKq46QVR = gv;
+                __p_Ix3EZVJUlVOOLn0SSC6tPz = stateReferenceHolder;
+                __if_Uw7R3zFgNMALBVlKq46QVR = customRendererHolder;
             }
-            return hs;
+            return result;
         }
         [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.App)]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
@@ -361,24 +361,24 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
             // Deep nesting of node creation throws InsufficientExecutionStackException here rather
             // than crashing the process with a stack overflow.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var nc_42 = Node_Context;
-            var gp_2 = __p_Ix3EZVJUlVOOLn0SSC6tPz;
-            var nc_44 = nc_42.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ix2WHVOAyKRDEv6GNX1nYm");
+            var context = Node_Context;
+            var stateReferenceHolder = __p_Ix3EZVJUlVOOLn0SSC6tPz;
+            var holderContext = context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ix2WHVOAyKRDEv6GNX1nYm");
             // Both reference levels start out holding defaults, so the outputs read a default
             // camera state until the first draw publishes one.
-            var by_2 = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            gp_2 = _CoreLibBasics_.Primitive.Reference_C<_CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(nc_44, by_2);
-            var gq_1 = this;
-            __p_Ix3EZVJUlVOOLn0SSC6tPz = gp_2;
-            return gq_1;
+            var innerReference = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
+            stateReferenceHolder = _CoreLibBasics_.Primitive.Reference_C<_CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(holderContext, innerReference);
+            var result = this;
+            __p_Ix3EZVJUlVOOLn0SSC6tPz = stateReferenceHolder;
+            return result;
         }
         [VL.Core.Import.SmellAttribute(VL.Core.SymbolSmell.App)]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public _VL_Stride_Rendering_.Stride.Rendering.OrbitCameraRenderer_P __CreateDefault__()
         {
-            var gq_2 = this;
+            var result = this;
             __p_Ix3EZVJUlVOOLn0SSC6tPz = _CoreLibBasics_.Primitive.Reference_C<_CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            return gq_2;
+            return result;
         }
         // Node dispose
         public void Dispose()
