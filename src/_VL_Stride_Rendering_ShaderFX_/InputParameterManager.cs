@@ -103,100 +103,100 @@ namespace _VL_Stride_Rendering_ShaderFX_
 			[return: global::VL.Core.Import.PinAttribute(IsState = true)]
 			public InputParameterManager_P Update<T>([global::VL.Core.Import.PinAttribute(Name = "Input")] global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T> Input_In, global::VL.Lib.Collections.Spread<IInputSetter_I> Input_Setter_In)
 			{
-				var __state__ = __GetContext__();
-				var ho = Input_In;
-				var by = ho.ParameterCollections;
-				var @do = ho;
-				var gp = Input_Setter_In;
+				var nodeContext = __GetContext__();
+				var computeNode = Input_In;
+				var parameterCollections = computeNode.ParameterCollections;
+				var shaderNode = computeNode;
+				var inputSetters = Input_Setter_In;
 				// A default (never-updated) loop field starts as a fresh, empty lifetime manager.
-				var gq = __loop_AsL4SKdAZkdNbFWArtJ1Hb.IsDefault ? new VL.AppServices.CompilerServices.Intrinsics.LifetimeManager(new System.Collections.Generic.List<object>()) : __loop_AsL4SKdAZkdNbFWArtJ1Hb;
-				var gr = gq.GetIterator(__state__);
+				var lifetimeManager = __loop_AsL4SKdAZkdNbFWArtJ1Hb.IsDefault ? new VL.AppServices.CompilerServices.Intrinsics.LifetimeManager(new System.Collections.Generic.List<object>()) : __loop_AsL4SKdAZkdNbFWArtJ1Hb;
+				var slotIterator = lifetimeManager.GetIterator(nodeContext);
 				// Commit in finally keeps the lifetime manager consistent even if a setter throws
 				// part-way through the loop.
 				try
 				{
-					int gt = 0;
-					foreach (var hq in by.AsSpan<global::Stride.Rendering.ParameterCollection>())
+					int collectionIndex = 0;
+					foreach (var parameterCollection in parameterCollections.AsSpan<global::Stride.Rendering.ParameterCollection>())
 					{
 						// Each parameter collection owns one per-iteration state slot, matched by
 						// position. If the collection count shrinks, the commit in the finally
 						// block drops the surplus slots.
-						if (!gr.MoveNext<__TVzex4Qo9WHMvNaJb8U9Ze>(out var gw))
-						    gr.Add(gw = new __TVzex4Qo9WHMvNaJb8U9Ze());
+						if (!slotIterator.MoveNext<__TVzex4Qo9WHMvNaJb8U9Ze>(out var collectionState))
+						    slotIterator.Add(collectionState = new __TVzex4Qo9WHMvNaJb8U9Ze());
 					    // LayoutCounter is part of the cache key. If it were left out, a
 					    // collection whose parameter layout changed would keep setters bound to
 					    // stale accessors.
-					    var gx = hq.LayoutCounter;
-	var gy = hq;
-	var hr = 0;
-var gz = false; 
-var ha = gw.__cache_UYUQj1TrF2jOvJRzAmVF7q;
-if (ha == null)
-    ha = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.ParameterCollection, int>, System.ValueTuple>(System.ValueTuple.Create());
-var hb = new System.ValueTuple<global::Stride.Rendering.ParameterCollection, int>(gy, gx);
-var hc = ha.Outputs;
+					    var layoutCounter = parameterCollection.LayoutCounter;
+	var keyCollection = parameterCollection;
+	var forceUpdate = 0;
+var disposeCachedOutputs = false; 
+var cache = collectionState.__cache_UYUQj1TrF2jOvJRzAmVF7q;
+if (cache == null)
+    cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.ParameterCollection, int>, System.ValueTuple>(System.ValueTuple.Create());
+var cacheKey = new System.ValueTuple<global::Stride.Rendering.ParameterCollection, int>(keyCollection, layoutCounter);
+var cachedOutputs = cache.Outputs;
 // Setters run only when this collection's (collection, LayoutCounter) key differs from the last
 // call's key. A collection whose layout is unchanged is skipped, so after a layout change the
 // accessors are rebuilt once rather than on every frame.
-if (hr != 0 || ha.InputsChanged(hb))
+if (forceUpdate != 0 || cache.InputsChanged(cacheKey))
 {
-    // gz is always false here, so the cached outputs are never disposed before recomputing. The
+    // disposeCachedOutputs is always false here, so the cached outputs are never disposed before recomputing. The
     // cache holds only an empty tuple.
-    if (gz)
-        ha.DisposeOutputs();
+    if (disposeCachedOutputs)
+        cache.DisposeOutputs();
     
-            var hd = @do.ShaderClass;
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(hd, out var he, out var hf);
+            var shaderClass = shaderNode.ShaderClass;
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(shaderClass, out var hasShaderClass, out var hasNoShaderClass);
             // Without an assigned shader class there is no class name to bind against. The cache
             // key is still recorded, so nothing is retried until the collection or its counter
             // changes.
-            if (he)
+            if (hasShaderClass)
             {
-                var hg = hd.ClassName;
-                int hh = 0;
+                var className = shaderClass.ClassName;
+                int setterIndex = 0;
                 // Every setter receives the whole ParameterCollections of the node, not only the
-                // current collection hq. With three collections and two setters, a single layout
+                // current collection parameterCollection. With three collections and two setters, a single layout
                 // change triggers two SetAcessor calls, each given all three collections.
-                foreach (var hk in gp.AsSpan())
+                foreach (var inputSetter in inputSetters.AsSpan())
                 {
-                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(hk, out var hl, out var hm);
-                    var hn = hk;
+                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputSetter, out var isSetterAssigned, out var isSetterNotAssigned);
+                    var setter = inputSetter;
                     // Unassigned (null) entries in the setter spread are skipped. The value
                     // SetAcessor returns is not stored anywhere.
-                    if (hl)
-                        hn = hn.SetAcessor(by, hg);
+                    if (isSetterAssigned)
+                        setter = setter.SetAcessor(parameterCollections, className);
                 
-                    hh++;
+                    setterIndex++;
                 }
             }
         
-    hc = System.ValueTuple.Create();
-    ha = ha.Update(hb, __state__.IsImmutable, gz, null, hc);
+    cachedOutputs = System.ValueTuple.Create();
+    cache = cache.Update(cacheKey, nodeContext.IsImmutable, disposeCachedOutputs, null, cachedOutputs);
 }
 else
-    ha.Update(hb, __state__.IsImmutable, gz);
+    cache.Update(cacheKey, nodeContext.IsImmutable, disposeCachedOutputs);
 // In immutable contexts the state slot is copied rather than mutated, and only when the cache
 // instance actually changed. Mutable contexts write in place.
 if (__GetContext__().IsImmutable)
-    gw = object.Equals(ha, gw.__cache_UYUQj1TrF2jOvJRzAmVF7q) ? gw : new __TVzex4Qo9WHMvNaJb8U9Ze(gw) { __cache_UYUQj1TrF2jOvJRzAmVF7q = ha };
+    collectionState = object.Equals(cache, collectionState.__cache_UYUQj1TrF2jOvJRzAmVF7q) ? collectionState : new __TVzex4Qo9WHMvNaJb8U9Ze(collectionState) { __cache_UYUQj1TrF2jOvJRzAmVF7q = cache };
 else
-    gw.__cache_UYUQj1TrF2jOvJRzAmVF7q = ha;gr.Update(gw);
-						gt++;
+    collectionState.__cache_UYUQj1TrF2jOvJRzAmVF7q = cache;slotIterator.Update(collectionState);
+						collectionIndex++;
 					}
 				}
 				finally
 				{
-					gq = gr.Commit();
+					lifetimeManager = slotIterator.Commit();
 				}
 				
-				var gs = this;
+				var result = this;
 				// In immutable mode a new manager instance is returned only when Commit produced a
 				// different lifetime manager. Otherwise this same instance is returned.
 				if (__GetContext__().IsImmutable)
-					gs = (gq != __loop_AsL4SKdAZkdNbFWArtJ1Hb ? new InputParameterManager_P(this) { __loop_AsL4SKdAZkdNbFWArtJ1Hb = gq } : gs);
+					result = (lifetimeManager != __loop_AsL4SKdAZkdNbFWArtJ1Hb ? new InputParameterManager_P(this) { __loop_AsL4SKdAZkdNbFWArtJ1Hb = lifetimeManager } : result);
 				else
-					__loop_AsL4SKdAZkdNbFWArtJ1Hb = gq;
-				return gs;
+					__loop_AsL4SKdAZkdNbFWArtJ1Hb = lifetimeManager;
+				return result;
 			}
 			
 			[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)14)]
@@ -299,17 +299,17 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
 		[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)6), VL.Core.CompilerServices.ShowCategoryAttribute(true), VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="IPcMWSxHQ5eQH0rauYZpU4")]
 		public static void ByDelegate<T>([VL.Core.Import.PinAttribute(Name = "Get Shader Source")] System.Func<global::Stride.Rendering.Materials.ShaderGeneratorContext, global::Stride.Rendering.Materials.MaterialComputeColorKeys, global::Stride.Shaders.ShaderClassCode> Get_Shader_Source_In, global::VL.Lib.Collections.Spread<System.Collections.Generic.KeyValuePair<string, global::Stride.Rendering.Materials.IComputeNode>> Composition_In, [global::VL.Core.Import.PinAttribute(Name = "Var Name")][global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("ComputeNode", false)] string Var_Name_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out, [global::VL.Core.Import.PinAttribute(Name = "Compute Node")] out global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T> Compute_Node_Out)
 		{
-			var gr = Get_Shader_Source_In;
-			var @as = Composition_In;
-			var by = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(gr, @as);
-			var @do = by;
+			var getShaderSource = Get_Shader_Source_In;
+			var composition = Composition_In;
+			var computeNode = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(getShaderSource, composition);
+			var computeNodeOut = computeNode;
 			// The variable is declared after the node is constructed because it wraps that same
 			// node instance.
-			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Var_Name_In, by, out var gp);
-			var gq = gp;
+			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Var_Name_In, computeNode, out var shaderVar);
+			var shaderVarOut = shaderVar;
 			
-			Output_Out = gq;
-			Compute_Node_Out = @do;
+			Output_Out = shaderVarOut;
+			Compute_Node_Out = computeNodeOut;
 		}
     
 		/// <summary>
@@ -319,26 +319,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
 		[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)6), VL.Core.CompilerServices.ShowCategoryAttribute(true), VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="Px3UYFvFG1tPHRu7d81OHX")]
 		public static void ByName<T>([VL.Core.Import.PinAttribute(Name = "Class Name")] string Class_Name_In, global::VL.Lib.Collections.Spread<System.Collections.Generic.KeyValuePair<string, global::Stride.Rendering.Materials.IComputeNode>> Composition_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out, [global::VL.Core.Import.PinAttribute(Name = "Compute Node")] out global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T> Compute_Node_Out)
 		{
-			var Class_Name_0 = Class_Name_In;
+			var className = Class_Name_In;
 		    // The current app host is captured at node construction. The delegate may run later
 		    // during shader generation on a thread with no current host, and it falls back to this
 		    // captured one.
-		    VL.Core.AppHost __fallback___2 = VL.Core.AppHost.Current;
-			var gs = new System.Func<global::Stride.Rendering.Materials.ShaderGeneratorContext, global::Stride.Rendering.Materials.MaterialComputeColorKeys, global::Stride.Shaders.ShaderClassSource>((Context_In_3, Params_In_4) => {
-			    using (__fallback___2.MakeCurrentIfNone()) {
+		    VL.Core.AppHost fallbackAppHost = VL.Core.AppHost.Current;
+			var getShaderSource = new System.Func<global::Stride.Rendering.Materials.ShaderGeneratorContext, global::Stride.Rendering.Materials.MaterialComputeColorKeys, global::Stride.Shaders.ShaderClassSource>((generatorContext, materialKeys) => {
+			    using (fallbackAppHost.MakeCurrentIfNone()) {
 			        // Creates a new ShaderClassSource on every invocation. Context and parameter
 			        // keys are ignored.
-			        return new global::Stride.Shaders.ShaderClassSource(Class_Name_0);
+			        return new global::Stride.Shaders.ShaderClassSource(className);
 			    }
 			});
-			var @as = Composition_In;
-			var by = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(gs, @as);
-			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Class_Name_In, by, out var @do);
-			var gp = by;
-			var gq = @do;
+			var composition = Composition_In;
+			var computeNode = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(getShaderSource, composition);
+			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Class_Name_In, computeNode, out var shaderVar);
+			var computeNodeOut = computeNode;
+			var shaderVarOut = shaderVar;
 			
-			Output_Out = gq;
-			Compute_Node_Out = gp;
+			Output_Out = shaderVarOut;
+			Compute_Node_Out = computeNodeOut;
 		}
     
 		/// <summary>
@@ -348,23 +348,23 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
 		[VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)6), VL.Core.CompilerServices.ShowCategoryAttribute(true), VL.AppServices.CompilerServices.ElementAttribute(DocumentId="IeOwK5mcmYGQCVIub1SUlp", PersistentId="LZV72ceEoWNMh4SYN2kdOD")]
 		public static void FromSourceCode<T>([VL.Core.Import.PinAttribute(Name = "Class Name")] string Class_Name_In, [VL.Core.Import.PinAttribute(Name = "Shader Source Code")] string Shader_Source_Code_In, global::VL.Lib.Collections.Spread<System.Collections.Generic.KeyValuePair<string, global::Stride.Rendering.Materials.IComputeNode>> Composition_In, [global::VL.Core.Import.PinAttribute(Name = "Output", IsState = true)] out global::VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out, [global::VL.Core.Import.PinAttribute(Name = "Compute Node")] out global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T> Compute_Node_Out)
 		{
-			var Class_Name_0 = Class_Name_In;
-			var Shader_Source_Code_1 = Shader_Source_Code_In;
-		    VL.Core.AppHost __fallback___3 = VL.Core.AppHost.Current;
+			var className = Class_Name_In;
+			var shaderSourceCode = Shader_Source_Code_In;
+		    VL.Core.AppHost fallbackAppHost = VL.Core.AppHost.Current;
 			// The name and code are captured at creation, so later pin changes require a new node.
-			var gs = new System.Func<global::Stride.Rendering.Materials.ShaderGeneratorContext, global::Stride.Rendering.Materials.MaterialComputeColorKeys, global::Stride.Shaders.ShaderClassString>((Context_In_4, Params_In_5) => {
-			    using (__fallback___3.MakeCurrentIfNone()) {
-			        return new global::Stride.Shaders.ShaderClassString(Class_Name_0, Shader_Source_Code_1);
+			var getShaderSource = new System.Func<global::Stride.Rendering.Materials.ShaderGeneratorContext, global::Stride.Rendering.Materials.MaterialComputeColorKeys, global::Stride.Shaders.ShaderClassString>((generatorContext, materialKeys) => {
+			    using (fallbackAppHost.MakeCurrentIfNone()) {
+			        return new global::Stride.Shaders.ShaderClassString(className, shaderSourceCode);
 			    }
 			});
-			var @as = Composition_In;
-			var by = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(gs, @as);
-			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Class_Name_In, by, out var @do);
-			var gp = by;
-			var gq = @do;
+			var composition = Composition_In;
+			var computeNode = new global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>(getShaderSource, composition);
+			_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GenericComputeNode<T>, T>(Class_Name_In, computeNode, out var shaderVar);
+			var computeNodeOut = computeNode;
+			var shaderVarOut = shaderVar;
 			
-			Output_Out = gq;
-			Compute_Node_Out = gp;
+			Output_Out = shaderVarOut;
+			Compute_Node_Out = computeNodeOut;
 		}
     }
 	#pragma warning restore 108
