@@ -9,211 +9,211 @@ namespace _VL_Stride_Rendering_
     {
         public static void One(out int One_Out)
         {
-            int @as;
-            _CoreLibBasics_.Primitive.Integer32._Operations_.One(out @as);
-            One_Out = @as;
+            int one;
+            _CoreLibBasics_.Primitive.Integer32._Operations_.One(out one);
+            One_Out = one;
         }
         public static void Max(int Input_In, int Input_2_In, out int Output_Out)
         {
-            int @do = Input_In;
-            int @as = Input_2_In;
-            int by;
+            int input = Input_In;
+            int input2 = Input_2_In;
+            int output;
             // Max is resolved through the adaptive struct, so it relies on the int OperatorGreater
             // defined here; changing that comparison changes Max.
-            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Max<int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(@do, @as, out by);
-            Output_Out = by;
+            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Max<int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(input, input2, out output);
+            Output_Out = output;
         }
         public static void OperatorGreater(int Input_In, int Input_2_In, out bool Result_Out)
         {
-            int @do = Input_In;
-            int @as = Input_2_In;
-            bool by;
-            _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(@do, @as, out by);
-            Result_Out = by;
+            int input = Input_In;
+            int input2 = Input_2_In;
+            bool result;
+            _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorGreater(input, input2, out result);
+            Result_Out = result;
         }
         public static void SetGraphicsData(VL.Stride.Graphics.MemoryDataProvider Input_In, VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> Data_In, int Offset_In_Bytes_In, int Size_In_Bytes_In, int Element_Size_In_Bytes_In, int Row_Size_In_Bytes_In, int Slice_Size_In_Bytes_In, out VL.Stride.Graphics.MemoryDataProvider Output_Out)
         {
-            VL.Stride.Graphics.MemoryDataProvider @do = Input_In;
-            VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> @as = Data_In;
-            int by = Offset_In_Bytes_In;
-            int gp = Size_In_Bytes_In;
-            int gq = Element_Size_In_Bytes_In;
-            int gr = Row_Size_In_Bytes_In;
-            int gs = Slice_Size_In_Bytes_In;
-            VL.Stride.Graphics.MemoryDataProvider gt;
+            VL.Stride.Graphics.MemoryDataProvider dataProvider = Input_In;
+            VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> data = Data_In;
+            int offsetInBytes = Offset_In_Bytes_In;
+            int sizeInBytes = Size_In_Bytes_In;
+            int elementSizeInBytes = Element_Size_In_Bytes_In;
+            int rowSizeInBytes = Row_Size_In_Bytes_In;
+            int sliceSizeInBytes = Slice_Size_In_Bytes_In;
+            VL.Stride.Graphics.MemoryDataProvider output;
             // The generic upload receives this struct so that it can turn the spread into
             // ReadOnlyMemory through the AsReadOnlyMemory overload defined here for Vector4.
-            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4>, global::Stride.Core.Mathematics.Vector4, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(@do, @as, by, gp, gq, gr, gs, out gt);
-            Output_Out = gt;
+            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData<VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4>, global::Stride.Core.Mathematics.Vector4, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(dataProvider, data, offsetInBytes, sizeInBytes, elementSizeInBytes, rowSizeInBytes, sliceSizeInBytes, out output);
+            Output_Out = output;
         }
         public static void AsReadOnlyMemory(VL.Lib.Collections.Spread<global::Stride.Core.Mathematics.Vector4> Input_In, out System.ReadOnlyMemory<global::Stride.Core.Mathematics.Vector4> Result_Out)
         {
-            System.ReadOnlyMemory<global::Stride.Core.Mathematics.Vector4> @as = VL.Lib.MemoryUtils.AsReadOnlyMemory<global::Stride.Core.Mathematics.Vector4>(Input_In);
-            Result_Out = @as;
+            System.ReadOnlyMemory<global::Stride.Core.Mathematics.Vector4> result = VL.Lib.MemoryUtils.AsReadOnlyMemory<global::Stride.Core.Mathematics.Vector4>(Input_In);
+            Result_Out = result;
         }
         public static void CreateDefault(out global::Stride.Graphics.VertexDeclaration Output_Out)
         {
-            global::Stride.Graphics.VertexDeclaration @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.VertexDeclaration>(out @as);
-            Output_Out = @as;
+            global::Stride.Graphics.VertexDeclaration output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.VertexDeclaration>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out global::Stride.Graphics.PrimitiveType Output_Out)
         {
-            global::Stride.Graphics.PrimitiveType @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.PrimitiveType>(out @as);
-            Output_Out = @as;
+            global::Stride.Graphics.PrimitiveType output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.PrimitiveType>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out global::Stride.Core.Mathematics.BoundingBox Output_Out)
         {
-            global::Stride.Core.Mathematics.BoundingBox @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Core.Mathematics.BoundingBox>(out @as);
-            Output_Out = @as;
+            global::Stride.Core.Mathematics.BoundingBox output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Core.Mathematics.BoundingBox>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out global::Stride.Rendering.Mesh Output_Out)
         {
-            global::Stride.Rendering.Mesh @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Rendering.Mesh>(out @as);
-            Output_Out = @as;
+            global::Stride.Rendering.Mesh output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Rendering.Mesh>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out global::Stride.Graphics.Buffer Output_Out)
         {
-            global::Stride.Graphics.Buffer @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.Buffer>(out @as);
-            Output_Out = @as;
+            global::Stride.Graphics.Buffer output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.Buffer>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out bool Output_Out)
         {
-            bool @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<bool>(out @as);
-            Output_Out = @as;
+            bool output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<bool>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out string Output_Out)
         {
-            string @as = _CoreLibBasics_.Primitive.String._Operations_.CreateDefault();
-            Output_Out = @as;
+            string output = _CoreLibBasics_.Primitive.String._Operations_.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out int Output_Out)
         {
-            int @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<int>(out @as);
-            Output_Out = @as;
+            int output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<int>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out global::Stride.Shaders.ShaderSource Output_Out)
         {
-            global::Stride.Shaders.ShaderSource @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Shaders.ShaderSource>(out @as);
-            Output_Out = @as;
+            global::Stride.Shaders.ShaderSource output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Shaders.ShaderSource>(out output);
+            Output_Out = output;
         }
         public static void SetGraphicsData(VL.Stride.Graphics.MemoryDataProvider Input_In, VL.Lib.Collections.Spread<int> Data_In, int Offset_In_Bytes_In, int Size_In_Bytes_In, int Element_Size_In_Bytes_In, int Row_Size_In_Bytes_In, int Slice_Size_In_Bytes_In, out VL.Stride.Graphics.MemoryDataProvider Output_Out)
         {
-            VL.Stride.Graphics.MemoryDataProvider @do = Input_In;
-            VL.Lib.Collections.Spread<int> @as = Data_In;
-            int by = Offset_In_Bytes_In;
-            int gp = Size_In_Bytes_In;
-            int gq = Element_Size_In_Bytes_In;
-            int gr = Row_Size_In_Bytes_In;
-            int gs = Slice_Size_In_Bytes_In;
-            VL.Stride.Graphics.MemoryDataProvider gt;
+            VL.Stride.Graphics.MemoryDataProvider dataProvider = Input_In;
+            VL.Lib.Collections.Spread<int> data = Data_In;
+            int offsetInBytes = Offset_In_Bytes_In;
+            int sizeInBytes = Size_In_Bytes_In;
+            int elementSizeInBytes = Element_Size_In_Bytes_In;
+            int rowSizeInBytes = Row_Size_In_Bytes_In;
+            int sliceSizeInBytes = Slice_Size_In_Bytes_In;
+            VL.Stride.Graphics.MemoryDataProvider output;
             // Same route as the Vector4 overload, but through the int AsReadOnlyMemory overload;
             // the byte offset, size, element, row and slice values pass through unchanged.
-            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData<VL.Lib.Collections.Spread<int>, int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(@do, @as, by, gp, gq, gr, gs, out gt);
-            Output_Out = gt;
+            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData<VL.Lib.Collections.Spread<int>, int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(dataProvider, data, offsetInBytes, sizeInBytes, elementSizeInBytes, rowSizeInBytes, sliceSizeInBytes, out output);
+            Output_Out = output;
         }
         public static void AsReadOnlyMemory(VL.Lib.Collections.Spread<int> Input_In, out System.ReadOnlyMemory<int> Result_Out)
         {
-            System.ReadOnlyMemory<int> @as = VL.Lib.MemoryUtils.AsReadOnlyMemory<int>(Input_In);
-            Result_Out = @as;
+            System.ReadOnlyMemory<int> result = VL.Lib.MemoryUtils.AsReadOnlyMemory<int>(Input_In);
+            Result_Out = result;
         }
         public static void OperatorEquals(VL.Core.IHasMemory<int> Input_In, VL.Core.IHasMemory<int> Input_2_In, out bool Result_Out)
         {
-            VL.Core.IHasMemory<int> @do = Input_In;
+            VL.Core.IHasMemory<int> input = Input_In;
             // The second operand is widened to object, so this is the general object equality and
             // not a comparison of the memory contents.
-            System.Object @as = Input_2_In;
-            bool by;
-            _CoreLibBasics_.Primitive.Object._Operations_.OperatorEquals(@do, @as, out by);
-            Result_Out = by;
+            System.Object input2 = Input_2_In;
+            bool result;
+            _CoreLibBasics_.Primitive.Object._Operations_.OperatorEquals(input, input2, out result);
+            Result_Out = result;
         }
         public static void CreateDefault(out VL.Core.IHasMemory<int> Output_Out)
         {
-            VL.Core.IHasMemory<int> @as = _System_Memory_.System.IHasMemory._Operations_.CreateDefault<int>();
-            Output_Out = @as;
+            VL.Core.IHasMemory<int> output = _System_Memory_.System.IHasMemory._Operations_.CreateDefault<int>();
+            Output_Out = output;
         }
         public static void CreateDefault(out uint Output_Out)
         {
-            uint @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<uint>(out @as);
-            Output_Out = @as;
+            uint output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<uint>(out output);
+            Output_Out = output;
         }
         public static void OperatorGreater(uint Input_In, uint Input_2_In, out bool Result_Out)
         {
-            uint @do = Input_In;
-            uint @as = Input_2_In;
-            bool by;
-            _CoreLibBasics_.Primitive.Integer32_Unsigned._Operations_.OperatorGreater(@do, @as, out by);
-            Result_Out = by;
+            uint input = Input_In;
+            uint input2 = Input_2_In;
+            bool result;
+            _CoreLibBasics_.Primitive.Integer32_Unsigned._Operations_.OperatorGreater(input, input2, out result);
+            Result_Out = result;
         }
         public static void CreateDefault(out _VL_Cameras_.Editors._3D.CameraState_R Output_Out)
         {
-            _VL_Cameras_.Editors._3D.CameraState_R @as = _VL_Cameras_.Editors._3D.CameraState_R.CreateDefault();
-            Output_Out = @as;
+            _VL_Cameras_.Editors._3D.CameraState_R output = _VL_Cameras_.Editors._3D.CameraState_R.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R> Output_Out)
         {
             // The reference's default content is built through this struct, which supplies the 3D
             // camera state default defined above.
-            _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R> @as = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            Output_Out = @as;
+            _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R> output = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._3D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Cameras_.Editors._2D.CameraState_R Output_Out)
         {
-            _VL_Cameras_.Editors._2D.CameraState_R @as = _VL_Cameras_.Editors._2D.CameraState_R.CreateDefault();
-            Output_Out = @as;
+            _VL_Cameras_.Editors._2D.CameraState_R output = _VL_Cameras_.Editors._2D.CameraState_R.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._2D.CameraState_R> Output_Out)
         {
             // As for the 3D case, the inner 2D camera state default comes from the overload in
             // this struct.
-            _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._2D.CameraState_R> @as = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._2D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            Output_Out = @as;
+            _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._2D.CameraState_R> output = _CoreLibBasics_.Primitive.Reference_C<_VL_Cameras_.Editors._2D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
+            Output_Out = output;
         }
         public static void SetGraphicsData(VL.Stride.Graphics.MemoryDataProvider Input_In, VL.Lib.Basics.Imaging.IImage Data_In, int Offset_In_Bytes_In, int Size_In_Bytes_In, int Element_Size_In_Bytes_In, int Row_Size_In_Bytes_In, int Slice_Size_In_Bytes_In, out VL.Stride.Graphics.MemoryDataProvider Output_Out)
         {
-            VL.Stride.Graphics.MemoryDataProvider @do = Input_In;
-            VL.Lib.Basics.Imaging.IImage @as = Data_In;
-            int by = Offset_In_Bytes_In;
-            int gp = Size_In_Bytes_In;
-            int gq = Element_Size_In_Bytes_In;
-            int gr = Row_Size_In_Bytes_In;
-            int gs = Slice_Size_In_Bytes_In;
-            VL.Stride.Graphics.MemoryDataProvider gt;
+            VL.Stride.Graphics.MemoryDataProvider dataProvider = Input_In;
+            VL.Lib.Basics.Imaging.IImage data = Data_In;
+            int offsetInBytes = Offset_In_Bytes_In;
+            int sizeInBytes = Size_In_Bytes_In;
+            int elementSizeInBytes = Element_Size_In_Bytes_In;
+            int rowSizeInBytes = Row_Size_In_Bytes_In;
+            int sliceSizeInBytes = Slice_Size_In_Bytes_In;
+            VL.Stride.Graphics.MemoryDataProvider output;
             // Images go through a non-generic overload, so no AsReadOnlyMemory helper from this
             // struct is involved.
-            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData(@do, @as, by, gp, gq, gr, gs, out gt);
-            Output_Out = gt;
+            _VL_Stride_Graphics_.Stride.Utils._Operations_.SetGraphicsData(dataProvider, data, offsetInBytes, sizeInBytes, elementSizeInBytes, rowSizeInBytes, sliceSizeInBytes, out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out VL.Lib.Basics.Imaging.IImage Output_Out)
         {
-            VL.Lib.Basics.Imaging.IImage @as = _VL_Imaging_.Graphics.Imaging.Image._Operations_.CreateDefault();
-            Output_Out = @as;
+            VL.Lib.Basics.Imaging.IImage output = _VL_Imaging_.Graphics.Imaging.Image._Operations_.CreateDefault();
+            Output_Out = output;
         }
         public static void Min(int Input_In, int Input_2_In, out int Output_Out)
         {
-            int @do = Input_In;
-            int @as = Input_2_In;
-            int by;
+            int input = Input_In;
+            int input2 = Input_2_In;
+            int output;
             // Min likewise relies on the int OperatorLess defined below, so the two must stay
             // consistent with Max for ordering to hold.
-            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Min<int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(@do, @as, out by);
-            Output_Out = by;
+            _CoreLibBasics_.Math.Ranges.Generic._Operations_.Min<int, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(input, input2, out output);
+            Output_Out = output;
         }
         public static void OperatorLess(int Input_In, int Input_2_In, out bool Result_Out)
         {
-            int @do = Input_In;
-            int @as = Input_2_In;
-            bool by;
-            _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorLess(@do, @as, out by);
-            Result_Out = by;
+            int input = Input_In;
+            int input2 = Input_2_In;
+            bool result;
+            _CoreLibBasics_.Primitive.Integer32._Operations_.OperatorLess(input, input2, out result);
+            Result_Out = result;
         }
     }
     /// <summary>
@@ -224,163 +224,163 @@ namespace _VL_Stride_Rendering_
     {
         public static void OperatorEquals(VL.Stride.Effects.TextureFX.TextureChannel Input_In, VL.Stride.Effects.TextureFX.TextureChannel Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.TextureChannel @as = Input_2_In;
-            bool by = @do == @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.TextureChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input2 = Input_2_In;
+            bool result = input == input2;
+            Result_Out = result;
         }
         public static void OperatorEquals(VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_In, VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @do = Input_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as = Input_2_In;
-            bool by = @do == @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input = Input_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input2 = Input_2_In;
+            bool result = input == input2;
+            Result_Out = result;
         }
         public static void OperatorEquals(VL.Stride.Effects.TextureFX.AlphaChannel Input_In, VL.Stride.Effects.TextureFX.AlphaChannel Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel @as = Input_2_In;
-            bool by = @do == @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.AlphaChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel input2 = Input_2_In;
+            bool result = input == input2;
+            Result_Out = result;
         }
         public static void NE(VL.Stride.Effects.TextureFX.TextureChannel Input_In, VL.Stride.Effects.TextureFX.TextureChannel Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.TextureChannel @as = Input_2_In;
-            bool by = @do != @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.TextureChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input2 = Input_2_In;
+            bool result = input != input2;
+            Result_Out = result;
         }
         public static void NE(VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_In, VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @do = Input_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as = Input_2_In;
-            bool by = @do != @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input = Input_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input2 = Input_2_In;
+            bool result = input != input2;
+            Result_Out = result;
         }
         public static void NE(VL.Stride.Effects.TextureFX.AlphaChannel Input_In, VL.Stride.Effects.TextureFX.AlphaChannel Input_2_In, out bool Result_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel @as = Input_2_In;
-            bool by = @do != @as;
-            Result_Out = by;
+            VL.Stride.Effects.TextureFX.AlphaChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel input2 = Input_2_In;
+            bool result = input != input2;
+            Result_Out = result;
         }
         public static void OperatorBitwiseOr(VL.Stride.Effects.TextureFX.TextureChannel Input_In, VL.Stride.Effects.TextureFX.TextureChannel Input_2_In, out VL.Stride.Effects.TextureFX.TextureChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.TextureChannel @as = Input_2_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input2 = Input_2_In;
             // Combines the set bits of both values; the result may be a combination that no single
             // named member matches.
-            VL.Stride.Effects.TextureFX.TextureChannel by = @do | @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.TextureChannel output = input | input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseOr(VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_In, VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_2_In, out VL.Stride.Effects.TextureFX.ResizeInterpolationType Output_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @do = Input_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType by = @do | @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input = Input_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType output = input | input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseOr(VL.Stride.Effects.TextureFX.AlphaChannel Input_In, VL.Stride.Effects.TextureFX.AlphaChannel Input_2_In, out VL.Stride.Effects.TextureFX.AlphaChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel by = @do | @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.AlphaChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel output = input | input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseAnd(VL.Stride.Effects.TextureFX.TextureChannel Input_In, VL.Stride.Effects.TextureFX.TextureChannel Input_2_In, out VL.Stride.Effects.TextureFX.TextureChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.TextureChannel @as = Input_2_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input2 = Input_2_In;
             // Keeps only the bits set in both values, so disjoint inputs give the zero value.
-            VL.Stride.Effects.TextureFX.TextureChannel by = @do & @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.TextureChannel output = input & input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseAnd(VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_In, VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_2_In, out VL.Stride.Effects.TextureFX.ResizeInterpolationType Output_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @do = Input_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType by = @do & @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input = Input_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType output = input & input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseAnd(VL.Stride.Effects.TextureFX.AlphaChannel Input_In, VL.Stride.Effects.TextureFX.AlphaChannel Input_2_In, out VL.Stride.Effects.TextureFX.AlphaChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel by = @do & @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.AlphaChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel output = input & input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseExclusiveOr(VL.Stride.Effects.TextureFX.TextureChannel Input_In, VL.Stride.Effects.TextureFX.TextureChannel Input_2_In, out VL.Stride.Effects.TextureFX.TextureChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.TextureChannel @as = Input_2_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.TextureChannel input2 = Input_2_In;
             // Toggles the bits of the first value that are set in the second; applying the same
             // second value twice gives back the first.
-            VL.Stride.Effects.TextureFX.TextureChannel by = @do ^ @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.TextureChannel output = input ^ input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseExclusiveOr(VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_In, VL.Stride.Effects.TextureFX.ResizeInterpolationType Input_2_In, out VL.Stride.Effects.TextureFX.ResizeInterpolationType Output_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @do = Input_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType by = @do ^ @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input = Input_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType output = input ^ input2;
+            Output_Out = output;
         }
         public static void OperatorBitwiseExclusiveOr(VL.Stride.Effects.TextureFX.AlphaChannel Input_In, VL.Stride.Effects.TextureFX.AlphaChannel Input_2_In, out VL.Stride.Effects.TextureFX.AlphaChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @do = Input_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel @as = Input_2_In;
-            VL.Stride.Effects.TextureFX.AlphaChannel by = @do ^ @as;
-            Output_Out = by;
+            VL.Stride.Effects.TextureFX.AlphaChannel input = Input_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel input2 = Input_2_In;
+            VL.Stride.Effects.TextureFX.AlphaChannel output = input ^ input2;
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Output_Out)
         {
-            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C @as = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-            Output_Out = @as;
+            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C output = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out VL.Stride.Rendering.GraphicsRendererGroup Output_Out)
         {
-            VL.Stride.Rendering.GraphicsRendererGroup @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Rendering.GraphicsRendererGroup>(out @as);
-            Output_Out = @as;
+            VL.Stride.Rendering.GraphicsRendererGroup output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Rendering.GraphicsRendererGroup>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Stride_Rendering_.Stride.Rendering.CopyTextureRenderer_C Output_Out)
         {
-            _VL_Stride_Rendering_.Stride.Rendering.CopyTextureRenderer_C @as = _VL_Stride_Rendering_.Stride.Rendering.CopyTextureRenderer_C.CreateDefault();
-            Output_Out = @as;
+            _VL_Stride_Rendering_.Stride.Rendering.CopyTextureRenderer_C output = _VL_Stride_Rendering_.Stride.Rendering.CopyTextureRenderer_C.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C Output_Out)
         {
-            _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C @as = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C.CreateDefault();
-            Output_Out = @as;
+            _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C output = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer3DOld_C Output_Out)
         {
-            _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer3DOld_C @as = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer3DOld_C.CreateDefault();
-            Output_Out = @as;
+            _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer3DOld_C output = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer3DOld_C.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out _VL_Stride_Rendering_.Stride.Rendering.CopyCounterRenderer_C Output_Out)
         {
-            _VL_Stride_Rendering_.Stride.Rendering.CopyCounterRenderer_C @as = _VL_Stride_Rendering_.Stride.Rendering.CopyCounterRenderer_C.CreateDefault();
-            Output_Out = @as;
+            _VL_Stride_Rendering_.Stride.Rendering.CopyCounterRenderer_C output = _VL_Stride_Rendering_.Stride.Rendering.CopyCounterRenderer_C.CreateDefault();
+            Output_Out = output;
         }
         public static void CreateDefault(out VL.Stride.Effects.TextureFX.TextureChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.TextureChannel @as;
+            VL.Stride.Effects.TextureFX.TextureChannel output;
             // Enum defaults come from the generic default helper and are not chosen per type here.
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.TextureChannel>(out @as);
-            Output_Out = @as;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.TextureChannel>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out VL.Stride.Effects.TextureFX.ResizeInterpolationType Output_Out)
         {
-            VL.Stride.Effects.TextureFX.ResizeInterpolationType @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.ResizeInterpolationType>(out @as);
-            Output_Out = @as;
+            VL.Stride.Effects.TextureFX.ResizeInterpolationType output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.ResizeInterpolationType>(out output);
+            Output_Out = output;
         }
         public static void CreateDefault(out VL.Stride.Effects.TextureFX.AlphaChannel Output_Out)
         {
-            VL.Stride.Effects.TextureFX.AlphaChannel @as;
-            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.AlphaChannel>(out @as);
-            Output_Out = @as;
+            VL.Stride.Effects.TextureFX.AlphaChannel output;
+            _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<VL.Stride.Effects.TextureFX.AlphaChannel>(out output);
+            Output_Out = output;
         }
     }
 }
@@ -411,8 +411,8 @@ namespace _VL_Stride_Rendering_.Stride
             // built, so the instance and __Create__ both receive the tagged context rather than
             // the caller's.
             Node_Context = Node_Context.WithDefinitionId(@"PwY6LKPeo6iO0yovVrdC7t", @"MEUrO1h9DC5P3cKcQnSROq");
-            var @__this__ = new VL_Stride_RenderingApplication_P(Node_Context, NewIdentity());
-            return @__this__.__Create__(Node_Context);
+            var instance = new VL_Stride_RenderingApplication_P(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -434,10 +434,10 @@ namespace _VL_Stride_Rendering_.Stride
             var context = global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId(@"PwY6LKPeo6iO0yovVrdC7t", @"MEUrO1h9DC5P3cKcQnSROq");
             // The marker is set before __CreateDefault__ runs, so any nested CreateDefault call
             // for this type made during that step is caught by the check above.
-            var @__this__ = __instanceBeingConstructed__ = new VL_Stride_RenderingApplication_P(context, NewIdentity());
+            var instance = __instanceBeingConstructed__ = new VL_Stride_RenderingApplication_P(context, NewIdentity());
             try
             {
-                return @__this__.__CreateDefault__();
+                return instance.__CreateDefault__();
             }
             finally
             {
@@ -488,7 +488,7 @@ namespace _VL_Stride_Rendering_.Stride
             // The explicit interface path makes this object's app host current, only when none is
             // current already, for the duration of Dispose, and restores the previous state when
             // the scope ends.
-            using var app = __GetAppHost__().MakeCurrentIfNone();
+            using var appHostScope = __GetAppHost__().MakeCurrentIfNone();
             Dispose();
         }
         
