@@ -19,18 +19,18 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameter<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ValueParameter<T> @as = Parameter_In;
-            T by = Value_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ValueParameter<T> parameter = Parameter_In;
+            T value = Value_In;
             // The value is first copied into a local because this overload takes it by ref, and a
             // parameter pin cannot be passed by ref directly.
-            gp.Set<T>(@as, ref by);
+            collection.Set<T>(parameter, ref value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
+            global::Stride.Rendering.ParameterCollection output = collection;
             // Output is the very object that came in as Input, not a copy, which lets downstream
             // nodes chain further writes onto the same collection.
-            Output_Out = @do;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -44,16 +44,16 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Values")] T[] Values_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ValueParameterKey<T> @as = Parameter_In;
-            T[] by = Values_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ValueParameterKey<T> parameter = Parameter_In;
+            T[] values = Values_In;
             // No length check is made here, so an array longer or shorter than the key expects
             // reaches the collection as it is.
-            gp.Set<T>(@as, by);
+            collection.Set<T>(parameter, values);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -67,16 +67,16 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void SetObject<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ObjectParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out)
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ObjectParameterKey<T> @as = Parameter_In;
-            T by = Value_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ObjectParameterKey<T> parameter = Parameter_In;
+            T value = Value_In;
             // T is unconstrained, so reference types and null pass straight through to the
             // collection.
-            gp.Set<T>(@as, by);
+            collection.Set<T>(parameter, value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -90,14 +90,14 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.PermutationParameter<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out)
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.PermutationParameter<T> @as = Parameter_In;
-            T by = Value_In;
-            gp.Set<T>(@as, by);
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.PermutationParameter<T> parameter = Parameter_In;
+            T value = Value_In;
+            collection.Set<T>(parameter, value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -111,16 +111,16 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void SetValue<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ValueParameterKey<T> @as = Parameter_In;
-            T by = Value_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ValueParameterKey<T> parameter = Parameter_In;
+            T value = Value_In;
             // The value is passed by ref from a local copy, so the caller's Value pin is never
             // written back.
-            gp.Set<T>(@as, ref by);
+            collection.Set<T>(parameter, ref value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -134,14 +134,14 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter Accessor")] global::Stride.Rendering.ObjectParameterAccessor<T> Parameter_Accessor_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out)
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ObjectParameterAccessor<T> @as = Parameter_Accessor_In;
-            T by = Value_In;
-            gp.Set<T>(@as, by);
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ObjectParameterAccessor<T> accessor = Parameter_Accessor_In;
+            T value = Value_In;
+            collection.Set<T>(accessor, value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -155,14 +155,14 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.PermutationParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out)
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.PermutationParameterKey<T> @as = Parameter_In;
-            T by = Value_In;
-            gp.Set<T>(@as, by);
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.PermutationParameterKey<T> parameter = Parameter_In;
+            T value = Value_In;
+            collection.Set<T>(parameter, value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -176,19 +176,19 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Count")] int Count_In, [VL.Core.Import.Pin(Name = "First Value")] T First_Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gq = Input_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
             // Count is capped at 1. Zero or a negative value is left to the collection to handle.
-            global::Stride.Rendering.ValueParameterKey<T> @as = Parameter_In;
-            int by = System.Math.Min(Count_In, 1);
-            T @do = First_Value_In;
+            global::Stride.Rendering.ValueParameterKey<T> parameter = Parameter_In;
+            int count = System.Math.Min(Count_In, 1);
+            T firstValue = First_Value_In;
             // Only a single T exists in this local, which is why Count is capped above.
-            gq.Set<T>(@as, by, ref @do);
+            collection.Set<T>(parameter, count, ref firstValue);
             // The collection is re-aliased only to keep the output step uniform. It is still the
             // same instance as Input.
-            global::Stride.Rendering.ParameterCollection gp = gq;
+            global::Stride.Rendering.ParameterCollection output = collection;
             
             //assign outputs
-            Output_Out = gp;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -202,17 +202,17 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameter<T> Parameter_In, [VL.Core.Import.Pin(Name = "Count")] int Count_In, [VL.Core.Import.Pin(Name = "First Value")] T First_Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gq = Input_In;
-            global::Stride.Rendering.ValueParameter<T> @as = Parameter_In;
-            int by = System.Math.Min(Count_In, 1);
-            T @do = First_Value_In;
-            // As with the key variant, Count is capped at 1 because only the local @do is
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ValueParameter<T> parameter = Parameter_In;
+            int count = System.Math.Min(Count_In, 1);
+            T firstValue = First_Value_In;
+            // As with the key variant, Count is capped at 1 because only the local firstValue is
             // available to read from.
-            gq.Set<T>(@as, by, ref @do);
-            global::Stride.Rendering.ParameterCollection gp = gq;
+            collection.Set<T>(parameter, count, ref firstValue);
+            global::Stride.Rendering.ParameterCollection output = collection;
             
             //assign outputs
-            Output_Out = gp;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -226,14 +226,14 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ValueParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out) where T : struct
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ValueParameterKey<T> @as = Parameter_In;
-            T by = Value_In;
-            gp.Set<T>(@as, ref by);
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ValueParameterKey<T> parameter = Parameter_In;
+            T value = Value_In;
+            collection.Set<T>(parameter, ref value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
         
         /// <summary>
@@ -247,16 +247,16 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollect
         public static void Set<T>([VL.Core.Import.Pin(Name = "Input", IsState = true)] global::Stride.Rendering.ParameterCollection Input_In, [VL.Core.Import.Pin(Name = "Parameter")] global::Stride.Rendering.ObjectParameterKey<T> Parameter_In, [VL.Core.Import.Pin(Name = "Value")] T Value_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.ParameterCollection Output_Out)
         {
             //actual call
-            global::Stride.Rendering.ParameterCollection gp = Input_In;
-            global::Stride.Rendering.ObjectParameterKey<T> @as = Parameter_In;
-            T by = Value_In;
+            global::Stride.Rendering.ParameterCollection collection = Input_In;
+            global::Stride.Rendering.ObjectParameterKey<T> parameter = Parameter_In;
+            T value = Value_In;
             // The object is stored as given. Later changes to a mutable T stay visible through the
             // collection.
-            gp.Set<T>(@as, by);
+            collection.Set<T>(parameter, value);
             
             //assign outputs
-            global::Stride.Rendering.ParameterCollection @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.ParameterCollection output = collection;
+            Output_Out = output;
         }
     }
 }
