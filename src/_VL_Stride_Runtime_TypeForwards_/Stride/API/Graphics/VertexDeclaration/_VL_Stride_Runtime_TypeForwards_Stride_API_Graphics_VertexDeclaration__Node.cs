@@ -27,8 +27,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         {
             // The definition id ties this instance's context to this node's definition.
             Node_Context = Node_Context.WithDefinitionId("TiJxb2oN2LtNWRy2MbJV6Q", "VRihTJDb2QZKsFuVbIzzvr");
-            Pos4_P @as = new Pos4_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return @as.__Create__(Node_Context);
+            Pos4_P instance = new Pos4_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefault()]
@@ -61,8 +61,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         public Pos4_P Update([VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Graphics.VertexDeclaration Output_Out)
         {
             
-            global::Stride.Graphics.VertexDeclaration @as = Output;
-            Output_Out = @as;
+            global::Stride.Graphics.VertexDeclaration output = Output;
+            Output_Out = output;
             return this;
         }
         
@@ -72,22 +72,22 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         {
             // Throws before the stack runs out when node creation nests deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            global::Stride.Graphics.VertexDeclaration @as;
+            global::Stride.Graphics.VertexDeclaration declaration;
             // The declaration is built once at creation; Update only hands out the stored value.
-            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos4(out @as);
-            Pos4_P by = this;
-            this.Output = @as;
-            return by;
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos4(out declaration);
+            Pos4_P instance = this;
+            this.Output = declaration;
+            return instance;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public Pos4_P __CreateDefault__()
         {
-            Pos4_P @as = this;
+            Pos4_P instance = this;
             // The default instance has no declaration, so Update yields null until Create is used.
             this.Output = null;
-            return @as;
+            return instance;
         }
         
         public void Dispose()
@@ -99,7 +99,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         {
             // Makes the owning app host current only if none is, so that disposal runs inside a
             // valid frame.
-            using (VL.Core.AppHost.Frame @as = __GetAppHost__().MakeCurrentIfNone())
+            using (VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
             {
                 this.Dispose();
             }
@@ -130,28 +130,28 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         
         internal Pos4_P __WITH__(global::Stride.Graphics.VertexDeclaration Output)
         {
-            Pos4_P @as = this;
+            Pos4_P result = this;
             // In an immutable context a change produces a copy and the original stays as it was;
             // in a mutable one the field is overwritten in place.
             if (__GetContext__().IsImmutable)
             {
-                Pos4_P by;
+                Pos4_P updated;
                 // An equal value returns this same instance, so an unchanged With call allocates
                 // nothing.
                 if (global::System.Object.Equals(Output, this.Output))
-                    by = @as;
+                    updated = result;
                 else
                 {
-                    by = new Pos4_P(this);
-                    by.Output = Output;
+                    updated = new Pos4_P(this);
+                    updated.Output = Output;
                 }
-                @as = by;
+                result = updated;
             }
             else
             {
                 this.Output = Output;
             }
-            return @as;
+            return result;
         }
         
         protected override object __ReadProperty__(string key)
@@ -186,8 +186,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         public static Pos3Norm3Tex2_P Create([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("TiJxb2oN2LtNWRy2MbJV6Q", "T5gyR0IGiEmQWBYvfVLkWq");
-            Pos3Norm3Tex2_P @as = new Pos3Norm3Tex2_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return @as.__Create__(Node_Context);
+            Pos3Norm3Tex2_P instance = new Pos3Norm3Tex2_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefault()]
@@ -218,8 +218,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         public Pos3Norm3Tex2_P Update([VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Graphics.VertexDeclaration Output_Out)
         {
             
-            global::Stride.Graphics.VertexDeclaration @as = Output;
-            Output_Out = @as;
+            global::Stride.Graphics.VertexDeclaration output = Output;
+            Output_Out = output;
             return this;
         }
         
@@ -228,22 +228,22 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         public Pos3Norm3Tex2_P __Create__([VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            global::Stride.Graphics.VertexDeclaration @as;
+            global::Stride.Graphics.VertexDeclaration declaration;
             // Built once at creation and shared by every Update call.
-            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos3Norm3Tex2(out @as);
-            Pos3Norm3Tex2_P by = this;
-            this.Output = @as;
-            return by;
+            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos3Norm3Tex2(out declaration);
+            Pos3Norm3Tex2_P instance = this;
+            this.Output = declaration;
+            return instance;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)12)]
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public Pos3Norm3Tex2_P __CreateDefault__()
         {
-            Pos3Norm3Tex2_P @as = this;
+            Pos3Norm3Tex2_P instance = this;
             // The default instance carries a null declaration.
             this.Output = null;
-            return @as;
+            return instance;
         }
         
         public void Dispose()
@@ -254,7 +254,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         void System.IDisposable.Dispose()
         {
             // Disposal runs inside an app-host frame, which is made current only if none is.
-            using (VL.Core.AppHost.Frame @as = __GetAppHost__().MakeCurrentIfNone())
+            using (VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
             {
                 this.Dispose();
             }
@@ -284,26 +284,26 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         
         internal Pos3Norm3Tex2_P __WITH__(global::Stride.Graphics.VertexDeclaration Output)
         {
-            Pos3Norm3Tex2_P @as = this;
+            Pos3Norm3Tex2_P result = this;
             // Immutable context: copy on change. Mutable context: write in place.
             if (__GetContext__().IsImmutable)
             {
-                Pos3Norm3Tex2_P by;
+                Pos3Norm3Tex2_P updated;
                 // Equal values keep the same instance.
                 if (global::System.Object.Equals(Output, this.Output))
-                    by = @as;
+                    updated = result;
                 else
                 {
-                    by = new Pos3Norm3Tex2_P(this);
-                    by.Output = Output;
+                    updated = new Pos3Norm3Tex2_P(this);
+                    updated.Output = Output;
                 }
-                @as = by;
+                result = updated;
             }
             else
             {
                 this.Output = Output;
             }
-            return @as;
+            return result;
         }
         
         protected override object __ReadProperty__(string key)
