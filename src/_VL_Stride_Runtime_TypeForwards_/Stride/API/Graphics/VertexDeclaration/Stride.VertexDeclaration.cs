@@ -50,8 +50,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
         // The context lookup result is discarded; Update only copies the stored declaration to the
         // out pin and returns this same instance.
         this.@__GetContext__();
-        var temp1 = this.@Output;
-        @Output_Out = temp1;
+        var output = this.@Output;
+        @Output_Out = output;
         return this;
     }
 
@@ -92,7 +92,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
     {
         // Makes this instance's service registry current only if none is active, then disposes, so
         // disposal through the interface runs with services available.
-        using var __SER = @__GetServiceRegistry__().MakeCurrentIfNone();
+        using var registryScope = @__GetServiceRegistry__().MakeCurrentIfNone();
         @Dispose();
     }
 
@@ -177,8 +177,8 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
     public @Pos3Norm3Tang4Tex2_QolmucOYvm9NopK4AAzv3i @Update([global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, false, global::VL.Model.PinGroupKind.SingleNode, 0)] out global::Stride.Graphics.VertexDeclaration @Output_Out)
     {
         this.@__GetContext__();
-        var temp1 = this.@Output;
-        @Output_Out = temp1;
+        var output = this.@Output;
+        @Output_Out = output;
         return this;
     }
 
@@ -218,7 +218,7 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration
     {
         // Ensures a service registry is current during disposal without replacing one that is
         // already active.
-        using var __SER = @__GetServiceRegistry__().MakeCurrentIfNone();
+        using var registryScope = @__GetServiceRegistry__().MakeCurrentIfNone();
         @Dispose();
     }
 
