@@ -20,19 +20,19 @@ namespace _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Mesh
         public static void CreateWithMeshDrawAndBoundingBox([VL.Core.Import.Pin(Name = "Mesh Draw")] global::Stride.Rendering.MeshDraw Mesh_Draw_In, [VL.Core.Import.Pin(Name = "BoundingBox")] global::Stride.Core.Mathematics.BoundingBox BoundingBox_In, [VL.Core.Import.Pin(Name = "Output", IsState = true)] out global::Stride.Rendering.Mesh Output_Out)
         {
             //actual call
-            global::Stride.Rendering.Mesh gp = new global::Stride.Rendering.Mesh();
-            global::Stride.Rendering.MeshDraw @as = Mesh_Draw_In;
+            global::Stride.Rendering.Mesh mesh = new global::Stride.Rendering.Mesh();
+            global::Stride.Rendering.MeshDraw meshDraw = Mesh_Draw_In;
             // The draw is assigned, not cloned, so the new mesh shares the MeshDraw instance with
             // the caller.
-            gp.Draw = @as;
-            global::Stride.Core.Mathematics.BoundingBox by = BoundingBox_In;
+            mesh.Draw = meshDraw;
+            global::Stride.Core.Mathematics.BoundingBox boundingBox = BoundingBox_In;
             // The bounding box is taken as supplied and not derived from the draw's vertices. A
             // wrong box stays in the mesh as it was given.
-            gp.BoundingBox = by;
+            mesh.BoundingBox = boundingBox;
             
             //assign outputs
-            global::Stride.Rendering.Mesh @do = gp;
-            Output_Out = @do;
+            global::Stride.Rendering.Mesh output = mesh;
+            Output_Out = output;
         }
     }
 }
