@@ -101,7 +101,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             {
                 // Inner nodes are created once per cache state and reused across rebuilds; they
                 // are only created when no state could be restored.
-                var state = VL.AppServices.CompilationHelper.Restore<__Q3ksIXM8pCkOLTJIjHtmTY>((object)cache.State, nodeContext);
+                var state = VL.AppServices.CompilationHelper.Restore<__Q3ksIXM8pCkOLTJIjHtmTY>(cache.State, nodeContext);
                 if (state == null)
                 {
                     state = new __Q3ksIXM8pCkOLTJIjHtmTY();
