@@ -69,10 +69,10 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // The thread-static field detects a default instance that is requested again while one
             // is still being built on the same thread. Instead of recursing without end, that case
             // is reported and the half-built instance is returned.
-            var @this = __instanceBeingConstructed__;
-            if (@this is object)
+            var instanceUnderConstruction = __instanceBeingConstructed__;
+            if (instanceUnderConstruction is object)
             {
-                return CompilationHelper.ReportRecursive(@this);
+                return CompilationHelper.ReportRecursive(instanceUnderConstruction);
             }
             try
             {
