@@ -25,8 +25,8 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
         [return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
         public static DynamicBuffer<T> Create([Pin("Node Context", PinVisibility.Hidden, false, PinGroupKind.None, 0)] NodeContext Node_Context)
         {
-            var o = new DynamicBuffer<T>(Node_Context, NewIdentity());
-            return o.__Create__(Node_Context);
+            var instance = new DynamicBuffer<T>(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [CreateDefault]
@@ -35,8 +35,8 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
         [return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
         public static DynamicBuffer<T> CreateDefault()
         {
-            var o = new DynamicBuffer<T>(NodeContext.Default, NewIdentity());
-            return o.__CreateDefault__();
+            var instance = new DynamicBuffer<T>(NodeContext.Default, NewIdentity());
+            return instance.__CreateDefault__();
         }
 
         [Element(DocumentId = "Dky5PMnuvcKN4CxmfNs7Uv", PersistentId = "JAd69y7hDbRLUi36b252T0", Name = "Update")]
@@ -126,7 +126,7 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
             var recreate = Recreate_In || cache.InputsChanged(cacheInputs);
             if (recreate)
             {
-                var nodeState = CompilationHelper.Restore<NodeState>((object)cache.State, context);
+                var nodeState = CompilationHelper.Restore<NodeState>(cache.State, context);
                 if (nodeState == null)
                 {
                     nodeState = new NodeState();
@@ -192,7 +192,7 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
             // Has Changed reports a rebuild, not a data upload. A frame that only uploads new data
             // of the same size reports false.
             Has_Changed_Out = recreate;
-            var __n = this;
+            var result = this;
             if (context.IsImmutable)
             {
                 // A new instance is made only if one of the three state parts is not equal to its
@@ -202,10 +202,10 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
                     && EqualityComparer<BufferCache>.Default.Equals(cache, __cache_QRuKOIDKTCjQEXispb5UiS)
                     && EqualityComparer<SetData>.Default.Equals(newSetData, setData)))
                 {
-                    __n = new DynamicBuffer<T>(this);
-                    __n.graphicsState = dataState;
-                    __n.__cache_QRuKOIDKTCjQEXispb5UiS = cache;
-                    __n.setData = newSetData;
+                    result = new DynamicBuffer<T>(this);
+                    result.graphicsState = dataState;
+                    result.__cache_QRuKOIDKTCjQEXispb5UiS = cache;
+                    result.setData = newSetData;
                 }
             }
             else
@@ -214,7 +214,7 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
                 this.__cache_QRuKOIDKTCjQEXispb5UiS = cache;
                 this.setData = newSetData;
             }
-            return __n;
+            return result;
         }
 
         [Smell(SymbolSmell.Internal)]
@@ -225,12 +225,12 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var context = Node_Context;
             var newSetData = SetData.Create(context.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "CkhtV3GR03nASC0PnbTqnT", 323184u));
-            var __n = this;
-            __n.setData = newSetData;
+            var result = this;
+            result.setData = newSetData;
             // The cache starts as null and is built lazily on the first Update, so the first frame
             // always counts as changed inputs and creates a buffer.
-            __n.__cache_QRuKOIDKTCjQEXispb5UiS = null;
-            return __n;
+            result.__cache_QRuKOIDKTCjQEXispb5UiS = null;
+            return result;
         }
 
         [Smell(SymbolSmell.Internal)]
@@ -239,10 +239,10 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
         {
             var context = NodeContext.Default;
             var newSetData = SetData.CreateDefault();
-            var __n = this;
-            __n.setData = newSetData;
-            __n.__cache_QRuKOIDKTCjQEXispb5UiS = null;
-            return __n;
+            var result = this;
+            result.setData = newSetData;
+            result.__cache_QRuKOIDKTCjQEXispb5UiS = null;
+            return result;
         }
 
         public void Dispose()
@@ -268,7 +268,7 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
         {
             // Makes this object's service registry current if none is, so the disposal of graphics
             // resources can find its services when called from outside a frame.
-            using (var c = this.__GetServiceRegistry__().MakeCurrentIfNone())
+            using (var registryScope = this.__GetServiceRegistry__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -313,20 +313,20 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
         /// </summary>
         internal DynamicBuffer<T> __WITH__(object graphicsState, BufferCache __cache_QRuKOIDKTCjQEXispb5UiS, SetData setData)
         {
-            var n = this;
+            var result = this;
             if (__GetContext__().IsImmutable)
             {
 
                 if (EqualityComparer<object>.Default.Equals(graphicsState, this.graphicsState)
                     && EqualityComparer<BufferCache>.Default.Equals(__cache_QRuKOIDKTCjQEXispb5UiS, this.__cache_QRuKOIDKTCjQEXispb5UiS)
                     && EqualityComparer<SetData>.Default.Equals(setData, this.setData))
-                    n = this;
+                    result = this;
                 else
                 {
-                    n = new DynamicBuffer<T>(this);
-                    n.graphicsState = graphicsState;
-                    n.__cache_QRuKOIDKTCjQEXispb5UiS = __cache_QRuKOIDKTCjQEXispb5UiS;
-                    n.setData = setData;
+                    result = new DynamicBuffer<T>(this);
+                    result.graphicsState = graphicsState;
+                    result.__cache_QRuKOIDKTCjQEXispb5UiS = __cache_QRuKOIDKTCjQEXispb5UiS;
+                    result.setData = setData;
                 }
             }
             else
@@ -335,7 +335,7 @@ namespace _VL_Stride_Graphics_.Stride.Buffers
                 this.__cache_QRuKOIDKTCjQEXispb5UiS = __cache_QRuKOIDKTCjQEXispb5UiS;
                 this.setData = setData;
             }
-            return n;
+            return result;
         }
 
         #endregion
