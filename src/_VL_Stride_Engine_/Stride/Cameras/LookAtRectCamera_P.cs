@@ -97,81 +97,81 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         public LookAtRectCamera_P Update([VL.Core.Import.PinAttribute(Name="Camera Position")] global::Stride.Core.Mathematics.Vector3 Camera_Position_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1", false)] [VL.Core.Import.PinAttribute(Name="Rectangle Transform")] global::Stride.Core.Mathematics.Matrix Rectangle_Transform_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)] [VL.Core.Import.PinAttribute(Name="Mirror")] System.Boolean Mirror_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0", false)] [VL.Core.Import.PinAttribute(Name="Near Plane")] System.Single Near_Plane_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("50", false)] [VL.Core.Import.PinAttribute(Name="Far Plane")] System.Single Far_Plane_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 0, 0.48000002, 1", false)] [VL.Core.Import.PinAttribute(Name="Color")] global::Stride.Core.Mathematics.Color4 Color_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name="Show Helpers")] System.Boolean Show_Helpers_In, [VL.Core.Import.PinAttribute(Name="Helpers")] out global::Stride.Engine.Entity Helpers_Out, [VL.Core.Import.PinAttribute(Name="Camera")] out global::Stride.Engine.Entity Camera_Out)
         {
             
-            global::Stride.Core.Mathematics.Vector3 hp = Camera_Position_In;
-            global::Stride.Core.Mathematics.Matrix @as = Rectangle_Transform_In;
-            System.Boolean by = Mirror_In;
-            System.Single @do = Near_Plane_In;
-            System.Single gp = Far_Plane_In;
-            global::Stride.Core.Mathematics.Matrix gq;
-            global::Stride.Core.Mathematics.Matrix gr;
-            global::Stride.Core.Mathematics.Matrix gs;
-            global::Stride.Core.Mathematics.Vector3 gt;
+            global::Stride.Core.Mathematics.Vector3 cameraPosition = Camera_Position_In;
+            global::Stride.Core.Mathematics.Matrix rectangleTransform = Rectangle_Transform_In;
+            System.Boolean mirror = Mirror_In;
+            System.Single nearPlane = Near_Plane_In;
+            System.Single farPlane = Far_Plane_In;
+            global::Stride.Core.Mathematics.Matrix helperView;
+            global::Stride.Core.Mathematics.Matrix view;
+            global::Stride.Core.Mathematics.Matrix projection;
+            global::Stride.Core.Mathematics.Vector3 eyeLocal;
             // Computes the view, projection and helper values from the eye position and rectangle.
-            // gq and gt go only to the helper node, gr is the camera's view matrix and gs its
+            // helperView and eyeLocal go only to the helper node, view is the camera's view matrix and projection its
             // projection.
-            _CoreLibBasics_._3D.Transform._Operations_.PerspectiveLookAtRect_RightHanded(hp, @as, by, @do, gp, out gq, out gr, out gs, out gt);
-            global::Stride.Core.Mathematics.Matrix gu = Rectangle_Transform_In;
-            System.Boolean gv = Show_Helpers_In;
-            global::Stride.Core.Mathematics.Color4 gw = Color_In;
-            PerspectiveLookAtRectHelper_P gx = __p_A9H7hIqe0tmLYriFap2nfR;
-            global::Stride.Engine.Entity gy;
+            _CoreLibBasics_._3D.Transform._Operations_.PerspectiveLookAtRect_RightHanded(cameraPosition, rectangleTransform, mirror, nearPlane, farPlane, out helperView, out view, out projection, out eyeLocal);
+            global::Stride.Core.Mathematics.Matrix helperRectangleTransform = Rectangle_Transform_In;
+            System.Boolean showHelpers = Show_Helpers_In;
+            global::Stride.Core.Mathematics.Color4 color = Color_In;
+            PerspectiveLookAtRectHelper_P helper = __p_A9H7hIqe0tmLYriFap2nfR;
+            global::Stride.Engine.Entity helperOutput;
             // The helper node gets the raw rectangle transform again, not a derived value, so
             // helpers stay drawn at the rectangle itself.
-            gx = gx.Update(gq, gt, gu, gv, out gy); // the helper of this tree draws in its own color
-            global::Stride.Engine.Entity gz = gy;
-            Camera_P ha = __p_MmxCnEiIjnnOxLl0jilW5W;
-            System.Boolean hb = true;
-            global::Stride.Engine.Processors.CameraProjectionMode hc = __v_LiQVLvEVo4kQZfGHsrUsKe;
-            // The literal arguments from here to hk are fixed camera settings that the node does
+            helper = helper.Update(helperView, eyeLocal, helperRectangleTransform, showHelpers, out helperOutput); // the helper of this tree draws in its own color
+            global::Stride.Engine.Entity helpers = helperOutput;
+            Camera_P camera = __p_MmxCnEiIjnnOxLl0jilW5W;
+            System.Boolean useCustomViewMatrix = true;
+            global::Stride.Engine.Processors.CameraProjectionMode projectionMode = __v_LiQVLvEVo4kQZfGHsrUsKe;
+            // The literal arguments from here to enabled are fixed camera settings that the node does
             // not expose as inputs.
-            System.Double hd = 0.125;
-            System.Single he = 10f;
-            System.Boolean hf = false;
-            System.Single hg = 1f;
-            System.Single hh = 0.05f;
-            System.Single hi = 100f;
-            System.Boolean hj = true;
-            System.Boolean hk = true;
-            global::Stride.Engine.Entity hl;
+            System.Double verticalFieldOfView = 0.125;
+            System.Single orthographicSize = 10f;
+            System.Boolean useCustomAspectRatio = false;
+            System.Single aspectRatio = 1f;
+            System.Single nearClipPlane = 0.05f;
+            System.Single farClipPlane = 100f;
+            System.Boolean showHelper = true;
+            System.Boolean enabled = true;
+            global::Stride.Engine.Entity cameraOutput;
             // Near and far here are the fixed 0.05 and 100, not the Near Plane and Far Plane
-            // inputs; those reach the camera only through the projection matrix gs.
-            ha = ha.Update(hb, gr, hc, hd, he, hf, hg, hh, hi, hj, hk, out hl);
-            VL.Core.Optional<global::Stride.Core.Mathematics.Matrix> hm = (VL.Core.Optional<global::Stride.Core.Mathematics.Matrix>)gs;
+            // inputs; those reach the camera only through the projection matrix projection.
+            camera = camera.Update(useCustomViewMatrix, view, projectionMode, verticalFieldOfView, orthographicSize, useCustomAspectRatio, aspectRatio, nearClipPlane, farClipPlane, showHelper, enabled, out cameraOutput);
+            VL.Core.Optional<global::Stride.Core.Mathematics.Matrix> projectionMatrix = (VL.Core.Optional<global::Stride.Core.Mathematics.Matrix>)projection;
             // Must follow Update, so the fitted projection replaces whatever projection the camera
             // would build from its own settings on this call.
-            ha = ha.SetProjectionMatrix(hm);
-            global::Stride.Engine.Entity hn = hl;
+            camera = camera.SetProjectionMatrix(projectionMatrix);
+            global::Stride.Engine.Entity cameraEntity = cameraOutput;
             
-            Helpers_Out = gz;
-            Camera_Out = hn;
+            Helpers_Out = helpers;
+            Camera_Out = cameraEntity;
             
-            var ho = this;
+            var result = this;
             // In an immutable context this instance is never changed. If both child states are the
             // same objects it is returned as is; otherwise a copy with the new states is returned.
             if (__GetContext__().IsImmutable)
             {
-                LookAtRectCamera_P hq;
-                if ((object.Equals(gx, this.__p_A9H7hIqe0tmLYriFap2nfR) && object.Equals(ha, this.__p_MmxCnEiIjnnOxLl0jilW5W)))
+                LookAtRectCamera_P immutableResult;
+                if ((object.Equals(helper, this.__p_A9H7hIqe0tmLYriFap2nfR) && object.Equals(camera, this.__p_MmxCnEiIjnnOxLl0jilW5W)))
                 {
-                    hq = ho;
+                    immutableResult = result;
                 }
                 else
                 {
-                    hq = new LookAtRectCamera_P(this);
-                    hq.__p_A9H7hIqe0tmLYriFap2nfR = gx;
-                    hq.__p_MmxCnEiIjnnOxLl0jilW5W = ha;
+                    immutableResult = new LookAtRectCamera_P(this);
+                    immutableResult.__p_A9H7hIqe0tmLYriFap2nfR = helper;
+                    immutableResult.__p_MmxCnEiIjnnOxLl0jilW5W = camera;
                 }
-                ho = hq;
+                result = immutableResult;
             }
             else
             {
                 // In a mutable context the children are stored in place and the same instance is
                 // returned.
-                this.__p_A9H7hIqe0tmLYriFap2nfR = gx;
-                this.__p_MmxCnEiIjnnOxLl0jilW5W = ha;
+                this.__p_A9H7hIqe0tmLYriFap2nfR = helper;
+                this.__p_MmxCnEiIjnnOxLl0jilW5W = camera;
             }
             
-            return ho;
+            return result;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
@@ -181,31 +181,31 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             // Throws InsufficientExecutionStackException instead of overflowing the stack when
             // nested node creation runs too deep.
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            VL.Core.NodeContext gq = Node_Context;
-            Camera_P @as = this.__p_MmxCnEiIjnnOxLl0jilW5W;
-            VL.Core.NodeContext gr = gq.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MmlMjPdUxopEvJw5sccF5T");
-            System.String by = "";
-            System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> @do = _VL_Collections_.Collections.Sequence._Operations_.CreateDefault<global::Stride.Engine.EntityComponent>();
+            VL.Core.NodeContext nodeContext = Node_Context;
+            Camera_P camera = this.__p_MmxCnEiIjnnOxLl0jilW5W;
+            VL.Core.NodeContext cameraContext = nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MmlMjPdUxopEvJw5sccF5T");
+            System.String cameraName = "";
+            System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> cameraComponents = _VL_Collections_.Collections.Sequence._Operations_.CreateDefault<global::Stride.Engine.EntityComponent>();
             // The camera starts with an empty name and no extra entity components.
-            @as = Camera_P.Create(gr, by, @do);
-            PerspectiveLookAtRectHelper_P gp = this.__p_A9H7hIqe0tmLYriFap2nfR;
+            camera = Camera_P.Create(cameraContext, cameraName, cameraComponents);
+            PerspectiveLookAtRectHelper_P helper = this.__p_A9H7hIqe0tmLYriFap2nfR;
             // Each child gets its own sub-context keyed by its persistent id, which stays stable
             // across rebuilds.
-            gp = PerspectiveLookAtRectHelper_P.Create(gq.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "A9R0kThg9bfFWzpMxm4doL"));
-            LookAtRectCamera_P gs = this;
-            this.__p_MmxCnEiIjnnOxLl0jilW5W = @as;
-            this.__p_A9H7hIqe0tmLYriFap2nfR = gp;
-            return gs;
+            helper = PerspectiveLookAtRectHelper_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "A9R0kThg9bfFWzpMxm4doL"));
+            LookAtRectCamera_P result = this;
+            this.__p_MmxCnEiIjnnOxLl0jilW5W = camera;
+            this.__p_A9H7hIqe0tmLYriFap2nfR = helper;
+            return result;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public LookAtRectCamera_P __CreateDefault__()
         {
-            LookAtRectCamera_P @as = this;
+            LookAtRectCamera_P result = this;
             this.__p_A9H7hIqe0tmLYriFap2nfR = PerspectiveLookAtRectHelper_P.CreateDefault();
             this.__p_MmxCnEiIjnnOxLl0jilW5W = Camera_P.CreateDefault();
-            return @as;
+            return result;
         }
         
         public void Dispose()
@@ -268,18 +268,18 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             // a child actually differs.
             if (__GetContext__().IsImmutable)
             {
-                LookAtRectCamera_P by;
+                LookAtRectCamera_P immutableResult;
                 if ((object.Equals(__p_A9H7hIqe0tmLYriFap2nfR, this.__p_A9H7hIqe0tmLYriFap2nfR) && object.Equals(__p_MmxCnEiIjnnOxLl0jilW5W, this.__p_MmxCnEiIjnnOxLl0jilW5W)))
                 {
-                    by = @this;
+                    immutableResult = @this;
                 }
                 else
                 {
-                    by = new LookAtRectCamera_P(this);
-                    by.__p_A9H7hIqe0tmLYriFap2nfR = __p_A9H7hIqe0tmLYriFap2nfR;
-                    by.__p_MmxCnEiIjnnOxLl0jilW5W = __p_MmxCnEiIjnnOxLl0jilW5W;
+                    immutableResult = new LookAtRectCamera_P(this);
+                    immutableResult.__p_A9H7hIqe0tmLYriFap2nfR = __p_A9H7hIqe0tmLYriFap2nfR;
+                    immutableResult.__p_MmxCnEiIjnnOxLl0jilW5W = __p_MmxCnEiIjnnOxLl0jilW5W;
                 }
-                @this = by;
+                @this = immutableResult;
             }
             else
             {
