@@ -91,52 +91,52 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         [return: VL.Core.Import.PinAttribute(Name="State Output", IsState=true)]
         public OrthoCamera_P Update([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1", false)] [VL.Core.Import.PinAttribute(Name="View Matrix")] global::Stride.Core.Mathematics.Matrix View_Matrix_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("2", false)] [VL.Core.Import.PinAttribute(Name="Orthographic Size")] System.Single Orthographic_Size_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("-1000", false)] System.Single Near_Clip_Plane_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1000", false)] System.Single Far_Clip_Plane_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name="Show Helper", Visibility=VL.Model.PinVisibility.Optional)] System.Boolean Show_Helper_In, [VL.Core.Import.PinAttribute(Name="Output")] out global::Stride.Engine.Entity Output_Out)
         {
-            global::Stride.Core.Mathematics.Matrix @as = View_Matrix_In;
-            System.Single by = Orthographic_Size_In;
-            System.Single @do = Near_Clip_Plane_In;
-            System.Single gp = Far_Clip_Plane_In;
-            System.Boolean gq = Show_Helper_In;
-            Camera_P gr = __p_ExfDn6lsvfbOXkWENUAXbM;
-            System.Boolean gs = true;
-            global::Stride.Engine.Processors.CameraProjectionMode gt = __v_HJ3IQGfQmEEPjwfSt1ui1N;
-            // The literal arguments from here to gx are fixed camera settings the node does not
+            global::Stride.Core.Mathematics.Matrix viewMatrix = View_Matrix_In;
+            System.Single orthographicSize = Orthographic_Size_In;
+            System.Single nearClipPlane = Near_Clip_Plane_In;
+            System.Single farClipPlane = Far_Clip_Plane_In;
+            System.Boolean showHelper = Show_Helper_In;
+            Camera_P camera = __p_ExfDn6lsvfbOXkWENUAXbM;
+            System.Boolean useCustomViewMatrix = true;
+            global::Stride.Engine.Processors.CameraProjectionMode projectionMode = __v_HJ3IQGfQmEEPjwfSt1ui1N;
+            // The literal arguments from here to enabled are fixed camera settings the node does not
             // expose.
-            System.Double gu = 0.125;
-            System.Boolean gv = false;
-            System.Single gw = 1;
-            System.Boolean gx = true;
-            global::Stride.Engine.Entity gy;
+            System.Double verticalFieldOfView = 0.125;
+            System.Boolean useCustomAspectRatio = false;
+            System.Single aspectRatio = 1;
+            System.Boolean enabled = true;
+            global::Stride.Engine.Entity cameraOutput;
             // The user-facing size, near and far values pass straight through to the camera; the
             // view matrix is used as given.
-            gr = gr.Update(gs, @as, gt, gu, by, gv, gw, @do, gp, gq, gx, out gy);
-            global::Stride.Engine.Entity gz = gy;
+            camera = camera.Update(useCustomViewMatrix, viewMatrix, projectionMode, verticalFieldOfView, orthographicSize, useCustomAspectRatio, aspectRatio, nearClipPlane, farClipPlane, showHelper, enabled, out cameraOutput);
+            global::Stride.Engine.Entity output = cameraOutput;
             
-            Output_Out = gz;
+            Output_Out = output;
             
-            var ha = this;
+            var result = this;
             // Immutable contexts return this instance when the camera state is the same object;
             // otherwise they return a copy that holds the new state.
             if (__GetContext__().IsImmutable)
             {
-                OrthoCamera_P hb;
-                if (object.Equals(gr, this.__p_ExfDn6lsvfbOXkWENUAXbM))
+                OrthoCamera_P immutableResult;
+                if (object.Equals(camera, this.__p_ExfDn6lsvfbOXkWENUAXbM))
                 {
-                    hb = ha;
+                    immutableResult = result;
                 }
                 else
                 {
-                    hb = new OrthoCamera_P(this);
-                    hb.__p_ExfDn6lsvfbOXkWENUAXbM = gr;
+                    immutableResult = new OrthoCamera_P(this);
+                    immutableResult.__p_ExfDn6lsvfbOXkWENUAXbM = camera;
                 }
-                ha = hb;
+                result = immutableResult;
             }
             else
             {
                 // Mutable contexts overwrite the field in place.
-                this.__p_ExfDn6lsvfbOXkWENUAXbM = gr;
+                this.__p_ExfDn6lsvfbOXkWENUAXbM = camera;
             }
             
-            return ha;
+            return result;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
@@ -145,26 +145,26 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         {
             // Guards against a stack overflow during deeply nested node creation.
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            VL.Core.NodeContext gp = Node_Context;
-            Camera_P @as = this.__p_ExfDn6lsvfbOXkWENUAXbM;
-            VL.Core.NodeContext gq = gp.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "ExhVr3glrgaNBqZMQUVTlP");
-            System.String by = "";
-            System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> @do = _VL_Collections_.Collections.Sequence._Operations_.CreateDefault<global::Stride.Engine.EntityComponent>();
+            VL.Core.NodeContext nodeContext = Node_Context;
+            Camera_P camera = this.__p_ExfDn6lsvfbOXkWENUAXbM;
+            VL.Core.NodeContext cameraContext = nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "ExhVr3glrgaNBqZMQUVTlP");
+            System.String cameraName = "";
+            System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent> cameraComponents = _VL_Collections_.Collections.Sequence._Operations_.CreateDefault<global::Stride.Engine.EntityComponent>();
             // The camera is created with an empty name and no extra components under its own
             // sub-context.
-            @as = Camera_P.Create(gq, by, @do);
-            OrthoCamera_P gr = this;
-            this.__p_ExfDn6lsvfbOXkWENUAXbM = @as;
-            return gr;
+            camera = Camera_P.Create(cameraContext, cameraName, cameraComponents);
+            OrthoCamera_P result = this;
+            this.__p_ExfDn6lsvfbOXkWENUAXbM = camera;
+            return result;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public OrthoCamera_P __CreateDefault__()
         {
-            OrthoCamera_P @as = this;
+            OrthoCamera_P result = this;
             this.__p_ExfDn6lsvfbOXkWENUAXbM = Camera_P.CreateDefault();
-            return @as;
+            return result;
         }
         
         public void Dispose()
@@ -218,18 +218,18 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             var @this = this;
             if (__GetContext__().IsImmutable)
             {
-                OrthoCamera_P by;
+                OrthoCamera_P immutableResult;
                 // A new instance is made only when the camera state differs by object equality.
                 if (object.Equals(__p_ExfDn6lsvfbOXkWENUAXbM, this.__p_ExfDn6lsvfbOXkWENUAXbM))
                 {
-                    by = @this;
+                    immutableResult = @this;
                 }
                 else
                 {
-                    by = new OrthoCamera_P(this);
-                    by.__p_ExfDn6lsvfbOXkWENUAXbM = __p_ExfDn6lsvfbOXkWENUAXbM;
+                    immutableResult = new OrthoCamera_P(this);
+                    immutableResult.__p_ExfDn6lsvfbOXkWENUAXbM = __p_ExfDn6lsvfbOXkWENUAXbM;
                 }
-                @this = by;
+                @this = immutableResult;
             }
             else
             {
