@@ -50,40 +50,40 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Rectangle_R3VorEUVVQ1NKgNGkRUp3e Update(global::Stride.Core.Mathematics.RectangleF Rectangle_In, [VL.Core.CompilerServices.PinAttribute("Color", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.Normal, 0)] global::Stride.Core.Mathematics.Color4 Color_In, [VL.Core.CompilerServices.PinAttribute("Transformation", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.Normal, 0)] global::Stride.Core.Mathematics.Matrix Transformation_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.CompilerServices.PinAttribute("Enabled", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.Normal, 0)] bool Enabled_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("Entity Renderer", false)] [VL.Core.CompilerServices.PinAttribute("Name", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.Normal, 0)] string Name_In, [VL.Core.CompilerServices.PinAttribute("Entity", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.Normal, 0)] out global::Stride.Engine.Entity Entity_Out)
         {
             __GetContext__();
-            var __local__Transformation_In = Transformation;
+            var identityTransformation = Transformation;
             // The inner renderer always receives the static identity Transformation, never
             // Transformation_In; the node's transformation is applied once, on the render entity,
             // so passing it here as well would apply it twice.
-            var __local____p_RSZejN7rHLPMm73hGET73k = __p_RSZejN7rHLPMm73hGET73k.Update(__local__Transformation_In, Rectangle_In, Color_In, out var __local__Output);
-            var __local__Renderer_Out = __local__Output;
-            var __local____p_CE0rzzxNKroMw1aS5T09oG = Entity;
+            var rectangleRenderer = __p_RSZejN7rHLPMm73hGET73k.Update(identityTransformation, Rectangle_In, Color_In, out var output);
+            var rendererOutput = output;
+            var renderEntity = Entity;
             if (true)
             {
                 // Transformation_In goes onto the render entity, which positions the whole
                 // rectangle; the renderer itself works in the entity's local space.
-                __local____p_CE0rzzxNKroMw1aS5T09oG = __local____p_CE0rzzxNKroMw1aS5T09oG.SetTransformation(Transformation_In);
+                renderEntity = renderEntity.SetTransformation(Transformation_In);
             }
-            var __local__Render_Stage = RenderStage;
+            var renderStage = RenderStage;
             // False is passed for the containers flag on every update.
-            var __local__Render_Containers_ = false;
+            var renderContainers = false;
             if (true)
             {
                 // Renderer output from this frame feeds the entity, so the renderer must update
                 // first; swapping the two would render last frame's rectangle.
-                __local____p_CE0rzzxNKroMw1aS5T09oG = __local____p_CE0rzzxNKroMw1aS5T09oG.SetupRendering(__local__Renderer_Out, __local__Render_Stage, __local__Render_Containers_);
+                renderEntity = renderEntity.SetupRendering(rendererOutput, renderStage, renderContainers);
             }
             if (true)
             {
-                __local____p_CE0rzzxNKroMw1aS5T09oG = __local____p_CE0rzzxNKroMw1aS5T09oG.SetName(Name_In);
+                renderEntity = renderEntity.SetName(Name_In);
             }
             if (true)
             {
-                __local____p_CE0rzzxNKroMw1aS5T09oG = __local____p_CE0rzzxNKroMw1aS5T09oG.SetEnabled(Enabled_In);
+                renderEntity = renderEntity.SetEnabled(Enabled_In);
             }
             // The entity is read out only after name, enabled flag, rendering setup and
             // transformation are applied, so Entity_Out reflects this frame's inputs.
-            var __local____p_CE0rzzxNKroMw1aS5T09oG_1 = __local____p_CE0rzzxNKroMw1aS5T09oG.Update(out var __local__Entity);
-            Entity_Out = __local__Entity;
+            var updatedRenderEntity = renderEntity.Update(out var entity);
+            Entity_Out = entity;
             var @this = this;
             // In an immutable context this instance is never mutated: it is returned unchanged
             // when both updated children compare equal to the current fields, otherwise a copy
@@ -93,16 +93,16 @@ namespace _VL_Stride_Engine_.Stride.Models
             {
                 // The equality check uses the default comparer of each child type, so a child that
                 // returns a new but equal instance still avoids allocating a new node.
-                @this = System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P>.Default.Equals(__local____p_RSZejN7rHLPMm73hGET73k, __p_RSZejN7rHLPMm73hGET73k) && System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.RenderEntity_P>.Default.Equals(__local____p_CE0rzzxNKroMw1aS5T09oG_1, Entity) ? @this : new Rectangle_R3VorEUVVQ1NKgNGkRUp3e(this){
-                    __p_RSZejN7rHLPMm73hGET73k = __local____p_RSZejN7rHLPMm73hGET73k,
-                    Entity = __local____p_CE0rzzxNKroMw1aS5T09oG_1
+                @this = System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P>.Default.Equals(rectangleRenderer, __p_RSZejN7rHLPMm73hGET73k) && System.Collections.Generic.EqualityComparer<_VL_Stride_Engine_.Stride.Rendering.RenderEntity_P>.Default.Equals(updatedRenderEntity, Entity) ? @this : new Rectangle_R3VorEUVVQ1NKgNGkRUp3e(this){
+                    __p_RSZejN7rHLPMm73hGET73k = rectangleRenderer,
+                    Entity = updatedRenderEntity
                 };
             }
             else
             {
                 {
-                    __p_RSZejN7rHLPMm73hGET73k = __local____p_RSZejN7rHLPMm73hGET73k;
-                    Entity = __local____p_CE0rzzxNKroMw1aS5T09oG_1;
+                    __p_RSZejN7rHLPMm73hGET73k = rectangleRenderer;
+                    Entity = updatedRenderEntity;
                 }
             }
             return @this;
@@ -113,15 +113,15 @@ namespace _VL_Stride_Engine_.Stride.Models
         public Rectangle_R3VorEUVVQ1NKgNGkRUp3e __Create__([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, VL.Model.PinGroupKind.Normal, 0)] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            VL.Core.NodeContext context_11323 = Node_Context;
+            VL.Core.NodeContext nodeContext = Node_Context;
             // Each child gets its own sub-context keyed by document, persistent id and tracing id,
             // so the children are told apart within this node.
-            var __local__CE0rzzxNKroMw1aS5T09oG = _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.Create(context_11323.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CE1agvkNNzjNs0zR0C10jL", 354646u));
-            var __local__RSZejN7rHLPMm73hGET73k = _VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P.Create(context_11323.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RSWygO6sMKQXg38bWOQ88e", 354686u));
+            var renderEntity = _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CE1agvkNNzjNs0zR0C10jL", 354646u));
+            var rectangleRenderer = _VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RSWygO6sMKQXg38bWOQ88e", 354686u));
             var @this = this;
             {
-                Entity = __local__CE0rzzxNKroMw1aS5T09oG;
-                __p_RSZejN7rHLPMm73hGET73k = __local__RSZejN7rHLPMm73hGET73k;
+                Entity = renderEntity;
+                __p_RSZejN7rHLPMm73hGET73k = rectangleRenderer;
             }
             return @this;
         }
@@ -130,7 +130,7 @@ namespace _VL_Stride_Engine_.Stride.Models
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.Normal, 0)]
         public Rectangle_R3VorEUVVQ1NKgNGkRUp3e __CreateDefault__()
         { 
-            VL.Core.NodeContext context_11324 = VL.Core.NodeContext.Default;
+            VL.Core.NodeContext nodeContext = VL.Core.NodeContext.Default;
             var @this = this;
             {
                 // The default instance builds its children with their own defaults and no node
