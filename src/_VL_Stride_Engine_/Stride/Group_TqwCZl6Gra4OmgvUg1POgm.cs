@@ -29,8 +29,8 @@ namespace _VL_Stride_Engine_.Stride
 			VL.Core.NodeContext Node_Context
 		)
 		{
-			var _ = new _VL_Stride_Engine_.Stride.Group_TqwCZl6Gra4OmgvUg1POgm(Node_Context, VL.Core.PatchedObject.NewIdentity());
-			return _.__Create__(Node_Context);
+			var group = new _VL_Stride_Engine_.Stride.Group_TqwCZl6Gra4OmgvUg1POgm(Node_Context, VL.Core.PatchedObject.NewIdentity());
+			return group.__Create__(Node_Context);
 		}
 		
 		[VL.Core.CompilerServices.CreateDefault]
@@ -239,7 +239,7 @@ namespace _VL_Stride_Engine_.Stride
 		(
 		)
 		{
-			var _ = VL.Core.NodeContext.Default;
+			var nodeContext = VL.Core.NodeContext.Default;
 			var @this = this;
 			// The default path builds the inner node through its own CreateDefault rather than
 			// from a sub-context.
