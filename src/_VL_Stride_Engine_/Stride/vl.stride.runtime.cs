@@ -275,88 +275,88 @@ namespace _VL_Stride_Engine_.Stride
         public OutputColorSpaces_P Update([VL.Core.Import.Pin(Name = "Is HDR")] bool Is_HDR_In, [VL.Core.Import.Pin(Name = "Is HDR10")] bool Is_HDR10_In, [VL.Core.Import.Pin(Name = "Color Space")] out global::Stride.Graphics.ColorSpaceType Color_Space_Out, [VL.Core.Import.Pin(Name = "Format")] out global::Stride.Graphics.PixelFormat Format_Out) 
         {
             var context = this.__GetContext__();
-            var __result = this;
+            var result = this;
 
-            var __cache_I_Is_HDR = Is_HDR_In;
-            var __cache_I_Is_HDR10 = Is_HDR10_In;
-            var __cache_version = 0;
-            var __cache_isDirty = false;
+            var isHdr = Is_HDR_In;
+            var isHdr10 = Is_HDR10_In;
+            var cacheVersion = 0;
+            var cacheIsDirty = false;
             
-            var __cache = this.__cache_I580PQiwcarMXP3DQi8btW;
+            var cache = this.__cache_I580PQiwcarMXP3DQi8btW;
             // On the first call, or after __Create__ or __CreateDefault__ reset the field, there
             // is no cache yet. A fresh manager always reports changed inputs, so the outputs get
             // computed.
-            if (__cache is null)
-                __cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(bool isHDR, bool isHDR10), (global::Stride.Graphics.ColorSpaceType colorSpace, global::Stride.Graphics.PixelFormat pixelFormat)>(default);
-            var __cache_inputs = (__cache_I_Is_HDR, __cache_I_Is_HDR10);
-            var __cache_outputs = __cache.Outputs;
-            // __cache_version is always 0 here, so only a change of the (Is HDR, Is HDR10) pair
+            if (cache is null)
+                cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(bool isHDR, bool isHDR10), (global::Stride.Graphics.ColorSpaceType colorSpace, global::Stride.Graphics.PixelFormat pixelFormat)>(default);
+            var cacheInputs = (isHdr, isHdr10);
+            var cacheOutputs = cache.Outputs;
+            // cacheVersion is always 0 here, so only a change of the (Is HDR, Is HDR10) pair
             // triggers a recompute. Equal inputs reuse the stored tuple and skip all four
             // switches.
-            if (__cache_version != 0 || __cache.InputsChanged(__cache_inputs))
+            if (cacheVersion != 0 || cache.InputsChanged(cacheInputs))
             {
-                // __cache_isDirty is always false here, so outputs are never disposed. The outputs
+                // cacheIsDirty is always false here, so outputs are never disposed. The outputs
                 // are enum values that hold nothing to release.
-                if (__cache_isDirty) __cache.DisposeOutputs();
-                var Format_Out_1 = __slot_S2MPODuFXGkOa5rnaYgnbo;
-                var Format_Out_3 = __slot_D0mjcYS43riMMUkyXIPofi;
-                var Color_Space_Out_5 = default(global::Stride.Graphics.ColorSpaceType);
+                if (cacheIsDirty) cache.DisposeOutputs();
+                var plainHdrFormat = __slot_S2MPODuFXGkOa5rnaYgnbo;
+                var hdr10Format = __slot_D0mjcYS43riMMUkyXIPofi;
+                var hdrColorSpace = default(global::Stride.Graphics.ColorSpaceType);
                 
                 // Is HDR10 picks between the two HDR colour spaces: true gives
                 // RgbFullG2084NoneP2020, false gives RgbFullG10NoneP709. This result is only used
                 // when Is HDR is also true.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR10_In, __slot_GnvHfCArpD8OK8zY6lUNGu, __slot_IVGEgdPHcgBQUsLPUgNM2s, out Color_Space_Out_5);
-                var Color_Space_Out_6 = default(global::Stride.Graphics.ColorSpaceType);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR10_In, __slot_GnvHfCArpD8OK8zY6lUNGu, __slot_IVGEgdPHcgBQUsLPUgNM2s, out hdrColorSpace);
+                var colorSpace = default(global::Stride.Graphics.ColorSpaceType);
                 // Is HDR overrides everything: when false the output is always RgbFullG22NoneP709,
                 // whatever Is HDR10 says. So (false, true) and (false, false) give the same colour
                 // space.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_Tr0yCOBKv1wM5BJsUT4gJ2, Color_Space_Out_5, out Color_Space_Out_6);
-                var Format_Out_4 = default(global::Stride.Graphics.PixelFormat);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_Tr0yCOBKv1wM5BJsUT4gJ2, hdrColorSpace, out colorSpace);
+                var hdrPixelFormat = default(global::Stride.Graphics.PixelFormat);
                 // The format follows the same two-level choice: HDR10 takes R16G16B16A16_Float,
                 // plain HDR takes R10G10B10A2_UNorm. Both Switch_Boolean calls are kept in step,
                 // so the selected colour space and format always belong to the same mode.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR10_In, Format_Out_1, Format_Out_3, out Format_Out_4);
-                var Format_Out_7 = default(global::Stride.Graphics.PixelFormat);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR10_In, plainHdrFormat, hdr10Format, out hdrPixelFormat);
+                var pixelFormat = default(global::Stride.Graphics.PixelFormat);
                 // With Is HDR false the format is R8G8B8A8_UNorm_SRgb. Example: Is HDR = true, Is
                 // HDR10 = false gives RgbFullG10NoneP709 with R10G10B10A2_UNorm.
-                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_FmsVY3vGXjSOedMpYTssOO, Format_Out_4, out Format_Out_7);
-                __cache_outputs = (Color_Space_Out_6, Format_Out_7);
+                _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_FmsVY3vGXjSOedMpYTssOO, hdrPixelFormat, out pixelFormat);
+                cacheOutputs = (colorSpace, pixelFormat);
                 // The new outputs have to be stored together with the inputs they came from. If
                 // they were not, the next frame would compare against stale inputs and hand back a
                 // mismatched colour space and format.
-                __cache = __cache.Update(__cache_inputs, context.IsImmutable, __cache_isDirty, null, __cache_outputs);
+                cache = cache.Update(cacheInputs, context.IsImmutable, cacheIsDirty, null, cacheOutputs);
             }
             else
             {
                 // Even on a cache hit the manager is told which inputs were seen this frame, but
                 // the stored outputs stay as they are.
-                __cache.Update(__cache_inputs, context.IsImmutable, __cache_isDirty);
+                cache.Update(cacheInputs, context.IsImmutable, cacheIsDirty);
             }
-            // Both branches reach this point with __cache_outputs set: either freshly computed or
+            // Both branches reach this point with cacheOutputs set: either freshly computed or
             // read from the cache before the check.
-            var (Color_Space_Out_2, Format_Out_2) = __cache_outputs;
+            var (outputColorSpace, outputFormat) = cacheOutputs;
             
-            Color_Space_Out = Color_Space_Out_2;
-            Format_Out = Format_Out_2;
+            Color_Space_Out = outputColorSpace;
+            Format_Out = outputFormat;
             // In an immutable context the instance is never mutated. A copy is returned only when
             // the cache manager instance has changed; otherwise the same object is handed back.
             if (this.__GetContext__().IsImmutable)
             {
-                if (System.Collections.Generic.EqualityComparer<VL.AppServices.CompilerServices.Intrinsics.CacheManager<(bool isHDR, bool isHDR10), (global::Stride.Graphics.ColorSpaceType colorSpace, global::Stride.Graphics.PixelFormat pixelFormat)>>.Default.Equals(__cache, this.__cache_I580PQiwcarMXP3DQi8btW))
-                    __result = __result;
+                if (System.Collections.Generic.EqualityComparer<VL.AppServices.CompilerServices.Intrinsics.CacheManager<(bool isHDR, bool isHDR10), (global::Stride.Graphics.ColorSpaceType colorSpace, global::Stride.Graphics.PixelFormat pixelFormat)>>.Default.Equals(cache, this.__cache_I580PQiwcarMXP3DQi8btW))
+                    result = result;
                 else
                 {
-                    __result = new OutputColorSpaces_P(this);
+                    result = new OutputColorSpaces_P(this);
                     
-                    __result.__cache_I580PQiwcarMXP3DQi8btW = __cache;
+                    result.__cache_I580PQiwcarMXP3DQi8btW = cache;
                 }
             }
             else
             {
                 // In a mutable context the node updates itself in place and returns this.
-                this.__cache_I580PQiwcarMXP3DQi8btW = __cache;
+                this.__cache_I580PQiwcarMXP3DQi8btW = cache;
             }
-            return __result;
+            return result;
         }
 
         [VL.Core.Import.Smell(VL.Core.SymbolSmell.Record | VL.Core.SymbolSmell.Managed)]
