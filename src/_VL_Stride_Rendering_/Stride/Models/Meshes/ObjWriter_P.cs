@@ -91,150 +91,150 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         bool Write_In)
         {            
             VL.Core.NodeContext _context = this.__GetContext__();
-            VL.Lib.IO.Path by = File_Path_In;
-            bool hr = Write_In;
-            VL.Lib.Text.Encodings @do = Encoding_In;
-            System.Object gp = Input_In;
-            global::Stride.Rendering.Mesh gq = Input_In;
-            bool gr = Include_Normals_In;
-            bool gs = Include_Texture_Coordinates_In;
-            _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P gt = __p_Sln9lbVumekNEleHBSysPr.Update(out global::Stride.Graphics.GraphicsContext gu);
-            global::Stride.Core.Mathematics.Matrix gv = Transform_In;
-            bool gw = default(bool);
-            VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple> gx = __cache_PtQqw3Xu325QBBsnQPdoO4 ?? (__cache_PtQqw3Xu325QBBsnQPdoO4 = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple>(System.ValueTuple.Create()));
-            System.ValueTuple gy = System.ValueTuple.Create();
-            System.ValueTuple gz = gx.Outputs;
+            VL.Lib.IO.Path filePath = File_Path_In;
+            bool write = Write_In;
+            VL.Lib.Text.Encodings encoding = Encoding_In;
+            System.Object inputAsObject = Input_In;
+            global::Stride.Rendering.Mesh mesh = Input_In;
+            bool includeNormals = Include_Normals_In;
+            bool includeTextureCoordinates = Include_Texture_Coordinates_In;
+            _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P graphicsContextNode = __p_Sln9lbVumekNEleHBSysPr.Update(out global::Stride.Graphics.GraphicsContext graphicsContext);
+            global::Stride.Core.Mathematics.Matrix transform = Transform_In;
+            bool disposeCachedOutputs = default(bool);
+            VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple> cache = __cache_PtQqw3Xu325QBBsnQPdoO4 ?? (__cache_PtQqw3Xu325QBBsnQPdoO4 = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple>(System.ValueTuple.Create()));
+            System.ValueTuple cacheInputs = System.ValueTuple.Create();
+            System.ValueTuple cacheOutputs = cache.Outputs;
             // The block runs on a frame where Write is true or the cache reports changed inputs.
             // The cache input is an empty tuple, so in practice Write is the trigger; with Write
             // false nothing is built or written.
-            if (hr || gx.InputsChanged(gy))
+            if (write || cache.InputsChanged(cacheInputs))
             {
-                // gw is always false here, so cached outputs are never disposed on re-entry; the
+                // disposeCachedOutputs is always false here, so cached outputs are never disposed on re-entry; the
                 // flag is only forwarded to the cache update below.
-                if (gw)
+                if (disposeCachedOutputs)
                 {
-                    gx.DisposeOutputs();
+                    cache.DisposeOutputs();
                 }
                 // Restores the per-cache state holder, or starts a fresh one, so the FileWriter
                 // node created on an earlier write is reused across triggers.
-                var hb = VL.AppServices.CompilationHelper.Restore<__UXc30BGiNihLSaa30wde8M>(gx.State, _context) ?? new __UXc30BGiNihLSaa30wde8M();
+                var cacheState = VL.AppServices.CompilationHelper.Restore<__UXc30BGiNihLSaa30wde8M>(cache.State, _context) ?? new __UXc30BGiNihLSaa30wde8M();
                 // Writing happens only when Write is true and Input is assigned; otherwise the
                 // FileWriter is neither created nor updated, and nothing is written.
-                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(gp, out var hc, out var hd);
-                var he = VL.AppServices.CompilationHelper.Restore<__Eiml1rFzQpHN5CwY2dxi2W>(hb.__if_FpdBAJB5rlBLB4tVXF1ioF, _context);
-                if (hc && hr)
+                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputAsObject, out var isAssigned, out var isNotAssigned);
+                var fileWriterHolder = VL.AppServices.CompilationHelper.Restore<__Eiml1rFzQpHN5CwY2dxi2W>(cacheState.__if_FpdBAJB5rlBLB4tVXF1ioF, _context);
+                if (isAssigned && write)
                 {
                     // The FileWriter is created lazily on the first write with a mesh and kept
                     // afterwards in the state holder.
-                    if (he == null)
+                    if (fileWriterHolder == null)
                     {
-                        he = new __Eiml1rFzQpHN5CwY2dxi2W();
-                        var hq = he.__p_T5MGNuIgecDPMf7bzEoU7m;
-                        hq = _VL_CoreLib_IO_.IO.FileWriter_String_P.Create(_context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "T5QQMpUjnaWFMg6awFyL1n"));
-                        he.__p_T5MGNuIgecDPMf7bzEoU7m = hq;
+                        fileWriterHolder = new __Eiml1rFzQpHN5CwY2dxi2W();
+                        var newFileWriter = fileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m;
+                        newFileWriter = _VL_CoreLib_IO_.IO.FileWriter_String_P.Create(_context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "T5QQMpUjnaWFMg6awFyL1n"));
+                        fileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m = newFileWriter;
                     }
                     // Header text is the fixed comment prefix, then the current local time via
                     // DateTime.ToString (culture-dependent format), then CRLF, so the timestamp
                     // line ends before mesh data starts.
-                    System.String ht = __slot_Kte9dcfsVEyNuJNwoz9zPO;
-                    _CoreLibBasics_.System.DateTime._Operations_.Now(out System.DateTime hf);
-                    _CoreLibBasics_.Primitive.Object._Operations_.ToString(hf, out System.String hg);
-                    _CoreLibBasics_.Primitive.String._Operations_.CRLF(out System.String hh);
-                    _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(ht, hg, out System.String hi);
-                    _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(hi, hh, out hi);
-                    System.Text.StringBuilder hu = _CoreLibBasics_.Text.StringBuilder._Operations_.CreateDefault();
-                    hu.Append(hi);
+                    System.String headerPrefix = __slot_Kte9dcfsVEyNuJNwoz9zPO;
+                    _CoreLibBasics_.System.DateTime._Operations_.Now(out System.DateTime now);
+                    _CoreLibBasics_.Primitive.Object._Operations_.ToString(now, out System.String nowText);
+                    _CoreLibBasics_.Primitive.String._Operations_.CRLF(out System.String crlf);
+                    _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(headerPrefix, nowText, out System.String header);
+                    _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(header, crlf, out header);
+                    System.Text.StringBuilder objBuilder = _CoreLibBasics_.Text.StringBuilder._Operations_.CreateDefault();
+                    objBuilder.Append(header);
                     // OBJ indices are 1-based, so the running vertex index starts at 1. The
                     // returned next index is not used, because only one mesh is written per file.
-                    uint hj = 1;
+                    uint firstVertexIndex = 1;
                     // Passes the graphics context from the GraphicsContext node; the Transform
                     // matrix is applied to the mesh data before export, and the two flags decide
                     // whether normal and texture-coordinate lines are emitted.
-                    _Operations_.MeshToObject(hu, gq, hj, gr, gs, gu, gv, out System.Text.StringBuilder hk, out uint hl);
-                    _CoreLibBasics_.Primitive.Object._Operations_.ToString(hk, out System.String hm);
-                    _VL_CoreLib_IO_.IO.FileWriter_String_P hn = he.__p_T5MGNuIgecDPMf7bzEoU7m;
+                    _Operations_.MeshToObject(objBuilder, mesh, firstVertexIndex, includeNormals, includeTextureCoordinates, graphicsContext, transform, out System.Text.StringBuilder objOutput, out uint nextVertexIndex);
+                    _CoreLibBasics_.Primitive.Object._Operations_.ToString(objOutput, out System.String objText);
+                    _VL_CoreLib_IO_.IO.FileWriter_String_P fileWriter = fileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m;
                     // The FileWriter's fourth input is fixed to false and its fifth to true, so
                     // each pass through here writes the whole built text with the chosen encoding.
-                    bool ho = default(bool);
-                    bool hp = true;
-                    hn = hn.Update(by, hm, @do, ho, hp);
+                    bool append = default(bool);
+                    bool writeToFile = true;
+                    fileWriter = fileWriter.Update(filePath, objText, encoding, append, writeToFile);
                     // Immutable contexts must not mutate shared holders: a copy is made only when
                     // the FileWriter instance actually changed, otherwise the existing holder is
                     // kept by reference.
                     if (this.__GetContext__().IsImmutable)
                     {
-                        __Eiml1rFzQpHN5CwY2dxi2W hv;
-                        if (object.Equals(hn, he.__p_T5MGNuIgecDPMf7bzEoU7m))
+                        __Eiml1rFzQpHN5CwY2dxi2W updatedFileWriterHolder;
+                        if (object.Equals(fileWriter, fileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m))
                         {
-                            hv = he;
+                            updatedFileWriterHolder = fileWriterHolder;
                         }
                         else
                         {
-                            hv = new __Eiml1rFzQpHN5CwY2dxi2W(he);
-                            hv.__p_T5MGNuIgecDPMf7bzEoU7m = hn;
+                            updatedFileWriterHolder = new __Eiml1rFzQpHN5CwY2dxi2W(fileWriterHolder);
+                            updatedFileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m = fileWriter;
                         }
-                        he = hv;
+                        fileWriterHolder = updatedFileWriterHolder;
                     }
                     else
                     {
-                        he.__p_T5MGNuIgecDPMf7bzEoU7m = hn;
+                        fileWriterHolder.__p_T5MGNuIgecDPMf7bzEoU7m = fileWriter;
                     }
                 }
                 // Same copy-on-change rule one level up, so the outer holder is replaced only if
                 // the inner holder differs.
                 if (this.__GetContext__().IsImmutable)
                 {
-                    __UXc30BGiNihLSaa30wde8M hw;
-                    if (object.Equals(he, hb.__if_FpdBAJB5rlBLB4tVXF1ioF))
+                    __UXc30BGiNihLSaa30wde8M updatedCacheState;
+                    if (object.Equals(fileWriterHolder, cacheState.__if_FpdBAJB5rlBLB4tVXF1ioF))
                     {
-                        hw = hb;
+                        updatedCacheState = cacheState;
                     }
                     else
                     {
-                        hw = new __UXc30BGiNihLSaa30wde8M(hb);
-                        hw.__if_FpdBAJB5rlBLB4tVXF1ioF = he;
+                        updatedCacheState = new __UXc30BGiNihLSaa30wde8M(cacheState);
+                        updatedCacheState.__if_FpdBAJB5rlBLB4tVXF1ioF = fileWriterHolder;
                     }
-                    hb = hw;
+                    cacheState = updatedCacheState;
                 }
                 else
                 {
-                    hb.__if_FpdBAJB5rlBLB4tVXF1ioF = he;
+                    cacheState.__if_FpdBAJB5rlBLB4tVXF1ioF = fileWriterHolder;
                 }
-                gz = System.ValueTuple.Create();
+                cacheOutputs = System.ValueTuple.Create();
                 // Stores the updated holder as cache state so the FileWriter survives until the
                 // next trigger.
-                gx = gx.Update(gy, _context.IsImmutable, gw, hb, gz);
+                cache = cache.Update(cacheInputs, _context.IsImmutable, disposeCachedOutputs, cacheState, cacheOutputs);
             }
             else
             {
                 // No trigger: the cache is still updated with the same inputs, keeping its state
                 // alive without rebuilding or writing.
-                gx.Update(gy, _context.IsImmutable, gw);
+                cache.Update(cacheInputs, _context.IsImmutable, disposeCachedOutputs);
             }
-            ObjWriter_P ha = this;
+            ObjWriter_P result = this;
             // Returns this when neither the graphics context node nor the cache changed; otherwise
             // an immutable context gets a copy carrying the new fields.
             if (this.__GetContext__().IsImmutable)
             {
-                ObjWriter_P hx;
-                if (object.Equals(gt, __p_Sln9lbVumekNEleHBSysPr) && object.Equals(gx, __cache_PtQqw3Xu325QBBsnQPdoO4))
+                ObjWriter_P clone;
+                if (object.Equals(graphicsContextNode, __p_Sln9lbVumekNEleHBSysPr) && object.Equals(cache, __cache_PtQqw3Xu325QBBsnQPdoO4))
                 {
-                    hx = ha;
+                    clone = result;
                 }
                 else
                 {
-                    hx = new ObjWriter_P(this);
-                    hx.__p_Sln9lbVumekNEleHBSysPr = gt;
-                    hx.__cache_PtQqw3Xu325QBBsnQPdoO4 = gx;
+                    clone = new ObjWriter_P(this);
+                    clone.__p_Sln9lbVumekNEleHBSysPr = graphicsContextNode;
+                    clone.__cache_PtQqw3Xu325QBBsnQPdoO4 = cache;
                 }
-                ha = hx;
+                result = clone;
             }
             else
             {
-                __p_Sln9lbVumekNEleHBSysPr = gt;
-                __cache_PtQqw3Xu325QBBsnQPdoO4 = gx;
+                __p_Sln9lbVumekNEleHBSysPr = graphicsContextNode;
+                __cache_PtQqw3Xu325QBBsnQPdoO4 = cache;
             }
-            return ha;
+            return result;
         }
         
         [VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
@@ -245,24 +245,24 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         {
             // Guards against stack overflow from deeply nested node creation.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            VL.Core.NodeContext by = Node_Context;       
-            _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P @as = __p_Sln9lbVumekNEleHBSysPr;
-            @as = _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P.Create(by.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Slo7ahCelmvIBqzWNOvpQu"));
-            ObjWriter_P @do = this;
-            __p_Sln9lbVumekNEleHBSysPr = @as;
+            VL.Core.NodeContext nodeContext = Node_Context;       
+            _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P graphicsContextNode = __p_Sln9lbVumekNEleHBSysPr;
+            graphicsContextNode = _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Slo7ahCelmvIBqzWNOvpQu"));
+            ObjWriter_P result = this;
+            __p_Sln9lbVumekNEleHBSysPr = graphicsContextNode;
             // The cache starts empty and is created on the first Update call.
             __cache_PtQqw3Xu325QBBsnQPdoO4 = null;
-            return @do;
+            return result;
         }
         
         [VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.Pin(IsState = true)]
         public ObjWriter_P __CreateDefault__()
         {
-            ObjWriter_P @as = this;        
+            ObjWriter_P result = this;        
             __p_Sln9lbVumekNEleHBSysPr = _VL_Stride_Graphics_.Stride.Utils.GraphicsContext_P.CreateDefault();               
             __cache_PtQqw3Xu325QBBsnQPdoO4 = null;
-            return @as;
+            return result;
         }
         
         public void Dispose() 
