@@ -78,14 +78,14 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             for (int i = 0; i < count; i++)
             {
                 var vertex = binding.Offset + i * stride;
-                var p = Vector3.TransformCoordinate(new Vector3(F(vertex + positionOffset), F(vertex + positionOffset + 4), F(vertex + positionOffset + 8)), Transform_In);
-                text.Append(string.Format(invariant, "v {0} {1} {2}\r\n", p.X, p.Y, p.Z));
+                var position = Vector3.TransformCoordinate(new Vector3(F(vertex + positionOffset), F(vertex + positionOffset + 4), F(vertex + positionOffset + 8)), Transform_In);
+                text.Append(string.Format(invariant, "v {0} {1} {2}\r\n", position.X, position.Y, position.Z));
                 if (normals)
                 {
-                    var n = Vector3.TransformNormal(new Vector3(F(vertex + normalOffset), F(vertex + normalOffset + 4), F(vertex + normalOffset + 8)), Transform_In);
-                    if (n.LengthSquared() > 0)
-                        n.Normalize();
-                    text.Append(string.Format(invariant, "vn {0} {1} {2}\r\n", n.X, n.Y, n.Z));
+                    var normal = Vector3.TransformNormal(new Vector3(F(vertex + normalOffset), F(vertex + normalOffset + 4), F(vertex + normalOffset + 8)), Transform_In);
+                    if (normal.LengthSquared() > 0)
+                        normal.Normalize();
+                    text.Append(string.Format(invariant, "vn {0} {1} {2}\r\n", normal.X, normal.Y, normal.Z));
                 }
                 if (texcoords)
                     text.Append(string.Format(invariant, "vt {0} {1}\r\n", F(vertex + texcoordOffset), 1f - F(vertex + texcoordOffset + 4)));
@@ -108,11 +108,11 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             }
             string Corner(uint index)
             {
-                var n = index + First_Vertex_Index_In;
-                if (normals && texcoords) return n + "/" + n + "/" + n;
-                if (normals) return n + "//" + n;
-                if (texcoords) return n + "/" + n;
-                return n.ToString(invariant);
+                var vertexNumber = index + First_Vertex_Index_In;
+                if (normals && texcoords) return vertexNumber + "/" + vertexNumber + "/" + vertexNumber;
+                if (normals) return vertexNumber + "//" + vertexNumber;
+                if (texcoords) return vertexNumber + "/" + vertexNumber;
+                return vertexNumber.ToString(invariant);
             }
             if (draw.PrimitiveType == PrimitiveType.TriangleList || draw.PrimitiveType == PrimitiveType.Undefined)
                 for (int i = 0; i + 2 < indices.Length; i += 3)
@@ -121,8 +121,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 for (int i = 0; i + 2 < indices.Length; i++)
                 {
                     // Every second triangle of a strip is turned around to keep the winding.
-                    var (a, b) = i % 2 == 0 ? (indices[i], indices[i + 1]) : (indices[i + 1], indices[i]);
-                    text.Append("f ").Append(Corner(a)).Append(' ').Append(Corner(b)).Append(' ').Append(Corner(indices[i + 2])).Append("\r\n");
+                    var (firstCorner, secondCorner) = i % 2 == 0 ? (indices[i], indices[i + 1]) : (indices[i + 1], indices[i]);
+                    text.Append("f ").Append(Corner(firstCorner)).Append(' ').Append(Corner(secondCorner)).Append(' ').Append(Corner(indices[i + 2])).Append("\r\n");
                 }
             Next_Vertex_Index_Out = First_Vertex_Index_In + (uint)count;
         }
