@@ -47,8 +47,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             // Tagging the context with this definition's ids lets the sub-contexts created below
             // resolve to this patch.
             Node_Context = Node_Context.WithDefinitionId("PwY6LKPeo6iO0yovVrdC7t", "RVeDrpKWcxcJUFbHTB8Q85");
-            var @this = new NullMesh_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return @this.__Create__(Node_Context);
+            var result = new NullMesh_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return result.__Create__(Node_Context);
         }
         
         /// <summary>
@@ -71,9 +71,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             
             try
             {
-                var @__result__ = new NullMesh_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("PwY6LKPeo6iO0yovVrdC7t", "RVeDrpKWcxcJUFbHTB8Q85"), VL.Core.PatchedObject.NewIdentity());
-                __instanceBeingConstructed__ = @__result__;
-                return @__result__.__CreateDefault__();
+                var result = new NullMesh_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("PwY6LKPeo6iO0yovVrdC7t", "RVeDrpKWcxcJUFbHTB8Q85"), VL.Core.PatchedObject.NewIdentity());
+                __instanceBeingConstructed__ = result;
+                return result.__CreateDefault__();
             }
             finally
             {
@@ -106,40 +106,40 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         System.String Material_Extension_Name_In, 
         global::Stride.Shaders.ShaderSource Material_Extension_Shader_In, [VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Rendering.Mesh Output_Out)
         {
-            var @this = this.__GetContext__();
+            var nodeContext = this.__GetContext__();
             
             // All five inputs form the cache key. ShaderSource and String are compared through the
             // tuple's equality, so a different ShaderSource instance with the same content may
             // still count as a change.
-            var @__CacheManager__1__input__ = ((@Count_In, @Topology_In, @Bounding_Box_In, @Material_Extension_Name_In, @Material_Extension_Shader_In));
-            var @__instance_cache__1__ = this.__cache_PPEGGkjiOQJMYJSlRaWvdF;
+            var cacheInputs = ((@Count_In, @Topology_In, @Bounding_Box_In, @Material_Extension_Name_In, @Material_Extension_Shader_In));
+            var cache = this.__cache_PPEGGkjiOQJMYJSlRaWvdF;
             
-            if ((@__instance_cache__1__ is null))
+            if ((cache is null))
             {
                 // The cache starts with a default provider, so Outputs is never null even before
                 // the first input change fills it.
-                @__instance_cache__1__ = (new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::System.ValueTuple<global::VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>>(System.ValueTuple.Create<VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>(_CoreLibBasics_.System.Resources.Provider._Operations_.CreateDefault<global::Stride.Rendering.Mesh, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>())));
+                cache = (new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::System.ValueTuple<global::VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>>(System.ValueTuple.Create<VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>(_CoreLibBasics_.System.Resources.Provider._Operations_.CreateDefault<global::Stride.Rendering.Mesh, __AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>())));
             }
             
-            var @__outputs__ = @__instance_cache__1__.Outputs;
+            var cacheOutputs = cache.Outputs;
             
             // The graphics-device process and the pool are created or re-fetched only when one of
             // the five inputs differs from the last call. Otherwise the cached provider in Outputs
             // is reused without running its Update.
-            if (@__instance_cache__1__.InputsChanged(@__CacheManager__1__input__))
+            if (cache.InputsChanged(cacheInputs))
             {
                 // This restores the device holder stored with the cache, so the GraphicsDevice_P
                 // process survives input changes instead of being recreated each time.
-                var @__state_holder__3__ = VL.AppServices.CompilationHelper.Restore<__HkUgkwUOt0wMQl7L0Lrxa7>(@__instance_cache__1__.State, @this);
+                var deviceHolder = VL.AppServices.CompilationHelper.Restore<__HkUgkwUOt0wMQl7L0Lrxa7>(cache.State, nodeContext);
                 
-                if ((@__state_holder__3__ == null))
+                if ((deviceHolder == null))
                 {
-                    @__state_holder__3__ = new __HkUgkwUOt0wMQl7L0Lrxa7();
+                    deviceHolder = new __HkUgkwUOt0wMQl7L0Lrxa7();
                     {
-                        var @__graphics_device__ = @__state_holder__3__.__p_Ka1UHTfTmxfOm8obeGmp4q;
-                        @__graphics_device__ = _VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(@this.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ka7OSKbShtrSf6agrYzz2o"));
+                        var newGraphicsDeviceNode = deviceHolder.__p_Ka1UHTfTmxfOm8obeGmp4q;
+                        newGraphicsDeviceNode = _VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ka7OSKbShtrSf6agrYzz2o"));
                         
-                        @__state_holder__3__.__p_Ka1UHTfTmxfOm8obeGmp4q = @__graphics_device__;
+                        deviceHolder.__p_Ka1UHTfTmxfOm8obeGmp4q = newGraphicsDeviceNode;
                     }
                 }
                 
@@ -148,158 +148,158 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 global::Stride.Graphics.PrimitiveType,
                 global::Stride.Core.Mathematics.BoundingBox,
                 System.String,
-                global::Stride.Shaders.ShaderSource>(@this.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Hc6PldkYiiCFow4cnlFgUI"), @Count_In, @Topology_In, @Bounding_Box_In, @Material_Extension_Name_In, @Material_Extension_Shader_In, out var Input_22);
+                global::Stride.Shaders.ShaderSource>(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Hc6PldkYiiCFow4cnlFgUI"), @Count_In, @Topology_In, @Bounding_Box_In, @Material_Extension_Name_In, @Material_Extension_Shader_In, out var poolKey);
                 
-                var @__graphics_device_process__ = @__state_holder__3__.__p_Ka1UHTfTmxfOm8obeGmp4q!;
-                @__graphics_device_process__ = @__graphics_device_process__.Update(out global::Stride.Graphics.GraphicsDevice Output_18);
+                var graphicsDeviceNode = deviceHolder.__p_Ka1UHTfTmxfOm8obeGmp4q!;
+                graphicsDeviceNode = graphicsDeviceNode.Update(out global::Stride.Graphics.GraphicsDevice graphicsDevice);
                 
                 // The factory runs only when the pool has to build a mesh for a key, not on every
-                // frame. It reads Output_18, the device that was current when this closure was
+                // frame. It reads graphicsDevice, the device that was current when this closure was
                 // made.
-                System.Func<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::Stride.Rendering.Mesh> @__factory__2__ = (Input_In_21) => 
+                System.Func<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::Stride.Rendering.Mesh> meshFactory = (key) => 
                 {
                     // This makes an app host current for the body when none is, because the pool
                     // may call the factory outside this node's own update.
-                    using (var @____appHostContext_7_79 = this.__GetAppHost__().MakeCurrentIfNone())
+                    using (var appHostFrame = this.__GetAppHost__().MakeCurrentIfNone())
                     {
-                        var Vertices_28 = __slot_VMd2aNw5CNCOjenVlBfUZk;
+                        var vertices = __slot_VMd2aNw5CNCOjenVlBfUZk;
                         
                         _CoreLibBasics_.Primitive.ValueTuple__5_Items._Operations_.Split<
                         System.Int32,
                         global::Stride.Graphics.PrimitiveType,
                         global::Stride.Core.Mathematics.BoundingBox,
                         System.String,
-                        global::Stride.Shaders.ShaderSource>(Input_In_21, out var Count_24, out var Topology_25, out var Bounding_Box_26, out var Material_Extension_Name_27, out var Material_Extension_Shader_28);
+                        global::Stride.Shaders.ShaderSource>(key, out var count, out var topology, out var boundingBox, out var materialExtensionName, out var materialExtensionShader);
                         
-                        var Output_11_113 = new global::Stride.Rendering.MeshDraw();
+                        var meshDraw = new global::Stride.Rendering.MeshDraw();
                         // DrawCount takes Count unchanged, so with the default of 1 only the
                         // single stored vertex is drawn. A larger Count draws more vertices than
                         // the one-vertex buffer binds.
-                        Output_11_113.DrawCount = Count_24;
-                        var Output_1 = new global::Stride.Rendering.Mesh();
+                        meshDraw.DrawCount = count;
+                        var mesh = new global::Stride.Rendering.Mesh();
                         
                         // Equality with default(BoundingBox), all zeros, stands for "not set". A
                         // box deliberately placed at the origin with zero size is therefore also
                         // replaced by the unit box.
-                        _CoreLibBasics_._3D.AlignedBox._Operations_.OperatorEquals(Bounding_Box_26, default(global::Stride.Core.Mathematics.BoundingBox), out var Is_Default_Bounding_Box_2);
-                        global::Stride.Core.Mathematics.BoundingBox Function_CheckAssigned_2;
-                        if (Is_Default_Bounding_Box_2)
+                        _CoreLibBasics_._3D.AlignedBox._Operations_.OperatorEquals(boundingBox, default(global::Stride.Core.Mathematics.BoundingBox), out var isDefaultBoundingBox);
+                        global::Stride.Core.Mathematics.BoundingBox effectiveBoundingBox;
+                        if (isDefaultBoundingBox)
                         {
-                            _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Mathematics._Operations_.CreateUnitBoundingBox(out var Unit_Bounding_Box_3);
-                            Function_CheckAssigned_2 = Unit_Bounding_Box_3;
+                            _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Mathematics._Operations_.CreateUnitBoundingBox(out var unitBoundingBox);
+                            effectiveBoundingBox = unitBoundingBox;
                         }
                         else
                         {
-                            Function_CheckAssigned_2 = Bounding_Box_26;
+                            effectiveBoundingBox = boundingBox;
                         }
                         
-                        Output_1.BoundingBox = Function_CheckAssigned_2;
-                        Output_1.Draw = Output_11_113;
+                        mesh.BoundingBox = effectiveBoundingBox;
+                        mesh.Draw = meshDraw;
                         
                         var
-                        Function_Set_59 = Output_1.Parameters;
+                        meshParameters = mesh.Parameters;
                         var
-                        Function_Set_60 = VL.Stride.Rendering.VLEffectParameters.EnableExtensionNameMesh;
+                        enableExtensionNameKey = VL.Stride.Rendering.VLEffectParameters.EnableExtensionNameMesh;
                         // The name counts as set only when it is not null, empty or whitespace. A
                         // name of only spaces disables the extension but is still stored under
                         // MaterialExtensionNameMesh below.
-                        _CoreLibBasics_.Primitive.String._Operations_.IsNullOrWhiteSpace(Material_Extension_Name_27, out var Cached_IsNullOrWhiteSpace_65);
-                        _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(Cached_IsNullOrWhiteSpace_65, out var Function_Set_61);
+                        _CoreLibBasics_.Primitive.String._Operations_.IsNullOrWhiteSpace(materialExtensionName, out var isNameNullOrWhiteSpace);
+                        _CoreLibBasics_.Primitive.Boolean._Operations_.NOT(isNameNullOrWhiteSpace, out var enableExtensionName);
                         // The Set calls pass the collection returned by the previous Set along,
-                        // but the shader flag below starts again from Function_Set_59. Both refer
-                        // to Output_1.Parameters, so all four parameters end up on the same mesh.
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.Boolean>(Function_Set_59, Function_Set_60, Function_Set_61, out var Input_NullMesh_74);
+                        // but the shader flag below starts again from meshParameters. Both refer
+                        // to mesh.Parameters, so all four parameters end up on the same mesh.
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.Boolean>(meshParameters, enableExtensionNameKey, enableExtensionName, out var parametersAfterEnableName);
                         var
-                        Function_Set_66 = VL.Stride.Rendering.VLEffectParameters.MaterialExtensionNameMesh;
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.String>(Input_NullMesh_74, Function_Set_66, Material_Extension_Name_27, out var Input_NullMesh_75);
+                        extensionNameKey = VL.Stride.Rendering.VLEffectParameters.MaterialExtensionNameMesh;
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.String>(parametersAfterEnableName, extensionNameKey, materialExtensionName, out var parametersAfterName);
                         var
-                        Function_Set_68 = VL.Stride.Rendering.VLEffectParameters.EnableExtensionShaderMesh;
+                        enableExtensionShaderKey = VL.Stride.Rendering.VLEffectParameters.EnableExtensionShaderMesh;
                         // The shader is stored even when it is null. Only the
                         // EnableExtensionShaderMesh flag tells the renderer whether to use it.
-                        _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Material_Extension_Shader_28, out var Function_Set_69, out var Is_Not_Assigned_69);
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.Boolean>(Function_Set_59, Function_Set_68, Function_Set_69, out var Input_NullMesh_76);
+                        _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(materialExtensionShader, out var enableExtensionShader, out var isShaderNotAssigned);
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<System.Boolean>(meshParameters, enableExtensionShaderKey, enableExtensionShader, out var parametersAfterEnableShader);
                         var
-                        Function_Set_70 = VL.Stride.Rendering.VLEffectParameters.MaterialExtensionShaderMesh;
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<global::Stride.Shaders.ShaderSource>(Input_NullMesh_76, Function_Set_70, Material_Extension_Shader_28, out var Input_NullMesh_77);
-                        Output_11_113.PrimitiveType = Topology_25;
+                        extensionShaderKey = VL.Stride.Rendering.VLEffectParameters.MaterialExtensionShaderMesh;
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.ParameterCollection._Operations_.Set<global::Stride.Shaders.ShaderSource>(parametersAfterEnableShader, extensionShaderKey, materialExtensionShader, out var parametersAfterShader);
+                        meshDraw.PrimitiveType = topology;
                         
                         var
-                        Image_105 = Output_11_113;
+                        drawForVertexBuffers = meshDraw;
                         
                         var
-                        Pin_NullMesh_109 = __v_T9aVMJcf6NOLzds9qMfEN6;
+                        bufferUsage = __v_T9aVMJcf6NOLzds9qMfEN6;
                         
                         // One vertex: the slot holds 8 floats, matching the Pos3Norm3Tex2 layout
                         // of 3 + 3 + 2 floats, so the buffer is 32 bytes. The buffer is created
                         // only when this factory runs, not on every Update.
-                        var Output_30 = global::Stride.Graphics.Buffer.Vertex.New<System.Single>(Output_18, Vertices_28, Pin_NullMesh_109);
-                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos3Norm3Tex2(out var Vertex_Declaration_31);
+                        var vertexBuffer = global::Stride.Graphics.Buffer.Vertex.New<System.Single>(graphicsDevice, vertices, bufferUsage);
+                        _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos3Norm3Tex2(out var vertexDeclaration);
                         
                         // The binding declares a vertex count of 1 whatever Count is, and an
                         // offset of 0. The declaration passed here must keep matching the 8-float
                         // slot, or the stride and the data disagree.
-                        _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Graphics.VertexBufferBinding>(new global::Stride.Graphics.VertexBufferBinding(Output_30, Vertex_Declaration_31, 1, -1, 0), out var Vertex_Buffers_32);
-                        Image_105.VertexBuffers = Vertex_Buffers_32;
+                        _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Graphics.VertexBufferBinding>(new global::Stride.Graphics.VertexBufferBinding(vertexBuffer, vertexDeclaration, 1, -1, 0), out var vertexBuffers);
+                        drawForVertexBuffers.VertexBuffers = vertexBuffers;
                         
-                        return Output_1;
+                        return mesh;
                     }
                 };
                 
                 // The pool is keyed on the whole five-item input tuple, per app. Two nodes with
                 // equal inputs can therefore share one pooled mesh, and each distinct combination
                 // of inputs builds a new mesh through the factory.
-                _CoreLibBasics_.System.Resources._Operations_.NewPooled_PerApp<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::Stride.Rendering.Mesh>(Input_22, @__factory__2__, 0, out var @__pool__2__);
+                _CoreLibBasics_.System.Resources._Operations_.NewPooled_PerApp<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>, global::Stride.Rendering.Mesh>(poolKey, meshFactory, 0, out var meshPool);
                 
                 // In an immutable context the holder is copied rather than changed in place when
                 // the device process changed, so earlier snapshots keep their own holder.
-                if (@this.IsImmutable)
+                if (nodeContext.IsImmutable)
                 {
-                    @__state_holder__3__ = object.Equals(@__graphics_device_process__, @__state_holder__3__.__p_Ka1UHTfTmxfOm8obeGmp4q) ? @__state_holder__3__ : new __HkUgkwUOt0wMQl7L0Lrxa7(@__state_holder__3__) { __p_Ka1UHTfTmxfOm8obeGmp4q = @__graphics_device_process__ };
+                    deviceHolder = object.Equals(graphicsDeviceNode, deviceHolder.__p_Ka1UHTfTmxfOm8obeGmp4q) ? deviceHolder : new __HkUgkwUOt0wMQl7L0Lrxa7(deviceHolder) { __p_Ka1UHTfTmxfOm8obeGmp4q = graphicsDeviceNode };
                 }
                 else
                 {
-                    @__state_holder__3__.__p_Ka1UHTfTmxfOm8obeGmp4q = @__graphics_device_process__;
+                    deviceHolder.__p_Ka1UHTfTmxfOm8obeGmp4q = graphicsDeviceNode;
                 }
                 
-                @__outputs__ = System.ValueTuple.Create<VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>(@__pool__2__);
-                @__instance_cache__1__ = @__instance_cache__1__.Update(@__CacheManager__1__input__, @this.IsImmutable, false, @__state_holder__3__, @__outputs__);
+                cacheOutputs = System.ValueTuple.Create<VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>(meshPool);
+                cache = cache.Update(cacheInputs, nodeContext.IsImmutable, false, deviceHolder, cacheOutputs);
             }
             else
             {
-                @__instance_cache__1__.Update(@__CacheManager__1__input__, @this.IsImmutable, false);
+                cache.Update(cacheInputs, nodeContext.IsImmutable, false);
             }
             
             var
-                Output_Out1 = @__outputs__.Item1;
+                meshProvider = cacheOutputs.Item1;
             
             var
-                @__process__ = this.__p_FxVPXsGQm17PUXgmvI3oZM!;
+                usingProcess = this.__p_FxVPXsGQm17PUXgmvI3oZM!;
             
             // Handing the provider to Using (Process) makes it acquire the mesh. It is expected to
             // release the previous mesh when the provider changes and again on Dispose.
-            @__process__ = @__process__.Update(Output_Out1);
+            usingProcess = usingProcess.Update(meshProvider);
             
             // Output_Out is the resource held by the Using process, not one fetched freshly from
             // the pool. This keeps the mesh alive until the next change.
-            @__process__ = @__process__.GetResource(out var Input_Out2);
-            Output_Out = Input_Out2;
+            usingProcess = usingProcess.GetResource(out var heldMesh);
+            Output_Out = heldMesh;
             
             var
-            ____NullMesh____76 = this;
+            result = this;
             
             // Immutable contexts return a new NullMesh_P if either field changed, and leave this
             // one untouched. Mutable contexts overwrite both fields and return this.
             if (this.__GetContext__().IsImmutable)
             {
-                ____NullMesh____76 = object.Equals(@__instance_cache__1__, this.__cache_PPEGGkjiOQJMYJSlRaWvdF) && object.Equals(@__process__, this.__p_FxVPXsGQm17PUXgmvI3oZM) ? ____NullMesh____76 : new NullMesh_P(this) { __cache_PPEGGkjiOQJMYJSlRaWvdF = @__instance_cache__1__, __p_FxVPXsGQm17PUXgmvI3oZM = @__process__ };
+                result = object.Equals(cache, this.__cache_PPEGGkjiOQJMYJSlRaWvdF) && object.Equals(usingProcess, this.__p_FxVPXsGQm17PUXgmvI3oZM) ? result : new NullMesh_P(this) { __cache_PPEGGkjiOQJMYJSlRaWvdF = cache, __p_FxVPXsGQm17PUXgmvI3oZM = usingProcess };
             }
             else
             {
-                this.__cache_PPEGGkjiOQJMYJSlRaWvdF = @__instance_cache__1__;
-                this.__p_FxVPXsGQm17PUXgmvI3oZM = @__process__;
+                this.__cache_PPEGGkjiOQJMYJSlRaWvdF = cache;
+                this.__p_FxVPXsGQm17PUXgmvI3oZM = usingProcess;
             }
             
-            return ____NullMesh____76;
+            return result;
         }
         
         [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)10)]
@@ -311,23 +311,23 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             // nested creation.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             
-            var @this = Node_Context;
+            var nodeContext = Node_Context;
             
             
             // "Using (Process)" [Generic]
-            var @____p_FxVPXsGQm17PUXgmvI3oZM__30 = this.__p_FxVPXsGQm17PUXgmvI3oZM;
-            @____p_FxVPXsGQm17PUXgmvI3oZM__30 = _CoreLibBasics_.System.Resources.Using_Process_P<global::Stride.Rendering.Mesh>.Create(@this.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "FxXKXhBKl01IHWuagV8iZL"));
+            var usingProcess = this.__p_FxVPXsGQm17PUXgmvI3oZM;
+            usingProcess = _CoreLibBasics_.System.Resources.Using_Process_P<global::Stride.Rendering.Mesh>.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "FxXKXhBKl01IHWuagV8iZL"));
             
             
             {
                 
                 var
-                @NullMesh_13 = this;
-                this.__p_FxVPXsGQm17PUXgmvI3oZM = @____p_FxVPXsGQm17PUXgmvI3oZM__30;
+                result = this;
+                this.__p_FxVPXsGQm17PUXgmvI3oZM = usingProcess;
                 // The cache starts empty, so the first Update always takes the input-changed path
                 // and builds the provider.
                 this.__cache_PPEGGkjiOQJMYJSlRaWvdF = null;
-                return @NullMesh_13;
+                return result;
                 
                 
             }
@@ -343,10 +343,10 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             {
                 
                 var
-                @NullMesh_8 = this;
+                result = this;
                 this.__cache_PPEGGkjiOQJMYJSlRaWvdF = null;
                 this.__p_FxVPXsGQm17PUXgmvI3oZM = _CoreLibBasics_.System.Resources.Using_Process_P<global::Stride.Rendering.Mesh>.CreateDefault();
-                return @NullMesh_8;
+                return result;
                 
                 
             }
@@ -402,17 +402,17 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         }
         internal NullMesh_P __WITH__(global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Int32,global::Stride.Graphics.PrimitiveType,global::Stride.Core.Mathematics.BoundingBox,System.String,global::Stride.Shaders.ShaderSource>,System.ValueTuple<VL.Lib.Basics.Resources.IResourceProvider<global::Stride.Rendering.Mesh>>>? __cache_PPEGGkjiOQJMYJSlRaWvdF, _CoreLibBasics_.System.Resources.Using_Process_P<global::Stride.Rendering.Mesh>? __p_FxVPXsGQm17PUXgmvI3oZM)
         {
-            var @this = this;
+            var result = this;
             // Same copy-on-change rule as at the end of Update.
             if (this.__GetContext__().IsImmutable)
             {
-                @this = object.Equals(__cache_PPEGGkjiOQJMYJSlRaWvdF, this.__cache_PPEGGkjiOQJMYJSlRaWvdF) && object.Equals(__p_FxVPXsGQm17PUXgmvI3oZM, this.__p_FxVPXsGQm17PUXgmvI3oZM) ? @this : new NullMesh_P(this) { __cache_PPEGGkjiOQJMYJSlRaWvdF = __cache_PPEGGkjiOQJMYJSlRaWvdF, __p_FxVPXsGQm17PUXgmvI3oZM = __p_FxVPXsGQm17PUXgmvI3oZM};
+                result = object.Equals(__cache_PPEGGkjiOQJMYJSlRaWvdF, this.__cache_PPEGGkjiOQJMYJSlRaWvdF) && object.Equals(__p_FxVPXsGQm17PUXgmvI3oZM, this.__p_FxVPXsGQm17PUXgmvI3oZM) ? result : new NullMesh_P(this) { __cache_PPEGGkjiOQJMYJSlRaWvdF = __cache_PPEGGkjiOQJMYJSlRaWvdF, __p_FxVPXsGQm17PUXgmvI3oZM = __p_FxVPXsGQm17PUXgmvI3oZM};
             }
             else
             { 
                 this.__cache_PPEGGkjiOQJMYJSlRaWvdF = __cache_PPEGGkjiOQJMYJSlRaWvdF;
                 this.__p_FxVPXsGQm17PUXgmvI3oZM = __p_FxVPXsGQm17PUXgmvI3oZM;}
-            return @this;
+            return result;
         }
         protected override System.Object? __ReadProperty__(string key)
         {
