@@ -47,8 +47,8 @@ namespace _VL_Stride_Engine_.Stride.Input
             [VL.Core.Import.PinAttribute(Name = "Node Context", Visibility = (VL.Model.PinVisibility)2)] VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "A5VBvL5UGURCQiGdRVdnYx").WithIsImmutable(false);
-            var @this = new HelpersRenderer_C(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return @this.__Create__(Node_Context);
+            var result = new HelpersRenderer_C(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return result.__Create__(Node_Context);
         }
     
         [VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -78,44 +78,44 @@ namespace _VL_Stride_Engine_.Stride.Input
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "UFzEbZy7D3GNY8xnLUU17p", PersistentId = "Pp3dpmBUmJTOCGdYrat6MW")]
         public HelpersRenderer_C Draw_([VL.Core.Import.PinAttribute(Name = "Context")] global::Stride.Rendering.RenderDrawContext Context_In)
         {
-            var @this = this.__GetContext__();
+            var nodeContext = this.__GetContext__();
             // Scene slot written by Update; null until a scene has been supplied, which keeps the
             // draw branch closed.
-            var by = __slot_RAfbx1qpCoQO9kfBhJ1MUb;
-            var @do = __slot_FtScssFvpFaL84uohAamlN;
-            var gp = Context_In;
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(by, out var gq, out var gr);
+            var scene = __slot_RAfbx1qpCoQO9kfBhJ1MUb;
+            var editModeEnabled = __slot_FtScssFvpFaL84uohAamlN;
+            var drawContext = Context_In;
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(scene, out var hasScene, out var hasNoScene);
             // Drawing needs both a scene and edit mode on, so a missing scene with edit mode
             // enabled draws nothing and never dereferences RootScene.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(gq, @do, out var gs);
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(hasScene, editModeEnabled, out var shouldDraw);
             // Restores the per-branch state kept from the last frame the branch ran; it is null
             // before the first such frame, so the Helpers instance is created lazily only once
             // drawing actually happens.
-            var gt = VL.AppServices.CompilationHelper.Restore<__SVBIdOEhhARM2bzd7IMXqn>(__if_GUogRbPpz9yNPyUzGX2rHB, @this);
-            if (gs)
+            var branchState = VL.AppServices.CompilationHelper.Restore<__SVBIdOEhhARM2bzd7IMXqn>(__if_GUogRbPpz9yNPyUzGX2rHB, nodeContext);
+            if (shouldDraw)
             {
-                if (gt is null)
+                if (branchState is null)
                 {
-                    gt = new __SVBIdOEhhARM2bzd7IMXqn();
-                    var gy = gt.__p_U3FRmK0FFaRPZqGq7H1Jfr;
-                    gy = Helpers_HY5VJysqc1LQFeJlap0U05.Create(@this.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "U3CBmX8KWoJWQlZm3L5Lgg"));
-                    gt.__p_U3FRmK0FFaRPZqGq7H1Jfr = gy;
+                    branchState = new __SVBIdOEhhARM2bzd7IMXqn();
+                    var newHelpersNode = branchState.__p_U3FRmK0FFaRPZqGq7H1Jfr;
+                    newHelpersNode = Helpers_HY5VJysqc1LQFeJlap0U05.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "U3CBmX8KWoJWQlZm3L5Lgg"));
+                    branchState.__p_U3FRmK0FFaRPZqGq7H1Jfr = newHelpersNode;
                 }
-                var gu = gt.__p_U3FRmK0FFaRPZqGq7H1Jfr;
-                // Update returns the instance to keep and hands out the helper collection via gv;
+                var helpersNode = branchState.__p_U3FRmK0FFaRPZqGq7H1Jfr;
+                // Update returns the instance to keep and hands out the helper collection via helperCollection;
                 // the returned value, not the old one, must be stored back below.
-                gu = gu.Update(out var gv);
-                var gw = by.RootScene;
+                helpersNode = helpersNode.Update(out var helperCollection);
+                var rootScene = scene.RootScene;
                 // Builds a renderer for the root of the supplied scene from the current helper
                 // collection, then draws it with the incoming context.
-                gv.Renderer(gw, out var gx);
-                ((global::Stride.Rendering.IGraphicsRendererBase)gx).Draw(gp);
+                helperCollection.Renderer(rootScene, out var renderer);
+                renderer.Draw(drawContext);
                 // Write-back of the updated Helpers and of the branch state must follow the draw;
                 // skipping it would recreate Helpers on the next frame and lose its state.
-                gt.__p_U3FRmK0FFaRPZqGq7H1Jfr = gu;
+                branchState.__p_U3FRmK0FFaRPZqGq7H1Jfr = helpersNode;
                 // When the branch is skipped this field is left untouched, so the Helpers instance
                 // survives frames with edit mode off and is reused once drawing resumes.
-                __if_GUogRbPpz9yNPyUzGX2rHB = gt;
+                __if_GUogRbPpz9yNPyUzGX2rHB = branchState;
             }
             return this;
         }
@@ -132,8 +132,8 @@ namespace _VL_Stride_Engine_.Stride.Input
             // calls each frame decides which scene and flag Draw_ sees.
             __slot_RAfbx1qpCoQO9kfBhJ1MUb = Scene_In;
             // EditMode_In is dereferenced without a check, so a null edit mode throws here.
-            var @this = EditMode_In.Enabled;
-            __slot_FtScssFvpFaL84uohAamlN = @this;
+            var editModeEnabled = EditMode_In.Enabled;
+            __slot_FtScssFvpFaL84uohAamlN = editModeEnabled;
             return this;
         }
     
@@ -221,11 +221,11 @@ namespace _VL_Stride_Engine_.Stride.Input
     
         internal HelpersRenderer_C __WITH__(global::Stride.Engine.SceneInstance __slot_RAfbx1qpCoQO9kfBhJ1MUb, bool __slot_FtScssFvpFaL84uohAamlN, object __if_GUogRbPpz9yNPyUzGX2rHB)
         {
-            var __this__ = this;
+            var result = this;
             this.__slot_RAfbx1qpCoQO9kfBhJ1MUb = __slot_RAfbx1qpCoQO9kfBhJ1MUb;
             this.__slot_FtScssFvpFaL84uohAamlN = __slot_FtScssFvpFaL84uohAamlN;
             this.__if_GUogRbPpz9yNPyUzGX2rHB = __if_GUogRbPpz9yNPyUzGX2rHB;
-            return __this__;
+            return result;
         }
     
         protected override object __ReadProperty__(string key)
