@@ -55,8 +55,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		public static WireframeComponent_P Create([VL.Core.Import.Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
 		{
 			Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "K8E8IxPolY8GzL1mAePnQK");
-			var @this = new WireframeComponent_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-			return @this.__Create__(Node_Context);
+			var result = new WireframeComponent_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+			return result.__Create__(Node_Context);
 		}
 		
 		[VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
@@ -86,8 +86,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		
 		public WireframeComponent_P GetComponent([VL.Core.Import.Pin(Name = "Component")] out global::Stride.Engine.EntityComponent Component_Out)
 		{
-			var __result__ = Component;
-			Component_Out = __result__;
+			var component = Component;
+			Component_Out = component;
 			return this;
 		}
 		
@@ -132,30 +132,30 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			// Throws InsufficientExecutionStackException before deep recursive node creation can
 			// overflow the stack.
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var gp = Node_Context;
-			var @do = new VL.Stride.Rendering.WireframeComponent();
-			var @df = __p_CzRufuWYZ2qOkveqCnfT88;
+			var nodeContext = Node_Context;
+			var component = new VL.Stride.Rendering.WireframeComponent();
+			var componentManager = __p_CzRufuWYZ2qOkveqCnfT88;
 			// The manager is given the new component and a sub-context keyed by this field's id;
 			// it is the manager, not this node, that registers the component with the scene.
-			@df = Utils.ComponentManager_P<VL.Stride.Rendering.WireframeComponent>.Create(gp.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CzRufuWYZ2qOkveqCnfT88"), @do, out var @dg);
-			var @this = this;
+			componentManager = Utils.ComponentManager_P<VL.Stride.Rendering.WireframeComponent>.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CzRufuWYZ2qOkveqCnfT88"), component, out var managedComponent);
+			var result = this;
 			// Fields are assigned only after the manager was created, so a throw during creation
 			// leaves this instance without a half-set component.
-			Component = @do;
-			__p_CzRufuWYZ2qOkveqCnfT88 = @df;
-			return @this;
+			Component = component;
+			__p_CzRufuWYZ2qOkveqCnfT88 = componentManager;
+			return result;
 		}
 		
 		[VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
 		[return: VL.Core.Import.Pin(IsState = true)]
 		public WireframeComponent_P __CreateDefault__()
 		{
-			var @this = this;
+			var result = this;
 			// Default instances hold no effect component, so the Set methods would throw on a null
 			// Component; only GetComponent, which hands out null, works on them.
 			Component = default;
 			__p_CzRufuWYZ2qOkveqCnfT88 = Utils.ComponentManager_P<VL.Stride.Rendering.WireframeComponent>.CreateDefault();
-			return @this;
+			return result;
 		}
 
 		public void Dispose()
@@ -196,15 +196,15 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			_VL_Stride_Engine_.Stride.Utils.ComponentManager_P<VL.Stride.Rendering.WireframeComponent> __p_CzRufuWYZ2qOkveqCnfT88
 		)
 		{
-			var @this = this;
+			var result = this;
 			// In an immutable context an unchanged pair of fields returns this instance; any
 			// change yields a copy, leaving the original untouched.
 			if (__GetContext__().IsImmutable == true)
 			{
-				@this = // is immutable or not in-place update
+				result = // is immutable or not in-place update
 				(global::System.Object.Equals(Component, this.Component)
 			    && global::System.Object.Equals(__p_CzRufuWYZ2qOkveqCnfT88, this.__p_CzRufuWYZ2qOkveqCnfT88)) == true
-				? @this 
+				? result 
 				: new WireframeComponent_P(this)
 				{
 					Component = Component,
@@ -217,7 +217,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 				this.Component = Component;
 				this.__p_CzRufuWYZ2qOkveqCnfT88 = __p_CzRufuWYZ2qOkveqCnfT88;
 			}
-			return @this;
+			return result;
 		}
 		
 		protected override object __ReadProperty__(string key)
