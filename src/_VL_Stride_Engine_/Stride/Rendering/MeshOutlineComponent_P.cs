@@ -56,8 +56,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		public static MeshOutlineComponent_P Create([VL.Core.Import.Pin(Name = "Node Context", Visibility = VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
 		{
 			Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "VqccvfWd8H1KpBysIkdMhq");
-			var @this = new MeshOutlineComponent_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-			return @this.__Create__(Node_Context);
+			var result = new MeshOutlineComponent_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+			return result.__Create__(Node_Context);
 		}
 		
 		[VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
@@ -87,8 +87,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 		
 		public MeshOutlineComponent_P GetComponent([VL.Core.Import.Pin(Name = "Component")] out global::Stride.Engine.EntityComponent Component_Out)
 		{
-			var __result__ = Component;
-			Component_Out = __result__;
+			var component = Component;
+			Component_Out = component;
 			return this;
 		}
 		
@@ -144,31 +144,31 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			// Throws InsufficientExecutionStackException before deep recursive node creation can
 			// overflow the stack.
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var gp = Node_Context;
-			var @do = new VL.Stride.Rendering.MeshOutlineComponent();
-			var @df = __p_MfhfYDDrtChLbPLQLZe0E8;
+			var nodeContext = Node_Context;
+			var component = new VL.Stride.Rendering.MeshOutlineComponent();
+			var componentManager = __p_MfhfYDDrtChLbPLQLZe0E8;
 			// The manager is given the new component and a sub-context keyed by this field's id;
 			// it is the manager, not this node, that registers the component with the scene.
-			@df = Utils.ComponentManager_P<VL.Stride.Rendering.MeshOutlineComponent>.Create(gp.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MfpsYDFalKvAaJCNQOw4C2"), @do, out var @dg);
-			var @this = this;
+			componentManager = Utils.ComponentManager_P<VL.Stride.Rendering.MeshOutlineComponent>.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "MfpsYDFalKvAaJCNQOw4C2"), component, out var managedComponent);
+			var result = this;
 			// Fields are assigned only after the manager was created, so a throw during creation
 			// leaves this instance without a half-set component.
-			Component = @do;
-			__p_MfhfYDDrtChLbPLQLZe0E8 = @df;
-			return @this;
+			Component = component;
+			__p_MfhfYDDrtChLbPLQLZe0E8 = componentManager;
+			return result;
 		}
 		
 		[VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
 		[return: VL.Core.Import.Pin(IsState = true)]
 		public MeshOutlineComponent_P __CreateDefault__()
 		{
-			var @this = this;
+			var result = this;
 			// Default instances hold no outline component, so SetColor, SetIntensity, SetEnabled
 			// and SetSize would throw on a null Component; only GetComponent, which hands out
 			// null, works on them.
 			Component = default;
 			__p_MfhfYDDrtChLbPLQLZe0E8 = Utils.ComponentManager_P<VL.Stride.Rendering.MeshOutlineComponent>.CreateDefault();
-			return @this;
+			return result;
 		}
 
 		public void Dispose()
@@ -209,15 +209,15 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 			_VL_Stride_Engine_.Stride.Utils.ComponentManager_P<VL.Stride.Rendering.MeshOutlineComponent> __p_MfhfYDDrtChLbPLQLZe0E8
 		)
 		{
-			var @this = this;
+			var result = this;
 			// In an immutable context an unchanged pair of fields returns this instance; any
 			// change yields a copy, leaving the original untouched.
 			if (__GetContext__().IsImmutable == true)
 			{
-				@this = // is immutable or not in-place update
+				result = // is immutable or not in-place update
 				(global::System.Object.Equals(Component, this.Component)
 			    && global::System.Object.Equals(__p_MfhfYDDrtChLbPLQLZe0E8, this.__p_MfhfYDDrtChLbPLQLZe0E8)) == true
-				? @this 
+				? result 
 				: new MeshOutlineComponent_P(this)
 				{
 					Component = Component,
@@ -230,7 +230,7 @@ namespace _VL_Stride_Engine_.Stride.Rendering
 				this.Component = Component;
 				this.__p_MfhfYDDrtChLbPLQLZe0E8 = __p_MfhfYDDrtChLbPLQLZe0E8;
 			}
-			return @this;
+			return result;
 		}
 		
 		protected override object __ReadProperty__(string key)
