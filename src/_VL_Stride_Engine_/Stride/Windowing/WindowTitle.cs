@@ -30,8 +30,8 @@ namespace _VL_Stride_Engine_.Stride.Windowing
             // Tags the context with this definition's ids before the instance is built, so the new
             // object carries them.
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "MapLc6s4MnTGffgB4RTVlm");
-            var @this = new WindowTitle_P(Node_Context, NewIdentity());
-            return @this.__Create__(Node_Context);
+            var result = new WindowTitle_P(Node_Context, NewIdentity());
+            return result.__Create__(Node_Context);
         }
 
         [global::VL.Core.CompilerServices.CreateDefault]
@@ -69,7 +69,7 @@ namespace _VL_Stride_Engine_.Stride.Windowing
         bool Enabled_In, [global::VL.Core.Import.PinAttribute(Name = "Title")]
         out string Title_Out)
         {
-            var @__context__ = __GetContext__();
+            var nodeContext = __GetContext__();
             {
                 var name = Name_In;
                 var enabled = Enabled_In;
@@ -89,13 +89,13 @@ namespace _VL_Stride_Engine_.Stride.Windowing
                     outputs = global::System.ValueTuple.Create(computedTitle);
                     // Keeps the cache that Update returns, since with an immutable context that
                     // may be a new cache object rather than the old one.
-                    cache = cache.Update(inputs, __context__.IsImmutable, false, null, outputs);
+                    cache = cache.Update(inputs, nodeContext.IsImmutable, false, null, outputs);
                 }
                 else
                 {
                     // Still reports the unchanged inputs to the cache, but the returned cache is
                     // discarded because nothing new was stored.
-                    cache.Update(inputs, __context__.IsImmutable, false);
+                    cache.Update(inputs, nodeContext.IsImmutable, false);
                 }
 
                 title = outputs.Item1;
@@ -138,18 +138,18 @@ namespace _VL_Stride_Engine_.Stride.Windowing
             // Throws InsufficientExecutionStackException instead of overflowing the stack when
             // creation nests too deeply.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var @this = this;
+            var result = this;
             __cache_OUOzJZq9fvKL2htHMY381P = default;
-            return @this;
+            return result;
         }
 
         [global::VL.Core.Import.SmellAttribute((global::VL.Core.SymbolSmell)24)]
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public WindowTitle_P __CreateDefault__()
         {
-            var @this = this;
+            var result = this;
             __cache_OUOzJZq9fvKL2htHMY381P = default;
-            return @this;
+            return result;
         }
 
         public void Dispose()
@@ -169,7 +169,7 @@ namespace _VL_Stride_Engine_.Stride.Windowing
         {
             // Makes this node's app host current if none is, so disposal runs with a valid host
             // context.
-            using (var @this = __GetAppHost__().MakeCurrentIfNone())
+            using (var appHostFrame = __GetAppHost__().MakeCurrentIfNone())
                 Dispose();
         }
 
@@ -197,29 +197,29 @@ namespace _VL_Stride_Engine_.Stride.Windowing
 
         internal WindowTitle_P __WITH__(global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<(string Name_In, bool Enabled_In), global::System.ValueTuple<string>> __cache_OUOzJZq9fvKL2htHMY381P)
         {
-            var @this = this;
+            var result = this;
             // Same copy-on-change rule as Update: an immutable context returns this instance when
             // nothing differs and a modified copy otherwise.
             if (__GetContext__().IsImmutable)
             {
-                WindowTitle_P @this2;
+                WindowTitle_P clone;
                 if (Equals(__cache_OUOzJZq9fvKL2htHMY381P, this.__cache_OUOzJZq9fvKL2htHMY381P))
                 {
-                    @this2 = @this;
+                    clone = result;
                 }
                 else
                 {
-                    @this2 = new WindowTitle_P(this);
-                    @this2.__cache_OUOzJZq9fvKL2htHMY381P = __cache_OUOzJZq9fvKL2htHMY381P;
+                    clone = new WindowTitle_P(this);
+                    clone.__cache_OUOzJZq9fvKL2htHMY381P = __cache_OUOzJZq9fvKL2htHMY381P;
                 }
 
-                @this = @this2;
+                result = clone;
             }
             else
             {
                 this.__cache_OUOzJZq9fvKL2htHMY381P = __cache_OUOzJZq9fvKL2htHMY381P;
             }
-            return @this;
+            return result;
         }
 
         protected override object __ReadProperty__(string key)
