@@ -39,99 +39,99 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
         [return:global::VL.Core.CompilerServices.PinAttribute("State Output", global::VL.Model.PinVisibility.Visible, true, global::VL.Model.PinGroupKind.None, 0)]
         public InfoString_Ayh7noPgorPPzaKx5PyWOa Update([global::VL.Core.CompilerServices.PinAttribute("Input", global::VL.Model.PinVisibility.Visible, false, global::VL.Model.PinGroupKind.None, 0)] global::Stride.Graphics.Texture Input_In, [global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, false, global::VL.Model.PinGroupKind.None, 0)] out global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C Output_Out)
         {
-            var __ni__ = __GetContext__();
+            var nodeContext = __GetContext__();
             
-            var @as = Info_String;
-            var by = __slot_FL87etRWCCBPj32G9GODVQ;
-            var @do = __slot_GNHnmTB8CzcLvmQUCS7p5G;
-            global::Stride.Graphics.Texture ep;
-            global::Stride.Core.Mathematics.Int2 eq;
-            int er;
-            int es;
-            global::Stride.Graphics.PixelFormat et;
-            bool eu;
-            global::_VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.TextureInfo_Basic(Input_In, out ep, out eq, out er, out es, out et, out eu);
+            var infoBuilder = Info_String;
+            var textPosition = __slot_FL87etRWCCBPj32G9GODVQ;
+            var textColor = __slot_GNHnmTB8CzcLvmQUCS7p5G;
+            global::Stride.Graphics.Texture texture;
+            global::Stride.Core.Mathematics.Int2 size;
+            int width;
+            int height;
+            global::Stride.Graphics.PixelFormat format;
+            bool loaded;
+            global::_VL_Stride_Graphics_.Stride.Textures.Utils._Operations_.TextureInfo_Basic(Input_In, out texture, out size, out width, out height, out format, out loaded);
             // The builder is shared across frames and also with copies made by the copy
             // constructor, so it must be cleared before every rebuild or the text would grow each
             // frame.
-            @as.Clear();
+            infoBuilder.Clear();
             // Width and height are boxed so the generic object ToString can format them. With a
             // width of 512 and a height of 256 the first line reads "512x256".
-            object ev = er;
-            object ew = es;
-            global::System.Text.StringBuilder ex;
+            object boxedWidth = width;
+            object boxedHeight = height;
+            global::System.Text.StringBuilder resultBuilder;
             // When TextureInfo_Basic reports no usable texture, nothing is appended after the
             // Clear above, so the renderer gets an empty string and draws nothing, while the node
             // still outputs the renderer.
-            if (eu)
+            if (loaded)
             {
-                string fg;
-                _CoreLibBasics_.Primitive.Object._Operations_.ToString(ev,out fg);
-                string fh;
-                _CoreLibBasics_.Primitive.Object._Operations_.ToString(ew,out fh);
-                var fi = "x";
-                string fj;
-                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(fg,fi,out fj);
-                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(fj,fh,out fj);
-                @as.AppendLine(fj);
-                global::Stride.Graphics.PixelFormat fk = ep.ViewFormat;
-                string fl;
-                _CoreLibBasics_.Primitive.Object._Operations_.ToString(fk,out fl);
-                @as.AppendLine(fl);
-                global::Stride.Graphics.PixelFormat fp = ep.Format;
-                string fm;
-                _CoreLibBasics_.Primitive.Object._Operations_.ToString(fp,out fm);
-                string fn;
-                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus("Base: ",fm,out fn);
-                global::System.Text.StringBuilder fo;
+                string widthText;
+                _CoreLibBasics_.Primitive.Object._Operations_.ToString(boxedWidth,out widthText);
+                string heightText;
+                _CoreLibBasics_.Primitive.Object._Operations_.ToString(boxedHeight,out heightText);
+                var separator = "x";
+                string sizeLine;
+                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(widthText,separator,out sizeLine);
+                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus(sizeLine,heightText,out sizeLine);
+                infoBuilder.AppendLine(sizeLine);
+                global::Stride.Graphics.PixelFormat viewFormat = texture.ViewFormat;
+                string viewFormatText;
+                _CoreLibBasics_.Primitive.Object._Operations_.ToString(viewFormat,out viewFormatText);
+                infoBuilder.AppendLine(viewFormatText);
+                global::Stride.Graphics.PixelFormat baseFormat = texture.Format;
+                string baseFormatText;
+                _CoreLibBasics_.Primitive.Object._Operations_.ToString(baseFormat,out baseFormatText);
+                string baseLine;
+                _CoreLibBasics_.Primitive.String._Operations_.OperatorPlus("Base: ",baseFormatText,out baseLine);
+                global::System.Text.StringBuilder formatBuilder;
                 // Only when the view format differs from the base format is the "Base: " line
                 // appended, so a texture viewed in its own format shows two lines: the size, then
                 // the view format.
-                if (!(fp == fk))
+                if (!(baseFormat == viewFormat))
                 {
-                    @as.AppendLine(fn);
-                    fo = @as;
+                    infoBuilder.AppendLine(baseLine);
+                    formatBuilder = infoBuilder;
                 }
                 else
                 {
-                    fo = @as;
+                    formatBuilder = infoBuilder;
                 }
-                ex = fo;
+                resultBuilder = formatBuilder;
             }
             else
             {
-                ex = @as;
+                resultBuilder = infoBuilder;
             }
-            var ey = ex.ToString();
-            var ez = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
-            var fa = true;
-            var fb = true;
-            bool fd;
-            string fe;
+            var text = resultBuilder.ToString();
+            var transformation = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
+            var enabled = true;
+            var apply = true;
+            bool cut;
+            string textOut;
             // The position is the top-left anchor (16, 16) and the color is the green from the
             // static slot. The transform is the default matrix, and both flags are passed as true.
             // The two out values from the renderer are not used here.
-            var fc = TextRenderer.Update(ez,ey,by,@do,fa,fb,out fd,out fe);
-            Output_Out = fc;
-            var ff = this;
+            var textRenderer = TextRenderer.Update(transformation,text,textPosition,textColor,enabled,apply,out cut,out textOut);
+            Output_Out = textRenderer;
+            var result = this;
             // In an immutable context this instance is never mutated. A new copy is made only when
             // the renderer returned by its Update is a different object. Otherwise the same
             // instance is returned, so unchanged state keeps its identity.
             if (__GetContext__().IsImmutable) {
-                InfoString_Ayh7noPgorPPzaKx5PyWOa fq;
-                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C>.Default.Equals(fc,TextRenderer)) {
-                    fq = ff;
+                InfoString_Ayh7noPgorPPzaKx5PyWOa clone;
+                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C>.Default.Equals(textRenderer,TextRenderer)) {
+                    clone = result;
                 } else {
-                    fq = new InfoString_Ayh7noPgorPPzaKx5PyWOa(this);
-                    fq.TextRenderer = fc;
+                    clone = new InfoString_Ayh7noPgorPPzaKx5PyWOa(this);
+                    clone.TextRenderer = textRenderer;
                 }
-                ff = fq;
+                result = clone;
             } else {
                 // In a mutable context the field is overwritten in place, and this instance is
                 // returned.
-                TextRenderer = fc;
+                TextRenderer = textRenderer;
             }
-            return ff;
+            return result;
         }
         
         
@@ -145,18 +145,18 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
             
             var node_Context_ = Node_Context;
             var node_Context = node_Context_;
-            var era = new global::System.Text.StringBuilder();
-            var erb = node_Context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","Go5VkOeUTDqLZKlJAdxIpH",366308u);
+            var infoBuilder = new global::System.Text.StringBuilder();
+            var rendererContext = node_Context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p","Go5VkOeUTDqLZKlJAdxIpH",366308u);
             // The value 7000 is passed as-is to DebugTextRenderer_C.Create along with a
             // sub-context. The sub-context is keyed by the same ids as the TextRenderer element,
             // so the renderer keeps a stable identity in the node tree.
-            var erc = 7000;
-            var erd = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C.Create(erb,erc);
+            var capacity = 7000;
+            var textRenderer = _VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C.Create(rendererContext,capacity);
             var instance = this;
             // Both fields are assigned only after the renderer has been created, so a failure in
             // Create leaves this instance without a builder or renderer.
-            this.Info_String = era;
-            this.TextRenderer = erd;
+            this.Info_String = infoBuilder;
+            this.TextRenderer = textRenderer;
             return instance;
         }
         
@@ -164,7 +164,7 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
         [return:global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, true, global::VL.Model.PinGroupKind.None, 0)]
         public InfoString_Ayh7noPgorPPzaKx5PyWOa __CreateDefault__()
         {
-            var __ni__ = global::VL.Core.NodeContext.Default;
+            var nodeContext = global::VL.Core.NodeContext.Default;
             
             var instance = this;
             // The default instance gets its own builder and renderer without any node context. It
@@ -216,32 +216,32 @@ namespace _VL_Stride_Engine_.Stride.Textures.TextureWindow
         {
             // The renderer is looked up under its persistent-id key rather than its field name.
             // Keys that are missing keep the current field values.
-            var Info_String_fromdict_1722971 = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::System.Text.StringBuilder>(values,"Info_String",ref this.Info_String);
-            var TextRenderer_fromdict_1722971 = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C>(values,"__p_Go5VkOeUTDqLZKlJAdxIpH",ref this.TextRenderer);
-            return __WITH__(Info_String_fromdict_1722971,TextRenderer_fromdict_1722971);
+            var infoString = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::System.Text.StringBuilder>(values,"Info_String",ref this.Info_String);
+            var textRenderer = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C>(values,"__p_Go5VkOeUTDqLZKlJAdxIpH",ref this.TextRenderer);
+            return __WITH__(infoString,textRenderer);
         }
         
         internal InfoString_Ayh7noPgorPPzaKx5PyWOa __WITH__(global::System.Text.StringBuilder Info_String, global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C TextRenderer)
         {
-            var __Object__ = this;
+            var result = this;
             // This follows the same rule as Update. If both values are equal to the current ones,
             // the same instance is returned. Otherwise an immutable context gets a copy and a
             // mutable one gets an in-place write.
             if (__GetContext__().IsImmutable) {
-                InfoString_Ayh7noPgorPPzaKx5PyWOa egj;
+                InfoString_Ayh7noPgorPPzaKx5PyWOa clone;
                 if (global::System.Collections.Generic.EqualityComparer<global::System.Text.StringBuilder>.Default.Equals(Info_String,this.Info_String) && global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Rendering_.Stride.Rendering.DebugTextRenderer_C>.Default.Equals(TextRenderer,this.TextRenderer)) {
-                    egj = __Object__;
+                    clone = result;
                 } else {
-                    egj = new InfoString_Ayh7noPgorPPzaKx5PyWOa(this);
-                    egj.Info_String = Info_String;
-                    egj.TextRenderer = TextRenderer;
+                    clone = new InfoString_Ayh7noPgorPPzaKx5PyWOa(this);
+                    clone.Info_String = Info_String;
+                    clone.TextRenderer = TextRenderer;
                 }
-                __Object__ = egj;
+                result = clone;
             } else {
                 this.Info_String = Info_String;
                 this.TextRenderer = TextRenderer;
             }
-            return __Object__;
+            return result;
         }
         
         /// <summary>
