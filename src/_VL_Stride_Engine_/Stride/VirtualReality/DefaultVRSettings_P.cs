@@ -77,187 +77,187 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
         {
             // Input indices 0 to 7 follow the pin order of the VRSettings node; reordering the
             // writes to different indices would feed values to the wrong pins.
-            var node_Context = __GetContext__();
-            var pin = Ignore_Camera_Rotation_In;
-            var n = __p_K05abP6eT3eL4L4b3Js6Bl;
-            global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[0], ref pin);
-            var pin_Main_ = Copy_Mirror_In;
-            global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[1], ref pin_Main_);
-            var pin_Main__ = Ignore_Device_Rotation_In;
-            global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[2], ref pin_Main__);
-            var pin_Main___ = Ignore_Device_Position_In;
-            global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[3], ref pin_Main___);
+            var nodeContext = __GetContext__();
+            var ignoreCameraRotation = Ignore_Camera_Rotation_In;
+            var settingsNode = __p_K05abP6eT3eL4L4b3Js6Bl;
+            global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[0], ref ignoreCameraRotation);
+            var copyMirror = Copy_Mirror_In;
+            global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[1], ref copyMirror);
+            var ignoreDeviceRotation = Ignore_Device_Rotation_In;
+            global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[2], ref ignoreDeviceRotation);
+            var ignoreDevicePosition = Ignore_Device_Position_In;
+            global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[3], ref ignoreDevicePosition);
             
-            global::Stride.VirtualReality.VRApi cacheInput_Restore = Api_In;
-            float cacheInput_Restore_2 = Resolution_Scale_In;
-            int cacheOutput_ValueVersion = 0;
-            bool createdNewState = false;
+            global::Stride.VirtualReality.VRApi api = Api_In;
+            float resolutionScale = Resolution_Scale_In;
+            int deviceCacheVersion = 0;
+            bool createdNewDeviceState = false;
             
-            var cacheBox_State = __cache_SVQGmVfqJGzL8mew29HbmZ;
-            if (cacheBox_State is null)
+            var deviceCache = __cache_SVQGmVfqJGzL8mew29HbmZ;
+            if (deviceCache is null)
             {
-                cacheBox_State = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.VirtualReality.VRApi, float>, System.ValueTuple<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>>(System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(@_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VRDeviceDescription>()));
+                deviceCache = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.VirtualReality.VRApi, float>, System.ValueTuple<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>>(System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(@_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VRDeviceDescription>()));
             }
-            var cacheInput_Reevaluate = new global::System.ValueTuple<global::Stride.VirtualReality.VRApi, float>(cacheInput_Restore, cacheInput_Restore_2);
-            var cacheOutput_Reevaluate = cacheBox_State.Outputs;
+            var deviceCacheInputs = new global::System.ValueTuple<global::Stride.VirtualReality.VRApi, float>(api, resolutionScale);
+            var deviceCacheOutputs = deviceCache.Outputs;
             // The flag and version are fixed at false and 0 here, so only a change in the (Api,
             // Resolution Scale) pair triggers a rebuild; equal inputs reuse the device list from
             // the previous call.
-            if (/* Rebuild requested */ cacheOutput_ValueVersion != 0 || cacheBox_State.InputsChanged(cacheInput_Reevaluate))
+            if (/* Rebuild requested */ deviceCacheVersion != 0 || deviceCache.InputsChanged(deviceCacheInputs))
             {
-                if (createdNewState)
+                if (createdNewDeviceState)
                 {
-                    cacheBox_State.DisposeOutputs();
+                    deviceCache.DisposeOutputs();
                 }
                 
                 {
                     // The cache holds the inner state object so the VRDeviceDescription node
                     // survives between rebuilds; a new node is created only when no stored state
                     // comes back.
-                    var c = global::VL.AppServices.CompilationHelper.Restore<global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I>(cacheBox_State.State, node_Context);
-                    if (c == null)
+                    var deviceState = global::VL.AppServices.CompilationHelper.Restore<global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I>(deviceCache.State, nodeContext);
+                    if (deviceState == null)
                     {
-                        c = new global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I();
-                        c.__p_AKB2M7lnWA3N4iuCgIE1jR = @VL.AppServices.CompilationHelper.CreateNodeById(node_Context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "AKM6X3bcWG1L1jcGmKQ8xQ"), "VRDeviceDescription", "Stride.Experimental.VirtualReality");
+                        deviceState = new global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I();
+                        deviceState.__p_AKB2M7lnWA3N4iuCgIE1jR = @VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "AKM6X3bcWG1L1jcGmKQ8xQ"), "VRDeviceDescription", "Stride.Experimental.VirtualReality");
                     }
-                    var n1 = c.__p_AKB2M7lnWA3N4iuCgIE1jR;
+                    var deviceNode = deviceState.__p_AKB2M7lnWA3N4iuCgIE1jR;
                     
-                    var pin_Api = cacheInput_Restore;
-                    global::VL.AppServices.CompilationHelper.WritePin<global::Stride.VirtualReality.VRApi>(n1.Inputs[0], ref pin_Api);
-                    var pin_Resolution_Scale = cacheInput_Restore_2;
-                    global::VL.AppServices.CompilationHelper.WritePin<float>(n1.Inputs[1], ref pin_Resolution_Scale);
+                    var pin_Api = api;
+                    global::VL.AppServices.CompilationHelper.WritePin<global::Stride.VirtualReality.VRApi>(deviceNode.Inputs[0], ref pin_Api);
+                    var pin_Resolution_Scale = resolutionScale;
+                    global::VL.AppServices.CompilationHelper.WritePin<float>(deviceNode.Inputs[1], ref pin_Resolution_Scale);
                     {
                         global::Stride.Rendering.Compositing.VRDeviceDescription pin_Description;
-                        global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRDeviceDescription>(n1.Outputs[0], out pin_Description);
-                        var violateResult = pin_Description;
-                        var violateResult_2 = violateResult;
+                        global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRDeviceDescription>(deviceNode.Outputs[0], out pin_Description);
+                        var description = pin_Description;
+                        var deviceDescription = description;
                         // A fresh list is built on every rebuild, so consumers holding the
                         // previous list never see it change; the list always holds exactly one
                         // description.
-                        var vacuumResult = @_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VRDeviceDescription>();
-                        vacuumResult.Add(violateResult_2);
+                        var deviceList = @_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VRDeviceDescription>();
+                        deviceList.Add(deviceDescription);
                         // In an immutable context the state is copied instead of mutated, so
                         // earlier snapshots keep their node reference; the copy is skipped when
                         // the node is unchanged.
                         if (__GetContext__().IsImmutable)
                         {
-                            global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I breach_Receive0;
-                            if (object.Equals(n1, c.__p_AKB2M7lnWA3N4iuCgIE1jR))
+                            global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I updatedDeviceState;
+                            if (object.Equals(deviceNode, deviceState.__p_AKB2M7lnWA3N4iuCgIE1jR))
                             {
-                                breach_Receive0 = c;
+                                updatedDeviceState = deviceState;
                             }
                             else
                             {
-                                breach_Receive0 = new global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I(c);
-                                breach_Receive0.__p_AKB2M7lnWA3N4iuCgIE1jR = n1;
+                                updatedDeviceState = new global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.__DYQqpcjwO8VME0sQLtNi7I(deviceState);
+                                updatedDeviceState.__p_AKB2M7lnWA3N4iuCgIE1jR = deviceNode;
                             }
-                            c = breach_Receive0;
+                            deviceState = updatedDeviceState;
                         }
                         else
                         {
-                            c.__p_AKB2M7lnWA3N4iuCgIE1jR = n1;
+                            deviceState.__p_AKB2M7lnWA3N4iuCgIE1jR = deviceNode;
                         }
                         
-                        cacheOutput_Reevaluate = System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(vacuumResult);
+                        deviceCacheOutputs = System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(deviceList);
                     }
                     // Update returns the manager to keep, which may be a new instance in an
                     // immutable context; it must be assigned back so the fields written below hold
                     // the current cache.
-                    cacheBox_State = cacheBox_State.Update(cacheInput_Reevaluate, node_Context.IsImmutable, createdNewState, c, cacheOutput_Reevaluate);
+                    deviceCache = deviceCache.Update(deviceCacheInputs, nodeContext.IsImmutable, createdNewDeviceState, deviceState, deviceCacheOutputs);
                 }
             }
             else
             {
                 // Use cache
-                cacheBox_State.Update(cacheInput_Reevaluate, node_Context.IsImmutable, createdNewState);
+                deviceCache.Update(deviceCacheInputs, nodeContext.IsImmutable, createdNewDeviceState);
             }
             
             // Item1 is either the freshly built list or the one cached earlier; on the first call
             // with unchanged inputs it is the empty default list from construction.
-            var cacheOutput_Evaluation = cacheOutput_Reevaluate.Item1;
-            var cacheOutput_Result = cacheOutput_Evaluation;
-            var pin_Devices = cacheOutput_Result;
-            global::VL.AppServices.CompilationHelper.WritePin<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(n.Inputs[4], ref pin_Devices);
+            var cachedDevices = deviceCacheOutputs.Item1;
+            var devices = cachedDevices;
+            var pin_Devices = devices;
+            global::VL.AppServices.CompilationHelper.WritePin<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VRDeviceDescription>>(settingsNode.Inputs[4], ref pin_Devices);
 
             // The overlay cache compares the sequence passed in, not its elements, so a sequence
             // that changes its contents behind the same input may keep serving the old list.
-            var cacheInput_OdkDFaiI791NQbYI8r2DnD = Overlays_In;
-            int cacheOutput_ValueVersion_3 = 0;
-            bool createdNewState_2 = false;
-            var cacheBox_State_2 = __cache_OdkDFaiI791NQbYI8r2DnD;
-            if (cacheBox_State_2 is null)
+            var overlays = Overlays_In;
+            int overlayCacheVersion = 0;
+            bool createdNewOverlayState = false;
+            var overlayCache = __cache_OdkDFaiI791NQbYI8r2DnD;
+            if (overlayCache is null)
             {
-                cacheBox_State_2 = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.VROverlayRenderer>>, System.ValueTuple<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>>(System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(@_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VROverlayRenderer>()));
+                overlayCache = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.VROverlayRenderer>>, System.ValueTuple<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>>(System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(@_VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::Stride.Rendering.Compositing.VROverlayRenderer>()));
             }
-            var cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate = System.ValueTuple.Create<System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.VROverlayRenderer>>(cacheInput_OdkDFaiI791NQbYI8r2DnD);
-            var cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate_2 = cacheBox_State_2.Outputs;
-            if (/* Rebuild requested */ cacheOutput_ValueVersion_3 != 0 || cacheBox_State_2.InputsChanged(cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate))
+            var overlayCacheInputs = System.ValueTuple.Create<System.Collections.Generic.IEnumerable<global::Stride.Rendering.Compositing.VROverlayRenderer>>(overlays);
+            var overlayCacheOutputs = overlayCache.Outputs;
+            if (/* Rebuild requested */ overlayCacheVersion != 0 || overlayCache.InputsChanged(overlayCacheInputs))
             {
-                if (createdNewState_2)
+                if (createdNewOverlayState)
                 {
-                    cacheBox_State_2.DisposeOutputs();
+                    overlayCache.DisposeOutputs();
                 }
                 {
-                    var violateResult_3 = cacheInput_OdkDFaiI791NQbYI8r2DnD;
-                    System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer> vacuumResult_2;
+                    var overlaysToCopy = overlays;
+                    System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer> copiedOverlays;
                     // The overlays are copied into a new list at rebuild time, so later changes to
                     // the source sequence only show up after the input itself changes.
-                    @_VL_Collections_.Collections.Sequence._Operations_.ToList<global::Stride.Rendering.Compositing.VROverlayRenderer>(violateResult_3, out vacuumResult_2);
-                    cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate_2 = System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(vacuumResult_2);
+                    @_VL_Collections_.Collections.Sequence._Operations_.ToList<global::Stride.Rendering.Compositing.VROverlayRenderer>(overlaysToCopy, out copiedOverlays);
+                    overlayCacheOutputs = System.ValueTuple.Create<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(copiedOverlays);
                     // No inner state is needed for the overlay copy, so null is stored as state.
-                    cacheBox_State_2 = cacheBox_State_2.Update(cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate, node_Context.IsImmutable, createdNewState_2, null, cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate_2);
+                    overlayCache = overlayCache.Update(overlayCacheInputs, nodeContext.IsImmutable, createdNewOverlayState, null, overlayCacheOutputs);
                 }
             }
             else
             {
                 // Use cache
-                cacheBox_State_2.Update(cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate, node_Context.IsImmutable, createdNewState_2);
+                overlayCache.Update(overlayCacheInputs, nodeContext.IsImmutable, createdNewOverlayState);
             }
-            var cacheOutput_OdkDFaiI791NQbYI8r2DnD_Evaluation = cacheOutput_OdkDFaiI791NQbYI8r2DnD_Reevaluate_2.Item1;
-            var cacheOutput_OdkDFaiI791NQbYI8r2DnD_Result = cacheOutput_OdkDFaiI791NQbYI8r2DnD_Evaluation;
-            var pin_Overlays = cacheOutput_OdkDFaiI791NQbYI8r2DnD_Result;
-            global::VL.AppServices.CompilationHelper.WritePin<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(n.Inputs[5], ref pin_Overlays);
+            var cachedOverlays = overlayCacheOutputs.Item1;
+            var overlayRenderers = cachedOverlays;
+            var pin_Overlays = overlayRenderers;
+            global::VL.AppServices.CompilationHelper.WritePin<System.Collections.Generic.List<global::Stride.Rendering.Compositing.VROverlayRenderer>>(settingsNode.Inputs[5], ref pin_Overlays);
             {
-                var pin_Main____ = Request_Passthrough_In;
-                global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[6], ref pin_Main____);
+                var requestPassthrough = Request_Passthrough_In;
+                global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[6], ref requestPassthrough);
             }
             {
-                var pin_Main_____ = Enabled_In;
-                global::VL.AppServices.CompilationHelper.WritePin<bool>(n.Inputs[7], ref pin_Main_____);
+                var enabled = Enabled_In;
+                global::VL.AppServices.CompilationHelper.WritePin<bool>(settingsNode.Inputs[7], ref enabled);
             }
             
             // The output is read only after all eight inputs are written, so it reflects this
             // call's values; moving the read earlier would return settings from the previous call.
-            global::Stride.Rendering.Compositing.VRRendererSettings pin_Main______;
-            global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRRendererSettings>(n.Outputs[0], out pin_Main______);
-            Output_Out = pin_Main______;
+            global::Stride.Rendering.Compositing.VRRendererSettings settings;
+            global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.VRRendererSettings>(settingsNode.Outputs[0], out settings);
+            Output_Out = settings;
             var patchedObject = this;
             // In an immutable context a changed node or cache yields a copy of this object and the
             // caller must use the returned instance; otherwise the fields are overwritten in place
             // and this is returned.
             if (__GetContext__().IsImmutable)
             {
-                global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P breach_Receive1;
+                global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P clone;
                 // Reference equality on all three fields keeps the same instance when nothing
                 // changed, so no copy is made per frame.
-                if (object.Equals(n, __p_K05abP6eT3eL4L4b3Js6Bl) && object.Equals(cacheBox_State, this.__cache_SVQGmVfqJGzL8mew29HbmZ) && object.Equals(cacheBox_State_2, this.__cache_OdkDFaiI791NQbYI8r2DnD))
+                if (object.Equals(settingsNode, __p_K05abP6eT3eL4L4b3Js6Bl) && object.Equals(deviceCache, this.__cache_SVQGmVfqJGzL8mew29HbmZ) && object.Equals(overlayCache, this.__cache_OdkDFaiI791NQbYI8r2DnD))
                 {
-                    breach_Receive1 = patchedObject;
+                    clone = patchedObject;
                 }
                 else
                 {
-                    breach_Receive1 = new DefaultVRSettings_P(this);
-                    breach_Receive1.__p_K05abP6eT3eL4L4b3Js6Bl = n;
-                    breach_Receive1.__cache_SVQGmVfqJGzL8mew29HbmZ = cacheBox_State;
-                    breach_Receive1.__cache_OdkDFaiI791NQbYI8r2DnD = cacheBox_State_2;
+                    clone = new DefaultVRSettings_P(this);
+                    clone.__p_K05abP6eT3eL4L4b3Js6Bl = settingsNode;
+                    clone.__cache_SVQGmVfqJGzL8mew29HbmZ = deviceCache;
+                    clone.__cache_OdkDFaiI791NQbYI8r2DnD = overlayCache;
                 }
-                patchedObject = breach_Receive1;
+                patchedObject = clone;
             }
             else
             {
-                __p_K05abP6eT3eL4L4b3Js6Bl = n;
-                __cache_SVQGmVfqJGzL8mew29HbmZ = cacheBox_State;
-                __cache_OdkDFaiI791NQbYI8r2DnD = cacheBox_State_2;
+                __p_K05abP6eT3eL4L4b3Js6Bl = settingsNode;
+                __cache_SVQGmVfqJGzL8mew29HbmZ = deviceCache;
+                __cache_OdkDFaiI791NQbYI8r2DnD = overlayCache;
             }
             return patchedObject;
         }
@@ -269,13 +269,13 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
         {
             // Throws before the stack runs out when nested node creation goes too deep.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var n = Node_Context;
-            var n1 = this.__p_K05abP6eT3eL4L4b3Js6Bl;
+            var nodeContext = Node_Context;
+            var settingsNode = this.__p_K05abP6eT3eL4L4b3Js6Bl;
             // The node is always created anew, replacing whatever the field held before.
-            n1 = global::VL.AppServices.CompilationHelper.CreateNodeById(n.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "K02arJ0aD0gJ1K6a8Ob5Oz"), "VRSettings", "Stride.Experimental.VirtualReality");
+            settingsNode = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "K02arJ0aD0gJ1K6a8Ob5Oz"), "VRSettings", "Stride.Experimental.VirtualReality");
             
             var patchedObject = this;
-            patchedObject.__p_K05abP6eT3eL4L4b3Js6Bl = n1;
+            patchedObject.__p_K05abP6eT3eL4L4b3Js6Bl = settingsNode;
             // Caches start empty and are created lazily on the first Update.
             patchedObject.__cache_SVQGmVfqJGzL8mew29HbmZ = default;
             patchedObject.__cache_OdkDFaiI791NQbYI8r2DnD = default;
@@ -350,21 +350,21 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
             var patchedObject = this;
             if (__GetContext__().IsImmutable)
             {
-                global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P breach_Receive2;
+                global::_VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P clone;
                 // Returns this unchanged when all values are equal, avoiding a copy in immutable
                 // contexts.
                 if (object.Equals(__p_K05abP6eT3eL4L4b3Js6Bl, this.__p_K05abP6eT3eL4L4b3Js6Bl) && object.Equals(__cache_SVQGmVfqJGzL8mew29HbmZ, this.__cache_SVQGmVfqJGzL8mew29HbmZ) && object.Equals(__cache_OdkDFaiI791NQbYI8r2DnD, this.__cache_OdkDFaiI791NQbYI8r2DnD))
                 {
-                    breach_Receive2 = patchedObject;
+                    clone = patchedObject;
                 }
                 else
                 {
-                    breach_Receive2 = new DefaultVRSettings_P(this);
-                    breach_Receive2.__p_K05abP6eT3eL4L4b3Js6Bl = __p_K05abP6eT3eL4L4b3Js6Bl;
-                    breach_Receive2.__cache_SVQGmVfqJGzL8mew29HbmZ = __cache_SVQGmVfqJGzL8mew29HbmZ;
-                    breach_Receive2.__cache_OdkDFaiI791NQbYI8r2DnD = __cache_OdkDFaiI791NQbYI8r2DnD;
+                    clone = new DefaultVRSettings_P(this);
+                    clone.__p_K05abP6eT3eL4L4b3Js6Bl = __p_K05abP6eT3eL4L4b3Js6Bl;
+                    clone.__cache_SVQGmVfqJGzL8mew29HbmZ = __cache_SVQGmVfqJGzL8mew29HbmZ;
+                    clone.__cache_OdkDFaiI791NQbYI8r2DnD = __cache_OdkDFaiI791NQbYI8r2DnD;
                 }
-                patchedObject = breach_Receive2;
+                patchedObject = clone;
             }
             else
             {
