@@ -210,8 +210,8 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             // The node context is tagged with this definition's ids before the instance takes it,
             // so sub-contexts created later carry them too.
             Node_Context = Node_Context.WithDefinitionId("UkmmXsBghGFMCsgR01w34Y", "AD4aiwwjpSqLjTpDOVoK42");
-            var __result__ = new Gizmo_P(Node_Context, PatchedObject.NewIdentity());
-            return __result__.__Create__(Node_Context);
+            var result = new Gizmo_P(Node_Context, PatchedObject.NewIdentity());
+            return result.__Create__(Node_Context);
         }
         
         [CreateDefault]
@@ -262,47 +262,47 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             [Pin(Name = "Hovered")] out bool Hovered_Out, 
             [Pin(Name = "Active")] out bool Active_Out)
         {
-            var nc_29 = __GetContext__();
+            var nodeContext = __GetContext__();
             var regionClosure = new RegionClosure();
             regionClosure.Owner = this;
-            regionClosure.nc_29 = nc_29;
-            var stateInput_44 = __if_NCBgfLYiHN0PmLeNRWCaoX;
-            var inputs_48 = Parent_In;
-            var inputs_49 = Enabled_In;
-            var inputs_50 = Camera_In;
-            var inputs_51 = Camera_In;
-            var inputs_52 = Camera_In;
-            var inputs_53 = Camera_In;
-            var inputs_54 = Center_Enabled_In;
-            var inputs_55 = Orientation_In;
-            var inputs_56 = Position_In;
-            var inputs_57 = Position_In;
-            var inputs_58 = Rotation_In;
-            var inputs_59 = Orientation_In;
-            var inputs_60 = Camera_In;
-            var inputs_61 = Thickness_In;
-            var inputs_62 = Pick_Offset_In;
-            var inputs_63 = Translation_Enabled_In;
-            var inputs_64 = Rotation_Enabled_In;
-            var inputs_65 = Scale_Enabled_In;
-            var inputs_66 = Position_In;
-            var inputs_67 = Camera_Distance_To_Interest_In;
-            global::Stride.Engine.Entity outputs_68;
-            global::Stride.Core.Mathematics.Vector3 outputs_69;
-            global::Stride.Core.Mathematics.Vector3 outputs_70;
-            global::Stride.Core.Mathematics.Quaternion outputs_71;
-            bool outputs_72;
-            bool outputs_73;
-            var state = CompilationHelper.Restore<__Fl70O6witBeLd9fMTR2KxO>(stateInput_44, nc_29);
-            global::Stride.Engine.Entity outputs_119;
-            global::Stride.Core.Mathematics.Vector3 outputs_120;
-            global::Stride.Core.Mathematics.Vector3 outputs_121;
-            global::Stride.Core.Mathematics.Quaternion outputs_122;
-            bool outputs_123;
-            bool outputs_124;
+            regionClosure.nc_29 = nodeContext;
+            var storedState = __if_NCBgfLYiHN0PmLeNRWCaoX;
+            var parent = Parent_In;
+            var enabled = Enabled_In;
+            var cameraForMouseRay = Camera_In;
+            var cameraForControls = Camera_In;
+            var cameraToCheck = Camera_In;
+            var cameraForComponent = Camera_In;
+            var centerEnabled = Center_Enabled_In;
+            var orientationForRegion = Orientation_In;
+            var positionForRegion = Position_In;
+            var positionForMatrices = Position_In;
+            var rotation = Rotation_In;
+            var orientationForMatrices = Orientation_In;
+            var cameraForMatrices = Camera_In;
+            var thickness = Thickness_In;
+            var pickOffset = Pick_Offset_In;
+            var translationEnabled = Translation_Enabled_In;
+            var rotationEnabled = Rotation_Enabled_In;
+            var scaleEnabled = Scale_Enabled_In;
+            var positionForDepth = Position_In;
+            var cameraDistanceToInterest = Camera_Distance_To_Interest_In;
+            global::Stride.Engine.Entity outputEntity;
+            global::Stride.Core.Mathematics.Vector3 outputPositionDelta;
+            global::Stride.Core.Mathematics.Vector3 outputScaleDelta;
+            global::Stride.Core.Mathematics.Quaternion outputRotationDelta;
+            bool outputHovered;
+            bool outputActive;
+            var state = CompilationHelper.Restore<__Fl70O6witBeLd9fMTR2KxO>(storedState, nodeContext);
+            global::Stride.Engine.Entity entityResult;
+            global::Stride.Core.Mathematics.Vector3 positionDeltaResult;
+            global::Stride.Core.Mathematics.Vector3 scaleDeltaResult;
+            global::Stride.Core.Mathematics.Quaternion rotationDeltaResult;
+            bool hoveredResult;
+            bool activeResult;
             // When disabled, no child node is updated, their state is kept untouched, the entity
             // output is null and the deltas are defaults. Re-enabling resumes with the same state.
-            if (inputs_49)
+            if (enabled)
             {
                 // Child nodes are created on the first enabled update only, not at construction,
                 // so a gizmo that stays disabled never allocates them.
@@ -315,35 +315,35 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                         __slot_SAIxhXZwkXvPsPu1Naew3h = default,
                     };
                     var __p_Ug9UuI65OC4MVUskdJxikI = state.__p_Ug9UuI65OC4MVUskdJxikI;
-                    state.__p_Ug9UuI65OC4MVUskdJxikI = __p_Ug9UuI65OC4MVUskdJxikI = _VL_Stride_Engine_.Stride.Input.MouseRay_P.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "Ug7SuX33KF9TZGoiyVdzdP"));
+                    state.__p_Ug9UuI65OC4MVUskdJxikI = __p_Ug9UuI65OC4MVUskdJxikI = _VL_Stride_Engine_.Stride.Input.MouseRay_P.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "Ug7SuX33KF9TZGoiyVdzdP"));
                     var __p_R2M5nrt9dZDNgcRTv9XaXV = state.__p_R2M5nrt9dZDNgcRTv9XaXV;
-                    state.__p_R2M5nrt9dZDNgcRTv9XaXV = __p_R2M5nrt9dZDNgcRTv9XaXV = _VL_Stride_Engine_.Stride.Group_P.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "R2L3wid0iKGUayUZr4UyBT"));
+                    state.__p_R2M5nrt9dZDNgcRTv9XaXV = __p_R2M5nrt9dZDNgcRTv9XaXV = _VL_Stride_Engine_.Stride.Group_P.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "R2L3wid0iKGUayUZr4UyBT"));
                     var __p_D4Vz3CvIJnBMehLsJKrrEp = state.__p_D4Vz3CvIJnBMehLsJKrrEp;
-                    state.__p_D4Vz3CvIJnBMehLsJKrrEp = __p_D4Vz3CvIJnBMehLsJKrrEp = _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "D4Pw4EvSCeLNcjYfIUcrYo"));
+                    state.__p_D4Vz3CvIJnBMehLsJKrrEp = __p_D4Vz3CvIJnBMehLsJKrrEp = _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "D4Pw4EvSCeLNcjYfIUcrYo"));
                     var __p_IQA1ZRi5ya2ONiL3lfSSPt = state.__p_IQA1ZRi5ya2ONiL3lfSSPt;
-                    _VL_Stride_Rendering_.Stride.Rendering.Group_Spectral._Operations_.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "IQT1SIc2nb7ZDaJ1rkPTNv"), out __p_IQA1ZRi5ya2ONiL3lfSSPt);
+                    _VL_Stride_Rendering_.Stride.Rendering.Group_Spectral._Operations_.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "IQT1SIc2nb7ZDaJ1rkPTNv"), out __p_IQA1ZRi5ya2ONiL3lfSSPt);
                     state.__p_IQA1ZRi5ya2ONiL3lfSSPt = __p_IQA1ZRi5ya2ONiL3lfSSPt;
                     var __p_I0wNhqgLN1UM2WRPYb7IN5 = state.__p_I0wNhqgLN1UM2WRPYb7IN5;
-                    state.__p_I0wNhqgLN1UM2WRPYb7IN5 = __p_I0wNhqgLN1UM2WRPYb7IN5 = Manipulators_C.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "I0dVqnrHJ6WQ8JUIXd7RG6"));
+                    state.__p_I0wNhqgLN1UM2WRPYb7IN5 = __p_I0wNhqgLN1UM2WRPYb7IN5 = Manipulators_C.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "I0dVqnrHJ6WQ8JUIXd7RG6"));
                     var __p_VTcEEEEVh0MP2fgtlVQ8L9 = state.__p_VTcEEEEVh0MP2fgtlVQ8L9;
-                    state.__p_VTcEEEEVh0MP2fgtlVQ8L9 = __p_VTcEEEEVh0MP2fgtlVQ8L9 = TranslationManipulator_C.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "VTfZDDBTv6CZ3gmzhPI3B2"));
+                    state.__p_VTcEEEEVh0MP2fgtlVQ8L9 = __p_VTcEEEEVh0MP2fgtlVQ8L9 = TranslationManipulator_C.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "VTfZDDBTv6CZ3gmzhPI3B2"));
                     var __p_DeN2XchFMYmMs9K1T0zeqi = state.__p_DeN2XchFMYmMs9K1T0zeqi;
-                    state.__p_DeN2XchFMYmMs9K1T0zeqi = __p_DeN2XchFMYmMs9K1T0zeqi = RotationManipulator_C.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "DeO2HxoZEBpFf2G1B5xeye"));
+                    state.__p_DeN2XchFMYmMs9K1T0zeqi = __p_DeN2XchFMYmMs9K1T0zeqi = RotationManipulator_C.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "DeO2HxoZEBpFf2G1B5xeye"));
                     var __p_VMp5yKnY9UKLFVnPxSCizx = state.__p_VMp5yKnY9UKLFVnPxSCizx;
-                    state.__p_VMp5yKnY9UKLFVnPxSCizx = __p_VMp5yKnY9UKLFVnPxSCizx = ScaleManipulator_C.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "VMy0oEiP7EUBTFxOzDPoep"));
+                    state.__p_VMp5yKnY9UKLFVnPxSCizx = __p_VMp5yKnY9UKLFVnPxSCizx = ScaleManipulator_C.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "VMy0oEiP7EUBTFxOzDPoep"));
                     var __p_J4Bd5QN8k58LqHo5WsnZ9Q = state.__p_J4Bd5QN8k58LqHo5WsnZ9Q;
-                    state.__p_J4Bd5QN8k58LqHo5WsnZ9Q = __p_J4Bd5QN8k58LqHo5WsnZ9Q = GizmoControls_P.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "J4Sh1EM0a93PiZb2CtwA4Y"));
+                    state.__p_J4Bd5QN8k58LqHo5WsnZ9Q = __p_J4Bd5QN8k58LqHo5WsnZ9Q = GizmoControls_P.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "J4Sh1EM0a93PiZb2CtwA4Y"));
                     var __p_RzBsfPXRx0oQKzevmaIaEn = state.__p_RzBsfPXRx0oQKzevmaIaEn;
-                    state.__p_RzBsfPXRx0oQKzevmaIaEn = __p_RzBsfPXRx0oQKzevmaIaEn = _CoreLibBasics_.Control.Do_P.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "RzSoqTJUc0rVBbcansYpUk"));
+                    state.__p_RzBsfPXRx0oQKzevmaIaEn = __p_RzBsfPXRx0oQKzevmaIaEn = _CoreLibBasics_.Control.Do_P.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "RzSoqTJUc0rVBbcansYpUk"));
                     var __p_ItnPnI9A03cLnA0ctDp46r = state.__p_ItnPnI9A03cLnA0ctDp46r;
-                    state.__p_ItnPnI9A03cLnA0ctDp46r = __p_ItnPnI9A03cLnA0ctDp46r = Colors_R.Create(nc_29.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "ItmZiE7Y42dSaX1npDx27s"));
+                    state.__p_ItnPnI9A03cLnA0ctDp46r = __p_ItnPnI9A03cLnA0ctDp46r = Colors_R.Create(nodeContext.CreateSubContext("UkmmXsBghGFMCsgR01w34Y", "ItmZiE7Y42dSaX1npDx27s"));
                 }
                 var mouseRay = state.__p_Ug9UuI65OC4MVUskdJxikI;
                 // The mouse ray must be computed before the region runs, because it is passed in
                 // as incoming link 3.
-                mouseRay = mouseRay.Update(inputs_50, true, null, false, out var mouseRayEntity, out var ray);
+                mouseRay = mouseRay.Update(cameraForMouseRay, true, null, false, out var mouseRayEntity, out var ray);
                 var translationManipulator = state.__p_VTcEEEEVh0MP2fgtlVQ8L9;
-                translationManipulator = translationManipulator.Update(inputs_54);
+                translationManipulator = translationManipulator.Update(centerEnabled);
                 var rotationManipulator = state.__p_DeN2XchFMYmMs9K1T0zeqi;
                 rotationManipulator = rotationManipulator.Update();
                 var scaleManipulator = state.__p_VMp5yKnY9UKLFVnPxSCizx;
@@ -351,21 +351,21 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 var manipulators = state.__p_I0wNhqgLN1UM2WRPYb7IN5;
                 // The enable flags decide which manipulators are included. This has to run before
                 // the region, which hit-tests whatever this returns.
-                manipulators = manipulators.Update(translationManipulator, rotationManipulator, scaleManipulator, inputs_63, inputs_64, inputs_65);
+                manipulators = manipulators.Update(translationManipulator, rotationManipulator, scaleManipulator, translationEnabled, rotationEnabled, scaleEnabled);
                 var controls = state.__p_J4Bd5QN8k58LqHo5WsnZ9Q;
                 // The controls are always updated with the first argument set to true, independent
                 // of the Enabled input, which only gates this whole block.
-                controls = controls.Update(true, inputs_51, out var controlsState, out var controlsEntity);
+                controls = controls.Update(true, cameraForControls, out var controlsState, out var controlsEntity);
                 controlsState.Split(out var controlsPosition, out _, out var controlsPressed, out var controlsBlocked, out _, out _, out _, out _, out _, out _, out var controlsSize);
                 // Without a camera, default matrices are used, so picking and drawing do not line
                 // up with any real view.
-                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputs_52, out var cameraAssigned, out _);
+                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(cameraToCheck, out var cameraAssigned, out _);
                 global::Stride.Core.Mathematics.Matrix viewProjection;
                 global::Stride.Core.Mathematics.Matrix view;
                 if (cameraAssigned)
                 {
                     // A camera entity without a CameraComponent gives default matrices as well.
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(inputs_53, out _, out var cameraComponent);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Engine.Entity._Operations_.GetComponent<global::Stride.Engine.CameraComponent>(cameraForComponent, out _, out var cameraComponent);
                     viewProjection = cameraComponent?.ViewProjectionMatrix ?? _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
                     view = cameraComponent?.ViewMatrix ?? _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
                 }
@@ -374,10 +374,10 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                     viewProjection = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
                     view = _CoreLibBasics_._3D.Matrix._Operations_.CreateDefault();
                 }
-                _Operations_.GetMatrices(inputs_48, inputs_57, inputs_58, inputs_59, inputs_60, out var matrix1, out var matrix2, out var matrix3);
+                _Operations_.GetMatrices(parent, positionForMatrices, rotation, orientationForMatrices, cameraForMatrices, out var transformation, out var translation, out var rotationMatrix);
                 // Handle size scales linearly with the distance to the camera's point of interest.
                 // For example, a controls size of 0.1 at a distance of 8 gives 0.8.
-                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(controlsSize, inputs_67, out var scaledSize);
+                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(controlsSize, cameraDistanceToInterest, out var scaledSize);
                 var doRegion = state.__p_RzBsfPXRx0oQKzevmaIaEn;
                 // The custom region object is kept in state across frames. Its shape is described
                 // anew on every update between BeginChanges and EndChanges.
@@ -415,17 +415,17 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 viewProjection, 
                 controlsPressed, 
                 ray, 
-                inputs_55, 
-                inputs_56, 
-                matrix1, 
-                matrix3, 
-                matrix2, 
+                orientationForRegion, 
+                positionForRegion, 
+                transformation, 
+                rotationMatrix, 
+                translation, 
                 controlsPressed, 
                 controlsPressed, 
                 scaledSize, 
                 controlsBlocked, 
-                inputs_61, 
-                inputs_62 });
+                thickness, 
+                pickOffset });
                 customRegion.EndChanges();
                 // The callbacks are attached after the shape is set, and the Do region then
                 // invokes them during its own Update.
@@ -487,7 +487,7 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 var active = (bool)((IReadOnlyList<object>)customRegion.OutputValues)[2];
                 // This moves the position into view space. The negated Z is the distance in front
                 // of the camera, because the view looks down negative Z.
-                _CoreLibBasics_._3D.Vector3._Operations_.Transform_Homogeneous(inputs_66, view, out var viewPosition);
+                _CoreLibBasics_._3D.Vector3._Operations_.Transform_Homogeneous(positionForDepth, view, out var viewPosition);
                 _CoreLibBasics_._3D.Vector4._Operations_.Z(viewPosition, out var viewDepth);
                 _CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus_Negate(viewDepth, out var cameraDistance);
                 var minimumDistance = 0f;
@@ -498,45 +498,45 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                 // This is the square root of the clamped distance. For example, a view Z of -16
                 // gives distance 16 and root 4. The result is only stored in the state slot.
                 _CoreLibBasics_.Primitive.Float32._Operations_.Pow(clampedDistance, exponent, out var distanceRoot);
-                outputs_119 = groupEntity;
+                entityResult = groupEntity;
                 // The deltas come from the region's manipulators, so they describe this frame's
                 // drag only.
                 regionManipulators.Split(out var positionDelta, out var rotationDelta, out var scaleDelta);
-                outputs_120 = positionDelta;
-                outputs_122 = rotationDelta;
-                outputs_121 = scaleDelta;
-                outputs_123 = hovered;
-                outputs_124 = active;
+                positionDeltaResult = positionDelta;
+                rotationDeltaResult = rotationDelta;
+                scaleDeltaResult = scaleDelta;
+                hoveredResult = hovered;
+                activeResult = active;
                 // In immutable mode the state object is replaced only if some child or value
                 // changed. Otherwise the same instance is kept, so reference equality still holds
                 // for callers.
                 if (__GetContext__().IsImmutable)
                 {
-                    __Fl70O6witBeLd9fMTR2KxO stateOutput_111;
+                    __Fl70O6witBeLd9fMTR2KxO updatedState;
                     if (object.Equals(mouseRay, state.__p_Ug9UuI65OC4MVUskdJxikI) && object.Equals(translationManipulator, state.__p_VTcEEEEVh0MP2fgtlVQ8L9) && object.Equals(rotationManipulator, state.__p_DeN2XchFMYmMs9K1T0zeqi) && object.Equals(scaleManipulator, state.__p_VMp5yKnY9UKLFVnPxSCizx) && object.Equals(manipulators, state.__p_I0wNhqgLN1UM2WRPYb7IN5) && object.Equals(controls, state.__p_J4Bd5QN8k58LqHo5WsnZ9Q) && object.Equals(customRegion, state.__customRegion_RzBsfPXRx0oQKzevmaIaEn) && object.Equals(doRegion, state.__p_RzBsfPXRx0oQKzevmaIaEn) && object.Equals(colors, state.__p_ItnPnI9A03cLnA0ctDp46r) && object.Equals(renderers, state.__cp_OpORToZdd1XOzw7HwHCkyl) && object.Equals(rendererGroup, state.__p_IQA1ZRi5ya2ONiL3lfSSPt) && object.Equals(renderEntity, state.__p_D4Vz3CvIJnBMehLsJKrrEp) && object.Equals(children, state.__pin_group_Child_In_R2M5nrt9dZDNgcRTv9XaXV) && object.Equals(group, state.__p_R2M5nrt9dZDNgcRTv9XaXV) && distanceRoot == state.__slot_SAIxhXZwkXvPsPu1Naew3h)
                     {
-                        stateOutput_111 = state;
+                        updatedState = state;
                     }
                     else
                     {
-                        stateOutput_111 = new __Fl70O6witBeLd9fMTR2KxO(state);
-                        stateOutput_111.__p_Ug9UuI65OC4MVUskdJxikI = mouseRay;
-                        stateOutput_111.__p_VTcEEEEVh0MP2fgtlVQ8L9 = translationManipulator;
-                        stateOutput_111.__p_DeN2XchFMYmMs9K1T0zeqi = rotationManipulator;
-                        stateOutput_111.__p_VMp5yKnY9UKLFVnPxSCizx = scaleManipulator;
-                        stateOutput_111.__p_I0wNhqgLN1UM2WRPYb7IN5 = manipulators;
-                        stateOutput_111.__p_J4Bd5QN8k58LqHo5WsnZ9Q = controls;
-                        stateOutput_111.__customRegion_RzBsfPXRx0oQKzevmaIaEn = customRegion;
-                        stateOutput_111.__p_RzBsfPXRx0oQKzevmaIaEn = doRegion;
-                        stateOutput_111.__p_ItnPnI9A03cLnA0ctDp46r = colors;
-                        stateOutput_111.__cp_OpORToZdd1XOzw7HwHCkyl = renderers;
-                        stateOutput_111.__p_IQA1ZRi5ya2ONiL3lfSSPt = rendererGroup;
-                        stateOutput_111.__p_D4Vz3CvIJnBMehLsJKrrEp = renderEntity;
-                        stateOutput_111.__pin_group_Child_In_R2M5nrt9dZDNgcRTv9XaXV = children;
-                        stateOutput_111.__p_R2M5nrt9dZDNgcRTv9XaXV = group;
-                        stateOutput_111.__slot_SAIxhXZwkXvPsPu1Naew3h = distanceRoot;
+                        updatedState = new __Fl70O6witBeLd9fMTR2KxO(state);
+                        updatedState.__p_Ug9UuI65OC4MVUskdJxikI = mouseRay;
+                        updatedState.__p_VTcEEEEVh0MP2fgtlVQ8L9 = translationManipulator;
+                        updatedState.__p_DeN2XchFMYmMs9K1T0zeqi = rotationManipulator;
+                        updatedState.__p_VMp5yKnY9UKLFVnPxSCizx = scaleManipulator;
+                        updatedState.__p_I0wNhqgLN1UM2WRPYb7IN5 = manipulators;
+                        updatedState.__p_J4Bd5QN8k58LqHo5WsnZ9Q = controls;
+                        updatedState.__customRegion_RzBsfPXRx0oQKzevmaIaEn = customRegion;
+                        updatedState.__p_RzBsfPXRx0oQKzevmaIaEn = doRegion;
+                        updatedState.__p_ItnPnI9A03cLnA0ctDp46r = colors;
+                        updatedState.__cp_OpORToZdd1XOzw7HwHCkyl = renderers;
+                        updatedState.__p_IQA1ZRi5ya2ONiL3lfSSPt = rendererGroup;
+                        updatedState.__p_D4Vz3CvIJnBMehLsJKrrEp = renderEntity;
+                        updatedState.__pin_group_Child_In_R2M5nrt9dZDNgcRTv9XaXV = children;
+                        updatedState.__p_R2M5nrt9dZDNgcRTv9XaXV = group;
+                        updatedState.__slot_SAIxhXZwkXvPsPu1Naew3h = distanceRoot;
                     }
-                    state = stateOutput_111;
+                    state = updatedState;
                 }
                 else
                 {
@@ -559,49 +559,49 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             }
             else
             {
-                outputs_119 = null;
-                outputs_120 = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-                outputs_121 = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
-                outputs_122 = _CoreLibBasics_._3D.Quaternion._Operations_.CreateDefault();
-                outputs_123 = false;
-                outputs_124 = false;
+                entityResult = null;
+                positionDeltaResult = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
+                scaleDeltaResult = _CoreLibBasics_._3D.Vector3._Operations_.CreateDefault();
+                rotationDeltaResult = _CoreLibBasics_._3D.Quaternion._Operations_.CreateDefault();
+                hoveredResult = false;
+                activeResult = false;
             }
-            outputs_68 = outputs_119;
-            outputs_69 = outputs_120;
-            outputs_70 = outputs_121;
-            outputs_71 = outputs_122;
-            outputs_72 = outputs_123;
-            outputs_73 = outputs_124;
-            Output_Out = outputs_68;
-            Position_Delta_Out = outputs_69;
-            Scale_Delta_Out = outputs_70;
-            Rotation_Delta_Out = outputs_71;
-            Hovered_Out = outputs_72;
-            Active_Out = outputs_73;
-            var __this__ = this;
+            outputEntity = entityResult;
+            outputPositionDelta = positionDeltaResult;
+            outputScaleDelta = scaleDeltaResult;
+            outputRotationDelta = rotationDeltaResult;
+            outputHovered = hoveredResult;
+            outputActive = activeResult;
+            Output_Out = outputEntity;
+            Position_Delta_Out = outputPositionDelta;
+            Scale_Delta_Out = outputScaleDelta;
+            Rotation_Delta_Out = outputRotationDelta;
+            Hovered_Out = outputHovered;
+            Active_Out = outputActive;
+            var result = this;
             // The outer object follows the same copy-on-change rule. The camera distance input is
             // kept in a slot so that a change to it alone also yields a new instance.
             if (__GetContext__().IsImmutable)
             {
-                Gizmo_P stateOutput_110;
+                Gizmo_P clone;
                 if (object.Equals(state, __if_NCBgfLYiHN0PmLeNRWCaoX) && Camera_Distance_To_Interest_In == __slot_LhBj5gpVFvkOg7sn80uMPp)
                 {
-                    stateOutput_110 = __this__;
+                    clone = result;
                 }
                 else 
                 {
-                    stateOutput_110 = new Gizmo_P(this);
-                    stateOutput_110.__if_NCBgfLYiHN0PmLeNRWCaoX = state;
-                    stateOutput_110.__slot_LhBj5gpVFvkOg7sn80uMPp = Camera_Distance_To_Interest_In;
+                    clone = new Gizmo_P(this);
+                    clone.__if_NCBgfLYiHN0PmLeNRWCaoX = state;
+                    clone.__slot_LhBj5gpVFvkOg7sn80uMPp = Camera_Distance_To_Interest_In;
                 }
-                __this__ = stateOutput_110;
+                result = clone;
             }
             else 
             {
                 __if_NCBgfLYiHN0PmLeNRWCaoX = state;
                 __slot_LhBj5gpVFvkOg7sn80uMPp = Camera_Distance_To_Interest_In;
             }
-            return __this__;
+            return result;
         }
         
         [Smell((SymbolSmell)14)]
@@ -611,18 +611,18 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
             // This throws early on deep recursion rather than overflowing the stack while nested
             // patches are created.
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            var @this = this;
+            var result = this;
             __slot_LhBj5gpVFvkOg7sn80uMPp = default;
-            return @this;
+            return result;
         }
         
         [Smell((SymbolSmell)14)]
         [return: Pin(IsState = true)]
         public Gizmo_P __CreateDefault__()
         {
-            var @this = this;
+            var result = this;
             __slot_LhBj5gpVFvkOg7sn80uMPp = default;
-            return @this;
+            return result;
         }
         
         #region Constructors
@@ -654,29 +654,29 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
         /// </summary>
         internal Gizmo_P __WITH__(float __slot_LhBj5gpVFvkOg7sn80uMPp, object __if_NCBgfLYiHN0PmLeNRWCaoX)
         {
-            var __this__ = this;
+            var result = this;
 
             if (__GetContext__().IsImmutable)
             {
-                Gizmo_P stateOutput_47;
+                Gizmo_P clone;
                 if (__slot_LhBj5gpVFvkOg7sn80uMPp == this.__slot_LhBj5gpVFvkOg7sn80uMPp && object.Equals(__if_NCBgfLYiHN0PmLeNRWCaoX, this.__if_NCBgfLYiHN0PmLeNRWCaoX))
                 {
-                    stateOutput_47 = __this__;
+                    clone = result;
                 }
                 else
                 {
-                    stateOutput_47 = new Gizmo_P(this);
-                    stateOutput_47.__slot_LhBj5gpVFvkOg7sn80uMPp = __slot_LhBj5gpVFvkOg7sn80uMPp;
-                    stateOutput_47.__if_NCBgfLYiHN0PmLeNRWCaoX = __if_NCBgfLYiHN0PmLeNRWCaoX;
+                    clone = new Gizmo_P(this);
+                    clone.__slot_LhBj5gpVFvkOg7sn80uMPp = __slot_LhBj5gpVFvkOg7sn80uMPp;
+                    clone.__if_NCBgfLYiHN0PmLeNRWCaoX = __if_NCBgfLYiHN0PmLeNRWCaoX;
                 }
-                __this__ = stateOutput_47;
+                result = clone;
             }
             else
             {
                 this.__slot_LhBj5gpVFvkOg7sn80uMPp = __slot_LhBj5gpVFvkOg7sn80uMPp;
                 this.__if_NCBgfLYiHN0PmLeNRWCaoX = __if_NCBgfLYiHN0PmLeNRWCaoX;
             }
-            return __this__;
+            return result;
         }
         
         /// <summary>
@@ -748,9 +748,9 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                     var ray = (global::Stride.Core.Mathematics.Ray)incomingLinks_101[3];
                     var orientation = (TransformOrientation)incomingLinks_101[4];
                     var position = (global::Stride.Core.Mathematics.Vector3)incomingLinks_101[5];
-                    var matrix1 = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[6];
-                    var matrix3 = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[7];
-                    var matrix2 = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[8];
+                    var transformation = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[6];
+                    var rotationMatrix = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[7];
+                    var translation = (global::Stride.Core.Mathematics.Matrix)incomingLinks_101[8];
                     var pressedForGrab = (bool)incomingLinks_101[9];
                     var pressedForDelay = (bool)incomingLinks_101[10];
                     var scaledSize = (float)incomingLinks_101[11];
@@ -775,7 +775,7 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                             // All manipulators get the same camera, mouse, size and pick settings
                             // each frame before hit testing. A stale matrix would make the pick
                             // disagree with what is drawn.
-                            var updated = span[i].SetValues(matrix1, mousePosition, position, matrix2, matrix3, viewProjection, scaledSize, thickness, pickOffset, ray, orientation);
+                            var updated = span[i].SetValues(transformation, mousePosition, position, translation, rotationMatrix, viewProjection, scaledSize, thickness, pickOffset, ray, orientation);
                             valuesBuilder.Add(updated);
                         }
                     }
@@ -863,17 +863,17 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                         // spread is unchanged.
                         if (Owner.__GetContext__().IsImmutable)
                         {
-                            __GjWK3zMGLhwOiRML9UPWCe stateOutput_52;
+                            __GjWK3zMGLhwOiRML9UPWCe updatedHittestState;
                             if (object.Equals(resetManipulators, hittestState.__cp_OXsj3ajyGCQPbSUM6RlimA))
                             {
-                                stateOutput_52 = hittestState;
+                                updatedHittestState = hittestState;
                             }
                             else 
                             {
-                                stateOutput_52 = new __GjWK3zMGLhwOiRML9UPWCe(hittestState);
-                                stateOutput_52.__cp_OXsj3ajyGCQPbSUM6RlimA = resetManipulators;
+                                updatedHittestState = new __GjWK3zMGLhwOiRML9UPWCe(hittestState);
+                                updatedHittestState.__cp_OXsj3ajyGCQPbSUM6RlimA = resetManipulators;
                             }
-                            hittestState = stateOutput_52;
+                            hittestState = updatedHittestState;
                         }
                         else 
                         {
@@ -909,20 +909,20 @@ namespace _VL_Stride_Rendering_Gizmo_.Stride.Models
                     // its four members changed.
                     if (Owner.__GetContext__().IsImmutable)
                     {
-                        __Biwj54cbGGRQbuJ4K44wgq stateOutput_39;
+                        __Biwj54cbGGRQbuJ4K44wgq updatedRegionState;
                         if (object.Equals(updatedManipulators, regionState.__cp_EJAK1o2PgGxLOcShoxbvPP) && object.Equals(channel, regionState.__p_GgOsvZmr7LIMNqM9AwwKoc) && object.Equals(frameDelay, regionState.__p_NjcbZjy3CSZL1vbo1W9Xui) && object.Equals(hittestState, regionState.__if_Am3eWtdt8QsNl0YO36T6Uo))
                         {
-                            stateOutput_39 = regionState;
+                            updatedRegionState = regionState;
                         }
                         else 
                         {
-                            stateOutput_39 = new __Biwj54cbGGRQbuJ4K44wgq(regionState);
-                            stateOutput_39.__cp_EJAK1o2PgGxLOcShoxbvPP = updatedManipulators;
-                            stateOutput_39.__p_GgOsvZmr7LIMNqM9AwwKoc = channel;
-                            stateOutput_39.__p_NjcbZjy3CSZL1vbo1W9Xui = frameDelay;
-                            stateOutput_39.__if_Am3eWtdt8QsNl0YO36T6Uo = hittestState;
+                            updatedRegionState = new __Biwj54cbGGRQbuJ4K44wgq(regionState);
+                            updatedRegionState.__cp_EJAK1o2PgGxLOcShoxbvPP = updatedManipulators;
+                            updatedRegionState.__p_GgOsvZmr7LIMNqM9AwwKoc = channel;
+                            updatedRegionState.__p_NjcbZjy3CSZL1vbo1W9Xui = frameDelay;
+                            updatedRegionState.__if_Am3eWtdt8QsNl0YO36T6Uo = hittestState;
                         }
-                        regionState = stateOutput_39;
+                        regionState = updatedRegionState;
                     }
                     else 
                     {
