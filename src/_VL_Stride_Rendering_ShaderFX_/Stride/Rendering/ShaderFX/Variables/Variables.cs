@@ -94,29 +94,29 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
             // On the first frame no cache exists yet. It is created with a default SetVar
             // placeholder, which the branch below replaces before anything reads Item1.
             var __cache_P4NyrY62yT1MHhdMGl0hfS2 = __cache_P4NyrY62yT1MHhdMGl0hfS ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple, System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector3>>>(System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector3>>(default));
-            var currentInputs_24 = System.ValueTuple.Create();
+            var currentInputs = System.ValueTuple.Create();
             var __cache_P4NyrY62yT1MHhdMGl0hfS2_output = __cache_P4NyrY62yT1MHhdMGl0hfS2.Outputs;
             // The cache inputs are an empty tuple, so nothing the caller supplies can change them.
             // The semantic variable is rebuilt when OnOpen reports that it fired, or when the
             // cache itself reports changed inputs, for instance on its first use.
-            if (did__p_RljyfRvwZcRLJmzWHHdCWn || __cache_P4NyrY62yT1MHhdMGl0hfS2.InputsChanged(currentInputs_24))
+            if (did__p_RljyfRvwZcRLJmzWHHdCWn || __cache_P4NyrY62yT1MHhdMGl0hfS2.InputsChanged(currentInputs))
             {
                 // do__cache is the constant false set above, so the previous outputs are never
                 // disposed before being replaced here.
                 if (do__cache_P4NyrY62yT1MHhdMGl0hfS)
                     __cache_P4NyrY62yT1MHhdMGl0hfS2.DisposeOutputs();
-                var name_24 = __slot_FmHAf60CMizQXjt8LniW2M;
-                var type_24 = "SemanticValue";
+                var semanticName = __slot_FmHAf60CMizQXjt8LniW2M;
+                var typeName = "SemanticValue";
                 // The variable is looked up by the semantic name held in the static slot, with the
                 // type name "SemanticValue". Changing either string changes which shader input the
                 // node resolves to.
-                __cache_P4NyrY62yT1MHhdMGl0hfS2_output = System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector3>>(global::VL.Stride.Shaders.ShaderFX.ShaderFXUtils.Semantic<global::Stride.Core.Mathematics.Vector3>(name_24, type_24));
+                __cache_P4NyrY62yT1MHhdMGl0hfS2_output = System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector3>>(global::VL.Stride.Shaders.ShaderFX.ShaderFXUtils.Semantic<global::Stride.Core.Mathematics.Vector3>(semanticName, typeName));
                 // The cache is reassigned from Update, because in an immutable context Update can
                 // return a different cache instance.
-                __cache_P4NyrY62yT1MHhdMGl0hfS2 = __cache_P4NyrY62yT1MHhdMGl0hfS2.Update(currentInputs_24, __context__.IsImmutable, do__cache_P4NyrY62yT1MHhdMGl0hfS, null, __cache_P4NyrY62yT1MHhdMGl0hfS2_output);
+                __cache_P4NyrY62yT1MHhdMGl0hfS2 = __cache_P4NyrY62yT1MHhdMGl0hfS2.Update(currentInputs, __context__.IsImmutable, do__cache_P4NyrY62yT1MHhdMGl0hfS, null, __cache_P4NyrY62yT1MHhdMGl0hfS2_output);
             }
             else
-                __cache_P4NyrY62yT1MHhdMGl0hfS2.Update(currentInputs_24, __context__.IsImmutable, do__cache_P4NyrY62yT1MHhdMGl0hfS);
+                __cache_P4NyrY62yT1MHhdMGl0hfS2.Update(currentInputs, __context__.IsImmutable, do__cache_P4NyrY62yT1MHhdMGl0hfS);
             var __cache_P4NyrY62yT1MHhdMGl0hfS2_output_0 = __cache_P4NyrY62yT1MHhdMGl0hfS2_output.Item1;
             Output_Out = __cache_P4NyrY62yT1MHhdMGl0hfS2_output_0;
             var @this = this;
