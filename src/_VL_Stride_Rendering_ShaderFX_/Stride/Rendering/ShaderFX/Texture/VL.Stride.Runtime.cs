@@ -62,50 +62,49 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         public SamplerIn_P Update(string Resource_Group_Name_In, [VL.Core.Import.PinAttribute(Name="Output")] out VL.Stride.Shaders.ShaderFX.DeclSampler Output_Out)
         {
             var context = this.__GetContext__();
-            // The local name does not describe its contents: it holds the Resource Group Name
-            // input that keys the cache.
-            var var___windowEvents___ = Resource_Group_Name_In;
-            var va___p_N8NfQ6hQWddMOp3pqSZReM = __p_N8NfQ6hQWddMOp3pqSZReM;
-            var va___p_N8NfQ6hQWddMOp3pqSZReM___tmp = va___p_N8NfQ6hQWddMOp3pqSZReM;
-            var changed___p_N8NfQ6hQWddMOp3pqSZReM___tmp = false;
-            var va___p_N8NfQ6hQWddMOp3pqSZReM___node_changed = false;
-            // The OnOpen node is fed a constant false; its node_changed output is what forces the
+            // resourceGroupName holds the Resource Group Name input that keys the cache.
+            var resourceGroupName = Resource_Group_Name_In;
+            var onOpen = __p_N8NfQ6hQWddMOp3pqSZReM;
+            var updatedOnOpen = onOpen;
+            var openRequest = false;
+            var onOpenFired = false;
+            // The OnOpen node is fed a constant false; its onOpenFired output is what forces the
             // first rebuild of the sampler declaration below.
-            va___p_N8NfQ6hQWddMOp3pqSZReM___tmp = va___p_N8NfQ6hQWddMOp3pqSZReM___tmp.Update(changed___p_N8NfQ6hQWddMOp3pqSZReM___tmp, out va___p_N8NfQ6hQWddMOp3pqSZReM___node_changed);
-            var changed___cache_K0JIwtyOmCgNaPNoPyhXQb = false;
-            var va___cache_K0JIwtyOmCgNaPNoPyhXQb = __cache_K0JIwtyOmCgNaPNoPyhXQb;
-            if (va___cache_K0JIwtyOmCgNaPNoPyhXQb is null)
+            updatedOnOpen = updatedOnOpen.Update(openRequest, out onOpenFired);
+            var disposeCachedOutputs = false;
+            var samplerCache = __cache_K0JIwtyOmCgNaPNoPyhXQb;
+            if (samplerCache is null)
             {
                 // The cache is created lazily with a null DeclSampler as its initial output,
                 // because __Create__ and __CreateDefault__ both leave the field null.
-                va___cache_K0JIwtyOmCgNaPNoPyhXQb = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.DeclSampler>>(System.ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
+                samplerCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.DeclSampler>>(System.ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
             }
-            var va___inputs___cache_K0JIwtyOmCgNaPNoPyhXQb = System.ValueTuple.Create(var___windowEvents___);
-            var va___outputs___cache_K0JIwtyOmCgNaPNoPyhXQb = va___cache_K0JIwtyOmCgNaPNoPyhXQb.Outputs;
+            var cacheInputs = System.ValueTuple.Create(resourceGroupName);
+            var cacheOutputs = samplerCache.Outputs;
             // The sampler declaration is rebuilt whenever the resource group name differs from the
             // cached input or the OnOpen node reports a change, so a new DeclSampler is made at
             // least once after creation even if the name stays the same.
-            if (va___p_N8NfQ6hQWddMOp3pqSZReM___node_changed || va___cache_K0JIwtyOmCgNaPNoPyhXQb.InputsChanged(va___inputs___cache_K0JIwtyOmCgNaPNoPyhXQb))
+            if (onOpenFired || samplerCache.InputsChanged(cacheInputs))
             {
-                // changed___cache_K0JIwtyOmCgNaPNoPyhXQb is set to false above and never
+                // disposeCachedOutputs is set to false above and never
                 // reassigned, so DisposeOutputs is not reached on this path; the previous
                 // DeclSampler is left to the cache's own Update.
-                if (changed___cache_K0JIwtyOmCgNaPNoPyhXQb)
+                if (disposeCachedOutputs)
                 {
-                    va___cache_K0JIwtyOmCgNaPNoPyhXQb.DisposeOutputs();
+                    samplerCache.DisposeOutputs();
                 }
                 // A fresh DeclSampler is built from the current group name; any sampler state set
                 // earlier through SetValue lived on the old instance and is not carried over.
-                va___outputs___cache_K0JIwtyOmCgNaPNoPyhXQb = System.ValueTuple.Create(new VL.Stride.Shaders.ShaderFX.DeclSampler(var___windowEvents___));
-                va___cache_K0JIwtyOmCgNaPNoPyhXQb = va___cache_K0JIwtyOmCgNaPNoPyhXQb.Update(va___inputs___cache_K0JIwtyOmCgNaPNoPyhXQb, context.IsImmutable, changed___cache_K0JIwtyOmCgNaPNoPyhXQb, null, va___outputs___cache_K0JIwtyOmCgNaPNoPyhXQb);
+                cacheOutputs = System.ValueTuple.Create(new VL.Stride.Shaders.ShaderFX.DeclSampler(resourceGroupName));
+                samplerCache = samplerCache.Update(cacheInputs, context.IsImmutable, disposeCachedOutputs, null, cacheOutputs);
             }
             else
             {
                 // Inputs are unchanged and the OnOpen node did not fire, so the cached DeclSampler
                 // is kept and the output below is the same object as on the previous frame.
-                va___cache_K0JIwtyOmCgNaPNoPyhXQb.Update(va___inputs___cache_K0JIwtyOmCgNaPNoPyhXQb, context.IsImmutable, changed___cache_K0JIwtyOmCgNaPNoPyhXQb);
+                samplerCache.Update(cacheInputs, context.IsImmutable, disposeCachedOutputs);
             }
-            Output_Out = va___outputs___cache_K0JIwtyOmCgNaPNoPyhXQb.Item1;
+            Output_Out = cacheOutputs.Item1;
             var @this = this;
             // In an immutable context the node is copied only when a field actually changed, so
             // callers that compare state by reference see a new object exactly when something
@@ -115,17 +114,17 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
             {
                 // object.Equals on these reference fields compares identity, so a cache Update
                 // that returns the same CacheManager instance does not trigger a copy.
-                if (!(object.Equals(va___p_N8NfQ6hQWddMOp3pqSZReM___tmp, __p_N8NfQ6hQWddMOp3pqSZReM) && object.Equals(va___cache_K0JIwtyOmCgNaPNoPyhXQb, __cache_K0JIwtyOmCgNaPNoPyhXQb)))
+                if (!(object.Equals(updatedOnOpen, __p_N8NfQ6hQWddMOp3pqSZReM) && object.Equals(samplerCache, __cache_K0JIwtyOmCgNaPNoPyhXQb)))
                 {
                     @this = new SamplerIn_P(this);
-                    @this.__p_N8NfQ6hQWddMOp3pqSZReM = va___p_N8NfQ6hQWddMOp3pqSZReM___tmp;
-                    @this.__cache_K0JIwtyOmCgNaPNoPyhXQb = va___cache_K0JIwtyOmCgNaPNoPyhXQb;
+                    @this.__p_N8NfQ6hQWddMOp3pqSZReM = updatedOnOpen;
+                    @this.__cache_K0JIwtyOmCgNaPNoPyhXQb = samplerCache;
                 }
             }
             else
             {
-                __p_N8NfQ6hQWddMOp3pqSZReM = va___p_N8NfQ6hQWddMOp3pqSZReM___tmp;
-                __cache_K0JIwtyOmCgNaPNoPyhXQb = va___cache_K0JIwtyOmCgNaPNoPyhXQb;
+                __p_N8NfQ6hQWddMOp3pqSZReM = updatedOnOpen;
+                __cache_K0JIwtyOmCgNaPNoPyhXQb = samplerCache;
             }
             return @this;
         }
@@ -136,15 +135,15 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public SamplerIn_P SetValue([VL.Core.Import.PinAttribute(Name="Value")] global::Stride.Graphics.SamplerState Value_In)
         {
-            var var___STRIDE__Texture2D__Value_In___ = Value_In;
-            var va___cache_K0JIwtyOmCgNaPNoPyhXQb = __cache_K0JIwtyOmCgNaPNoPyhXQb;
+            var samplerState = Value_In;
+            var samplerCache = __cache_K0JIwtyOmCgNaPNoPyhXQb;
             // A cache created here is not stored back into the field, so it is discarded when this
             // method returns.
-            if (va___cache_K0JIwtyOmCgNaPNoPyhXQb is null)
+            if (samplerCache is null)
             {
-                va___cache_K0JIwtyOmCgNaPNoPyhXQb = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.DeclSampler>>(System.ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
+                samplerCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.DeclSampler>>(System.ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
             }
-            ((VL.Stride.Shaders.ShaderFX.DeclResource<global::Stride.Graphics.SamplerState>)va___cache_K0JIwtyOmCgNaPNoPyhXQb.Outputs.Item1).Resource = var___STRIDE__Texture2D__Value_In___;
+            samplerCache.Outputs.Item1.Resource = samplerState;
             // Always returns this unchanged, even in an immutable context, because the only effect
             // is a mutation of the shared DeclSampler object.
             return this;
@@ -157,12 +156,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
             // Throws InsufficientExecutionStackException before deep nested node creation can
             // overflow the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var va___p_N8NfQ6hQWddMOp3pqSZReM = __p_N8NfQ6hQWddMOp3pqSZReM;
-            var var___Node_Context___ = Node_Context;
-            var var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_N8NfQ6hQWddMOp3pqSZReM___ = var___Node_Context___.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "N8YwI7vXOkyYBd5uzQAZaW");
-            va___p_N8NfQ6hQWddMOp3pqSZReM = _CoreLibBasics_.Control.OnOpen_P.Create(var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_N8NfQ6hQWddMOp3pqSZReM___);
+            var onOpen = __p_N8NfQ6hQWddMOp3pqSZReM;
+            var nodeContext = Node_Context;
+            var onOpenContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "N8YwI7vXOkyYBd5uzQAZaW");
+            onOpen = _CoreLibBasics_.Control.OnOpen_P.Create(onOpenContext);
             var @this = this;
-            __p_N8NfQ6hQWddMOp3pqSZReM = va___p_N8NfQ6hQWddMOp3pqSZReM;
+            __p_N8NfQ6hQWddMOp3pqSZReM = onOpen;
             // The cache starts empty; Update and SetValue create it on first use.
             __cache_K0JIwtyOmCgNaPNoPyhXQb = null;
             return @this;
@@ -196,7 +195,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         {
             // Makes this object's app host current only when none is current, so child disposals
             // that need a host still work when Dispose is called from outside the runtime.
-            using (var h = this.__GetAppHost__().MakeCurrentIfNone())
+            using (var hostScope = this.__GetAppHost__().MakeCurrentIfNone())
             {
                 this.Dispose();
             }
@@ -327,43 +326,43 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         [return: VL.Core.Import.PinAttribute(Name="State Output", IsState=true)]
         public TextureVar_P<T> Update([VL.Core.Import.PinAttribute(Name="Value")] global::Stride.Graphics.Texture Value_In, [VL.Core.Import.PinAttribute(Name="Output")] out VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out)
         {
-            var var___STRIDE__Texture2D__Value_In___ = Value_In;
-            var va___p_Kq317wuWmmQNjEHU4kbQbL = __p_Kq317wuWmmQNjEHU4kbQbL;
-            var va___p_Kq317wuWmmQNjEHU4kbQbL___tmp3_out0___out_var___ = default (VL.Stride.Shaders.ShaderFX.DeclTexture);
+            var texture = Value_In;
+            var textureIn = __p_Kq317wuWmmQNjEHU4kbQbL;
+            var declTexture = default (VL.Stride.Shaders.ShaderFX.DeclTexture);
             // TextureIn is updated before SetValue, so the DeclTexture passed on to the sampler
             // already exists when the texture is assigned to it on this frame.
-            va___p_Kq317wuWmmQNjEHU4kbQbL = va___p_Kq317wuWmmQNjEHU4kbQbL.Update(out va___p_Kq317wuWmmQNjEHU4kbQbL___tmp3_out0___out_var___);
+            textureIn = textureIn.Update(out declTexture);
             // SetValue returns a node that is kept as the new state; its returned DeclTexture from
             // the line above is the one sampled.
-            va___p_Kq317wuWmmQNjEHU4kbQbL = va___p_Kq317wuWmmQNjEHU4kbQbL.SetValue(var___STRIDE__Texture2D__Value_In___);
-            var va___p_Ny6vnRuLe2bQK9QLwUB8uv = __p_Ny6vnRuLe2bQK9QLwUB8uv;
+            textureIn = textureIn.SetValue(texture);
+            var sampleTexture = __p_Ny6vnRuLe2bQK9QLwUB8uv;
             // A null sampler is passed, so sampling relies on whatever default SampleTexture uses
             // when no sampler is given.
-            var var___in_Samp_M1D_DiffuseSampler___ = (VL.Stride.Shaders.ShaderFX.DeclSampler)(null);
+            var sampler = (VL.Stride.Shaders.ShaderFX.DeclSampler)(null);
             // Tex Coord is a monadic value created once in __Create__ and passed on each frame
             // through CopyAndReturn rather than as an Update input.
-            var var___monadicValue_Oh7HHvZBD3INkBruCmYg01___ = VL.AppServices.CompilationHelper.CopyAndReturn<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>, global::Stride.Core.Mathematics.Vector2>(null, __monadicValue_Oh7HHvZBD3INkBruCmYg01);
+            var texCoord = VL.AppServices.CompilationHelper.CopyAndReturn<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>, global::Stride.Core.Mathematics.Vector2>(null, __monadicValue_Oh7HHvZBD3INkBruCmYg01);
             // The sample mode is fixed here; only the texture and the coordinate vary per call.
-            var var___Mode___ = VL.Stride.Shaders.ShaderFX.SampleMode.Sample;
-            var var_op6_Output = default(VL.Stride.Shaders.ShaderFX.SetVar<T>);
-            va___p_Ny6vnRuLe2bQK9QLwUB8uv = va___p_Ny6vnRuLe2bQK9QLwUB8uv.Update(va___p_Kq317wuWmmQNjEHU4kbQbL___tmp3_out0___out_var___, var___in_Samp_M1D_DiffuseSampler___, var___monadicValue_Oh7HHvZBD3INkBruCmYg01___, var___Mode___, out var_op6_Output);
-            Output_Out = var_op6_Output;
+            var sampleMode = VL.Stride.Shaders.ShaderFX.SampleMode.Sample;
+            var output = default(VL.Stride.Shaders.ShaderFX.SetVar<T>);
+            sampleTexture = sampleTexture.Update(declTexture, sampler, texCoord, sampleMode, out output);
+            Output_Out = output;
             var @this = this;
             if (base.__GetContext__().IsImmutable)
             {
                 // A copy is made only if either child node instance changed; the Tex Coord value
                 // is not compared because Update never replaces it.
-                if (!(object.Equals(va___p_Kq317wuWmmQNjEHU4kbQbL, __p_Kq317wuWmmQNjEHU4kbQbL) && object.Equals(va___p_Ny6vnRuLe2bQK9QLwUB8uv, __p_Ny6vnRuLe2bQK9QLwUB8uv)))
+                if (!(object.Equals(textureIn, __p_Kq317wuWmmQNjEHU4kbQbL) && object.Equals(sampleTexture, __p_Ny6vnRuLe2bQK9QLwUB8uv)))
                 {
                     @this = new TextureVar_P<T>(this);
-                    @this.__p_Kq317wuWmmQNjEHU4kbQbL = va___p_Kq317wuWmmQNjEHU4kbQbL;
-                    @this.__p_Ny6vnRuLe2bQK9QLwUB8uv = va___p_Ny6vnRuLe2bQK9QLwUB8uv;
+                    @this.__p_Kq317wuWmmQNjEHU4kbQbL = textureIn;
+                    @this.__p_Ny6vnRuLe2bQK9QLwUB8uv = sampleTexture;
                 }
             }
             else
             {
-                __p_Kq317wuWmmQNjEHU4kbQbL = va___p_Kq317wuWmmQNjEHU4kbQbL;
-                __p_Ny6vnRuLe2bQK9QLwUB8uv = va___p_Ny6vnRuLe2bQK9QLwUB8uv;
+                __p_Kq317wuWmmQNjEHU4kbQbL = textureIn;
+                __p_Ny6vnRuLe2bQK9QLwUB8uv = sampleTexture;
             }
             return @this;
         }
@@ -373,20 +372,20 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         public TextureVar_P<T> __Create__([VL.Core.Import.PinAttribute(Name="Node Context", Visibility=VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var var___Node_Context___ = Node_Context;
-            var va___p_Kq317wuWmmQNjEHU4kbQbL = __p_Kq317wuWmmQNjEHU4kbQbL;
-            var var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_Kq317wuWmmQNjEHU4kbQbL___ = var___Node_Context___.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Kq526uiGnvRKfHOR5oiZfO");
+            var nodeContext = Node_Context;
+            var textureIn = __p_Kq317wuWmmQNjEHU4kbQbL;
+            var textureInContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Kq526uiGnvRKfHOR5oiZfO");
             // TextureIn is created with an empty resource name.
-            var var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_Kq317wuWmmQNjEHU4kbQbL___1_in_Name___ = ("");
-            va___p_Kq317wuWmmQNjEHU4kbQbL = TextureIn_P.Create(var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_Kq317wuWmmQNjEHU4kbQbL___, var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp_Kq317wuWmmQNjEHU4kbQbL___1_in_Name___);
-            var va___p_Ny6vnRuLe2bQK9QLwUB8uv = __p_Ny6vnRuLe2bQK9QLwUB8uv;
-            va___p_Ny6vnRuLe2bQK9QLwUB8uv = SampleTexture_P<T>.Create(var___Node_Context___.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Ny8ukXwVd0iKI9JOpDU6pt"));
+            var resourceName = ("");
+            textureIn = TextureIn_P.Create(textureInContext, resourceName);
+            var sampleTexture = __p_Ny6vnRuLe2bQK9QLwUB8uv;
+            sampleTexture = SampleTexture_P<T>.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Ny8ukXwVd0iKI9JOpDU6pt"));
             var @this = this;
             // The Tex Coord value is created under its own sub-context so it keeps a stable
             // identity across reloads.
-            __monadicValue_Oh7HHvZBD3INkBruCmYg01 = VL.AppServices.CompilationHelper.CreateMonadicValue<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>,global::Stride.Core.Mathematics.Vector2>(var___Node_Context___.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Oh5SMeVBK3EJkMabHbFj81"));
-            __p_Kq317wuWmmQNjEHU4kbQbL = va___p_Kq317wuWmmQNjEHU4kbQbL;
-            __p_Ny6vnRuLe2bQK9QLwUB8uv = va___p_Ny6vnRuLe2bQK9QLwUB8uv;
+            __monadicValue_Oh7HHvZBD3INkBruCmYg01 = VL.AppServices.CompilationHelper.CreateMonadicValue<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>,global::Stride.Core.Mathematics.Vector2>(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Oh5SMeVBK3EJkMabHbFj81"));
+            __p_Kq317wuWmmQNjEHU4kbQbL = textureIn;
+            __p_Ny6vnRuLe2bQK9QLwUB8uv = sampleTexture;
             return @this;
         }
         
@@ -396,9 +395,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         {
             // The default path builds the Tex Coord value from the current root context, because
             // no node context is supplied.
-            var var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp___ = VL.Core.NodeContext.CurrentRoot;
+            var rootContext = VL.Core.NodeContext.CurrentRoot;
             var @this = this;
-            __monadicValue_Oh7HHvZBD3INkBruCmYg01 = VL.AppServices.CompilationHelper.CreateMonadicValue<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>,global::Stride.Core.Mathematics.Vector2>(var___Node_Context_Service_IeOwK5mcmYGQCVIub1SUlp___.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Oh5SMeVBK3EJkMabHbFj81"));
+            __monadicValue_Oh7HHvZBD3INkBruCmYg01 = VL.AppServices.CompilationHelper.CreateMonadicValue<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>,global::Stride.Core.Mathematics.Vector2>(rootContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Oh5SMeVBK3EJkMabHbFj81"));
             __p_Kq317wuWmmQNjEHU4kbQbL = TextureIn_P.CreateDefault();
             __p_Ny6vnRuLe2bQK9QLwUB8uv = SampleTexture_P<T>.CreateDefault();
             return @this;
@@ -421,7 +420,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         
         void System.IDisposable.Dispose()
         {
-            using (var h = this.__GetAppHost__().MakeCurrentIfNone())
+            using (var hostScope = this.__GetAppHost__().MakeCurrentIfNone())
             {
                 this.Dispose();
             }
