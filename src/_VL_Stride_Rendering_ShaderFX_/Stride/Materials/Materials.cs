@@ -53,8 +53,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             try
             {
                 var nodeContext = global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("IeOwK5mcmYGQCVIub1SUlp", "R0wmRmFADxsHQW3VhT8fIo");
-                var obj = new SetSubsurfaceScattering_P(nodeContext, global::VL.Core.PatchedObject.NewIdentity());
-                return (__instanceBeingConstructed__ = obj).__CreateDefault__();
+                var instance = new SetSubsurfaceScattering_P(nodeContext, global::VL.Core.PatchedObject.NewIdentity());
+                return (__instanceBeingConstructed__ = instance).__CreateDefault__();
             }
             finally
             {
@@ -69,19 +69,19 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         [return: global::VL.Core.Import.PinAttribute(@Name = @"State Output", @IsState = true)]
         public SetSubsurfaceScattering_P Update([global::VL.Core.Import.PinAttribute(@Name = @"Input")] global::Stride.Rendering.Material Input_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute(@"0.015", false)] [global::VL.Core.Import.PinAttribute(@Name = @"Scattering Width")] global::System.Single Scattering_Width_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute(@"0.83", false)] [global::VL.Core.Import.PinAttribute(@Name = @"Translucency")] global::System.Single Translucency_In, [global::VL.Core.Import.PinAttribute(@Name = @"Translucency Map")] global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single> Translucency_Map_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute(@"True", false)] [global::VL.Core.Import.PinAttribute(@Name = @"Enable")] global::System.Boolean Enable_In, [global::VL.Core.Import.PinAttribute(@Name = @"Output")] out global::Stride.Rendering.Material Output_Out)
         {
-            global::Stride.Rendering.Materials.IMaterialSubsurfaceScatteringFeature Value_29;
-            var vLContext = __GetContext__();
-            var @value = Input_In;
-            var flag = Enable_In;
-            var setVar = Translucency_Map_In;
-            var singlev = Scattering_Width_In;
-            var singlev1 = Translucency_In;
-            global::Stride.Rendering.Material @material;
+            global::Stride.Rendering.Materials.IMaterialSubsurfaceScatteringFeature scatteringFeature;
+            var nodeContext = __GetContext__();
+            var input = Input_In;
+            var enable = Enable_In;
+            var translucencyMap = Translucency_Map_In;
+            var scatteringWidth = Scattering_Width_In;
+            var translucency = Translucency_In;
+            global::Stride.Rendering.Material computedMaterial;
             // The lazy state holds the cache and is created only on the first enabled call, so a
             // node that is never enabled allocates no cache or sub-nodes.
-            __LhGwd2LWtdKPI2PlqtprKJ lazyState = global::VL.AppServices.CompilationHelper.Restore<__LhGwd2LWtdKPI2PlqtprKJ>(this.__if_KcRxJRlW5lqNgHZxKZtCdj, vLContext);
-            global::Stride.Rendering.Material material1;
-            if (flag)
+            __LhGwd2LWtdKPI2PlqtprKJ lazyState = global::VL.AppServices.CompilationHelper.Restore<__LhGwd2LWtdKPI2PlqtprKJ>(this.__if_KcRxJRlW5lqNgHZxKZtCdj, nodeContext);
+            global::Stride.Rendering.Material outputMaterial;
+            if (enable)
             {
                 // The lazy state may be null either because this is the first call or because the
                 // node has so far only run while disabled.
@@ -89,79 +89,79 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                 {
                     lazyState = new __LhGwd2LWtdKPI2PlqtprKJ();
                 }
-                global::System.Int32 num = default;
-                global::System.Boolean flag1 = true;
+                global::System.Int32 forceUpdate = default;
+                global::System.Boolean disposeOutputs = true;
                 global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Material, global::System.Single, global::System.Single, global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>, global::System.ValueTuple<global::Stride.Rendering.Material>> cache = lazyState.__cache_TllBBh43pRaL8YAuuDsGLg;
                 if (cache is null)
                 {
                     cache = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Material, global::System.Single, global::System.Single, global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>, global::System.ValueTuple<global::Stride.Rendering.Material>>(global::System.ValueTuple.Create<global::Stride.Rendering.Material>(default(global::Stride.Rendering.Material)));
                 }
-                var valueTuple = new global::System.ValueTuple<global::Stride.Rendering.Material, global::System.Single, global::System.Single, global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>(@value, singlev, singlev1, setVar);
-                var item1 = cache.Outputs;
-                // num is always 0 here, so recomputation happens only when the cache reports that
+                var inputs = new global::System.ValueTuple<global::Stride.Rendering.Material, global::System.Single, global::System.Single, global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>(input, scatteringWidth, translucency, translucencyMap);
+                var cachedOutputs = cache.Outputs;
+                // forceUpdate is always 0 here, so recomputation happens only when the cache reports that
                 // the material, width, translucency or map differ from the previous call.
-                if (num != 0 || cache.InputsChanged(valueTuple))
+                if (forceUpdate != 0 || cache.InputsChanged(inputs))
                 {
-                    // flag1 is always true, so the previous output is disposed before a new one is
+                    // disposeOutputs is always true, so the previous output is disposed before a new one is
                     // computed and never outlives a change of inputs.
-                    if (flag1)
+                    if (disposeOutputs)
                     {
                         cache.DisposeOutputs();
                     }
-                    __AkcWgrAiQWiLtWRtsxycBd cacheState = global::VL.AppServices.CompilationHelper.Restore<__AkcWgrAiQWiLtWRtsxycBd>(cache.State, vLContext);
+                    __AkcWgrAiQWiLtWRtsxycBd cacheState = global::VL.AppServices.CompilationHelper.Restore<__AkcWgrAiQWiLtWRtsxycBd>(cache.State, nodeContext);
                     if (cacheState is null)
                     {
                         cacheState = new __AkcWgrAiQWiLtWRtsxycBd();
                     }
-                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(setVar, out var flag2, out var flag3);
-                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(@value, out var flag4, out var flag5);
-                    _CoreLibBasics_.Primitive.Boolean._Operations_.AND(flag4, flag2, out var flag6);
-                    var @inputMaterial = @value;
-                    __NKNBuMQzQ6SNAIUj8gYBEM attributeState = global::VL.AppServices.CompilationHelper.Restore<__NKNBuMQzQ6SNAIUj8gYBEM>(cacheState.__if_K5gLT33CVZnPywGOmoo8nH, vLContext);
+                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(translucencyMap, out var translucencyMapAssigned, out var translucencyMapUnassigned);
+                    _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(input, out var inputAssigned, out var inputUnassigned);
+                    _CoreLibBasics_.Primitive.Boolean._Operations_.AND(inputAssigned, translucencyMapAssigned, out var inputAndMapAssigned);
+                    var inputMaterial = input;
+                    __NKNBuMQzQ6SNAIUj8gYBEM attributeState = global::VL.AppServices.CompilationHelper.Restore<__NKNBuMQzQ6SNAIUj8gYBEM>(cacheState.__if_K5gLT33CVZnPywGOmoo8nH, nodeContext);
                     // The attribute is written only when both the input material and the
                     // translucency map are assigned; if either is missing, the input material
                     // passes through unchanged and the cached attribute state is kept as it was.
-                    if (flag6)
+                    if (inputAndMapAssigned)
                     {
-                        global::VL.Core.IVLNode iVLNode;
+                        global::VL.Core.IVLNode subsurfaceNode;
                         if (attributeState is null)
                         {
                             // Both sub-nodes are created together on first use and then reused on
                             // later recomputes, so their internal state persists across input
                             // changes.
                             attributeState = new __NKNBuMQzQ6SNAIUj8gYBEM();
-                            global::VL.Core.IVLNode subsurfaceNode = attributeState.__p_GKAqCnOtMQfNseGnUodr3q;
-                            subsurfaceNode = global::VL.AppServices.CompilationHelper.CreateNodeById(vLContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "GKClBvAkWBjAqjHnBqck3p"), "SubsurfaceScattering", "Stride.Materials.ShadingAttributes");
-                            attributeState.__p_GKAqCnOtMQfNseGnUodr3q = subsurfaceNode;
-                            SetMaterialAttribute_P setMaterialAttribute_P1 = attributeState.__p_S2TeKULN91vLspha6whDGe;
-                            setMaterialAttribute_P1 = SetMaterialAttribute_P.Create(vLContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "S2IvBVZW86uEoaol8iiMBa"));
-                            attributeState.__p_S2TeKULN91vLspha6whDGe = setMaterialAttribute_P1;
+                            global::VL.Core.IVLNode newSubsurfaceNode = attributeState.__p_GKAqCnOtMQfNseGnUodr3q;
+                            newSubsurfaceNode = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "GKClBvAkWBjAqjHnBqck3p"), "SubsurfaceScattering", "Stride.Materials.ShadingAttributes");
+                            attributeState.__p_GKAqCnOtMQfNseGnUodr3q = newSubsurfaceNode;
+                            SetMaterialAttribute_P newSetMaterialAttribute = attributeState.__p_S2TeKULN91vLspha6whDGe;
+                            newSetMaterialAttribute = SetMaterialAttribute_P.Create(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "S2IvBVZW86uEoaol8iiMBa"));
+                            attributeState.__p_S2TeKULN91vLspha6whDGe = newSetMaterialAttribute;
                         }
-                        iVLNode = attributeState.__p_GKAqCnOtMQfNseGnUodr3q;
-                        global::VL.AppServices.CompilationHelper.WritePin<global::System.Single>(iVLNode.Inputs[0], ref singlev);
-                        global::VL.AppServices.CompilationHelper.WritePin<global::System.Single>(iVLNode.Inputs[1], ref singlev1);
-                        global::VL.AppServices.CompilationHelper.WritePin<global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>(iVLNode.Inputs[2], ref setVar);
-                        global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Materials.MaterialSubsurfaceScatteringFeature>(iVLNode.Outputs[0], out var materialSubsurfaceScatteringFeature);
-                        Value_29 = materialSubsurfaceScatteringFeature;
+                        subsurfaceNode = attributeState.__p_GKAqCnOtMQfNseGnUodr3q;
+                        global::VL.AppServices.CompilationHelper.WritePin<global::System.Single>(subsurfaceNode.Inputs[0], ref scatteringWidth);
+                        global::VL.AppServices.CompilationHelper.WritePin<global::System.Single>(subsurfaceNode.Inputs[1], ref translucency);
+                        global::VL.AppServices.CompilationHelper.WritePin<global::VL.Stride.Shaders.ShaderFX.SetVar<global::System.Single>>(subsurfaceNode.Inputs[2], ref translucencyMap);
+                        global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Materials.MaterialSubsurfaceScatteringFeature>(subsurfaceNode.Outputs[0], out var materialSubsurfaceScatteringFeature);
+                        scatteringFeature = materialSubsurfaceScatteringFeature;
                         var setMaterialAttribute = attributeState.__p_S2TeKULN91vLspha6whDGe;
                         // The setter overwrites only the SubsurfaceScattering slot of the
                         // descriptor's attributes and returns the same object, so all other
-                        // attributes keep their values. It captures Value_29, which holds the
+                        // attributes keep their values. It captures scatteringFeature, which holds the
                         // feature read from the node on this call.
-                        Func<global::Stride.Rendering.Materials.MaterialAttributes, global::Stride.Rendering.Materials.MaterialAttributes> func = (Input_In_32) =>
+                        Func<global::Stride.Rendering.Materials.MaterialAttributes, global::Stride.Rendering.Materials.MaterialAttributes> setScatteringAttribute = (attributes) =>
                         {
                             // Makes the app host current while the setter runs, in case the helper
                             // node invokes the setter outside a frame.
                             using (global::VL.Core.AppHost.Frame frame = __GetAppHost__().MakeCurrentIfNone())
                             {
-                                Input_In_32.SubsurfaceScattering = Value_29;
-                                return Input_In_32;
+                                attributes.SubsurfaceScattering = scatteringFeature;
+                                return attributes;
                             }
                         };
                         // The helper node rebuilds the material from the changed descriptor; its
                         // output, not the input material, becomes this node's result.
-                        setMaterialAttribute = setMaterialAttribute.Update(@inputMaterial, func, out var material2);
-                        @material = material2;
+                        setMaterialAttribute = setMaterialAttribute.Update(inputMaterial, setScatteringAttribute, out var updatedMaterial);
+                        computedMaterial = updatedMaterial;
                         // In an immutable context the state object is replaced rather than
                         // mutated, and a new one is made only when a held node instance changed,
                         // so unchanged state keeps its identity and equality checks further up can
@@ -169,27 +169,27 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                         if (__GetContext__().IsImmutable)
                         {
                             __NKNBuMQzQ6SNAIUj8gYBEM newAttributeState;
-                            if (object.Equals(iVLNode, attributeState.__p_GKAqCnOtMQfNseGnUodr3q) && object.Equals(setMaterialAttribute, attributeState.__p_S2TeKULN91vLspha6whDGe))
+                            if (object.Equals(subsurfaceNode, attributeState.__p_GKAqCnOtMQfNseGnUodr3q) && object.Equals(setMaterialAttribute, attributeState.__p_S2TeKULN91vLspha6whDGe))
                             {
                                 newAttributeState = attributeState;
                             }
                             else
                             {
                                 newAttributeState = new __NKNBuMQzQ6SNAIUj8gYBEM(attributeState);
-                                newAttributeState.__p_GKAqCnOtMQfNseGnUodr3q = iVLNode;
+                                newAttributeState.__p_GKAqCnOtMQfNseGnUodr3q = subsurfaceNode;
                                 newAttributeState.__p_S2TeKULN91vLspha6whDGe = setMaterialAttribute;
                             }
                             attributeState = newAttributeState;
                         }
                         else
                         {
-                            attributeState.__p_GKAqCnOtMQfNseGnUodr3q = iVLNode;
+                            attributeState.__p_GKAqCnOtMQfNseGnUodr3q = subsurfaceNode;
                             attributeState.__p_S2TeKULN91vLspha6whDGe = setMaterialAttribute;
                         }
                     }
                     else
                     {
-                        @material = @inputMaterial;
+                        computedMaterial = inputMaterial;
                     }
                     // The same copy-on-change rule is applied one level up: the cache state stores
                     // the attribute state so it survives between cache hits and is disposed with
@@ -214,18 +214,18 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                     }
                     // The freshly built material is handed to the cache, which keeps it as Outputs
                     // until the inputs change again.
-                    item1 = System.ValueTuple.Create<global::Stride.Rendering.Material>(@material);
-                    cache = cache.Update(valueTuple, vLContext.IsImmutable, flag1, cacheState, item1);
+                    cachedOutputs = System.ValueTuple.Create<global::Stride.Rendering.Material>(computedMaterial);
+                    cache = cache.Update(inputs, nodeContext.IsImmutable, disposeOutputs, cacheState, cachedOutputs);
                 }
                 else
                 {
                     // On a cache hit, the cache is told the current inputs without new state or
-                    // outputs, and item1 still holds the previous Outputs read earlier.
-                    cache.Update(valueTuple, vLContext.IsImmutable, flag1);
+                    // outputs, and cachedOutputs still holds the previous Outputs read earlier.
+                    cache.Update(inputs, nodeContext.IsImmutable, disposeOutputs);
                 }
-                // Whether recomputed or cached, the output comes from item1, so a cache hit
+                // Whether recomputed or cached, the output comes from cachedOutputs, so a cache hit
                 // returns the very same material instance as the last recompute.
-                material1 = item1.Item1;
+                outputMaterial = cachedOutputs.Item1;
                 if (__GetContext__().IsImmutable)
                 {
                     __LhGwd2LWtdKPI2PlqtprKJ newLazyState;
@@ -250,32 +250,32 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
                 // When disabled, the input passes through and the lazy state is neither created
                 // nor touched; any cached state from an earlier enabled call is kept for when the
                 // node is enabled again.
-                material1 = @value;
+                outputMaterial = input;
             }
-            var @do = material1;
-            Output_Out = @do;
-            var @as = this;
+            var output = outputMaterial;
+            Output_Out = output;
+            var result = this;
             // In an immutable context a copy of this node is returned when the lazy state changed;
             // callers must keep the returned instance, not the receiver.
             if (__GetContext__().IsImmutable)
             {
-                SetSubsurfaceScattering_P setSubsurfaceScatteringP;
+                SetSubsurfaceScattering_P newInstance;
                 if (object.Equals(lazyState, this.__if_KcRxJRlW5lqNgHZxKZtCdj))
                 {
-                    setSubsurfaceScatteringP = @as;
+                    newInstance = result;
                 }
                 else
                 {
-                    setSubsurfaceScatteringP = new SetSubsurfaceScattering_P(this);
-                    setSubsurfaceScatteringP.__if_KcRxJRlW5lqNgHZxKZtCdj = lazyState;
+                    newInstance = new SetSubsurfaceScattering_P(this);
+                    newInstance.__if_KcRxJRlW5lqNgHZxKZtCdj = lazyState;
                 }
-                @as = setSubsurfaceScatteringP;
+                result = newInstance;
             }
             else
             {
                 __if_KcRxJRlW5lqNgHZxKZtCdj = lazyState;
             }
-            return @as;
+            return result;
         }
         
         [return: global::VL.Core.Import.PinAttribute(@IsState = true)]
@@ -334,26 +334,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         
         internal SetSubsurfaceScattering_P __WITH__(global::System.Object __if_KcRxJRlW5lqNgHZxKZtCdj)
         {
-            var @as = this;
+            var result = this;
             if (__GetContext__().IsImmutable)
             {
-                SetSubsurfaceScattering_P setSubsurfaceScatteringP;
+                SetSubsurfaceScattering_P newInstance;
                 if (object.Equals(__if_KcRxJRlW5lqNgHZxKZtCdj, this.__if_KcRxJRlW5lqNgHZxKZtCdj))
                 {
-                    setSubsurfaceScatteringP = @as;
+                    newInstance = result;
                 }
                 else
                 {
-                    setSubsurfaceScatteringP = new SetSubsurfaceScattering_P(this);
-                    setSubsurfaceScatteringP.__if_KcRxJRlW5lqNgHZxKZtCdj = __if_KcRxJRlW5lqNgHZxKZtCdj;
+                    newInstance = new SetSubsurfaceScattering_P(this);
+                    newInstance.__if_KcRxJRlW5lqNgHZxKZtCdj = __if_KcRxJRlW5lqNgHZxKZtCdj;
                 }
-                @as = setSubsurfaceScatteringP;
+                result = newInstance;
             }
             else
             {
                 this.__if_KcRxJRlW5lqNgHZxKZtCdj = __if_KcRxJRlW5lqNgHZxKZtCdj;
             }
-            return @as;
+            return result;
         }
         
         protected override object __ReadProperty__(global::System.String key)
@@ -489,8 +489,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             try
             {
                 var nodeContext = global::VL.Core.NodeContext.CurrentRoot.WithDefinitionId("IeOwK5mcmYGQCVIub1SUlp", "O8rMjw6mvTWX28YfzsK0Xh");
-                var obj = new SetMaterialAttribute_P(nodeContext, global::VL.Core.PatchedObject.NewIdentity());
-                return (__instanceBeingConstructed__ = obj).__CreateDefault__();
+                var instance = new SetMaterialAttribute_P(nodeContext, global::VL.Core.PatchedObject.NewIdentity());
+                return (__instanceBeingConstructed__ = instance).__CreateDefault__();
             }
             finally
             {
@@ -503,7 +503,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         [return: global::VL.Core.Import.PinAttribute(@IsState = true)]
         public SetMaterialAttribute_P Update([global::VL.Core.Import.PinAttribute(@Name = @"Material")] global::Stride.Rendering.Material Material_In, [global::VL.Core.Import.PinAttribute(@Name = @"Attribute Setter")] global::System.Func<global::Stride.Rendering.Materials.MaterialAttributes, global::Stride.Rendering.Materials.MaterialAttributes> Attribute_Setter_In, [global::VL.Core.Import.PinAttribute(@Name = @"Material")] out global::Stride.Rendering.Material Material_Out)
         {
-            global::Stride.Rendering.Materials.MaterialAttributes materialAttribute;
+            global::Stride.Rendering.Materials.MaterialAttributes newAttributes;
             // The descriptor is read from the input material and its attributes are replaced in
             // place, so the input material's descriptor is changed as well, not just the rebuilt
             // result. A null input material throws here.
@@ -511,58 +511,58 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             var attributes = materialDescriptor.Attributes;
             // The setter receives the current attributes and whatever it returns becomes the new
             // attributes; a setter that returns its argument keeps the same attributes object.
-            _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.Invoke(Attribute_Setter_In, attributes, out materialAttribute);
-            materialDescriptor.Attributes = materialAttribute;
-            var materialDescriptor1 = materialDescriptor;
-            var vLNode = __p_AP83oXxKT0LPStFZlgrh95;
+            _CoreLibBasics_.Primitive.Delegates.Delegate__1_MG_1._Operations_.Invoke(Attribute_Setter_In, attributes, out newAttributes);
+            materialDescriptor.Attributes = newAttributes;
+            var changedDescriptor = materialDescriptor;
+            var descriptorNode = __p_AP83oXxKT0LPStFZlgrh95;
             // Feeding the modified descriptor to the descriptor node produces the rebuilt
             // material.
-            global::VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Materials.MaterialDescriptor>(vLNode.Inputs[0], ref materialDescriptor1);
-            global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Material>(vLNode.Outputs[0], out var material);
+            global::VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Materials.MaterialDescriptor>(descriptorNode.Inputs[0], ref changedDescriptor);
+            global::VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Material>(descriptorNode.Outputs[0], out var material);
             Material_Out = material;
-            var @as = this;
+            var result = this;
             if (__GetContext__().IsImmutable)
             {
-                SetMaterialAttribute_P setMaterialAttribute_P;
-                if (object.Equals(vLNode, this.__p_AP83oXxKT0LPStFZlgrh95))
+                SetMaterialAttribute_P newInstance;
+                if (object.Equals(descriptorNode, this.__p_AP83oXxKT0LPStFZlgrh95))
                 {
-                    setMaterialAttribute_P = @as;
+                    newInstance = result;
                 }
                 else
                 {
-                    setMaterialAttribute_P = new SetMaterialAttribute_P(this);
-                    setMaterialAttribute_P.__p_AP83oXxKT0LPStFZlgrh95 = vLNode;
+                    newInstance = new SetMaterialAttribute_P(this);
+                    newInstance.__p_AP83oXxKT0LPStFZlgrh95 = descriptorNode;
                 }
-                @as = setMaterialAttribute_P;
+                result = newInstance;
             }
             else
             {
-                __p_AP83oXxKT0LPStFZlgrh95 = vLNode;
+                __p_AP83oXxKT0LPStFZlgrh95 = descriptorNode;
             }
-            return @as;
+            return result;
         }
         
         [return: global::VL.Core.Import.PinAttribute(@IsState = true)]
         public SetMaterialAttribute_P __Create__([global::VL.Core.Import.PinAttribute(@Name = @"Node Context", @Visibility = global::VL.Model.PinVisibility.Hidden)] global::VL.Core.NodeContext Node_Context)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var vLContext = Node_Context;
-            var iVLNode = __p_AP83oXxKT0LPStFZlgrh95;
+            var nodeContext = Node_Context;
+            var descriptorNode = __p_AP83oXxKT0LPStFZlgrh95;
             // The descriptor node is created once per instance here and reused on every Update.
-            iVLNode = global::VL.AppServices.CompilationHelper.CreateNodeById(vLContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "AP88sQjZV5YLCfBLsyxp36"), "Material (Descriptor Internal)", "Stride.Advanced.Materials");
-            var setMaterialAttributeP = this;
-            setMaterialAttributeP.__p_AP83oXxKT0LPStFZlgrh95 = iVLNode;
-            return setMaterialAttributeP;
+            descriptorNode = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "AP88sQjZV5YLCfBLsyxp36"), "Material (Descriptor Internal)", "Stride.Advanced.Materials");
+            var result = this;
+            result.__p_AP83oXxKT0LPStFZlgrh95 = descriptorNode;
+            return result;
         }
         
         [return: global::VL.Core.Import.PinAttribute(@IsState = true)]
         public SetMaterialAttribute_P __CreateDefault__()
         {
-            var @as = this;
+            var result = this;
             // A default instance has no descriptor node, so Update on it throws when it reaches
             // the node's pins; only instances from Create are usable.
-            @as.__p_AP83oXxKT0LPStFZlgrh95 = null;
-            return @as;
+            result.__p_AP83oXxKT0LPStFZlgrh95 = null;
+            return result;
         }
         
         public void Dispose()
@@ -606,26 +606,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         
         internal SetMaterialAttribute_P __WITH__(global::VL.Core.IVLNode __p_AP83oXxKT0LPStFZlgrh95)
         {
-            var @as = this;
+            var result = this;
             if (__GetContext__().IsImmutable)
             {
-                SetMaterialAttribute_P setMaterialAttributeP;
+                SetMaterialAttribute_P newInstance;
                 if (object.Equals(__p_AP83oXxKT0LPStFZlgrh95, this.__p_AP83oXxKT0LPStFZlgrh95))
                 {
-                    setMaterialAttributeP = @as;
+                    newInstance = result;
                 }
                 else
                 {
-                    setMaterialAttributeP = new SetMaterialAttribute_P(this);
-                    setMaterialAttributeP.__p_AP83oXxKT0LPStFZlgrh95 = __p_AP83oXxKT0LPStFZlgrh95;
+                    newInstance = new SetMaterialAttribute_P(this);
+                    newInstance.__p_AP83oXxKT0LPStFZlgrh95 = __p_AP83oXxKT0LPStFZlgrh95;
                 }
-                @as = setMaterialAttributeP;
+                result = newInstance;
             }
             else
             {
                 this.__p_AP83oXxKT0LPStFZlgrh95 = __p_AP83oXxKT0LPStFZlgrh95;
             }
-            return @as;
+            return result;
         }
         
         protected override global::System.Object __ReadProperty__(global::System.String key)
