@@ -40,7 +40,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
         
         internal GetSemantic_P<T> __WITH__(VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>>> __cache_CHfDjPXxTwQPVfrrXezZZF)
         {
-            var __result__ = (GetSemantic_P<T>)this;
+            var __result__ = this;
             if (this.__GetContext__().IsImmutable)
             {
                 // Same copy-on-change rule as in Update: immutable contexts get a new instance
@@ -88,7 +88,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
             var __context__ = base.__GetContext__();
             var __return__ = default(GetSemantic_P<T>);
             
-            var __input0__ = Semantic_In;
+            var semanticName = Semantic_In;
             var __forceUpdate__ = false;
             var __dispose__ = false;
             
@@ -98,7 +98,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
             var __cacheManager__ = __cache_CHfDjPXxTwQPVfrrXezZZF
                 ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<T>>>(System.ValueTuple.Create<VL.Stride.Shaders.ShaderFX.SetVar<T>>(default));
             
-            var __inputs__ = System.ValueTuple.Create<string>(__input0__);
+            var __inputs__ = System.ValueTuple.Create<string>(semanticName);
             var __outputs__ = __cacheManager__.Outputs;
             // The cached SetVar is rebuilt only when the input tuple differs from the last one
             // seen, or when a forced update is requested; otherwise the previous output is
@@ -112,13 +112,13 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 {
                     __cacheManager__.DisposeOutputs();
                 }
-                var __tmp1__ = /* "SemanticValue" */"SemanticValue";
-                VL.Stride.Shaders.ShaderFX.SetVar<T> __tmp2__;
+                var typeName = /* "SemanticValue" */"SemanticValue";
+                VL.Stride.Shaders.ShaderFX.SetVar<T> semanticVariable;
                 // The semantic name from the pin is passed through without validation. The summary
                 // lists TEXCOORD0..TEXCOORD7, NORMAL0..NORMAL7 and COLOR0..COLOR7 as its values,
                 // but nothing in this method restricts them.
-                _Operations_.Semantic<T>(__input0__, __tmp1__, out __tmp2__);
-                __outputs__ = System.ValueTuple.Create(__tmp2__);
+                _Operations_.Semantic<T>(semanticName, typeName, out semanticVariable);
+                __outputs__ = System.ValueTuple.Create(semanticVariable);
                 // On a rebuild, the manager returned by Update replaces the local one, and only
                 // that returned instance holds the new inputs and outputs.
                 __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, null, __outputs__);
@@ -130,8 +130,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__);
             }
             var __outputVars__ = __outputs__;
-            var __tmp3__ = __outputVars__.Item1;
-            Output_Out = __tmp3__;
+            var output = __outputVars__.Item1;
+            Output_Out = output;
             __return__ = this;
             
             // In an immutable context, a copy of the node is made only if the cache manager
@@ -275,7 +275,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
         
         internal TEXCOORD_P __WITH__(VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Materials.TextureCoordinate>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>>> __cache_QAq86Mrm1UiNWAUzzVGOfS)
         {
-            var __result__ = (TEXCOORD_P)this;
+            var __result__ = this;
             if (this.__GetContext__().IsImmutable)
             {
                 __result__ = object.Equals(__cache_QAq86Mrm1UiNWAUzzVGOfS, this.__cache_QAq86Mrm1UiNWAUzzVGOfS) ? __result__ : new TEXCOORD_P(this);
@@ -318,7 +318,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
             var __context__ = base.__GetContext__();
             var __return__ = default(TEXCOORD_P);
             
-            var __input0__ = Semantic_Index_In;
+            var semanticIndex = Semantic_Index_In;
             var __forceUpdate__ = false;
             var __dispose__ = false;
             
@@ -327,7 +327,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
             var __cacheManager__ = __cache_QAq86Mrm1UiNWAUzzVGOfS
                 ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Materials.TextureCoordinate>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>>>(System.ValueTuple.Create<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2>>(default));
             
-            var __inputs__ = System.ValueTuple.Create<global::Stride.Rendering.Materials.TextureCoordinate>(__input0__);
+            var __inputs__ = System.ValueTuple.Create<global::Stride.Rendering.Materials.TextureCoordinate>(semanticIndex);
             var __outputs__ = __cacheManager__.Outputs;
             // Same caching rule as in GetSemantic: the semantic is recomputed only when the
             // TextureCoordinate value differs from the cached one.
@@ -340,11 +340,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 // The slot enum is first turned into a semantic name, and that name is then used
                 // exactly like the string input of GetSemantic. The output is fixed to Vector2
                 // instead of generic T.
-                var __tmp0__ = VL.Stride.Shaders.ShaderFX.ShaderFXUtils.GetTexCoordSemantic(__input0__);
-                var __tmp1__ = /* "SemanticValue" */"SemanticValue";
-                VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2> __tmp2__;
-                _Operations_.Semantic<global::Stride.Core.Mathematics.Vector2>(__tmp0__, __tmp1__, out __tmp2__);
-                __outputs__ = System.ValueTuple.Create(__tmp2__);
+                var semanticName = VL.Stride.Shaders.ShaderFX.ShaderFXUtils.GetTexCoordSemantic(semanticIndex);
+                var typeName = /* "SemanticValue" */"SemanticValue";
+                VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector2> semanticVariable;
+                _Operations_.Semantic<global::Stride.Core.Mathematics.Vector2>(semanticName, typeName, out semanticVariable);
+                __outputs__ = System.ValueTuple.Create(semanticVariable);
                 // The manager returned by Update must replace the local one, because it alone
                 // carries the new slot and output.
                 __cacheManager__ = __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__, null, __outputs__);
@@ -356,8 +356,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables
                 __cacheManager__.Update(__inputs__, __context__.IsImmutable, __dispose__);
             }
             var __outputVars__ = __outputs__;
-            var __tmp3__ = __outputVars__.Item1;
-            Output_Out = __tmp3__;
+            var output = __outputVars__.Item1;
+            Output_Out = output;
             __return__ = this;
             
             // Immutable contexts copy the node only when the cache manager reference changed.
