@@ -34,8 +34,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
 		public static Distance_I6AGtNxs5poOQVH1qR0KZ7<T> Create([Pin("Node Context", PinVisibility.Hidden, false, PinGroupKind.None, 0)] NodeContext Node_Context)
 		{
-			var p = new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(Node_Context, PatchedObject.NewIdentity());
-			return p.__Create__(Node_Context);
+			var instance = new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(Node_Context, PatchedObject.NewIdentity());
+			return instance.__Create__(Node_Context);
 		}
 
 		[CreateDefaultAttribute()]
@@ -44,8 +44,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
 		public static Distance_I6AGtNxs5poOQVH1qR0KZ7<T> CreateDefault()
 		{
-			var p = new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(NodeContext.Default, PatchedObject.NewIdentity());
-			return p.__CreateDefault__();
+			var instance = new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(NodeContext.Default, PatchedObject.NewIdentity());
+			return instance.__CreateDefault__();
 		}
 
 		[Element(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "CaMEwrKuiYhP7f71I4w65x", Name = "Update")]
@@ -55,66 +55,66 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		                [Pin("Output", PinVisibility.Visible, false, PinGroupKind.None, 0)] out SetVar<float> Output_Out) where @AdM : struct, IAdaptiveCreateDefault<T>
 		{
 			var __context__ = __GetContext__();
-			var __cm__ = default(@AdM);
-			var __selfChanged__ = 0;
-			var __immutable__ = false;
+			var adaptive = default(@AdM);
+			var forceUpdate = 0;
+			var disposeOutputs = false;
 			// On the first call, or after __Create__ cleared the field, a fresh cache manager
 			// starts with a null output, so the first call always rebuilds.
 			var __cache__ = __cache_VYi3EvmwyQkPl00XxCYFVd ?? new CacheManager<(SetVar<T> Input_In, SetVar<T> Input_2_In), ValueTuple<SetVar<float>>>(ValueTuple.Create<SetVar<float>>(null));
 			var __inputs__ = (Input_In: Input_In, Input_2_In: Input_2_In);
 			ValueTuple<SetVar<float>> __outputs__ = __cache__.Outputs;
-			SetVar<float> Output_Out_;
-			Distance_I6AGtNxs5poOQVH1qR0KZ7<T> __ipo__;
-			// Rebuilding happens only when the cache reports changed inputs; __selfChanged__ is
+			SetVar<float> output;
+			Distance_I6AGtNxs5poOQVH1qR0KZ7<T> result;
+			// Rebuilding happens only when the cache reports changed inputs; forceUpdate is
 			// always 0 here, so the inputs alone decide.
-			if (__selfChanged__ != 0 || __cache__.InputsChanged(__inputs__))
+			if (forceUpdate != 0 || __cache__.InputsChanged(__inputs__))
 			{
-				// __immutable__ is always false here, so old outputs are never disposed at this
+				// disposeOutputs is always false here, so old outputs are never disposed at this
 				// point and the cache manager's Update handles them.
-				if (__immutable__) __cache__.DisposeOutputs();
-				var _ = __slot_DqOiTECHN9jMZT6XI0YKoG;
+				if (disposeOutputs) __cache__.DisposeOutputs();
+				var operationName = __slot_DqOiTECHN9jMZT6XI0YKoG;
 				// The default value from the adaptive type is the fallback passed to GetVarValue
 				// for Input.
-				__cm__.CreateDefault(out T __value_0_A_0__);
-				VariableOps.GetVarValue(Input_In, __value_0_A_0__, out var ValueState_0_A_1);
-				__cm__.CreateDefault(out T __value_2_A_0__);
-				VariableOps.GetVarValue(Input_2_In, __value_2_A_0__, out var ValueState_2_A_1);
+				adaptive.CreateDefault(out T inputDefault);
+				VariableOps.GetVarValue(Input_In, inputDefault, out var inputValue);
+				adaptive.CreateDefault(out T input2Default);
+				VariableOps.GetVarValue(Input_2_In, input2Default, out var input2Value);
 				// The slot string "Distance" names the shader operation, and its result is always
 				// a float whatever T is.
-				var NodeOutput_3_A_1 = new BinaryOperation2<T,float>(_, ValueState_0_A_1, ValueState_2_A_1);
+				var operation = new BinaryOperation2<T,float>(operationName, inputValue, input2Value);
 				// The operation is wrapped in a declared variable so later nodes share one shader
 				// instance instead of repeating the expression.
-				VariableOps.DeclAndSetVar<BinaryOperation2<T, float>, float>(_, NodeOutput_3_A_1, out var CenterShaderInstance_3_A);
-				__outputs__ = ValueTuple.Create(CenterShaderInstance_3_A);
+				VariableOps.DeclAndSetVar<BinaryOperation2<T, float>, float>(operationName, operation, out var declaredVariable);
+				__outputs__ = ValueTuple.Create(declaredVariable);
 				// The cache manager returned here may be a different instance; it must be written
 				// back below or the next frame rebuilds again.
-				__cache__ = __cache__.Update(__inputs__, __context__.IsImmutable, __immutable__, null, __outputs__);
+				__cache__ = __cache__.Update(__inputs__, __context__.IsImmutable, disposeOutputs, null, __outputs__);
 			}
 			else
 			{
 				// Even with unchanged inputs the cache is told about this frame, and the previous
 				// outputs are passed on unchanged.
-				__cache__.Update(__inputs__, __context__.IsImmutable, __immutable__);
+				__cache__.Update(__inputs__, __context__.IsImmutable, disposeOutputs);
 			}
 			// A cached output is handed out again as the same instance until an input changes.
-			Output_Out_ = __outputs__.Item1;
-			Output_Out = Output_Out_;
-			var __vvvv_coreLib_UpdateResult__ = this;
+			output = __outputs__.Item1;
+			Output_Out = output;
+			var @this = this;
 			if (this.__GetContext__().IsImmutable)
 			{
 				// Under an immutable context the node is never changed in place: a copy holding
 				// the new cache is returned only when the cache manager differs from the stored
 				// one, so callers must use the returned instance.
-				__ipo__ = EqualityComparer<CacheManager<(SetVar<T> Input_In, SetVar<T> Input_2_In), ValueTuple<SetVar<float>>>>.Default.Equals(__cache__, __cache_VYi3EvmwyQkPl00XxCYFVd) ? __vvvv_coreLib_UpdateResult__ : new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(this) { __cache_VYi3EvmwyQkPl00XxCYFVd = __cache__ };
+				result = EqualityComparer<CacheManager<(SetVar<T> Input_In, SetVar<T> Input_2_In), ValueTuple<SetVar<float>>>>.Default.Equals(__cache__, __cache_VYi3EvmwyQkPl00XxCYFVd) ? @this : new Distance_I6AGtNxs5poOQVH1qR0KZ7<T>(this) { __cache_VYi3EvmwyQkPl00XxCYFVd = __cache__ };
 			}
 			else
 			{
 				// Under a mutable context the new cache manager is stored on this instance and
 				// this instance is returned.
 				__cache_VYi3EvmwyQkPl00XxCYFVd = __cache__;
-				__ipo__ = __vvvv_coreLib_UpdateResult__;
+				result = @this;
 			}
-			return __ipo__;
+			return result;
 		}
 
 		[Smell(SymbolSmell.Internal | SymbolSmell.Advanced)]
@@ -124,10 +124,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 			// Guards against stack overflow when deeply nested patches create one another
 			// recursively.
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var p = this;
+			var @this = this;
 			// Clearing the cache forces the first Update to build the output.
 			__cache_VYi3EvmwyQkPl00XxCYFVd = default;
-			return p;
+			return @this;
 		}
 
 		[Smell(SymbolSmell.Internal | SymbolSmell.Advanced)]
@@ -135,9 +135,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		public Distance_I6AGtNxs5poOQVH1qR0KZ7<T> __CreateDefault__()
 		{
 			var __context__ = NodeContext.Default;
-			var p = this;
+			var @this = this;
 			__cache_VYi3EvmwyQkPl00XxCYFVd = default;
-			return p;
+			return @this;
 		}
 
 		public void Dispose()
@@ -222,8 +222,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
 		public static Transform_A8kd66GYo7COkrlNmdH1Tu<T> Create([Pin("Node Context", PinVisibility.Hidden, false, PinGroupKind.None, 0)] NodeContext Node_Context)
 		{
-			var p = new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(Node_Context, PatchedObject.NewIdentity());
-			return p.__Create__(Node_Context);
+			var instance = new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(Node_Context, PatchedObject.NewIdentity());
+			return instance.__Create__(Node_Context);
 		}
 
 		[CreateDefaultAttribute()]
@@ -232,8 +232,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
 		public static Transform_A8kd66GYo7COkrlNmdH1Tu<T> CreateDefault()
 		{
-			var p = new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(NodeContext.Default, PatchedObject.NewIdentity());
-			return p.__CreateDefault__();
+			var instance = new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(NodeContext.Default, PatchedObject.NewIdentity());
+			return instance.__CreateDefault__();
 		}
 
 		[Element(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "LNYc4r5fQPxLpufdfZj8wF", Name = "Update")]
@@ -243,55 +243,55 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		                [Pin("Output", PinVisibility.Visible, false, PinGroupKind.None, 0)] out SetVar<T> Output_Out) where @AdM : struct, IAdaptiveCreateDefault<T>
 		{
 			var __context__ = __GetContext__();
-			var __cm__ = default(@AdM);
-			var __selfChanged__ = 0;
-			var __immutable__ = false;
+			var adaptive = default(@AdM);
+			var forceUpdate = 0;
+			var disposeOutputs = false;
 			var __cache__ = __cache_SlS5MOWBZgKMy3UwYdCYLj ?? new CacheManager<(SetVar<T> Input_In, SetVar<global::Stride.Core.Mathematics.Matrix> Input_2_In), ValueTuple<SetVar<T>>>(ValueTuple.Create<SetVar<T>>(null));
 			var __inputs__ = (Input_In: Input_In, Input_2_In: Input_2_In);
 			ValueTuple<SetVar<T>> __outputs__ = __cache__.Outputs;
-			SetVar<T> Output_Out_;
-			Transform_A8kd66GYo7COkrlNmdH1Tu<T> __ipo__;
+			SetVar<T> output;
+			Transform_A8kd66GYo7COkrlNmdH1Tu<T> result;
 			// Rebuilding happens only when Input or the matrix input changes.
-			if (__selfChanged__ != 0 || __cache__.InputsChanged(__inputs__))
+			if (forceUpdate != 0 || __cache__.InputsChanged(__inputs__))
 			{
-				if (__immutable__) __cache__.DisposeOutputs();
-				var _ = __slot_PAkAS8atsmxP4967mRgwZw;
-				__cm__.CreateDefault(out T __value_0_A_0__);
-				VariableOps.GetVarValue(Input_In, __value_0_A_0__, out var ValueState_0_A_1);
+				if (disposeOutputs) __cache__.DisposeOutputs();
+				var operationName = __slot_PAkAS8atsmxP4967mRgwZw;
+				adaptive.CreateDefault(out T inputDefault);
+				VariableOps.GetVarValue(Input_In, inputDefault, out var inputValue);
 				// The matrix fallback comes from the matrix library's default, not from the
 				// adaptive type, because the second input is always a Matrix.
-				var __value_2_A_0__ = MatrixOps.CreateDefault();
-				VariableOps.GetVarValue(Input_2_In, __value_2_A_0__, out var ValueState_2_A_1);
+				var matrixDefault = MatrixOps.CreateDefault();
+				VariableOps.GetVarValue(Input_2_In, matrixDefault, out var matrixValue);
 				// The output keeps the input's type T, so the transformed value can go where the
 				// input went.
-				var NodeOutput_3_A_1 = new Transform<global::Stride.Core.Mathematics.Matrix,T>(_, ValueState_0_A_1, ValueState_2_A_1);
+				var operation = new Transform<global::Stride.Core.Mathematics.Matrix,T>(operationName, inputValue, matrixValue);
 				// The transform is wrapped in a declared variable so later nodes share one shader
 				// instance.
-				VariableOps.DeclAndSetVar<Transform<global::Stride.Core.Mathematics.Matrix, T>, T>(_, NodeOutput_3_A_1, out var CenterShaderInstance_3_A);
-				__outputs__ = ValueTuple.Create(CenterShaderInstance_3_A);
+				VariableOps.DeclAndSetVar<Transform<global::Stride.Core.Mathematics.Matrix, T>, T>(operationName, operation, out var declaredVariable);
+				__outputs__ = ValueTuple.Create(declaredVariable);
 				// The cache manager returned here must be written back below or the next frame
 				// rebuilds again.
-				__cache__ = __cache__.Update(__inputs__, __context__.IsImmutable, __immutable__, null, __outputs__);
+				__cache__ = __cache__.Update(__inputs__, __context__.IsImmutable, disposeOutputs, null, __outputs__);
 			}
 			else
 			{
-				__cache__.Update(__inputs__, __context__.IsImmutable, __immutable__);
+				__cache__.Update(__inputs__, __context__.IsImmutable, disposeOutputs);
 			}
-			Output_Out_ = __outputs__.Item1;
-			Output_Out = Output_Out_;
-			var __vvvv_coreLib_UpdateResult__ = this;
+			output = __outputs__.Item1;
+			Output_Out = output;
+			var @this = this;
 			if (this.__GetContext__().IsImmutable)
 			{
 				// Under an immutable context a copy is returned only when the cache manager
 				// changed; otherwise this instance is returned.
-				__ipo__ = EqualityComparer<CacheManager<(SetVar<T> Input_In, SetVar<global::Stride.Core.Mathematics.Matrix> Input_2_In), ValueTuple<SetVar<T>>>>.Default.Equals(__cache__, __cache_SlS5MOWBZgKMy3UwYdCYLj) ? __vvvv_coreLib_UpdateResult__ : new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(this) { __cache_SlS5MOWBZgKMy3UwYdCYLj = __cache__ };
+				result = EqualityComparer<CacheManager<(SetVar<T> Input_In, SetVar<global::Stride.Core.Mathematics.Matrix> Input_2_In), ValueTuple<SetVar<T>>>>.Default.Equals(__cache__, __cache_SlS5MOWBZgKMy3UwYdCYLj) ? @this : new Transform_A8kd66GYo7COkrlNmdH1Tu<T>(this) { __cache_SlS5MOWBZgKMy3UwYdCYLj = __cache__ };
 			}
 			else
 			{
 				__cache_SlS5MOWBZgKMy3UwYdCYLj = __cache__;
-				__ipo__ = __vvvv_coreLib_UpdateResult__;
+				result = @this;
 			}
-			return __ipo__;
+			return result;
 		}
 
 		[Smell(SymbolSmell.Internal | SymbolSmell.Advanced)]
@@ -299,10 +299,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		public Transform_A8kd66GYo7COkrlNmdH1Tu<T> __Create__([Pin("Node Context", PinVisibility.Hidden, false, PinGroupKind.None, 0)] NodeContext Node_Context)
 		{
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var p = this;
+			var @this = this;
 			// Clearing the cache forces the first Update to build the output.
 			__cache_SlS5MOWBZgKMy3UwYdCYLj = default;
-			return p;
+			return @this;
 		}
 
 		[Smell(SymbolSmell.Internal | SymbolSmell.Advanced)]
@@ -310,9 +310,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		public Transform_A8kd66GYo7COkrlNmdH1Tu<T> __CreateDefault__()
 		{
 			var __context__ = NodeContext.Default;
-			var p = this;
+			var @this = this;
 			__cache_SlS5MOWBZgKMy3UwYdCYLj = default;
-			return p;
+			return @this;
 		}
 
 		public void Dispose()
