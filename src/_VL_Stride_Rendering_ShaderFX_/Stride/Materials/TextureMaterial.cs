@@ -56,40 +56,40 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             // The context is fetched for its side effects on the current node context; its result
             // is not used here.
             __GetContext__();
-            global::VL.Stride.Rendering.Materials.ShadingAttributes Attributes = default;
+            global::VL.Stride.Rendering.Materials.ShadingAttributes attributes = default;
             // EmissiveEnabled is static, so this value is shared by every TextureMaterial;
             // changing it affects all instances on their next Update.
             var emissiveEnabled = EmissiveEnabled;
             // ColorMap is updated first because its color output feeds the emissive node below.
-            var _local_ColorMap = ColorMap.Update(out global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> _colorOutput);
+            var updatedColorMap = ColorMap.Update(out global::VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4> colorOutput);
             // Emissive input 0 takes the color from ColorMap; input 2 takes the enabled flag.
-            global::VL.AppServices.CompilationHelper.WritePin(Emissive.Inputs[0], ref _colorOutput);
+            global::VL.AppServices.CompilationHelper.WritePin(Emissive.Inputs[0], ref colorOutput);
             global::VL.AppServices.CompilationHelper.WritePin(Emissive.Inputs[2], ref emissiveEnabled);
-            global::Stride.Rendering.Materials.MaterialEmissiveMapFeature _local_Emissive_Output_1;
+            global::Stride.Rendering.Materials.MaterialEmissiveMapFeature emissiveFeature;
             // The emissive feature must be read only after both of its inputs are written for this
             // frame.
-            global::VL.AppServices.CompilationHelper.ReadPin(Emissive.Outputs[0], out _local_Emissive_Output_1);
+            global::VL.AppServices.CompilationHelper.ReadPin(Emissive.Outputs[0], out emissiveFeature);
             {
-                global::Stride.Rendering.Materials.IMaterialEmissiveFeature _Input1 = _local_Emissive_Output_1;
+                global::Stride.Rendering.Materials.IMaterialEmissiveFeature emissiveFeatureInput = emissiveFeature;
                 // The emissive feature goes into input 4 of ShadingAttributes, so the node must be
                 // created with at least five inputs.
-                global::VL.AppServices.CompilationHelper.WritePin(ShadingAttributes.Inputs[4], ref _Input1);
+                global::VL.AppServices.CompilationHelper.WritePin(ShadingAttributes.Inputs[4], ref emissiveFeatureInput);
             }
             // The attributes are read only after the emissive feature is written, or they would
             // carry an older feature.
-            global::VL.AppServices.CompilationHelper.ReadPin(ShadingAttributes.Outputs[0], out Attributes);
+            global::VL.AppServices.CompilationHelper.ReadPin(ShadingAttributes.Outputs[0], out attributes);
             {
-                var _Input1 = Attributes;
+                var shadingAttributesInput = attributes;
                 // Shading attributes feed Material input 1, and misc attributes below feed input
                 // 2; the Material output depends on both.
-                global::VL.AppServices.CompilationHelper.WritePin(Material.Inputs[1], ref _Input1);
+                global::VL.AppServices.CompilationHelper.WritePin(Material.Inputs[1], ref shadingAttributesInput);
             }
             // MiscAttributes is read but not written here; cull mode and transparency reach it
             // only through SetCullMode and SetTransparency.
-            global::VL.AppServices.CompilationHelper.ReadPin(MiscAttributes.Outputs[0], out global::VL.Stride.Rendering.Materials.MiscAttributes _local_MiscAttributes_Output_1);
+            global::VL.AppServices.CompilationHelper.ReadPin(MiscAttributes.Outputs[0], out global::VL.Stride.Rendering.Materials.MiscAttributes miscAttributes);
             {
-                var _Input1 = _local_MiscAttributes_Output_1;
-                global::VL.AppServices.CompilationHelper.WritePin(Material.Inputs[2], ref _Input1);
+                var miscAttributesInput = miscAttributes;
+                global::VL.AppServices.CompilationHelper.WritePin(Material.Inputs[2], ref miscAttributesInput);
             }
             // Read last, after all inputs are written, so the material reflects this frame's
             // color, emissive flag and misc attributes.
@@ -102,13 +102,13 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             {
                 // A new instance is made only when ColorMap changed. The node fields are compared
                 // with themselves and always match, so they never force a copy on their own.
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(Emissive, Emissive) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(ShadingAttributes, ShadingAttributes) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(Material, Material) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(MiscAttributes, MiscAttributes))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(Emissive, Emissive) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(ShadingAttributes, ShadingAttributes) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(Material, Material) && EqualityComparer<global::VL.Core.IVLNode>.Default.Equals(MiscAttributes, MiscAttributes))
                     ? this
                     : new TextureMaterial(this);
             
                 // The node fields hold references, so a copy shares its node objects with this
                 // instance, and pin writes through one are seen by the other.
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 _modified_copy.Emissive = Emissive;
                 _modified_copy.ShadingAttributes = ShadingAttributes;
                 _modified_copy.Material = Material;
@@ -117,7 +117,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
                 Emissive = Emissive;
                 ShadingAttributes = ShadingAttributes;
                 Material = Material;
@@ -132,28 +132,28 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetTexcoordIndex(global::Stride.Rendering.Materials.TextureCoordinate Texcoord_Index_In) 
         {
             __GetContext__();
-            var _local_ColorMap = this.ColorMap;
+            var updatedColorMap = this.ColorMap;
             // The condition is constant, so the ColorMap setter runs on every call. The same holds
             // in the other setters.
             if (true)
             {
-                _local_ColorMap = ColorMap.SetIndex(Texcoord_Index_In);
+                updatedColorMap = ColorMap.SetIndex(Texcoord_Index_In);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
                 // The same copy-on-change rule as in Update applies: an unchanged ColorMap returns
                 // this instance itself.
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -164,26 +164,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetFiltering([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("Linear")] global::Stride.Graphics.TextureFilter Filtering_In) 
         {
             __GetContext__();
-            var _local_ColorMap = this.ColorMap;
+            var updatedColorMap = this.ColorMap;
             if (true)
             {
                 // The default Linear is applied only when the pin is left unset in the patch. A C#
                 // caller must always pass a value.
-                _local_ColorMap = ColorMap.SetFiltering(Filtering_In);
+                updatedColorMap = ColorMap.SetFiltering(Filtering_In);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -194,26 +194,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetFallbackColor(global::Stride.Core.Mathematics.Color4 Fallback_Color_In) 
         {
             __GetContext__();
-            var _local_ColorMap = this.ColorMap;
+            var updatedColorMap = this.ColorMap;
             if (true)
             {
                 // The fallback color is passed along with a true flag and a default third
                 // argument. Only the color is exposed as a pin here.
-                _local_ColorMap = ColorMap.SetFallbackColor(Fallback_Color_In, true, default);
+                updatedColorMap = ColorMap.SetFallbackColor(Fallback_Color_In, true, default);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -224,26 +224,26 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetAddressMode([global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("Clamp")] global::Stride.Graphics.TextureAddressMode Address_Mode_U_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("Clamp")] global::Stride.Graphics.TextureAddressMode Address_Mode_V_In) 
         {
             __GetContext__();
-            var _local_ColorMap = this.ColorMap;
+            var updatedColorMap = this.ColorMap;
             if (true)
             {
                 // U and V are set together, and each defaults to Clamp when left unset in the
                 // patch.
-                _local_ColorMap = ColorMap.SetAddress(Address_Mode_U_In, Address_Mode_V_In);
+                updatedColorMap = ColorMap.SetAddress(Address_Mode_U_In, Address_Mode_V_In);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -257,25 +257,25 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             // A default-created Vector2 goes to ColorMap as the first argument, ahead of scale and
             // offset. Scale defaults to 1, 1 in the patch, so unscaled texture coordinates stay
             // unchanged when only the offset is set.
-            global::Stride.Core.Mathematics.Vector2 Scale_In_default = global::_CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
-            var _local_ColorMap = this.ColorMap;
+            global::Stride.Core.Mathematics.Vector2 offsetBeforeScale = global::_CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
+            var updatedColorMap = this.ColorMap;
             if (true)
             {
-                _local_ColorMap = ColorMap.SetScaleAndOffset(Scale_In_default, Scale_In, Offset_In);
+                updatedColorMap = ColorMap.SetScaleAndOffset(offsetBeforeScale, Scale_In, Offset_In);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -286,25 +286,25 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetTexture([global::VL.Core.CompilerServices.PinAttribute("Texture", global::VL.Model.PinVisibility.Visible)] global::Stride.Graphics.Texture Texture_In) 
         {
             __GetContext__();
-            var _local_ColorMap = this.ColorMap;
+            var updatedColorMap = this.ColorMap;
             if (true)
             {
                 // The texture goes to ColorMap; the texture object is not stored on this class.
-                _local_ColorMap = ColorMap.SetTexure(Texture_In);
+                updatedColorMap = ColorMap.SetTexure(Texture_In);
             }
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
-                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(_local_ColorMap, ColorMap))
+                var _modified_copy = (EqualityComparer<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>.Default.Equals(updatedColorMap, ColorMap))
                     ? this
                     : new TextureMaterial(this);
             
-                _modified_copy.ColorMap = _local_ColorMap;
+                _modified_copy.ColorMap = updatedColorMap;
                 __result__ = _modified_copy;
             }
             else
             {
-                ColorMap = _local_ColorMap;
+                ColorMap = updatedColorMap;
             }
             return __result__;
         }
@@ -317,10 +317,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             __GetContext__();
             // The cull mode goes straight into MiscAttributes input 3. It takes effect the next
             // time Update reads the node's output.
-            var _input = Cull_Mode_In;
+            var cullMode = Cull_Mode_In;
             // The write goes to the node object, so every instance sharing this node sees the new
             // cull mode, copies included.
-            global::VL.AppServices.CompilationHelper.WritePin(MiscAttributes.Inputs[3], ref _input);
+            global::VL.AppServices.CompilationHelper.WritePin(MiscAttributes.Inputs[3], ref cullMode);
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
@@ -346,10 +346,10 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public TextureMaterial SetTransparency(global::Stride.Rendering.Materials.IMaterialTransparencyFeature Transparency_In) 
         {
             __GetContext__();
-            var _input = Transparency_In;
+            var transparency = Transparency_In;
             // Transparency goes to MiscAttributes input 1. Like cull mode, it is shared by every
             // instance holding the same node and applied on the next Update.
-            global::VL.AppServices.CompilationHelper.WritePin(MiscAttributes.Inputs[1], ref _input);
+            global::VL.AppServices.CompilationHelper.WritePin(MiscAttributes.Inputs[1], ref transparency);
             var __result__ = this;
             if (__GetContext__().IsImmutable)
             {
@@ -377,21 +377,21 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             // Throws InsufficientExecutionStackException instead of overflowing the stack when
             // creation nests too deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var _e = Node_Context;
-            var _l1 = _e;
+            var nodeContext = Node_Context;
+            var context = nodeContext;
             // Nodes are created by name and category, so these strings must match registered node
             // names or creation fails.
-            var n = global::VL.AppServices.CompilationHelper.CreateNodeById(_l1, "ShadingAttributes", "Stride.Advanced.Materials");
-            this.ShadingAttributes = n;
+            var shadingAttributesNode = global::VL.AppServices.CompilationHelper.CreateNodeById(context, "ShadingAttributes", "Stride.Advanced.Materials");
+            this.ShadingAttributes = shadingAttributesNode;
             // ColorMap gets its own subcontext keyed by its document id, persistent id and tracing
             // id, so its identity stays stable across rebuilds.
-            var n1 = this.ColorMap = global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.Create(_l1.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Q5qI57tre4DD95PnEQeHnn", 350186u));
-            var n2 = global::VL.AppServices.CompilationHelper.CreateNodeById(_l1, "Emissive", "Stride.Materials.ShadingAttributes");
-            this.Emissive = n2;
-            var n3 = global::VL.AppServices.CompilationHelper.CreateNodeById(_l1, "MiscAttributes", "Stride.Advanced.Materials");
-            this.MiscAttributes = n3;
-            var n4 = global::VL.AppServices.CompilationHelper.CreateNodeById(_l1, "Material", "Stride.Advanced.Materials");
-            this.Material = n4;
+            var colorMap = this.ColorMap = global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.Create(context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Q5qI57tre4DD95PnEQeHnn", 350186u));
+            var emissiveNode = global::VL.AppServices.CompilationHelper.CreateNodeById(context, "Emissive", "Stride.Materials.ShadingAttributes");
+            this.Emissive = emissiveNode;
+            var miscAttributesNode = global::VL.AppServices.CompilationHelper.CreateNodeById(context, "MiscAttributes", "Stride.Advanced.Materials");
+            this.MiscAttributes = miscAttributesNode;
+            var materialNode = global::VL.AppServices.CompilationHelper.CreateNodeById(context, "Material", "Stride.Advanced.Materials");
+            this.Material = materialNode;
             return this;
         }
         
@@ -399,7 +399,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, true)]
         public TextureMaterial __CreateDefault__() 
         {
-            var _e = global::VL.Core.NodeContext.Default;
+            var nodeContext = global::VL.Core.NodeContext.Default;
             this.ColorMap = global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.CreateDefault();
             // Every node field is left null, so only ColorMap-only setters are usable on a default
             // instance. SetCullMode, SetTransparency and Update would dereference null.
@@ -422,11 +422,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
             {
                 // Each managed field is disposed by a separate call, so one field's disposal does
                 // not stand in the way of the next call being made.
-                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)ColorMap);
-                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)Emissive);
-                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)ShadingAttributes);
-                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)Material);
-                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields((object)MiscAttributes);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(ColorMap);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Emissive);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(ShadingAttributes);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(Material);
+                global::VL.AppServices.CompilationHelper.ShieldedDisposeForManagedFields(MiscAttributes);
             }
         }
         
@@ -465,12 +465,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         {
             // Keys are the persistent ids with a __p_ prefix. A missing key keeps the current
             // field value, so an empty dictionary changes nothing.
-            var _input_ColorMap = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>(values, "__p_Q5qI57tre4DD95PnEQeHnn", ref this.ColorMap);
-            var _input_Emissive = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_CDICnMtTLv8NpartvcOuRE", ref this.Emissive);
-            var _input_ShadingAttributes = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_QtCohoZZTpCNog08F5cOrF", ref this.ShadingAttributes);
-            var _input_Material = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_IM7QZsAUh4SQO9glfD6w0A", ref this.Material);
-            var _input_MiscAttributes = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_JX5TPqXvMAePUiXUwMBEJV", ref this.MiscAttributes);
-            return __WITH__(_input_ColorMap, _input_Emissive, _input_ShadingAttributes, _input_Material, _input_MiscAttributes);
+            var colorMap = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap>(values, "__p_Q5qI57tre4DD95PnEQeHnn", ref this.ColorMap);
+            var emissive = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_CDICnMtTLv8NpartvcOuRE", ref this.Emissive);
+            var shadingAttributes = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_QtCohoZZTpCNog08F5cOrF", ref this.ShadingAttributes);
+            var material = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_IM7QZsAUh4SQO9glfD6w0A", ref this.Material);
+            var miscAttributes = global::VL.AppServices.CompilationHelper.GetValueOrExisting<global::VL.Core.IVLNode>(values, "__p_JX5TPqXvMAePUiXUwMBEJV", ref this.MiscAttributes);
+            return __WITH__(colorMap, emissive, shadingAttributes, material, miscAttributes);
         }
     
         internal TextureMaterial __WITH__(global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap colorMap, global::VL.Core.IVLNode emissive, global::VL.Core.IVLNode shadingAttributes, global::VL.Core.IVLNode material, global::VL.Core.IVLNode miscAttributes)
