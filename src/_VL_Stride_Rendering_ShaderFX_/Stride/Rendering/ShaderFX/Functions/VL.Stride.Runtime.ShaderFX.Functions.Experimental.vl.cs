@@ -13,16 +13,16 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public static Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T> Create([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
-            var c = new Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T>(Node_Context, NewIdentity());
-            return c.__Create__(Node_Context);
+            var instance = new Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T>(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefaultAttribute, VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault"), VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Constructor)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public static Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T> CreateDefault()
         {
-            var c = new Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T>(VL.Core.NodeContext.Default, NewIdentity());
-            return c.__CreateDefault__();
+            var instance = new Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T>(VL.Core.NodeContext.Default, NewIdentity());
+            return instance.__CreateDefault__();
         }
         
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "UNd7RrBKQo8NVfPcLioZJ5", Name = "Update"), VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Constructor)]
@@ -33,8 +33,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             var nodeContext = __GetContext__();
             var adaptive = default(AdM);
             
-            int Output_TracingID = default;
-            var Output_cached = false;
+            int forceUpdate = default;
+            var disposeOutputs = false;
             var __cache = Cache;
             
             if (__cache is null)
@@ -45,32 +45,32 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             var __inputs = (Funk_In, Arg_In);
             var __outputs = __cache.Outputs;
             
-            if (Output_TracingID != 0 || __cache.InputsChanged(__inputs))
+            if (forceUpdate != 0 || __cache.InputsChanged(__inputs))
             {
-                if (Output_cached)
+                if (disposeOutputs)
                 {
                     __cache.DisposeOutputs();
                 }
                 
                 string slotName = SlotName;
-                adaptive.CreateDefault(out T2 Arg_Default);
-                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T2>(Arg_In, Arg_Default, out var Output);
-                var Arg = new global::VL.Stride.Shaders.ShaderFX.Functions.Invoke1In1Out<T2, T>(Funk_In, Output);
-                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.Functions.Invoke1In1Out<T2, T>, T>(slotName, Arg, out var Output_);
+                adaptive.CreateDefault(out T2 argDefault);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T2>(Arg_In, argDefault, out var argValue);
+                var invocation = new global::VL.Stride.Shaders.ShaderFX.Functions.Invoke1In1Out<T2, T>(Funk_In, argValue);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.Functions.Invoke1In1Out<T2, T>, T>(slotName, invocation, out var declaredVariable);
                 
-                __outputs = global::System.ValueTuple.Create(Output_);
+                __outputs = global::System.ValueTuple.Create(declaredVariable);
                 
-                __cache = __cache.Update(__inputs, nodeContext.IsImmutable, Output_cached, null, __outputs);
+                __cache = __cache.Update(__inputs, nodeContext.IsImmutable, disposeOutputs, null, __outputs);
             }
             else
             {
                 // Cached path. Just update the cache entry.
-                __cache.Update(__inputs, nodeContext.IsImmutable, Output_cached);
+                __cache.Update(__inputs, nodeContext.IsImmutable, disposeOutputs);
             }
             
-            global::VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out_ = __outputs.Item1;
+            global::VL.Stride.Shaders.ShaderFX.SetVar<T> output = __outputs.Item1;
             
-            Output_Out = Output_Out_;
+            Output_Out = output;
             
             var node = this;
             
@@ -105,7 +105,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public Invoke_KnW8E12q8UNLxq1dxB37ta<T2, T> __CreateDefault__()
         {
-            var c = VL.Core.NodeContext.Default;
+            var nodeContext = VL.Core.NodeContext.Default;
             
             {
                 var node = this;
@@ -133,7 +133,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             // It is easier to call Dispose through the service registry as we don't know if
             // the owner put a reference to it somewhere. The same is true for Dispose
             // depdendents and so forth.
-            using (var c = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
                 Dispose();
         }
         
