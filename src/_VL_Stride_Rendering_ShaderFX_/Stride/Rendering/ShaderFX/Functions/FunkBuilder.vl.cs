@@ -17,16 +17,16 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public static FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2> Create([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
-            var c = new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(Node_Context, NewIdentity());
-            return c.__Create__(Node_Context);
+            var instance = new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         [VL.Core.CompilerServices.CreateDefaultAttribute, VL.AppServices.CompilerServices.ElementAttribute(Name = "CreateDefault"), VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Constructor)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public static FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2> CreateDefault()
         {
-            var c = new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(VL.Core.NodeContext.Default, NewIdentity());
-            return c.__CreateDefault__();
+            var instance = new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(VL.Core.NodeContext.Default, NewIdentity());
+            return instance.__CreateDefault__();
         }
         
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "NNHHgO0qVVtP2hCkjdrBox", Name = "Update"), VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Constructor)]
@@ -38,16 +38,16 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             var nodeContext = __GetContext__();
             var adaptive = default(AdM);
             
-            var Funk_In = (global::VL.Stride.Shaders.ShaderFX.Functions.IFunk1In1OutDefinition<T, T2>)Funk_Definition_In;
+            var funkDefinition = (global::VL.Stride.Shaders.ShaderFX.Functions.IFunk1In1OutDefinition<T, T2>)Funk_Definition_In;
             
-            global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Funk_Definition_In, out var Arg_Definition_Assigned, out var Arg_Definition_tint);
-            global::_CoreLibBasics_.Primitive.Object._Operations_.GetHashCode(Funk_Definition_In, out var Arg_Definition_hash, out var Arg_Definition_TracingID);
-            var Funk_Definition_Changed = Changed.Update(Arg_Definition_TracingID, out var Funk_Definition_o_g, out var Funk_Definition_o_o_bnot);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(Arg_Definition_Assigned, Funk_Definition_o_g, out var Funk_In_Out_OR);
-            const bool Funk_In_Out_Cache = false;
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(Funk_In_Out_OR, Funk_In_Out_Cache, out var Funk_In_Out_cached);
+            global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Funk_Definition_In, out var definitionAssigned, out var definitionUnassigned);
+            global::_CoreLibBasics_.Primitive.Object._Operations_.GetHashCode(Funk_Definition_In, out var definitionHashCode, out var definitionIdentity);
+            var changedNode = Changed.Update(definitionIdentity, out var definitionChanged, out var definitionChangedFlag);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(definitionAssigned, definitionChanged, out var assignedAndChanged);
+            const bool forceRebuild = false;
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(assignedAndChanged, forceRebuild, out var rebuild);
             
-            var Output_cached = false;
+            var disposeOutputs = false;
             var __cache = Cache;
             
             if (__cache is null)
@@ -58,52 +58,52 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             var __inputs = (global::System.ValueTuple.Create());
             var __outputs = __cache.Outputs;
             
-            if (Funk_In_Out_cached || __cache.InputsChanged(__inputs))
+            if (rebuild || __cache.InputsChanged(__inputs))
             {
-                if (Output_cached)
+                if (disposeOutputs)
                 {
                     __cache.DisposeOutputs();
                 }
                 
-                string Arg_slot = ArgName;
-                adaptive.CreateDefault(out T Arg_Default);
-                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetConstant<T>(Arg_Default, out var Arg);
-                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GetVar<T>, T>(Arg_slot, Arg, out var Arg_);
-                var Output = Funk_In.BuildFunk(Arg_);
+                string argName = ArgName;
+                adaptive.CreateDefault(out T argDefault);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetConstant<T>(argDefault, out var argConstant);
+                global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.GetVar<T>, T>(argName, argConstant, out var arg);
+                var funkOutput = funkDefinition.BuildFunk(arg);
                 
-                var Output_ = Output;
+                var graphRoot = funkOutput;
                 
-                global::_VL_Collections_.Collections.Sequence._Operations_.FromValue(Arg_, out var Output_Evaluators);
-                global::System.Collections.Generic.IEnumerable<global::Stride.Rendering.Materials.IComputeNode> Output_Nodes_ = Output_Evaluators;
-                var __output__ = global::VL.Stride.Shaders.ShaderFX.ShaderGraph.BuildFinalShaderGraph(Output_, Output_Nodes_);
+                global::_VL_Collections_.Collections.Sequence._Operations_.FromValue(arg, out var argNodes);
+                global::System.Collections.Generic.IEnumerable<global::Stride.Rendering.Materials.IComputeNode> extraNodes = argNodes;
+                var finalShaderGraph = global::VL.Stride.Shaders.ShaderFX.ShaderGraph.BuildFinalShaderGraph(graphRoot, extraNodes);
                 
                 __outputs = global::System.ValueTuple.Create(new global::VL.Stride.Shaders.ShaderFX.Functions.Delegate1In1Out<T, T2>(
-                    Arg_, Output, __output__));
+                    arg, funkOutput, finalShaderGraph));
                 
-                __cache = __cache.Update(__inputs, nodeContext.IsImmutable, Output_cached, null, __outputs);
+                __cache = __cache.Update(__inputs, nodeContext.IsImmutable, disposeOutputs, null, __outputs);
             }
             else
             {
                 // Cached path. Just update the cache entry.
-                __cache.Update(__inputs, nodeContext.IsImmutable, Output_cached);
+                __cache.Update(__inputs, nodeContext.IsImmutable, disposeOutputs);
             }
             
-            global::VL.Stride.Shaders.ShaderFX.Functions.Funk1In1Out<T, T2> Output_Out_ = __outputs.Item1;
+            global::VL.Stride.Shaders.ShaderFX.Functions.Funk1In1Out<T, T2> output = __outputs.Item1;
             
-            Output_Out = Output_Out_;
+            Output_Out = output;
             
             var node = this;
             
             if (__GetContext__().IsImmutable)
             {
-                node = !object.Equals(Funk_Definition_Changed, node.Changed)
+                node = !object.Equals(changedNode, node.Changed)
                     || !object.Equals(__cache, node.Cache)
-                    ? new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(this) { Changed = Funk_Definition_Changed, Cache = __cache }
+                    ? new FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2>(this) { Changed = changedNode, Cache = __cache }
                     : node;
             }
             else
             {
-                Changed = Funk_Definition_Changed;
+                Changed = changedNode;
                 Cache = __cache;
             }
             return node;
@@ -115,14 +115,14 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             
-            var Funk_Definition_nodeContext = Node_Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CGqfkdsRe0gU4Gedn5gQmN", 344833u);
-            const bool Funk_Definition_GetOrCreate = true;
+            var changedContext = Node_Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CGqfkdsRe0gU4Gedn5gQmN", 344833u);
+            const bool changedOnCreate = true;
             
-            var Funk_Definition_changed = global::_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<int>.Create<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(Funk_Definition_nodeContext, Funk_Definition_GetOrCreate);
+            var changedNode = global::_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<int>.Create<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(changedContext, changedOnCreate);
             
             {
                 var node = this;
-                node.Changed = Funk_Definition_changed;
+                node.Changed = changedNode;
                 node.Cache = null;
         
                 return node;
@@ -133,7 +133,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public FunkBuilder_HTsQJB8IxYOP3xhCAxnY16<T, T2> __CreateDefault__()
         {
-            var c = VL.Core.NodeContext.Default;
+            var nodeContext = VL.Core.NodeContext.Default;
             
             {
                 var node = this;
@@ -163,7 +163,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Functions
             // It is easier to call Dispose through the service registry as we don't know if
             // the owner put a reference to it somewhere. The same is true for Dispose
             // depdendents and so forth.
-            using (var c = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var subscription = __GetServiceRegistry__().MakeCurrentIfNone())
                 Dispose();
         }
         
