@@ -312,13 +312,13 @@ namespace _VL_Stride_Engine_.Stride
                 // space.
                 _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_Tr0yCOBKv1wM5BJsUT4gJ2, hdrColorSpace, out colorSpace);
                 var hdrPixelFormat = default(global::Stride.Graphics.PixelFormat);
-                // The format follows the same two-level choice: HDR10 takes R16G16B16A16_Float,
-                // plain HDR takes R10G10B10A2_UNorm. Both Switch_Boolean calls are kept in step,
+                // The format follows the same two-level choice: HDR10 takes R10G10B10A2_UNorm,
+                // plain HDR takes R16G16B16A16_Float. Both Switch_Boolean calls are kept in step,
                 // so the selected colour space and format always belong to the same mode.
                 _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR10_In, plainHdrFormat, hdr10Format, out hdrPixelFormat);
                 var pixelFormat = default(global::Stride.Graphics.PixelFormat);
                 // With Is HDR false the format is R8G8B8A8_UNorm_SRgb. Example: Is HDR = true, Is
-                // HDR10 = false gives RgbFullG10NoneP709 with R10G10B10A2_UNorm.
+                // HDR10 = false gives RgbFullG10NoneP709 with R16G16B16A16_Float.
                 _CoreLibBasics_.Control._Operations_.Switch_Boolean(Is_HDR_In, __slot_FmsVY3vGXjSOedMpYTssOO, hdrPixelFormat, out pixelFormat);
                 cacheOutputs = (colorSpace, pixelFormat);
                 // The new outputs have to be stored together with the inputs they came from. If
