@@ -144,106 +144,106 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C Update([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name = "Show Helper", Visibility = VL.Model.PinVisibility.Optional)] System.Boolean Show_Helper_In, [VL.Core.Import.PinAttribute(Name = "Entity")] out global::Stride.Engine.Entity Entity_Out)
 		{
 			var @this_Context = base.__GetContext__();
-			var __local_0 = this.Enabled;
-			var __local_1 = this.__slot_R6GvDycOdKYOWYdjAJmC95;
-			var __local_2 = this.Enabled;
-			var __local_3 = this.__slot_BVKiZH6EER7Lp9i1bfm2FE;
-			var __local_4 = this.__slot_TLruVWIdLIMNizTjThcJ5s;
-			var __local_5 = Show_Helper_In;
+			var enabled = this.Enabled;
+			var lightColor = this.__slot_R6GvDycOdKYOWYdjAJmC95;
+			var entityEnabled = this.Enabled;
+			var lightIsSetUp = this.__slot_BVKiZH6EER7Lp9i1bfm2FE;
+			var shadowIsSet = this.__slot_TLruVWIdLIMNizTjThcJ5s;
+			var showHelper = Show_Helper_In;
 			// The helper is drawn only when the light is enabled and Show Helper is true. Turning
 			// the light off also hides the helper.
-			_CoreLibBasics_.Primitive.Boolean._Operations_.AND(__local_0, __local_5, out var __local_6);
-			var __local_7 = this.__p_KPygd5SnQpVOR8P1HCBRwN;
+			_CoreLibBasics_.Primitive.Boolean._Operations_.AND(enabled, showHelper, out var helperVisible);
+			var lightSpotNode = this.__p_KPygd5SnQpVOR8P1HCBRwN;
 			// The spot light object is read from the LightSpot node and wired into the
 			// LightComponent each frame. This keeps the component pointing at the current light
 			// instance.
-			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightSpot>(__local_7.Outputs[0] /* Light */, out var __local_8);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_7;
-			global::Stride.Rendering.Lights.ILight __local_9 = __local_8;
-			var __local_10 = this.__p_GZNKGtOnq6KOqpBigoDoHo;
-			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.ILight>(__local_10.Inputs[0], ref __local_9/* Light */);
-			this.__p_GZNKGtOnq6KOqpBigoDoHo = __local_10;
-			var __local_11 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightSpot>(lightSpotNode.Outputs[0] /* Light */, out var spotLight);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			global::Stride.Rendering.Lights.ILight light = spotLight;
+			var lightComponentNode = this.__p_GZNKGtOnq6KOqpBigoDoHo;
+			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.ILight>(lightComponentNode.Inputs[0], ref light/* Light */);
+			this.__p_GZNKGtOnq6KOqpBigoDoHo = lightComponentNode;
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
 			// SetEnabled on the entity runs before GetEntity, so the entity handed to the helper
 			// and to the output already has this frame's enabled state.
-			var __local_12 = __local_11.SetEnabled(__local_2);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_12;
-			var __local_13 = __local_12.GetEntity(out var __local_14/* Entity */);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_12;
-			var __local_15 = this.__p_TubnME5E9gdOFt9O2iBdzg;
+			var enabledEntityNode = entityNode.SetEnabled(entityEnabled);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = enabledEntityNode;
+			var entityNodeAfterGet = enabledEntityNode.GetEntity(out var entity/* Entity */);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = enabledEntityNode;
+			var spotLightHelper = this.__p_TubnME5E9gdOFt9O2iBdzg;
 			// The helper receives the entity and the colour last stored by SetupLight, not the
 			// colour pin directly. Before any setup call, this is the default RGBA colour from
 			// __Create__.
-			var __local_16 = __local_15.Update(__local_14, __local_1, __local_6);
-			this.__p_TubnME5E9gdOFt9O2iBdzg = __local_16;
-			VL.Stride.Engine.EntityUtils.IPatchedEntity __local_17 = null;
+			var updatedSpotLightHelper = spotLightHelper.Update(entity, lightColor, helperVisible);
+			this.__p_TubnME5E9gdOFt9O2iBdzg = updatedSpotLightHelper;
+			VL.Stride.Engine.EntityUtils.IPatchedEntity parentEntity = null;
 			// The entity is updated with a null parent entity.
-			var __local_18 = __local_13.Update(__local_17);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_18;
-			var __local_19 = __local_14;
-			var __local_20 = __local_16;
-			var __local_21 = this.__p_M81JBpiG3s6LizhxpsWslB;
+			var updatedEntityNode = entityNodeAfterGet.Update(parentEntity);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = updatedEntityNode;
+			var outputEntity = entity;
+			var helperToRegister = updatedSpotLightHelper;
+			var registerGlobalHelper = this.__p_M81JBpiG3s6LizhxpsWslB;
 			// The helper instance returned by its Update is registered globally on every frame.
-			var __local_22 = __local_21.Update(__local_20);
-			this.__p_M81JBpiG3s6LizhxpsWslB = __local_22;
-			var __local_23 = this.__p_RLciUJgkpoyPrUDlmqFHQL;
-			System.Boolean __local_24 = false;
-			var __local_25 = __local_23.Update(__local_24, out var __local_26/* IsOpened */);
-			this.__p_RLciUJgkpoyPrUDlmqFHQL = __local_25;
-			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(__local_26/* IsOpened */, __local_3, out var __local_27);
+			var updatedRegisterGlobalHelper = registerGlobalHelper.Update(helperToRegister);
+			this.__p_M81JBpiG3s6LizhxpsWslB = updatedRegisterGlobalHelper;
+			var setupOnOpen = this.__p_RLciUJgkpoyPrUDlmqFHQL;
+			System.Boolean simulateSetupOpen = false;
+			var updatedSetupOnOpen = setupOnOpen.Update(simulateSetupOpen, out var setupIsOpened/* IsOpened */);
+			this.__p_RLciUJgkpoyPrUDlmqFHQL = updatedSetupOnOpen;
+			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(setupIsOpened/* IsOpened */, lightIsSetUp, out var runDefaultSetup);
 			// The two OnOpen nodes act as one-time triggers. IsOpened ANDNOT the stored flag means
 			// the built-in setup runs only on the opening frame, and only if SetupLight has not
 			// already been called. SetupLight sets that flag, so any explicit call made earlier
 			// keeps its values and is not overwritten by the defaults.
-			var __local_28 = VL.AppServices.CompilationHelper.Restore<__Sc4RHtHnPZsLlfu42fvNPa>(this.__if_I2iyb6N9TGmMsV6eV9GNM7, @this_Context);
+			var setupScope = VL.AppServices.CompilationHelper.Restore<__Sc4RHtHnPZsLlfu42fvNPa>(this.__if_I2iyb6N9TGmMsV6eV9GNM7, @this_Context);
 			// The scope object is restored from its field before the branch and written back only
 			// inside it, so its cached state survives frames where the branch is skipped.
-			if (__local_27)
+			if (runDefaultSetup)
 			{
-				if(__local_28 == null)
+				if(setupScope == null)
 				{
-					__local_28 = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__Sc4RHtHnPZsLlfu42fvNPa();
+					setupScope = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__Sc4RHtHnPZsLlfu42fvNPa();
 				}
-				var __local_29 = __local_28.__p_C83M4ZocDDHMWB5SyJ33MB;
-				var __local_30 = this;
-				var __local_31 = __v_S0McLY59L4mPSi9cMPefRF;
-				var __local_32 = __v_LYnXNp0Hi2DLYpkY6mw1jd;
-				var __local_33 = __v_JFMDGBesuZcQExqkOMfIOA;
-				var __local_34 = (System.Single)(1);
-				var __local_35 = (System.Single)(5);
-				var __local_36 = (System.Single)(0.25);
-				var __local_37 = (System.Single)(0.01);
+				var __local_29 = setupScope.__p_C83M4ZocDDHMWB5SyJ33MB;
+				var instance = this;
+				var defaultPosition = __v_S0McLY59L4mPSi9cMPefRF;
+				var defaultTarget = __v_LYnXNp0Hi2DLYpkY6mw1jd;
+				var defaultColor = __v_JFMDGBesuZcQExqkOMfIOA;
+				var defaultIntensity = (System.Single)(1);
+				var defaultRange = (System.Single)(5);
+				var defaultAngle = (System.Single)(0.25);
+				var defaultSoftness = (System.Single)(0.01);
 				// These defaults match the SerializedDefaultValue attributes on SetupLight's pins:
 				// position 1,2,0 aimed at the origin, white, intensity 1, range 5, angle 0.25
 				// cycles, softness 0.01. If you change one side, change the other so the
 				// first-frame light matches an unconnected pin.
-				__local_30.SetupLight((__local_31), (__local_32), (__local_33), __local_34, __local_35, __local_36, __local_37);
-				this.__if_I2iyb6N9TGmMsV6eV9GNM7 = __local_28;
+				instance.SetupLight((defaultPosition), (defaultTarget), (defaultColor), defaultIntensity, defaultRange, defaultAngle, defaultSoftness);
+				this.__if_I2iyb6N9TGmMsV6eV9GNM7 = setupScope;
 			}
-			var __local_38 = this.__p_AEWZmT540Y3L3FBFCFtt4r;
-			System.Boolean __local_39 = false;
-			var __local_40 = __local_38.Update(__local_39, out var __local_41/* IsOpened */);
-			this.__p_AEWZmT540Y3L3FBFCFtt4r = __local_40;
+			var shadowOnOpen = this.__p_AEWZmT540Y3L3FBFCFtt4r;
+			System.Boolean simulateShadowOpen = false;
+			var updatedShadowOnOpen = shadowOnOpen.Update(simulateShadowOpen, out var shadowIsOpened/* IsOpened */);
+			this.__p_AEWZmT540Y3L3FBFCFtt4r = updatedShadowOnOpen;
 			// This works like the setup trigger above, but the flag it checks is the one SetShadow
 			// stores. A shadow set explicitly before the first update is therefore kept.
-			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(__local_41/* IsOpened */, __local_4, out var __local_42);
-			var __local_43 = VL.AppServices.CompilationHelper.Restore<__ErhTVHiI8jYPJNtaD86HDp>(this.__if_RNfBgUYNRcrLjSN5p0Eoqs, @this_Context);
-			if (__local_42)
+			_CoreLibBasics_.Primitive.Boolean._Operations_.ANDNOT(shadowIsOpened/* IsOpened */, shadowIsSet, out var runDefaultShadow);
+			var shadowScope = VL.AppServices.CompilationHelper.Restore<__ErhTVHiI8jYPJNtaD86HDp>(this.__if_RNfBgUYNRcrLjSN5p0Eoqs, @this_Context);
+			if (runDefaultShadow)
 			{
-				if(__local_43 == null)
+				if(shadowScope == null)
 				{
-					__local_43 = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__ErhTVHiI8jYPJNtaD86HDp();
+					shadowScope = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__ErhTVHiI8jYPJNtaD86HDp();
 				}
-				var __local_44 = __local_43.__p_JYZqLSdsMZVN6xeXRCbkbK;
-				var __local_45 = this;
-				var __local_46 = default(global::Stride.Rendering.Lights.LightStandardShadowMap);
-				var __local_47 = (System.Boolean)(true);
+				var __local_44 = shadowScope.__p_JYZqLSdsMZVN6xeXRCbkbK;
+				var instance = this;
+				var noShadow = default(global::Stride.Rendering.Lights.LightStandardShadowMap);
+				var enableDefaultShadow = true;
 				// Passing no shadow with the default enabled makes SetShadow build its own PCF
 				// shadow map. This gives the light a shadow even if the caller never sets one.
-				__local_45.SetShadow((__local_46), __local_47);
-				this.__if_RNfBgUYNRcrLjSN5p0Eoqs = __local_43;
+				instance.SetShadow((noShadow), enableDefaultShadow);
+				this.__if_RNfBgUYNRcrLjSN5p0Eoqs = shadowScope;
 			}
-			Entity_Out = __local_19;
+			Entity_Out = outputEntity;
 			return this;
 		}
 		
@@ -253,10 +253,10 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetEnabled([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name = "Enabled")] System.Boolean Enabled_In)
 		{
-			var __local_48 = Enabled_In;
-			var __local_49 = this.__p_GZNKGtOnq6KOqpBigoDoHo;
-			VL.AppServices.CompilationHelper.WritePin<System.Boolean>(__local_49.Inputs[2], ref __local_48/* Enable */);
-			this.__p_GZNKGtOnq6KOqpBigoDoHo = __local_49;
+			var enabled = Enabled_In;
+			var lightComponentNode = this.__p_GZNKGtOnq6KOqpBigoDoHo;
+			VL.AppServices.CompilationHelper.WritePin<System.Boolean>(lightComponentNode.Inputs[2], ref enabled/* Enable */);
+			this.__p_GZNKGtOnq6KOqpBigoDoHo = lightComponentNode;
 			this.Enabled = Enabled_In;
 			return this;
 		}
@@ -267,10 +267,10 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetName([VL.Core.Import.PinAttribute(Name = "Name")] System.String Name_In)
 		{
-			var __local_50 = Name_In;
-			var __local_51 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
-			var __local_52 = __local_51.SetName(__local_50);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_52;
+			var name = Name_In;
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			var updatedEntityNode = entityNode.SetName(name);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = updatedEntityNode;
 			return this;
 		}
 		
@@ -280,10 +280,10 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetComponent([VL.Core.Import.PinAttribute(Name = "Component")] VL.Lib.Collections.Spread<global::Stride.Engine.EntityComponent> Component_In)
 		{
-			var __local_53 = Component_In;
-			var __local_54 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
-			var __local_55 = __local_54.SetComponents(__local_53);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_55;
+			var components = Component_In;
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			var updatedEntityNode = entityNode.SetComponents(components);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = updatedEntityNode;
 			return this;
 		}
 		
@@ -293,10 +293,10 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetEntities([VL.Core.Import.PinAttribute(Name = "Children")] System.Collections.Generic.IReadOnlyList<global::Stride.Engine.Entity> Children_In)
 		{
-			var __local_56 = Children_In;
-			var __local_57 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
-			var __local_58 = __local_57.SetEntities(__local_56);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_58;
+			var children = Children_In;
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			var updatedEntityNode = entityNode.SetEntities(children);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = updatedEntityNode;
 			return this;
 		}
 		
@@ -306,49 +306,49 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		[return: VL.Core.Import.PinAttribute(IsState = true)]
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetupLight([VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 2, 0", false)] [VL.Core.Import.PinAttribute(Name = "Position")] global::Stride.Core.Mathematics.Vector3 Position_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0, 0, 0", false)] [VL.Core.Import.PinAttribute(Name = "Target")] global::Stride.Core.Mathematics.Vector3 Target_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 1, 1, 1", false)] [VL.Core.Import.PinAttribute(Name = "Color")] global::Stride.Core.Mathematics.Color4 Color_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] [VL.Core.Import.PinAttribute(Name = "Intensity")] System.Single Intensity_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("5", false)] [VL.Core.Import.PinAttribute(Name = "Range")] System.Single Range_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0.25", false)] [VL.Core.Import.PinAttribute(Name = "Angle")] System.Single Angle_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0.01", false)] [VL.Core.Import.PinAttribute(Name = "Softness")] System.Single Softness_In)
 		{
-			var __local_59 = __slot_RMCL7mn3pzVMpBSKfd4hdq;
-			var __local_60 = Position_In;
-			var __local_61 = Target_In;
-			var __local_62 = this.__p_QoV6rA7M6iYLda8XxxDQrJ;
+			var lightSetUpFlag = __slot_RMCL7mn3pzVMpBSKfd4hdq;
+			var position = Position_In;
+			var target = Target_In;
+			var lookAtHelper = this.__p_QoV6rA7M6iYLda8XxxDQrJ;
 			// LookAtHelper turns Position and Target into the entity transform. Which way the
 			// light points depends only on these two points.
-			var __local_63 = __local_62.Update(__local_60, __local_61, out var __local_64/* Result */);
-			this.__p_QoV6rA7M6iYLda8XxxDQrJ = __local_63;
-			var __local_65 = Color_In;
-			var __local_66 = this.__p_KPygd5SnQpVOR8P1HCBRwN;
-			VL.AppServices.CompilationHelper.WritePin<global::Stride.Core.Mathematics.Color4>(__local_66.Inputs[0], ref __local_65/* Color */);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_66;
-			var __local_67 = Range_In;
+			var updatedLookAtHelper = lookAtHelper.Update(position, target, out var transformation/* Result */);
+			this.__p_QoV6rA7M6iYLda8XxxDQrJ = updatedLookAtHelper;
+			var color = Color_In;
+			var lightSpotNode = this.__p_KPygd5SnQpVOR8P1HCBRwN;
+			VL.AppServices.CompilationHelper.WritePin<global::Stride.Core.Mathematics.Color4>(lightSpotNode.Inputs[0], ref color/* Color */);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			var range = Range_In;
 			// Range goes to input 2 of the LightSpot node. Input 1 is left for the shadow, which
 			// SetShadow writes.
-			VL.AppServices.CompilationHelper.WritePin<System.Single>(__local_66.Inputs[2], ref __local_67/* Range */);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_66;
-			var __local_68 = Angle_In;
-			var __local_69 = Softness_In;
-			var __local_70 = (System.Single)(0.5);
-			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(__local_69, __local_70, out var __local_71);
-			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(__local_68, __local_71, out var __local_72);
-			_CoreLibBasics_.Primitive.Float32._Operations_.CyclesToDegree(__local_72, out var __local_73);
-			VL.AppServices.CompilationHelper.WritePin<System.Single>(__local_66.Inputs[3], ref __local_73/* Inner Angle */);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_66;
-			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Angle_In, __local_71, out var __local_74);
-			_CoreLibBasics_.Primitive.Float32._Operations_.CyclesToDegree(__local_74, out var __local_75);
-			VL.AppServices.CompilationHelper.WritePin<System.Single>(__local_66.Inputs[4], ref __local_75/* Outer Angle */);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_66;
-			var __local_76 = Intensity_In;
-			var __local_77 = this.__p_GZNKGtOnq6KOqpBigoDoHo;
+			VL.AppServices.CompilationHelper.WritePin<System.Single>(lightSpotNode.Inputs[2], ref range/* Range */);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			var angle = Angle_In;
+			var softness = Softness_In;
+			var halfFactor = (System.Single)(0.5);
+			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMultiply(softness, halfFactor, out var halfSoftness);
+			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorMinus(angle, halfSoftness, out var innerAngleCycles);
+			_CoreLibBasics_.Primitive.Float32._Operations_.CyclesToDegree(innerAngleCycles, out var innerAngle);
+			VL.AppServices.CompilationHelper.WritePin<System.Single>(lightSpotNode.Inputs[3], ref innerAngle/* Inner Angle */);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			_CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Angle_In, halfSoftness, out var outerAngleCycles);
+			_CoreLibBasics_.Primitive.Float32._Operations_.CyclesToDegree(outerAngleCycles, out var outerAngle);
+			VL.AppServices.CompilationHelper.WritePin<System.Single>(lightSpotNode.Inputs[4], ref outerAngle/* Outer Angle */);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			var intensity = Intensity_In;
+			var lightComponentNode = this.__p_GZNKGtOnq6KOqpBigoDoHo;
 			// Intensity belongs to the LightComponent node, not the LightSpot node. This is why it
 			// is written to a different node than colour and range.
-			VL.AppServices.CompilationHelper.WritePin<System.Single>(__local_77.Inputs[1], ref __local_76/* Intensity */);
-			this.__p_GZNKGtOnq6KOqpBigoDoHo = __local_77;
-			var __local_78 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
-			var __local_79 = __local_78.SetTransformation(__local_64/* Result */);
-			this.__p_MFvwrXjfQH5OKwqGEbqj8S = __local_79;
+			VL.AppServices.CompilationHelper.WritePin<System.Single>(lightComponentNode.Inputs[1], ref intensity/* Intensity */);
+			this.__p_GZNKGtOnq6KOqpBigoDoHo = lightComponentNode;
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			var updatedEntityNode = entityNode.SetTransformation(transformation/* Result */);
+			this.__p_MFvwrXjfQH5OKwqGEbqj8S = updatedEntityNode;
 			// The colour is cached for the helper, and the setup flag is raised so the first-frame
 			// defaults in Update are skipped.
 			this.__slot_R6GvDycOdKYOWYdjAJmC95 = Color_In;
 			// The flag copies a static slot that is initialised to true.
-			this.__slot_BVKiZH6EER7Lp9i1bfm2FE = __local_59;
+			this.__slot_BVKiZH6EER7Lp9i1bfm2FE = lightSetUpFlag;
 			return this;
 		}
 		
@@ -359,62 +359,62 @@ namespace _VL_Stride_Engine_.Stride.Lights
 		public _VL_Stride_Engine_.Stride.Lights.SpotLight_C SetShadow([VL.Core.Import.PinAttribute(Name = "Shadow")] global::Stride.Rendering.Lights.LightStandardShadowMap Shadow_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name = "Enable Default Shadow")] System.Boolean Enable_Default_Shadow_In)
 		{
 			var @this_Context = base.__GetContext__();
-			var __local_80 = __slot_NAhGMMWo60pLpaXRxYhNST;
+			var shadowSetFlag = __slot_NAhGMMWo60pLpaXRxYhNST;
 			// The default shadow is chosen when the second output of IsAssigned and Enable Default
 			// Shadow are both true. Otherwise, the incoming Shadow value is passed through
 			// unchanged.
-			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Shadow_In, out var __local_81/* IsAssigned */, out var __local_82);
-			var __local_83 = Enable_Default_Shadow_In;
-			_CoreLibBasics_.Primitive.Boolean._Operations_.AND(__local_82, __local_83, out var __local_84/* DefaultShadow */);
-			var __local_85 = Shadow_In;
-			var __local_86/* Shadow */ = default(global::Stride.Rendering.Lights.LightStandardShadowMap);
-			var __local_87 = VL.AppServices.CompilationHelper.Restore<__ERZoYd0x5NsPAxh59tWEvv>(this.__if_J3qduyALtE3PCALje4Mdpk, @this_Context);
-			if (__local_84/* DefaultShadow */)
+			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Shadow_In, out var isAssigned/* IsAssigned */, out var isNotAssigned);
+			var enableDefaultShadow = Enable_Default_Shadow_In;
+			_CoreLibBasics_.Primitive.Boolean._Operations_.AND(isNotAssigned, enableDefaultShadow, out var useDefaultShadow/* DefaultShadow */);
+			var incomingShadow = Shadow_In;
+			var shadow/* Shadow */ = default(global::Stride.Rendering.Lights.LightStandardShadowMap);
+			var defaultShadowScope = VL.AppServices.CompilationHelper.Restore<__ERZoYd0x5NsPAxh59tWEvv>(this.__if_J3qduyALtE3PCALje4Mdpk, @this_Context);
+			if (useDefaultShadow/* DefaultShadow */)
 			{
 				// The shadow-map and PCF filter nodes are created only the first time the default
 				// path runs. They are then cached in the scope object, so later calls reuse the
 				// same instances.
-				if(__local_87 == null)
+				if(defaultShadowScope == null)
 				{
-					__local_87 = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__ERZoYd0x5NsPAxh59tWEvv();
-					var __local_88 = __local_87.__p_PAR2ezqMVKlM6ohxpw7mDS;
-					__local_88 = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"PAR2ezqMVKlM6ohxpw7mDS")), (@"LightStandardShadowMap"), (@"Stride.Lights.Advanced.ShadowMaps"));
-					__local_87.__p_PAR2ezqMVKlM6ohxpw7mDS = __local_88;
-					var __local_89 = __local_87.__p_CRk0I89KMZCNUTotAkVeiq;
-					__local_89 = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"CRk0I89KMZCNUTotAkVeiq")), (@"LightShadowMapFilterTypePcf"), (@"Stride.Lights.Advanced.ShadowMaps"));
-					__local_87.__p_CRk0I89KMZCNUTotAkVeiq = __local_89;
+					defaultShadowScope = new _VL_Stride_Engine_.Stride.Lights.SpotLight_C.__ERZoYd0x5NsPAxh59tWEvv();
+					var createdShadowMapNode = defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS;
+					createdShadowMapNode = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"PAR2ezqMVKlM6ohxpw7mDS")), (@"LightStandardShadowMap"), (@"Stride.Lights.Advanced.ShadowMaps"));
+					defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS = createdShadowMapNode;
+					var createdPcfFilterNode = defaultShadowScope.__p_CRk0I89KMZCNUTotAkVeiq;
+					createdPcfFilterNode = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"CRk0I89KMZCNUTotAkVeiq")), (@"LightShadowMapFilterTypePcf"), (@"Stride.Lights.Advanced.ShadowMaps"));
+					defaultShadowScope.__p_CRk0I89KMZCNUTotAkVeiq = createdPcfFilterNode;
 				}
-				var __local_90 = __local_87.__p_CRk0I89KMZCNUTotAkVeiq;
-				var __local_91 = __slot_SAzFJ35GxiGOWz7ix3ARgL;
+				var pcfFilterNode = defaultShadowScope.__p_CRk0I89KMZCNUTotAkVeiq;
+				var kernelSize = __slot_SAzFJ35GxiGOWz7ix3ARgL;
 				// The kernel size comes from the static slot (Filter5x5), and the bias is fixed at
 				// 0.001. Both are written on every call on the default path.
-				VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.LightShadowMapFilterTypePcfSize>(__local_90.Inputs[0], ref __local_91/* KernelSize */);
-				__local_87.__p_CRk0I89KMZCNUTotAkVeiq = __local_90;
-				VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightShadowMapFilterTypePcf>(__local_90.Outputs[0] /* Return member */, out var __local_92/* Return member */);
-				global::Stride.Rendering.Lights.ILightShadowMapFilterType __local_93 = __local_92/* Return member */;
-				var __local_94 = __local_87.__p_PAR2ezqMVKlM6ohxpw7mDS;
-				VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.ILightShadowMapFilterType>(__local_94.Inputs[0], ref __local_93/* ShadowMapFilterType */);
-				__local_87.__p_PAR2ezqMVKlM6ohxpw7mDS = __local_94;
-				var __local_95 = (System.Single)(0.001);
-				VL.AppServices.CompilationHelper.WritePin<System.Single>(__local_94.Inputs[2], ref __local_95/* Bias */);
-				__local_87.__p_PAR2ezqMVKlM6ohxpw7mDS = __local_94;
-				VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightStandardShadowMap>(__local_94.Outputs[0] /* Return member */, out var __local_96/* Return member */);
-				__local_86/* Shadow */ = __local_96/* Return member */;
-				__local_87.__p_CRk0I89KMZCNUTotAkVeiq = __local_90;
-				__local_87.__p_PAR2ezqMVKlM6ohxpw7mDS = __local_94;
-				this.__if_J3qduyALtE3PCALje4Mdpk = __local_87;
+				VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.LightShadowMapFilterTypePcfSize>(pcfFilterNode.Inputs[0], ref kernelSize/* KernelSize */);
+				defaultShadowScope.__p_CRk0I89KMZCNUTotAkVeiq = pcfFilterNode;
+				VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightShadowMapFilterTypePcf>(pcfFilterNode.Outputs[0] /* Return member */, out var pcfFilter/* Return member */);
+				global::Stride.Rendering.Lights.ILightShadowMapFilterType filterType = pcfFilter/* Return member */;
+				var shadowMapNode = defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS;
+				VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.ILightShadowMapFilterType>(shadowMapNode.Inputs[0], ref filterType/* ShadowMapFilterType */);
+				defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS = shadowMapNode;
+				var bias = (System.Single)(0.001);
+				VL.AppServices.CompilationHelper.WritePin<System.Single>(shadowMapNode.Inputs[2], ref bias/* Bias */);
+				defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS = shadowMapNode;
+				VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Lights.LightStandardShadowMap>(shadowMapNode.Outputs[0] /* Return member */, out var defaultShadow/* Return member */);
+				shadow/* Shadow */ = defaultShadow/* Return member */;
+				defaultShadowScope.__p_CRk0I89KMZCNUTotAkVeiq = pcfFilterNode;
+				defaultShadowScope.__p_PAR2ezqMVKlM6ohxpw7mDS = shadowMapNode;
+				this.__if_J3qduyALtE3PCALje4Mdpk = defaultShadowScope;
 			}
 			else
 			{
-				__local_86/* Shadow */ = __local_85/* Shadow */;
+				shadow/* Shadow */ = incomingShadow/* Shadow */;
 			}
-			var __local_97 = this.__p_KPygd5SnQpVOR8P1HCBRwN;
+			var lightSpotNode = this.__p_KPygd5SnQpVOR8P1HCBRwN;
 			// Whichever shadow was chosen is written to input 1 of the LightSpot node.
-			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.LightStandardShadowMap>(__local_97.Inputs[1], ref __local_86/* Shadow */);
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_97;
+			VL.AppServices.CompilationHelper.WritePin<global::Stride.Rendering.Lights.LightStandardShadowMap>(lightSpotNode.Inputs[1], ref shadow/* Shadow */);
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
 			// This marks the shadow as set, so the one-time default call in Update does not run
 			// afterwards.
-			this.__slot_TLruVWIdLIMNizTjThcJ5s = __local_80;
+			this.__slot_TLruVWIdLIMNizTjThcJ5s = shadowSetFlag;
 			return this;
 		}
 		
@@ -502,61 +502,61 @@ namespace _VL_Stride_Engine_.Stride.Lights
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
 			var @this_Context/* Node Context */ = Node_Context;
 			this.__pin_group_Input_In_SL8cafA26esPHWmgkXnEIe = default(VL.Lib.Collections.Spread<global::Stride.Engine.LightComponent>);
-			var __local_98 = __slot_M8sr48sygGmOGsEvoOQQXS;
-			var __local_99 = __slot_Oseg0G9GShfOjDd5fI5nEY;
-			var __local_100 = this.__p_GZNKGtOnq6KOqpBigoDoHo;
+			var entityName = __slot_M8sr48sygGmOGsEvoOQQXS;
+			var startEnabled = __slot_Oseg0G9GShfOjDd5fI5nEY;
+			var lightComponentNode = this.__p_GZNKGtOnq6KOqpBigoDoHo;
 			// The LightComponent node is created first, because its output component is needed to
 			// build the entity below.
-			__local_100 = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"GZNKGtOnq6KOqpBigoDoHo")), (@"LightComponent"), (@"Stride.Lights.Advanced"));
-			this.__p_GZNKGtOnq6KOqpBigoDoHo = __local_100;
-			var __local_101 = this.__p_KPygd5SnQpVOR8P1HCBRwN;
-			__local_101 = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"KPygd5SnQpVOR8P1HCBRwN")), (@"LightSpot"), (@"Stride.Lights.Advanced.LightTypes"));
-			this.__p_KPygd5SnQpVOR8P1HCBRwN = __local_101;
-			var __local_102 = this.__p_GZNKGtOnq6KOqpBigoDoHo;
-			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Engine.LightComponent>(__local_102.Outputs[0] /* Return member */, out var __local_103/* Return member */);
-			this.__p_GZNKGtOnq6KOqpBigoDoHo = __local_102;
-			var __local_104 = __local_103/* Return member */;
+			lightComponentNode = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"GZNKGtOnq6KOqpBigoDoHo")), (@"LightComponent"), (@"Stride.Lights.Advanced"));
+			this.__p_GZNKGtOnq6KOqpBigoDoHo = lightComponentNode;
+			var lightSpotNode = this.__p_KPygd5SnQpVOR8P1HCBRwN;
+			lightSpotNode = VL.AppServices.CompilationHelper.CreateNodeById(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"KPygd5SnQpVOR8P1HCBRwN")), (@"LightSpot"), (@"Stride.Lights.Advanced.LightTypes"));
+			this.__p_KPygd5SnQpVOR8P1HCBRwN = lightSpotNode;
+			var readLightComponentNode = this.__p_GZNKGtOnq6KOqpBigoDoHo;
+			VL.AppServices.CompilationHelper.ReadPin<global::Stride.Engine.LightComponent>(readLightComponentNode.Outputs[0] /* Return member */, out var lightComponent/* Return member */);
+			this.__p_GZNKGtOnq6KOqpBigoDoHo = readLightComponentNode;
+			var componentItem = lightComponent/* Return member */;
 			// The component is wrapped in a one-element spread and cast to EntityComponent, so the
 			// entity is created with the light component as its only component.
-			var __local_105 = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Engine.LightComponent>((VL.Lib.Collections.Spread<global::Stride.Engine.LightComponent>)null, 1);
-			__local_105.Add(__local_104);
-			var __local_106 = __local_105.Commit();
-			this.__pin_group_Input_In_SL8cafA26esPHWmgkXnEIe = __local_106;
-			_VL_Collections_.Collections.Spread._Operations_.FromValue<global::Stride.Engine.LightComponent>(__local_106, out var __local_107);
-			var __local_108 = (System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent>)(__local_107);
-			var __local_109 = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
+			var componentsBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<global::Stride.Engine.LightComponent>((VL.Lib.Collections.Spread<global::Stride.Engine.LightComponent>)null, 1);
+			componentsBuilder.Add(componentItem);
+			var lightComponents = componentsBuilder.Commit();
+			this.__pin_group_Input_In_SL8cafA26esPHWmgkXnEIe = lightComponents;
+			_VL_Collections_.Collections.Spread._Operations_.FromValue<global::Stride.Engine.LightComponent>(lightComponents, out var lightComponentSpread);
+			var entityComponents = (System.Collections.Generic.IEnumerable<global::Stride.Engine.EntityComponent>)(lightComponentSpread);
+			var entityNode = this.__p_MFvwrXjfQH5OKwqGEbqj8S;
 			{
 				// The entity takes its name from the static slot, "Spot Light".
-				_VL_Stride_Engine_.Stride.Entity_P node110 = global::_VL_Stride_Engine_.Stride.Entity_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"MFvwrXjfQH5OKwqGEbqj8S")), (__local_98), (__local_108));
-				this.__p_MFvwrXjfQH5OKwqGEbqj8S = node110;
+				_VL_Stride_Engine_.Stride.Entity_P createdEntityNode = global::_VL_Stride_Engine_.Stride.Entity_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"MFvwrXjfQH5OKwqGEbqj8S")), (entityName), (entityComponents));
+				this.__p_MFvwrXjfQH5OKwqGEbqj8S = createdEntityNode;
 			}
-			var __local_110 = this.__p_QoV6rA7M6iYLda8XxxDQrJ;
+			var lookAtHelper = this.__p_QoV6rA7M6iYLda8XxxDQrJ;
 			{
-				_VL_Stride_Engine_.Stride.Lights.LookAtHelper_P node113 = global::_VL_Stride_Engine_.Stride.Lights.LookAtHelper_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"QoV6rA7M6iYLda8XxxDQrJ")));
-				this.__p_QoV6rA7M6iYLda8XxxDQrJ = node113;
+				_VL_Stride_Engine_.Stride.Lights.LookAtHelper_P createdLookAtHelper = global::_VL_Stride_Engine_.Stride.Lights.LookAtHelper_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"QoV6rA7M6iYLda8XxxDQrJ")));
+				this.__p_QoV6rA7M6iYLda8XxxDQrJ = createdLookAtHelper;
 			}
 			// A new light starts enabled. This is different from __CreateDefault__, which leaves
 			// it disabled.
-			this.Enabled = (__local_99);
-			var __local_111 = this.__p_TubnME5E9gdOFt9O2iBdzg;
+			this.Enabled = (startEnabled);
+			var spotLightHelper = this.__p_TubnME5E9gdOFt9O2iBdzg;
 			{
-				_VL_Stride_Engine_.Stride.Lights.SpotLightHelper_C node114 = global::_VL_Stride_Engine_.Stride.Lights.SpotLightHelper_C.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"TubnME5E9gdOFt9O2iBdzg")));
-				this.__p_TubnME5E9gdOFt9O2iBdzg = node114;
+				_VL_Stride_Engine_.Stride.Lights.SpotLightHelper_C createdSpotLightHelper = global::_VL_Stride_Engine_.Stride.Lights.SpotLightHelper_C.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"TubnME5E9gdOFt9O2iBdzg")));
+				this.__p_TubnME5E9gdOFt9O2iBdzg = createdSpotLightHelper;
 			}
-			var __local_112 = this.__p_M81JBpiG3s6LizhxpsWslB;
+			var registerGlobalHelper = this.__p_M81JBpiG3s6LizhxpsWslB;
 			{
-				_VL_Stride_Engine_.Stride.Input.RegisterGlobalHelper_C node115 = global::_VL_Stride_Engine_.Stride.Input.RegisterGlobalHelper_C.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"M81JBpiG3s6LizhxpsWslB")));
-				this.__p_M81JBpiG3s6LizhxpsWslB = node115;
+				_VL_Stride_Engine_.Stride.Input.RegisterGlobalHelper_C createdRegisterGlobalHelper = global::_VL_Stride_Engine_.Stride.Input.RegisterGlobalHelper_C.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"M81JBpiG3s6LizhxpsWslB")));
+				this.__p_M81JBpiG3s6LizhxpsWslB = createdRegisterGlobalHelper;
 			}
-			var __local_113 = this.__p_RLciUJgkpoyPrUDlmqFHQL;
+			var setupOnOpen = this.__p_RLciUJgkpoyPrUDlmqFHQL;
 			{
-				_CoreLibBasics_.Control.OnOpen_P node116 = global::_CoreLibBasics_.Control.OnOpen_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"RLciUJgkpoyPrUDlmqFHQL")));
-				this.__p_RLciUJgkpoyPrUDlmqFHQL = node116;
+				_CoreLibBasics_.Control.OnOpen_P createdSetupOnOpen = global::_CoreLibBasics_.Control.OnOpen_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"RLciUJgkpoyPrUDlmqFHQL")));
+				this.__p_RLciUJgkpoyPrUDlmqFHQL = createdSetupOnOpen;
 			}
-			var __local_114 = this.__p_AEWZmT540Y3L3FBFCFtt4r;
+			var shadowOnOpen = this.__p_AEWZmT540Y3L3FBFCFtt4r;
 			{
-				_CoreLibBasics_.Control.OnOpen_P node117 = global::_CoreLibBasics_.Control.OnOpen_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"AEWZmT540Y3L3FBFCFtt4r")));
-				this.__p_AEWZmT540Y3L3FBFCFtt4r = node117;
+				_CoreLibBasics_.Control.OnOpen_P createdShadowOnOpen = global::_CoreLibBasics_.Control.OnOpen_P.Create(@this_Context/* Node Context */.CreateSubContext((@"UFzEbZy7D3GNY8xnLUU17p"), (@"AEWZmT540Y3L3FBFCFtt4r")));
+				this.__p_AEWZmT540Y3L3FBFCFtt4r = createdShadowOnOpen;
 			}
 			this.__slot_R6GvDycOdKYOWYdjAJmC95 = (_CoreLibBasics_.Color.RGBA._Operations_.CreateDefault());
 			// Both setup flags start false, so the first Update applies the default light and
