@@ -63,19 +63,19 @@ namespace _VL_Stride_Engine_.Stride.Input
 		{
 			// A null entity is ignored. An entity already in the list is not added again, so the
 			// list holds each entity at most once.
-			var Output_0 = Patched_Entities;
-			var List_Object_19 = Patched_Entity_In;
-			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Patched_Entity_In, out var AssignedBy_22, out _);
-			var SwitchValueByBool_21 = Patched_Entity_In;
+			var patchedEntities = Patched_Entities;
+			var entityToAdd = Patched_Entity_In;
+			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Patched_Entity_In, out var entityAssigned, out _);
+			var entityToFind = Patched_Entity_In;
 			{
-				if (AssignedBy_22)
+				if (entityAssigned)
 				{
-					var ContainsBy_26 = Output_0.Contains(SwitchValueByBool_21);
-					_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(ContainsBy_26, out var Not_33);
+					var alreadyListed = patchedEntities.Contains(entityToFind);
+					_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(alreadyListed, out var notListed);
 					
-					if (Not_33)
+					if (notListed)
 					{
-						Output_0.Add(List_Object_19);
+						patchedEntities.Add(entityToAdd);
 					}
 					
 				}
@@ -91,12 +91,12 @@ namespace _VL_Stride_Engine_.Stride.Input
 		[return:global::VL.Core.Import.Pin(IsState=true)]
 		public EditMode_C RemovePatchedEntity_([global::VL.Core.Import.Pin(Name="Patched Entity")] global::VL.Stride.Engine.EntityUtils.IPatchedEntity Patched_Entity_In) 
 		{
-			var Output_0 = Patched_Entities;
-			var List_Object_19 = Patched_Entity_In;
+			var patchedEntities = Patched_Entities;
+			var entityToRemove = Patched_Entity_In;
 			{
 				// List Remove drops only the first matching entry and does nothing if the entity
 				// is absent. Add keeps entities unique, so one call removes it fully.
-				Output_0.Remove(List_Object_19);
+				patchedEntities.Remove(entityToRemove);
 			}
 			
 			return this;
@@ -108,295 +108,295 @@ namespace _VL_Stride_Engine_.Stride.Input
 		[return:global::VL.Core.Import.Pin(Name="State Output", IsState=true)]
 		public EditMode_C Update([global::VL.Core.Import.Pin(Name="Scene")] global::Stride.Engine.SceneInstance Scene_In, [global::VL.Core.Import.Pin(Name="Camera")] global::Stride.Engine.Entity Camera_In, [global::VL.AppServices.CompilerServices.SerializedDefaultValue(@"1", false)] [global::VL.Core.Import.Pin(Name="Camera Distance To Interest")] float Camera_Distance_To_Interest_In, [global::VL.Core.Import.Pin(Name="Output")] out global::Stride.Engine.SceneInstance Output_Out, [global::VL.Core.Import.Pin(Name="Idle")] out bool Idle_Out) 
 		{
-			var nc_19 = this.__GetContext__();
-			var Output_0 = Gizmos;
-			var ObserveOnlyChanges_3 = 	__slot_TncAUfw412ANP89rRDXe4i;
-			var Patched_Entities_4 = Patched_Entities;
-			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Scene_In, out var AssignedBy_53, out _);
-			var RootScene_54 = AssignedBy_53 ? Scene_In.RootScene : null;
+			var nodeContext = this.__GetContext__();
+			var gizmos = Gizmos;
+			var idleAtStart = 	__slot_TncAUfw412ANP89rRDXe4i;
+			var patchedEntities = Patched_Entities;
+			_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Scene_In, out var sceneAssigned, out _);
+			var rootScene = sceneAssigned ? Scene_In.RootScene : null;
 			var __R4yL5fPTTXtQDSkGDcqGLr = __p_R4yL5fPTTXtQDSkGDcqGLr;
-			global::VL.Stride.Engine.EntityUtils.IEditMode thisAsIEditMode_66 = this;
-			var Reset_56 = 0;
-			var ReevaluateBindings_56 =  true;
+			global::VL.Stride.Engine.EntityUtils.IEditMode editMode = this;
+			var reset = 0;
+			var reevaluateBindings =  true;
 			// The cache is keyed only on the root scene. While the scene stays the same the
 			// registration below is kept, and a new one is made only when a different root scene
 			// arrives.
-			var Cache_56 =  __cache_FFLPfomfrMFNZMAfrGt7oB  ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Engine.Scene>, global::System.ValueTuple<global::System.IDisposable>>(global::System.ValueTuple.Create<global::System.IDisposable>(null));
-			var inputs_56 = global::System.ValueTuple.Create(RootScene_54);
-			var outputs_56 = Cache_56.Outputs;
+			var cache =  __cache_FFLPfomfrMFNZMAfrGt7oB  ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Engine.Scene>, global::System.ValueTuple<global::System.IDisposable>>(global::System.ValueTuple.Create<global::System.IDisposable>(null));
+			var cacheInputs = global::System.ValueTuple.Create(rootScene);
+			var cacheOutputs = cache.Outputs;
 			{
-				if (Reset_56 != 0 || Cache_56.InputsChanged(inputs_56))
+				if (reset != 0 || cache.InputsChanged(cacheInputs))
 				{
-					if (ReevaluateBindings_56)
+					if (reevaluateBindings)
 					{
 						// Disposing the previous output runs the disposable built below, which
 						// detaches this edit mode from the previous root scene before the new one
 						// is attached.
-						Cache_56.DisposeOutputs();
+						cache.DisposeOutputs();
 					}
-					_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(RootScene_54, out var AssignedBy_57, out _);
-					global::System.IDisposable __IDisposable__56;
+					_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(rootScene, out var rootSceneAssigned, out _);
+					global::System.IDisposable detachment;
 					// With no scene or no root scene, nothing is attached and the cached output is
 					// null, so there is nothing to detach later.
-					if (AssignedBy_57)
+					if (rootSceneAssigned)
 					{
-						var Subcontext_110 = nc_19.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IDqKoMceqSED2vb3R3bYoA");
-						var WithEditMode_110 = global::VL.Stride.Engine.EntityUtils.WithEditMode(RootScene_54, thisAsIEditMode_66, Subcontext_110);
+						var attachContext = nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IDqKoMceqSED2vb3R3bYoA");
+						var attachedScene = global::VL.Stride.Engine.EntityUtils.WithEditMode(rootScene, editMode, attachContext);
 						// This detaches the edit mode by passing null to WithEditMode on the same
 						// scene it was attached to. It runs when the cache replaces or disposes
 						// its outputs.
-						__IDisposable__56 = global::System.Reactive.Disposables.Disposable.Create(()=>{
-							using (var frame_111 = __GetAppHost__().MakeCurrentIfNone())
+						detachment = global::System.Reactive.Disposables.Disposable.Create(()=>{
+							using (var detachFrame = __GetAppHost__().MakeCurrentIfNone())
 							{
-								_CoreLibBasics_.Primitive.Object._Operations_.NULL<global::VL.Stride.Engine.EntityUtils.IEditMode>(out var Null_111);
-								var Subcontext_111 = nc_19.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "ML4bgPgBNbyVmLdZMDGNqo");
-								global::VL.Stride.Engine.EntityUtils.WithEditMode(WithEditMode_110, Null_111, Subcontext_111);
+								_CoreLibBasics_.Primitive.Object._Operations_.NULL<global::VL.Stride.Engine.EntityUtils.IEditMode>(out var noEditMode);
+								var detachContext = nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "ML4bgPgBNbyVmLdZMDGNqo");
+								global::VL.Stride.Engine.EntityUtils.WithEditMode(attachedScene, noEditMode, detachContext);
 							}
 						});
 					}
 					else
 					{
-						__IDisposable__56 = null;
+						detachment = null;
 					}
-					outputs_56 = global::System.ValueTuple.Create<global::System.IDisposable>(__IDisposable__56);
-					Cache_56 = Cache_56.Update(inputs_56, nc_19.IsImmutable, ReevaluateBindings_56, null, outputs_56);
+					cacheOutputs = global::System.ValueTuple.Create<global::System.IDisposable>(detachment);
+					cache = cache.Update(cacheInputs, nodeContext.IsImmutable, reevaluateBindings, null, cacheOutputs);
 				}
 				else
 				{
-					Cache_56.Update(inputs_56, nc_19.IsImmutable, ReevaluateBindings_56);
+					cache.Update(cacheInputs, nodeContext.IsImmutable, reevaluateBindings);
 				}
 			}
-			__cache_FFLPfomfrMFNZMAfrGt7oB = Cache_56;
-			var Camera_80 = Camera_In;
+			__cache_FFLPfomfrMFNZMAfrGt7oB = cache;
+			var camera = Camera_In;
 			// Only entries that are Location_C get a handle. Other IPatchedEntity kinds can stay
 			// in the list but are skipped here.
-			_VL_Collections_.Collections.Sequence._Operations_.OfType<global::_VL_Stride_Dummies_.Stride.Models.Location_C>(Patched_Entities_4, out var OfType_102);
-			var E6XdRPLS0SeLp92a0fRMGl = __p_E6XdRPLS0SeLp92a0fRMGl;
-			var Node_36 = Camera_Distance_To_Interest_In;
+			_VL_Collections_.Collections.Sequence._Operations_.OfType<global::_VL_Stride_Dummies_.Stride.Models.Location_C>(patchedEntities, out var locations);
+			var undoRedo = __p_E6XdRPLS0SeLp92a0fRMGl;
+			var cameraDistance = Camera_Distance_To_Interest_In;
 			// The gizmo builder is emptied every frame before the region refills it, so it only
 			// holds the handle entities produced in this frame.
-			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Clear<global::Stride.Engine.Entity>(Output_0, out var Clear_106);
-			var B9dAvizC4oTMGbga03QGbx = __p_B9dAvizC4oTMGbga03QGbx;
-			B9dAvizC4oTMGbga03QGbx = B9dAvizC4oTMGbga03QGbx.Channel_(out var Channel_81);
-			__p_B9dAvizC4oTMGbga03QGbx = B9dAvizC4oTMGbga03QGbx;
-			var Value_7 = Channel_81;
+			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Clear<global::Stride.Engine.Entity>(gizmos, out var clearedGizmos);
+			var idleChannelNode = __p_B9dAvizC4oTMGbga03QGbx;
+			idleChannelNode = idleChannelNode.Channel_(out var idleChannel);
+			__p_B9dAvizC4oTMGbga03QGbx = idleChannelNode;
+			var idleChannelForField = idleChannel;
 			{
-				Idle = Value_7;
+				Idle = idleChannelForField;
 			}
-			var Value_137 = Channel_81;
+			var idleChannelToReset = idleChannel;
 			// The channel is set to the static slot value, true, before the loop. The first
 			// location therefore always gets its handle updated.
-			_VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<System.Boolean>, System.Boolean>(Value_137, ObserveOnlyChanges_3, @"", true, out var SetValue_50);
-			var S7liOoFo0tIPMdilENYMRh = __p_S7liOoFo0tIPMdilENYMRh;
-			var customRegion_S7liOoFo0tIPMdilENYMRh = __customRegion_S7liOoFo0tIPMdilENYMRh;
-			if (customRegion_S7liOoFo0tIPMdilENYMRh == null)
+			_VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<System.Boolean>, System.Boolean>(idleChannelToReset, idleAtStart, @"", true, out var resetIdleChannel);
+			var doRegion = __p_S7liOoFo0tIPMdilENYMRh;
+			var customRegion = __customRegion_S7liOoFo0tIPMdilENYMRh;
+			if (customRegion == null)
 			{
-				customRegion_S7liOoFo0tIPMdilENYMRh = __customRegion_S7liOoFo0tIPMdilENYMRh =  new VL.AppServices.CompilerServices.CustomRegion.CustomRegion();
+				customRegion = __customRegion_S7liOoFo0tIPMdilENYMRh =  new VL.AppServices.CompilerServices.CustomRegion.CustomRegion();
 			}
-			customRegion_S7liOoFo0tIPMdilENYMRh.newPatchSymbol = 0x013B6488;
-			customRegion_S7liOoFo0tIPMdilENYMRh.BeginChanges();
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddInput("", typeof(VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>), 0);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddInput("", typeof(VL.Lib.Reactive.IChannel<System.Boolean>), 1);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddIncomingLink(typeof(System.Collections.Generic.IEnumerable<_VL_Stride_Dummies_.Stride.Models.Location_C>), 0);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddIncomingLink(typeof(global::Stride.Engine.Entity), 1);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddIncomingLink(typeof(_VL_Reactive_.Reactive.UndoRedo_C), 2);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddIncomingLink(typeof(System.Single), 3);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddOutput("", typeof(VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>), 0);
-			customRegion_S7liOoFo0tIPMdilENYMRh.AddOutput("", typeof(VL.Lib.Reactive.IChannel<System.Boolean>), 1);
-			customRegion_S7liOoFo0tIPMdilENYMRh.SetInputValues(new object[]{Clear_106, SetValue_50});
-			customRegion_S7liOoFo0tIPMdilENYMRh.SetIncomingLinkValues(new object[]{OfType_102, Camera_80, E6XdRPLS0SeLp92a0fRMGl, Node_36});
-			customRegion_S7liOoFo0tIPMdilENYMRh.EndChanges();
-			customRegion_S7liOoFo0tIPMdilENYMRh.PatchUpdator =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchUpdator(PatchUpdator_81_0);
-			customRegion_S7liOoFo0tIPMdilENYMRh.PatchDisposer =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchDisposer(PatchDisposer_81_0);
-			customRegion_S7liOoFo0tIPMdilENYMRh.PatchCreator =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchCreator(PatchCreator_81_0);
-			S7liOoFo0tIPMdilENYMRh = S7liOoFo0tIPMdilENYMRh.Update(customRegion_S7liOoFo0tIPMdilENYMRh);
-			__p_S7liOoFo0tIPMdilENYMRh = S7liOoFo0tIPMdilENYMRh;
+			customRegion.newPatchSymbol = 0x013B6488;
+			customRegion.BeginChanges();
+			customRegion.AddInput("", typeof(VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>), 0);
+			customRegion.AddInput("", typeof(VL.Lib.Reactive.IChannel<System.Boolean>), 1);
+			customRegion.AddIncomingLink(typeof(System.Collections.Generic.IEnumerable<_VL_Stride_Dummies_.Stride.Models.Location_C>), 0);
+			customRegion.AddIncomingLink(typeof(global::Stride.Engine.Entity), 1);
+			customRegion.AddIncomingLink(typeof(_VL_Reactive_.Reactive.UndoRedo_C), 2);
+			customRegion.AddIncomingLink(typeof(System.Single), 3);
+			customRegion.AddOutput("", typeof(VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>), 0);
+			customRegion.AddOutput("", typeof(VL.Lib.Reactive.IChannel<System.Boolean>), 1);
+			customRegion.SetInputValues(new object[]{clearedGizmos, resetIdleChannel});
+			customRegion.SetIncomingLinkValues(new object[]{locations, camera, undoRedo, cameraDistance});
+			customRegion.EndChanges();
+			customRegion.PatchUpdator =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchUpdator(PatchUpdator_81_0);
+			customRegion.PatchDisposer =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchDisposer(PatchDisposer_81_0);
+			customRegion.PatchCreator =  new VL.AppServices.CompilerServices.CustomRegion.RegionPatchCreator(PatchCreator_81_0);
+			doRegion = doRegion.Update(customRegion);
+			__p_S7liOoFo0tIPMdilENYMRh = doRegion;
 			//ActualOutputCount: 2
-			var Transpose_88 = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)customRegion_S7liOoFo0tIPMdilENYMRh.OutputValues[0];
-			var Value_10 = (VL.Lib.Reactive.IChannel<System.Boolean>)customRegion_S7liOoFo0tIPMdilENYMRh.OutputValues[1];
-			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.ToSpread<global::Stride.Engine.Entity>(Transpose_88, out _, out var ToSpread_108);
+			var filledGizmos = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)customRegion.OutputValues[0];
+			var regionIdleChannel = (VL.Lib.Reactive.IChannel<System.Boolean>)customRegion.OutputValues[1];
+			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.ToSpread<global::Stride.Engine.Entity>(filledGizmos, out _, out var gizmoEntities);
 			
-			var H7pfXiWXpYtPLp2OvVQ7dK = __p_H7pfXiWXpYtPLp2OvVQ7dK;
+			var gizmoGroup = __p_H7pfXiWXpYtPLp2OvVQ7dK;
 			// The handle entities from this frame are grouped. The group's output is then one
 			// child of the returned root scene.
-			H7pfXiWXpYtPLp2OvVQ7dK = H7pfXiWXpYtPLp2OvVQ7dK.SetEntities(ToSpread_108);
-			__p_H7pfXiWXpYtPLp2OvVQ7dK = H7pfXiWXpYtPLp2OvVQ7dK;
-			H7pfXiWXpYtPLp2OvVQ7dK = H7pfXiWXpYtPLp2OvVQ7dK.Update(out var Update_119);
-			__p_H7pfXiWXpYtPLp2OvVQ7dK = H7pfXiWXpYtPLp2OvVQ7dK;
-			var F5jVxCxQt3xLUCamtMSge2 = __p_F5jVxCxQt3xLUCamtMSge2;
-			F5jVxCxQt3xLUCamtMSge2 = F5jVxCxQt3xLUCamtMSge2.Update(out var Update_120, out var Undo_120, out var Redo_120);
-			__p_F5jVxCxQt3xLUCamtMSge2 = F5jVxCxQt3xLUCamtMSge2;
-			var VxopDffjG9uOMgubypvNJM = __p_VxopDffjG9uOMgubypvNJM;
-			var Value_142 = __v_ByPxhpbLvfTNBGMzxXpWli;
-			var Inputs_122 = true;
+			gizmoGroup = gizmoGroup.SetEntities(gizmoEntities);
+			__p_H7pfXiWXpYtPLp2OvVQ7dK = gizmoGroup;
+			gizmoGroup = gizmoGroup.Update(out var gizmoGroupEntity);
+			__p_H7pfXiWXpYtPLp2OvVQ7dK = gizmoGroup;
+			var undoRedoControls = __p_F5jVxCxQt3xLUCamtMSge2;
+			undoRedoControls = undoRedoControls.Update(out var undoRedoControlsEntity, out var undoPressed, out var redoPressed);
+			__p_F5jVxCxQt3xLUCamtMSge2 = undoRedoControls;
+			var rootSceneNode = __p_VxopDffjG9uOMgubypvNJM;
+			var childScenes = __v_ByPxhpbLvfTNBGMzxXpWli;
+			var rootSceneEnabled = true;
 			// The children are the group of handles and the undo/redo control entity, in that
 			// order. A pin-group builder of size 2 is reused from the previous frame.
-			var __builder_26 =  VL.Core.Utils.CollectionBuilders.GetBuilder(__pin_group_Child_In_VxopDffjG9uOMgubypvNJM, 2);
-			__builder_26.Add(Update_119);
-			__builder_26.Add(Update_120);
-			var __commit_26 = __builder_26.Commit();
-			__pin_group_Child_In_VxopDffjG9uOMgubypvNJM = __commit_26;
+			var childrenBuilder =  VL.Core.Utils.CollectionBuilders.GetBuilder(__pin_group_Child_In_VxopDffjG9uOMgubypvNJM, 2);
+			childrenBuilder.Add(gizmoGroupEntity);
+			childrenBuilder.Add(undoRedoControlsEntity);
+			var children = childrenBuilder.Commit();
+			__pin_group_Child_In_VxopDffjG9uOMgubypvNJM = children;
 			// The static child-scene spread is empty by default. The output scene is then built
 			// only from the two entities above.
-			VxopDffjG9uOMgubypvNJM = VxopDffjG9uOMgubypvNJM.Update(__commit_26, Value_142, Inputs_122, out var Output_123);
-			__p_VxopDffjG9uOMgubypvNJM = VxopDffjG9uOMgubypvNJM;
-			var Undo_87 = E6XdRPLS0SeLp92a0fRMGl;
+			rootSceneNode = rootSceneNode.Update(children, childScenes, rootSceneEnabled, out var outputScene);
+			__p_VxopDffjG9uOMgubypvNJM = rootSceneNode;
+			var undoRedoForUndo = undoRedo;
 			// Undo is applied to the same undo/redo instance the region pushes into. The region
 			// pushes before this point in the frame, so a press acts on steps recorded earlier in
 			// the same frame.
-			if (Undo_120)
+			if (undoPressed)
 			{
-				Undo_87 = Undo_87.Undo();
+				undoRedoForUndo = undoRedoForUndo.Undo();
 			}
-			var BaadlUfBaHIM8IO2UrzVjV = __p_BaadlUfBaHIM8IO2UrzVjV;
-			var Duration_55 =  0.2f;
-			var RetriggerableSignal_55 =  true;
-			var RelativeToSignal_55 =  false;
+			var undoMonoFlop = __p_BaadlUfBaHIM8IO2UrzVjV;
+			var undoFlashTime =  0.2f;
+			var undoRetriggerable =  true;
+			var resetUndoFlash =  false;
 			// Retriggerable one-shot of 0.2 seconds. Its output, stored in the slot, stays true
 			// for that long after each undo press.
-			BaadlUfBaHIM8IO2UrzVjV = BaadlUfBaHIM8IO2UrzVjV.Update(Undo_120, Duration_55, RetriggerableSignal_55, RelativeToSignal_55, out var Output_55, out _);
-			__p_BaadlUfBaHIM8IO2UrzVjV = BaadlUfBaHIM8IO2UrzVjV;
-			__slot_BAPWN4a0EtTP6WcJdaHYDi = Output_55;
-			var Redo_72 = E6XdRPLS0SeLp92a0fRMGl;
-			if (Redo_120)
+			undoMonoFlop = undoMonoFlop.Update(undoPressed, undoFlashTime, undoRetriggerable, resetUndoFlash, out var recentlyUndone, out _);
+			__p_BaadlUfBaHIM8IO2UrzVjV = undoMonoFlop;
+			__slot_BAPWN4a0EtTP6WcJdaHYDi = recentlyUndone;
+			var undoRedoForRedo = undoRedo;
+			if (redoPressed)
 			{
-				Redo_72 = Redo_72.Redo();
+				undoRedoForRedo = undoRedoForRedo.Redo();
 			}
-			var IvIBA3r5YWLNxplYEOOG0R = __p_IvIBA3r5YWLNxplYEOOG0R;
-			var Duration_56 =  0.2f;
-			var RetriggerableSignal_56 =  true;
-			var RelativeToSignal_56 =  false;
+			var redoMonoFlop = __p_IvIBA3r5YWLNxplYEOOG0R;
+			var redoFlashTime =  0.2f;
+			var redoRetriggerable =  true;
+			var resetRedoFlash =  false;
 			// The same 0.2 second retriggerable one-shot, used for redo.
-			IvIBA3r5YWLNxplYEOOG0R = IvIBA3r5YWLNxplYEOOG0R.Update(Redo_120, Duration_56, RetriggerableSignal_56, RelativeToSignal_56, out var Output_56, out _);
-			__p_IvIBA3r5YWLNxplYEOOG0R = IvIBA3r5YWLNxplYEOOG0R;
-			__slot_LbEzdTDHhiwM33LgI7HFrE = Output_56;
+			redoMonoFlop = redoMonoFlop.Update(redoPressed, redoFlashTime, redoRetriggerable, resetRedoFlash, out var recentlyRedone, out _);
+			__p_IvIBA3r5YWLNxplYEOOG0R = redoMonoFlop;
+			__slot_LbEzdTDHhiwM33LgI7HFrE = recentlyRedone;
 			
 			// The idle result is read from the channel the region returned, after every location
 			// has written to it.
-			_VL_Reactive_.Reactive.Channel._Operations_.Value<System.Boolean>(Value_10, out _, out var Value_15);
+			_VL_Reactive_.Reactive.Channel._Operations_.Value<System.Boolean>(regionIdleChannel, out _, out var idle);
 			// This reads the channel node's value again, after the frame's writes.
-			B9dAvizC4oTMGbga03QGbx = B9dAvizC4oTMGbga03QGbx.Value(out _);
-			__p_B9dAvizC4oTMGbga03QGbx = B9dAvizC4oTMGbga03QGbx;
-			Output_Out =  Output_123;
-			Idle_Out =  Value_15;
+			idleChannelNode = idleChannelNode.Value(out _);
+			__p_B9dAvizC4oTMGbga03QGbx = idleChannelNode;
+			Output_Out =  outputScene;
+			Idle_Out =  idle;
 			return this;
 			
-			void PatchUpdator_81_0(object stateInput_51, System.Collections.Generic.IReadOnlyList<object> inputs_52, System.Collections.Generic.IReadOnlyList<object> incomingLinks_53, out object stateOutput_54, out VL.Lib.Collections.Spread<object> outputs_55)
+			void PatchUpdator_81_0(object stateInput, System.Collections.Generic.IReadOnlyList<object> inputs, System.Collections.Generic.IReadOnlyList<object> incomingLinks, out object stateOutput, out VL.Lib.Collections.Spread<object> outputs)
 			{
-				using (var frame_51 = __GetAppHost__().MakeCurrentIfNone())
+				using (var frame = __GetAppHost__().MakeCurrentIfNone())
 				{
-					var __auto_57 = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)inputs_52[0];
-					var __auto_58 = (VL.Lib.Reactive.IChannel<System.Boolean>)inputs_52[1];
-					var link_59 = (System.Collections.Generic.IEnumerable<_VL_Stride_Dummies_.Stride.Models.Location_C>)incomingLinks_53[0];
-					var link_T8miNHmdnHoMWFJATIEJaF_60 = (global::Stride.Engine.Entity)incomingLinks_53[1];
-					var link_T43ZsMChS5aLtJtwinVWfN_61 = (_VL_Reactive_.Reactive.UndoRedo_C)incomingLinks_53[2];
-					var link_Ow3elfjlA5ZPqiXtzLJq3S_62 = (float)incomingLinks_53[3];
-					var state_63 = global::VL.AppServices.CompilationHelper.Restore<__VCIM0vJTbgHQIeBXH7N4vD>(stateInput_51, nc_19);
-					var Synchronizer_64 = state_63.__p_Hx5YxLRelHDPS662I7UNc3;
-					System.Func<object, _VL_Stride_Dummies_.Stride.Models.Location_C, System.Tuple<object, int>> Update_65 = (s_66, loc_In_67) =>
+					var gizmosIn = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)inputs[0];
+					var idleChannelIn = (VL.Lib.Reactive.IChannel<System.Boolean>)inputs[1];
+					var locationsLink = (System.Collections.Generic.IEnumerable<_VL_Stride_Dummies_.Stride.Models.Location_C>)incomingLinks[0];
+					var cameraLink = (global::Stride.Engine.Entity)incomingLinks[1];
+					var undoRedoLink = (_VL_Reactive_.Reactive.UndoRedo_C)incomingLinks[2];
+					var cameraDistanceLink = (float)incomingLinks[3];
+					var regionState = global::VL.AppServices.CompilationHelper.Restore<__VCIM0vJTbgHQIeBXH7N4vD>(stateInput, nodeContext);
+					var synchronizer = regionState.__p_Hx5YxLRelHDPS662I7UNc3;
+					System.Func<object, _VL_Stride_Dummies_.Stride.Models.Location_C, System.Tuple<object, int>> updateLocation = (locationStateInput, location) =>
 					{
-						using (var frame_66 = __GetAppHost__().MakeCurrentIfNone())
+						using (var locationFrame = __GetAppHost__().MakeCurrentIfNone())
 						{
-							var state_68 = global::VL.AppServices.CompilationHelper.Restore<__DcoXHDu41rOL4A6gf7VRSz>(s_66, nc_19);
+							var locationState = global::VL.AppServices.CompilationHelper.Restore<__DcoXHDu41rOL4A6gf7VRSz>(locationStateInput, nodeContext);
 							// The location is split into its state channel and the position and
-							// rotation parts the handle edits. Split_73 is passed to the handle in
+							// rotation parts the handle edits. translationEnabled is passed to the handle in
 							// two slots, as the call shows.
-							var Location_69 = loc_In_67.SplitForEditMode(out var LocationState_70, out var Position_71, out var Rotation_72, out var Split_73, out var Split_74, out var Split_75);
-							_VL_Reactive_.Reactive.Channel._Operations_.Value<System.Boolean>(__auto_58, out _, out var Value_76);
-							var ifState_77 = global::VL.AppServices.CompilationHelper.Restore<__SU2GG3EbNdKMmyh9XPQfHK>(state_68.__if_EpaA2kZ4r89PzqGhyh2AAW, nc_19);
+							var splitLocation = location.SplitForEditMode(out var pegState, out var position, out var rotation, out var translationEnabled, out var rotationEnabled, out var scaleEnabled);
+							_VL_Reactive_.Reactive.Channel._Operations_.Value<System.Boolean>(idleChannelIn, out _, out var idleSoFar);
+							var handleState = global::VL.AppServices.CompilationHelper.Restore<__SU2GG3EbNdKMmyh9XPQfHK>(locationState.__if_EpaA2kZ4r89PzqGhyh2AAW, nodeContext);
 							// The channel holds NOT Changed from the location processed just
 							// before this one. While a handle reports a change, the locations
 							// after it are skipped for the rest of the frame, so one drag is
 							// handled at a time.
-							if (Value_76)
+							if (idleSoFar)
 							{
 								// The handle is created lazily the first time its location is
 								// processed with the channel true. Line 296 stores the if-state
 								// even on skipped frames, so the handle and its drag state
 								// survive.
-								if (ifState_77 == null)
+								if (handleState == null)
 								{
-									ifState_77 = new __SU2GG3EbNdKMmyh9XPQfHK();
-									var Gizmo_78 = ifState_77.__p_OxZqX3eKKj2PVxXxWHTCGj;
-									Gizmo_78 = global::_VL_Stride_Rendering_Gizmo_.Stride.Models.Gizmo_P.Create(nc_19.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "OxJfF9oYUu6GXcLbSQEDWe"));
-									ifState_77.__p_OxZqX3eKKj2PVxXxWHTCGj = Gizmo_78;
+									handleState = new __SU2GG3EbNdKMmyh9XPQfHK();
+									var createdGizmo = handleState.__p_OxZqX3eKKj2PVxXxWHTCGj;
+									createdGizmo = global::_VL_Stride_Rendering_Gizmo_.Stride.Models.Gizmo_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "OxJfF9oYUu6GXcLbSQEDWe"));
+									handleState.__p_OxZqX3eKKj2PVxXxWHTCGj = createdGizmo;
 								}
-								Location_69.GetParentTransformation(out var ParentTransformation_79);
-								var Gizmo_80 = ifState_77.__p_OxZqX3eKKj2PVxXxWHTCGj;
-								var Orientation_81 = EditMode_C.__v_GJwszCcL1jWOZrIuXsKGKI;
-								var Size_82 = 0.04f;
-								var Scale_83 = 1f;
-								var Enabled_84 = true;
-								Gizmo_80 = Gizmo_80.Update(ParentTransformation_79, Orientation_81, Position_71, Rotation_72, Split_73, Split_73, Split_74, Split_75, link_T8miNHmdnHoMWFJATIEJaF_60, Size_82, Scale_83, Enabled_84, link_Ow3elfjlA5ZPqiXtzLJq3S_62, out var Entity_85, out var Delta_86, out var Delta_87, out var Delta_88, out _, out var Changed_89);
-								_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Add<global::Stride.Engine.Entity>(__auto_57, Entity_85, out _);
+								splitLocation.GetParentTransformation(out var parentTransformation);
+								var gizmo = handleState.__p_OxZqX3eKKj2PVxXxWHTCGj;
+								var orientation = EditMode_C.__v_GJwszCcL1jWOZrIuXsKGKI;
+								var thickness = 0.04f;
+								var pickOffset = 1f;
+								var gizmoEnabled = true;
+								gizmo = gizmo.Update(parentTransformation, orientation, position, rotation, translationEnabled, translationEnabled, rotationEnabled, scaleEnabled, cameraLink, thickness, pickOffset, gizmoEnabled, cameraDistanceLink, out var gizmoEntity, out var positionDelta, out var scaleDelta, out var rotationDelta, out _, out var gizmoActive);
+								_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Add<global::Stride.Engine.Entity>(gizmosIn, gizmoEntity, out _);
 								// The change is only recorded when the handle reports one, so idle
 								// frames push nothing onto the undo stack.
-								if (Changed_89)
+								if (gizmoActive)
 								{
-									_VL_Reactive_.Reactive.Channel._Operations_.Value<_VL_Stride_Dummies_.Stride.Models.LocationState_R>(LocationState_70, out var Channel_90, out var LocationState_91);
+									_VL_Reactive_.Reactive.Channel._Operations_.Value<_VL_Stride_Dummies_.Stride.Models.LocationState_R>(pegState, out var pegStateChannel, out var currentPegState);
 									// The deltas are applied to the state currently in the
 									// location's channel. The result is a new state, not an
 									// in-place edit.
-									LocationState_91.ApplyDeltas(Delta_86, Delta_87, Delta_88, out var LocationState_92);
-									VL.Lib.Reactive.IChannel Channel_93 = Channel_90;
-									var Delay_94 = 500d;
+									currentPegState.ApplyDeltas(positionDelta, scaleDelta, rotationDelta, out var newPegState);
+									VL.Lib.Reactive.IChannel untypedPegStateChannel = pegStateChannel;
+									var delay = 500d;
 									// The new state goes through the undo/redo object rather than
 									// straight into the channel. This is what lets the step be
 									// undone. The delay value of 500 is passed as given.
-									link_T43ZsMChS5aLtJtwinVWfN_61.PushValue(Delay_94, Channel_93, LocationState_92, @"");
+									undoRedoLink.PushValue(delay, untypedPegStateChannel, newPegState, @"");
 								}
-								_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(Changed_89, out var Not_95);
+								_CoreLibBasics_.Primitive.Boolean._Operations_.NOT(gizmoActive, out var gizmoInactive);
 								// This write overwrites the value from earlier locations, so after
 								// the loop the channel reflects only the last location that ran.
-								_VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<System.Boolean>, System.Boolean>(__auto_58, Not_95, @"", true, out _);
-								ifState_77.__p_OxZqX3eKKj2PVxXxWHTCGj = Gizmo_80;
+								_VL_Reactive_.Reactive.Channel._Operations_.SetValue<VL.Lib.Reactive.IChannel<System.Boolean>, System.Boolean>(idleChannelIn, gizmoInactive, @"", true, out _);
+								handleState.__p_OxZqX3eKKj2PVxXxWHTCGj = gizmo;
 							}
-							state_68.__if_EpaA2kZ4r89PzqGhyh2AAW = ifState_77;
-							return System.Tuple.Create<object, int>(state_68, 0);
+							locationState.__if_EpaA2kZ4r89PzqGhyh2AAW = handleState;
+							return System.Tuple.Create<object, int>(locationState, 0);
 						}
 					};
-					System.Func<_VL_Stride_Dummies_.Stride.Models.Location_C, object> Create_96 = loc_In_111 =>
+					System.Func<_VL_Stride_Dummies_.Stride.Models.Location_C, object> createLocationState = newLocation =>
 					{
-						using (var frame_111 = __GetAppHost__().MakeCurrentIfNone())
+						using (var createFrame = __GetAppHost__().MakeCurrentIfNone())
 						{
 							return new __DcoXHDu41rOL4A6gf7VRSz();
 						}
 					};
 					// The synchronizer is keyed by the Location_C instance itself. Each location
 					// keeps its own state, and with it its own handle, across frames.
-					Synchronizer_64.Update(link_59, Create_96, Update_65, out _);
-					state_63.__p_Hx5YxLRelHDPS662I7UNc3 = Synchronizer_64;
-					stateOutput_54 = state_63;
+					synchronizer.Update(locationsLink, createLocationState, updateLocation, out _);
+					regionState.__p_Hx5YxLRelHDPS662I7UNc3 = synchronizer;
+					stateOutput = regionState;
 					// The builder and channel are passed through unchanged. Callers read the
 					// handles and the idle value from these same objects.
-					outputs_55 = (VL.Lib.Collections.Spread<object>)VL.Core.CompilerServices.CollectionExtensions.CreateSpreadOfObjects(new object[]{__auto_57, __auto_58});
+					outputs = (VL.Lib.Collections.Spread<object>)VL.Core.CompilerServices.CollectionExtensions.CreateSpreadOfObjects(new object[]{gizmosIn, idleChannelIn});
 				}
 			}
 			
-			void PatchDisposer_81_0(object stateInput_115, System.Collections.Generic.IReadOnlyList<object> inputs_116)
+			void PatchDisposer_81_0(object stateInput, System.Collections.Generic.IReadOnlyList<object> inputs)
 			{
-				using (var frame_115 = __GetAppHost__().MakeCurrentIfNone())
+				using (var frame = __GetAppHost__().MakeCurrentIfNone())
 				{
-					_ = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)inputs_116[0];
-					_ = (VL.Lib.Reactive.IChannel<System.Boolean>)inputs_116[1];
-					global::VL.AppServices.CompilationHelper.Restore<__VCIM0vJTbgHQIeBXH7N4vD>(stateInput_115, nc_19);
+					_ = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)inputs[0];
+					_ = (VL.Lib.Reactive.IChannel<System.Boolean>)inputs[1];
+					global::VL.AppServices.CompilationHelper.Restore<__VCIM0vJTbgHQIeBXH7N4vD>(stateInput, nodeContext);
 				}
 			}
 			
-			void PatchCreator_81_0(System.Collections.Generic.IReadOnlyList<object> initialInputs_120, out object stateOutput_121, out VL.Lib.Collections.Spread<object> initialOutputs_122)
+			void PatchCreator_81_0(System.Collections.Generic.IReadOnlyList<object> initialInputs, out object stateOutput, out VL.Lib.Collections.Spread<object> initialOutputs)
 			{
-				using (var frame_120 = __GetAppHost__().MakeCurrentIfNone())
+				using (var frame = __GetAppHost__().MakeCurrentIfNone())
 				{
-					_ = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)initialInputs_120[0];
-					_ = (VL.Lib.Reactive.IChannel<System.Boolean>)initialInputs_120[1];
-					var state_123 = new __VCIM0vJTbgHQIeBXH7N4vD();
-					var Synchronizer_124 = state_123.__p_Hx5YxLRelHDPS662I7UNc3;
-					Synchronizer_124 = new global::VL.Lib.Control.SynchronizerInputIsKey<object, _VL_Stride_Dummies_.Stride.Models.Location_C, System.Int32>(nc_19.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Hx7HwUCzgIPGB984U3HTj3"));
-					state_123.__p_Hx5YxLRelHDPS662I7UNc3 = Synchronizer_124;
-					stateOutput_121 = state_123;
+					_ = (VL.Lib.Collections.SpreadBuilder<global::Stride.Engine.Entity>)initialInputs[0];
+					_ = (VL.Lib.Reactive.IChannel<System.Boolean>)initialInputs[1];
+					var regionState = new __VCIM0vJTbgHQIeBXH7N4vD();
+					var synchronizer = regionState.__p_Hx5YxLRelHDPS662I7UNc3;
+					synchronizer = new global::VL.Lib.Control.SynchronizerInputIsKey<object, _VL_Stride_Dummies_.Stride.Models.Location_C, System.Int32>(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Hx7HwUCzgIPGB984U3HTj3"));
+					regionState.__p_Hx5YxLRelHDPS662I7UNc3 = synchronizer;
+					stateOutput = regionState;
 					// On first creation the region outputs a fresh empty builder and channel. They
 					// stand in until the first update supplies the real ones.
-					initialOutputs_122 = (VL.Lib.Collections.Spread<object>)VL.Core.CompilerServices.CollectionExtensions.CreateSpreadOfObjects(new object[]{_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.CreateDefault<global::Stride.Engine.Entity>(), _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>()});
+					initialOutputs = (VL.Lib.Collections.Spread<object>)VL.Core.CompilerServices.CollectionExtensions.CreateSpreadOfObjects(new object[]{_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.CreateDefault<global::Stride.Engine.Entity>(), _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>()});
 				}
 			}
 		}
@@ -408,52 +408,52 @@ namespace _VL_Stride_Engine_.Stride.Input
 			// This throws InsufficientExecutionStackException instead of overflowing the stack
 			// when creation nests too deeply.
 			global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var Output_0 = Node_Context;
-			var Output_1 =  __pin_group_Child_In_VxopDffjG9uOMgubypvNJM = null;
+			var context = Node_Context;
+			var childPinGroup =  __pin_group_Child_In_VxopDffjG9uOMgubypvNJM = null;
 			// Each created instance owns a new, empty list of patched entities.
-			var Output_2 = new global::System.Collections.Generic.List<global::VL.Stride.Engine.EntityUtils.IPatchedEntity>();
-			var Output_3 = Patched_Entities = Output_2;
-			var Subcontext_77 = Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "JpQ0JLyUr61Kwa1u4CulDD");
-			var Spread_77 =  0;
+			var newPatchedEntities = new global::System.Collections.Generic.List<global::VL.Stride.Engine.EntityUtils.IPatchedEntity>();
+			var patchedEntities = Patched_Entities = newPatchedEntities;
+			var gizmosContext = context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "JpQ0JLyUr61Kwa1u4CulDD");
+			var gizmosCapacity =  0;
 			// The gizmo builder starts empty, with capacity 0.
-			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Create<global::Stride.Engine.Entity>(Subcontext_77, Spread_77, out var Output_4);
-			var Output_5 = Gizmos = Output_4;
-			var VxopDffjG9uOMgubypvNJM = __p_VxopDffjG9uOMgubypvNJM;
-			var RootScene_20 = RootScene_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VxopDffjG9uOMgubypvNJM"));
-			__p_VxopDffjG9uOMgubypvNJM = RootScene_20;
-			var H7pfXiWXpYtPLp2OvVQ7dK = __p_H7pfXiWXpYtPLp2OvVQ7dK;
-			var Group_Spectral_38 = Group_Spectral_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "H7hkVtLOyKrAEi1SwUA4qR"));
-			__p_H7pfXiWXpYtPLp2OvVQ7dK = Group_Spectral_38;
-			var E6XdRPLS0SeLp92a0fRMGl = __p_E6XdRPLS0SeLp92a0fRMGl;
-			var UndoRedo_93 = _VL_Reactive_.Reactive.UndoRedo_C.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "E6BlHBFU1RfFt35e3hTBDr"));
-			__p_E6XdRPLS0SeLp92a0fRMGl = UndoRedo_93;
-			var S7liOoFo0tIPMdilENYMRh = __p_S7liOoFo0tIPMdilENYMRh;
-			var Do_87 = _CoreLibBasics_.Control.Do_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "S7ueGpNc4xUJQrjxGEIKMg"));
-			__p_S7liOoFo0tIPMdilENYMRh = Do_87;
-			var B9dAvizC4oTMGbga03QGbx = __p_B9dAvizC4oTMGbga03QGbx;
+			_VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.Create<global::Stride.Engine.Entity>(gizmosContext, gizmosCapacity, out var newGizmos);
+			var gizmos = Gizmos = newGizmos;
+			var oldRootSceneNode = __p_VxopDffjG9uOMgubypvNJM;
+			var rootSceneNode = RootScene_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VxopDffjG9uOMgubypvNJM"));
+			__p_VxopDffjG9uOMgubypvNJM = rootSceneNode;
+			var oldGizmoGroup = __p_H7pfXiWXpYtPLp2OvVQ7dK;
+			var gizmoGroup = Group_Spectral_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "H7hkVtLOyKrAEi1SwUA4qR"));
+			__p_H7pfXiWXpYtPLp2OvVQ7dK = gizmoGroup;
+			var oldUndoRedo = __p_E6XdRPLS0SeLp92a0fRMGl;
+			var undoRedo = _VL_Reactive_.Reactive.UndoRedo_C.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "E6BlHBFU1RfFt35e3hTBDr"));
+			__p_E6XdRPLS0SeLp92a0fRMGl = undoRedo;
+			var oldDoRegion = __p_S7liOoFo0tIPMdilENYMRh;
+			var doRegion = _CoreLibBasics_.Control.Do_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "S7ueGpNc4xUJQrjxGEIKMg"));
+			__p_S7liOoFo0tIPMdilENYMRh = doRegion;
+			var oldIdleChannelNode = __p_B9dAvizC4oTMGbga03QGbx;
 			// The channel node starts at false. Update sets the channel to true each frame before
 			// it is used.
-			var Channel_P_81 = _VL_Reactive_.Reactive.Channel_P<System.Boolean>.Create<__AdaptiveImplementations__UFzEbZy7D3GNY8xnLUU17p>(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "B9dGujeB1tANMluh16HZeb"), false);
-			__p_B9dAvizC4oTMGbga03QGbx = Channel_P_81;
-			var F5jVxCxQt3xLUCamtMSge2 = __p_F5jVxCxQt3xLUCamtMSge2;
-			var UndoRedoControls_P_52 = global::_VL_Stride_Engine_.Stride.Input.EditMode.UndoRedoControls_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "F5yQdHwFk6vPSLcukOYsj1"));
-			__p_F5jVxCxQt3xLUCamtMSge2 = UndoRedoControls_P_52;
-			var IvIBA3r5YWLNxplYEOOG0R = __p_IvIBA3r5YWLNxplYEOOG0R;
-			var MonoFlop_56 = _CoreLibBasics_.Control.MonoFlop_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IvNGQ2x6FWWEiuxEUUSJ9Y"), _CoreLibBasics_.Animation.IClock._Operations_.CreateDefault());
-			__p_IvIBA3r5YWLNxplYEOOG0R = MonoFlop_56;
-			var BaadlUfBaHIM8IO2UrzVjV = __p_BaadlUfBaHIM8IO2UrzVjV;
-			var MonoFlop_55 = _CoreLibBasics_.Control.MonoFlop_P.Create(Output_0.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BapjyGsAtDZG3DV5QjpKaT"), _CoreLibBasics_.Animation.IClock._Operations_.CreateDefault());
-			__p_BaadlUfBaHIM8IO2UrzVjV = MonoFlop_55;
-			var Output_7 = __slot_BAPWN4a0EtTP6WcJdaHYDi = false;
-			var Output_8 = __slot_LbEzdTDHhiwM33LgI7HFrE = false;
+			var idleChannelNode = _VL_Reactive_.Reactive.Channel_P<System.Boolean>.Create<__AdaptiveImplementations__UFzEbZy7D3GNY8xnLUU17p>(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "B9dGujeB1tANMluh16HZeb"), false);
+			__p_B9dAvizC4oTMGbga03QGbx = idleChannelNode;
+			var oldUndoRedoControls = __p_F5jVxCxQt3xLUCamtMSge2;
+			var undoRedoControls = global::_VL_Stride_Engine_.Stride.Input.EditMode.UndoRedoControls_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "F5yQdHwFk6vPSLcukOYsj1"));
+			__p_F5jVxCxQt3xLUCamtMSge2 = undoRedoControls;
+			var oldRedoMonoFlop = __p_IvIBA3r5YWLNxplYEOOG0R;
+			var redoMonoFlop = _CoreLibBasics_.Control.MonoFlop_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "IvNGQ2x6FWWEiuxEUUSJ9Y"), _CoreLibBasics_.Animation.IClock._Operations_.CreateDefault());
+			__p_IvIBA3r5YWLNxplYEOOG0R = redoMonoFlop;
+			var oldUndoMonoFlop = __p_BaadlUfBaHIM8IO2UrzVjV;
+			var undoMonoFlop = _CoreLibBasics_.Control.MonoFlop_P.Create(context.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "BapjyGsAtDZG3DV5QjpKaT"), _CoreLibBasics_.Animation.IClock._Operations_.CreateDefault());
+			__p_BaadlUfBaHIM8IO2UrzVjV = undoMonoFlop;
+			var recentlyUndone = __slot_BAPWN4a0EtTP6WcJdaHYDi = false;
+			var recentlyRedone = __slot_LbEzdTDHhiwM33LgI7HFrE = false;
 			// Edit mode starts disabled.
-			var Output_9 = Enabled = false;
-			var CreateDefault_67 = _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>();
-			var Output_10 = Idle = CreateDefault_67;
+			var enabled = Enabled = false;
+			var idleChannel = _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>();
+			var idle = Idle = idleChannel;
 			// The cache and region start null. Update creates them on the first frame, which also
 			// makes the first frame attach to the scene.
-			var Output_11 = __cache_FFLPfomfrMFNZMAfrGt7oB = null;
-			var Output_12 = __customRegion_S7liOoFo0tIPMdilENYMRh = null;
+			var cache = __cache_FFLPfomfrMFNZMAfrGt7oB = null;
+			var customRegion = __customRegion_S7liOoFo0tIPMdilENYMRh = null;
 			return this;
 		}
 		
@@ -461,34 +461,34 @@ namespace _VL_Stride_Engine_.Stride.Input
 		[return:global::VL.Core.Import.Pin(IsState=true)]
 		public EditMode_C __CreateDefault__()
 		{
-			var Output_0 =  __pin_group_Child_In_VxopDffjG9uOMgubypvNJM = null;
-			var Output_1 =  __slot_BAPWN4a0EtTP6WcJdaHYDi = false;
-			var Output_2 =  __slot_LbEzdTDHhiwM33LgI7HFrE = false;
-			var Output_3 = Enabled = false;
-			var CreateDefault_19 = _VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::VL.Stride.Engine.EntityUtils.IPatchedEntity>();
-			var Output_4 = Patched_Entities = CreateDefault_19;
-			var CreateDefault_57 = _VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.CreateDefault<global::Stride.Engine.Entity>();
-			var Output_5 = Gizmos = CreateDefault_57;
-			var CreateDefault_24 = _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>();
-			var Output_6 = Idle = CreateDefault_24;
-			var Output_7 = __cache_FFLPfomfrMFNZMAfrGt7oB = null;
-			var CreateDefault_93 = _VL_Reactive_.Reactive.UndoRedo_C.CreateDefault();
-			var Output_8 = __p_E6XdRPLS0SeLp92a0fRMGl = CreateDefault_93;
-			var CreateDefault_81 = _VL_Reactive_.Reactive.Channel_P<System.Boolean>.CreateDefault<__AdaptiveImplementations__UFzEbZy7D3GNY8xnLUU17p>();
-			var Output_9 = __p_B9dAvizC4oTMGbga03QGbx = CreateDefault_81;
-			var CreateDefault_87 = _CoreLibBasics_.Control.Do_P.CreateDefault();
-			var Output_10 = __p_S7liOoFo0tIPMdilENYMRh = CreateDefault_87;
-			var Output_11 = __customRegion_S7liOoFo0tIPMdilENYMRh = null;
-			var CreateDefault_38 = Group_Spectral_P.CreateDefault();
-			var Output_12 = __p_H7pfXiWXpYtPLp2OvVQ7dK = CreateDefault_38;
-			var CreateDefault_52 = _VL_Stride_Engine_.Stride.Input.EditMode.UndoRedoControls_P.CreateDefault();
-			var Output_13 = __p_F5jVxCxQt3xLUCamtMSge2 = CreateDefault_52;
-			var CreateDefault_20 = RootScene_P.CreateDefault();
-			var Output_14 = __p_VxopDffjG9uOMgubypvNJM = CreateDefault_20;
-			var CreateDefault_55 = _CoreLibBasics_.Control.MonoFlop_P.CreateDefault();
-			var Output_15 = __p_BaadlUfBaHIM8IO2UrzVjV = CreateDefault_55;
-			var CreateDefault_56 = _CoreLibBasics_.Control.MonoFlop_P.CreateDefault();
-			var Output_16 = __p_IvIBA3r5YWLNxplYEOOG0R = CreateDefault_56;
+			var childPinGroup =  __pin_group_Child_In_VxopDffjG9uOMgubypvNJM = null;
+			var recentlyUndone =  __slot_BAPWN4a0EtTP6WcJdaHYDi = false;
+			var recentlyRedone =  __slot_LbEzdTDHhiwM33LgI7HFrE = false;
+			var enabled = Enabled = false;
+			var defaultPatchedEntities = _VL_Collections_.Collections.Mutable.MutableList._Operations_.CreateDefault<global::VL.Stride.Engine.EntityUtils.IPatchedEntity>();
+			var patchedEntities = Patched_Entities = defaultPatchedEntities;
+			var defaultGizmos = _VL_Collections_.Collections.Builder.SpreadBuilder._Operations_.CreateDefault<global::Stride.Engine.Entity>();
+			var gizmos = Gizmos = defaultGizmos;
+			var defaultIdleChannel = _VL_Reactive_.Reactive.Channel._Operations_.CreateDefault<System.Boolean>();
+			var idle = Idle = defaultIdleChannel;
+			var cache = __cache_FFLPfomfrMFNZMAfrGt7oB = null;
+			var defaultUndoRedo = _VL_Reactive_.Reactive.UndoRedo_C.CreateDefault();
+			var undoRedo = __p_E6XdRPLS0SeLp92a0fRMGl = defaultUndoRedo;
+			var defaultIdleChannelNode = _VL_Reactive_.Reactive.Channel_P<System.Boolean>.CreateDefault<__AdaptiveImplementations__UFzEbZy7D3GNY8xnLUU17p>();
+			var idleChannelNode = __p_B9dAvizC4oTMGbga03QGbx = defaultIdleChannelNode;
+			var defaultDoRegion = _CoreLibBasics_.Control.Do_P.CreateDefault();
+			var doRegion = __p_S7liOoFo0tIPMdilENYMRh = defaultDoRegion;
+			var customRegion = __customRegion_S7liOoFo0tIPMdilENYMRh = null;
+			var defaultGizmoGroup = Group_Spectral_P.CreateDefault();
+			var gizmoGroup = __p_H7pfXiWXpYtPLp2OvVQ7dK = defaultGizmoGroup;
+			var defaultUndoRedoControls = _VL_Stride_Engine_.Stride.Input.EditMode.UndoRedoControls_P.CreateDefault();
+			var undoRedoControls = __p_F5jVxCxQt3xLUCamtMSge2 = defaultUndoRedoControls;
+			var defaultRootSceneNode = RootScene_P.CreateDefault();
+			var rootSceneNode = __p_VxopDffjG9uOMgubypvNJM = defaultRootSceneNode;
+			var defaultUndoMonoFlop = _CoreLibBasics_.Control.MonoFlop_P.CreateDefault();
+			var undoMonoFlop = __p_BaadlUfBaHIM8IO2UrzVjV = defaultUndoMonoFlop;
+			var defaultRedoMonoFlop = _CoreLibBasics_.Control.MonoFlop_P.CreateDefault();
+			var redoMonoFlop = __p_IvIBA3r5YWLNxplYEOOG0R = defaultRedoMonoFlop;
 			return this;
 		}
 		
