@@ -43,12 +43,12 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             var @__context__ = __GetContext__();
             // The Changed node is updated every call, even with no rebuild, so its last seen value
             // stays current and a later data change is detected against it.
-            var _shoveledVariable1_ = this.Changed.Update(Initial_Data_In, out bool changed, out bool hasChanged);
+            var changedNode = this.Changed.Update(Initial_Data_In, out bool changed, out bool hasChanged);
             // Combining the data change with the option lets callers keep a texture stable while
             // data varies.
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(changed, Recreate_On_Inital_Data_Change_In, out var _GeneratedFuse47_);
-            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(_GeneratedFuse47_, Recreate_In, out var _recreate_);
-            var _recreate_hasChanged = false;
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(changed, Recreate_On_Inital_Data_Change_In, out var recreateOnDataChange);
+            global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recreateOnDataChange, Recreate_In, out var _recreate_);
+            var disposeOutputs = false;
             // The cache field is null after Create and CreateDefault, so the first call starts
             // with an empty cache whose texture output is null.
             var _cache_ = this.__cache_OJhn57N6IPmMIqKac0zG4f ?? new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat), global::System.ValueTuple<global::Stride.Graphics.Texture>>(global::System.ValueTuple.Create<global::Stride.Graphics.Texture>((global::Stride.Graphics.Texture)null));
@@ -62,7 +62,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 // This flag is set false just above and nothing in the method sets it true, so
                 // outputs are never disposed here; replacement goes through the cache Update call
                 // with the same flag.
-                if (_recreate_hasChanged)
+                if (disposeOutputs)
                 {
                     _cache_.DisposeOutputs();
                 }
@@ -74,74 +74,74 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 if (_state_ is null)
                 {
                     _state_ = new TextureState();
-                    var _GeneratedFuse48_ = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "Texture", "Stride.Graphics.Advanced");
-                    _state_.TextureNode = _GeneratedFuse48_;
-                    var _GeneratedFuse51_ = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "TextureDescription", "Stride.Graphics.Advanced");
-                    _state_.TextureDescriptionNode = _GeneratedFuse51_;
-                    var _GeneratedFuse52_ = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "TextureViewDescription", "Stride.Graphics.Advanced");
-                    _state_.TextureViewNode = _GeneratedFuse52_;
-                    var _GeneratedFuse53_ = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>.Create(__context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Q3eSDJBTII1FSL9wfLsafc", 339412u));
-                    _state_.Data = _GeneratedFuse53_;
-                    var _GeneratedFuse54_ = global::_VL_Collections_.Collections.Mutable.MutableArray.FromValue_OH4TKYsSUseQU3JpOZF4kZ<global::VL.Stride.Graphics.IGraphicsDataProvider>.Create(__context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "TXwtk9SsvmNCqOlN25FEZR", 339454u));
-                    _state_.GraphicsProviders = _GeneratedFuse54_;
+                    var textureNode = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "Texture", "Stride.Graphics.Advanced");
+                    _state_.TextureNode = textureNode;
+                    var textureDescriptionNode = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "TextureDescription", "Stride.Graphics.Advanced");
+                    _state_.TextureDescriptionNode = textureDescriptionNode;
+                    var textureViewNode = VL.AppServices.CompilationHelper.CreateNodeById(__context__, "TextureViewDescription", "Stride.Graphics.Advanced");
+                    _state_.TextureViewNode = textureViewNode;
+                    var graphicsDataNode = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>.Create(__context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Q3eSDJBTII1FSL9wfLsafc", 339412u));
+                    _state_.Data = graphicsDataNode;
+                    var graphicsProvidersNode = global::_VL_Collections_.Collections.Mutable.MutableArray.FromValue_OH4TKYsSUseQU3JpOZF4kZ<global::VL.Stride.Graphics.IGraphicsDataProvider>.Create(__context__.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "TXwtk9SsvmNCqOlN25FEZR", 339454u));
+                    _state_.GraphicsProviders = graphicsProvidersNode;
                 }
 
                 // Dimension and usage come from the static slots, Texture3D and Immutable; an
                 // immutable texture takes its contents only at creation, which is why data changes
                 // need a rebuild.
-                var _GeneratedFuse55_ = global::_VL_Stride_Graphics_.Stride.Textures.ImmutableTexture3D_Jr9H2SgSxNyP6XV3v0LHLg<T>.DefaultDimension;
-                var _GeneratedFuse56_ = global::_VL_Stride_Graphics_.Stride.Textures.ImmutableTexture3D_Jr9H2SgSxNyP6XV3v0LHLg<T>.DefaultUsage;
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[0], ref _GeneratedFuse55_);
+                var dimension = global::_VL_Stride_Graphics_.Stride.Textures.ImmutableTexture3D_Jr9H2SgSxNyP6XV3v0LHLg<T>.DefaultDimension;
+                var defaultUsage = global::_VL_Stride_Graphics_.Stride.Textures.ImmutableTexture3D_Jr9H2SgSxNyP6XV3v0LHLg<T>.DefaultUsage;
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[0], ref dimension);
                 global::_CoreLibBasics_.Primitive.Int3._Operations_.Split(Size_In, out int x, out int y, out int z);
                 // Each axis goes through EnsureOne before being written, so a zero size on any
                 // axis still gives a description the texture node can take.
-                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(x, out int _EnsureOne_);
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[1], ref _EnsureOne_);
-                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(y, out int _EnsureOne_1);
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[2], ref _EnsureOne_1);
-                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(z, out int _EnsureOne_2);
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[3], ref _EnsureOne_2);
+                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(x, out int width);
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[1], ref width);
+                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(y, out int height);
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[2], ref height);
+                global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(z, out int depth);
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[3], ref depth);
                 {
-                    var _vl_sis_output_of_PixelFormat_1 = Format_In;
+                    var descriptionFormat = Format_In;
                     // Format goes to both the description and the view description so the texture
                     // and its view use the same pixel format.
-                    VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[6], ref _vl_sis_output_of_PixelFormat_1);
+                    VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[6], ref descriptionFormat);
                 }
 
-                var _GeneratedFuse39_ = _GeneratedFuse56_;
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[8], ref _GeneratedFuse39_);
+                var usage = defaultUsage;
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureDescriptionNode.Inputs[8], ref usage);
                 global::VL.AppServices.CompilationHelper.ReadPin(_state_.TextureDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureDescription textureDescription);
-                var _GeneratedFuse57_ = textureDescription;
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[0], ref _GeneratedFuse57_);
+                var descriptionInput = textureDescription;
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[0], ref descriptionInput);
                 {
-                    var _vl_sis_output_of_PixelFormat_2 = Format_In;
-                    VL.AppServices.CompilationHelper.WritePin(_state_.TextureViewNode.Inputs[0], ref _vl_sis_output_of_PixelFormat_2);
+                    var viewFormat = Format_In;
+                    VL.AppServices.CompilationHelper.WritePin(_state_.TextureViewNode.Inputs[0], ref viewFormat);
                 }
 
                 VL.AppServices.CompilationHelper.ReadPin(_state_.TextureViewNode.Outputs[0], out global::Stride.Graphics.TextureViewDescription textureViewDescription);
-                var _GeneratedFuse58_ = textureViewDescription;
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[1], ref _GeneratedFuse58_);
-                var _GeneratedFuse59_ = 0;
-                var _GeneratedFuse60_ = false;
-                var _GeneratedFuse61_ = 1;
-                var _GeneratedFuse62_ = _state_.Data;
+                var viewDescriptionInput = textureViewDescription;
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[1], ref viewDescriptionInput);
+                var offsetInBytes = 0;
+                var forceSetInput = false;
+                var setInitialData = 1;
+                var dataWithInput = _state_.Data;
                 // This constant is always 1, so the initial data is set on every rebuild.
-                if (_GeneratedFuse61_ != 0)
+                if (setInitialData != 0)
                 {
-                    _GeneratedFuse62_ = _state_.Data.SetInput<AdM>(Initial_Data_In, _GeneratedFuse59_, _GeneratedFuse60_);
+                    dataWithInput = _state_.Data.SetInput<AdM>(Initial_Data_In, offsetInBytes, forceSetInput);
                 }
 
-                var _data_ = _GeneratedFuse62_.Update(out global::VL.Stride.Graphics.IGraphicsDataProvider graphicsData);
-                var _GeneratedFuse64_ = false;
+                var _data_ = dataWithInput.Update(out global::VL.Stride.Graphics.IGraphicsDataProvider graphicsData);
+                var providersChanged = false;
                 // The single data provider is wrapped into an array because the texture node takes
                 // a list of providers.
-                var _dataArray_ = _state_.GraphicsProviders.Update(graphicsData, _GeneratedFuse64_, out global::VL.Stride.Graphics.IGraphicsDataProvider[] dataArray);
+                var _dataArray_ = _state_.GraphicsProviders.Update(graphicsData, providersChanged, out global::VL.Stride.Graphics.IGraphicsDataProvider[] dataArray);
                 VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[2], ref dataArray);
                 // Data is uploaded at creation only when a rebuild was requested, by data change
                 // with the option on or by Recreate; a rebuild caused only by a size or format
                 // change writes false here.
-                global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(_GeneratedFuse47_, Recreate_In, out var _SetDataOnCreate_input_);
-                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[3], ref _SetDataOnCreate_input_);
+                global::_CoreLibBasics_.Primitive.Boolean._Operations_.OR(recreateOnDataChange, Recreate_In, out var recreateTexture);
+                VL.AppServices.CompilationHelper.WritePin(_state_.TextureNode.Inputs[3], ref recreateTexture);
                 {
                     global::VL.AppServices.CompilationHelper.ReadPin(_state_.TextureNode.Outputs[0], out global::Stride.Graphics.Texture texture);
                     // In an immutable context the state is copied before assignment so earlier
@@ -174,18 +174,18 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                     _cacheOutput_ = global::System.ValueTuple.Create<global::Stride.Graphics.Texture>(texture);
                     // The cache stores the new key, the node state and the texture together, so
                     // the next call compares against this size and format.
-                    _cache_ = _cache_.Update(_cacheInput_, @__context__.IsImmutable, _recreate_hasChanged, (object)_state_, _cacheOutput_);
+                    _cache_ = _cache_.Update(_cacheInput_, @__context__.IsImmutable, disposeOutputs, (object)_state_, _cacheOutput_);
                 }
             }
             else
             {
                 // Without a rebuild the cache keeps its previous texture, and the output below
                 // returns that one unchanged.
-                _cache_.Update(_cacheInput_, @__context__.IsImmutable, _recreate_hasChanged);
+                _cache_.Update(_cacheInput_, @__context__.IsImmutable, disposeOutputs);
             }
 
-            var _GeneratedFuse63_ = _cacheOutput_.Item1;
-            Output_Out = _GeneratedFuse63_;
+            var outputTexture = _cacheOutput_.Item1;
+            Output_Out = outputTexture;
             // Has Changed reports a rebuild, not a data change; with Recreate On Initial Data
             // Change off, new data leaves it false.
             Has_Changed_Out = _recalculate_;
@@ -194,19 +194,19 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // instance only when Changed or the cache differ.
             if (this.__GetContext__().IsImmutable)
             {
-                if (global::System.Collections.Generic.EqualityComparer<_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<T>>.Default.Equals(_shoveledVariable1_, this.Changed) && global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat), global::System.ValueTuple<global::Stride.Graphics.Texture>>>.Default.Equals(_cache_, this.__cache_OJhn57N6IPmMIqKac0zG4f))
+                if (global::System.Collections.Generic.EqualityComparer<_CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<T>>.Default.Equals(changedNode, this.Changed) && global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Int3, global::Stride.Graphics.PixelFormat), global::System.ValueTuple<global::Stride.Graphics.Texture>>>.Default.Equals(_cache_, this.__cache_OJhn57N6IPmMIqKac0zG4f))
                 {
                 }
                 else
                 {
                     _this_ = new ImmutableTexture3D_Jr9H2SgSxNyP6XV3v0LHLg<T>(this);
-                    _this_.Changed = _shoveledVariable1_;
+                    _this_.Changed = changedNode;
                     _this_.__cache_OJhn57N6IPmMIqKac0zG4f = _cache_;
                 }
             }
             else
             {
-                this.Changed = _shoveledVariable1_;
+                this.Changed = changedNode;
                 this.__cache_OJhn57N6IPmMIqKac0zG4f = _cache_;
             }
 
@@ -222,11 +222,11 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // fail with an exception instead of overflowing.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var _childContext_ = Node_Context.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "UXjq3ei1c48FP6OxN8rwjU", 339608u);
-            var @SetDataOnCreate_ = true;
-            // SetDataOnCreate true is passed to the Changed node at creation.
-            var _GeneratedFuse38_ = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<T>.Create<AdM>(_childContext_, @SetDataOnCreate_);
+            var changedOnCreate = true;
+            // changedOnCreate true is passed to the Changed node at creation.
+            var changedNode = _CoreLibBasics_.Control.Changed_A8JGbead2bxNdnPybiEqVS<T>.Create<AdM>(_childContext_, changedOnCreate);
             var _this_ = this;
-            _this_.Changed = _GeneratedFuse38_;
+            _this_.Changed = changedNode;
             _this_.__cache_OJhn57N6IPmMIqKac0zG4f = null;
             return _this_;
         }
