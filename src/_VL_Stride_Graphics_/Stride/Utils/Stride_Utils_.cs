@@ -48,9 +48,9 @@ namespace _VL_Stride_Graphics_.Stride.Utils
 
             // GetResource returns the possibly new state of the Using node and hands out the
             // device it holds; the out value goes straight to the Output pin.
-            var __result__0 = __p_Bbfv58zUUhvOHxuyclPVuP.GetResource(out var __g__0);
+            var usingNode = __p_Bbfv58zUUhvOHxuyclPVuP.GetResource(out var device);
 
-            Output_Out = __g__0;
+            Output_Out = device;
 
 
             var __this__ = this;
@@ -61,20 +61,20 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             {
                 __this__ = System.Collections.Generic.EqualityComparer<
                                _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<
-                                   global::Stride.Graphics.GraphicsDevice>>.Default.Equals(__result__0,
+                                   global::Stride.Graphics.GraphicsDevice>>.Default.Equals(usingNode,
                         __p_Bbfv58zUUhvOHxuyclPVuP)
                                ? __this__
                                : new
                                      GraphicsDevice_V0mXf77TurpOVQNzgviejb(this)
                                  {
-                                     __p_Bbfv58zUUhvOHxuyclPVuP = __result__0
+                                     __p_Bbfv58zUUhvOHxuyclPVuP = usingNode
                                  };
             }
             else
             {
                 // In a mutable context the new state simply replaces the field and the same
                 // instance is returned.
-                __p_Bbfv58zUUhvOHxuyclPVuP = __result__0;
+                __p_Bbfv58zUUhvOHxuyclPVuP = usingNode;
             }
 
             return __this__;
@@ -90,29 +90,29 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             // GraphicsDevice node inside its own __Create__), so deep patches throw
             // InsufficientExecutionStackException here instead of overflowing the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __local__Node_Context_In = Node_Context_In;
-            var __local__p_Bbfv58zUUhvOHxuyclPVuP = VL.Stride.Resources.GetDeviceProvider(Node_Context_In);
+            var nodeContext = Node_Context_In;
+            var deviceProvider = VL.Stride.Resources.GetDeviceProvider(Node_Context_In);
             // The Using (Process) node gets its own sub-context keyed by document id, element id
             // and tracing id, so it has a stable identity apart from this node's own context.
-            var __result__0 = _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<global::Stride.Graphics.GraphicsDevice>
+            var createdUsingNode = _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<global::Stride.Graphics.GraphicsDevice>
                                                  .Create(
-                                                      __local__Node_Context_In.CreateSubContext(
+                                                      nodeContext.CreateSubContext(
                                                            "Dky5PMnuvcKN4CxmfNs7Uv", "Bbzi64cWJteYXqyrawOWqZ",
                                                            349422u));
             // Enabled is fixed to true, so the provider is always handed to the Using node once at
             // creation; the branch below never skips.
-            var __local__Enabled = true;
-            var __result__1 = __result__0;
-            if (__local__Enabled)
+            var enabled = true;
+            var usingNode = createdUsingNode;
+            if (enabled)
             {
                 // Update may return a different Using instance than it was called on; the returned
                 // one must be the one stored, or the field would keep a stale state.
-                __result__1 = __result__0.Update(__local__p_Bbfv58zUUhvOHxuyclPVuP);
+                usingNode = createdUsingNode.Update(deviceProvider);
             }
             var __this__ = this;
             // The field is written only after the Using node is fully set up, so a failure above
             // leaves it unassigned rather than half-initialised.
-            __p_Bbfv58zUUhvOHxuyclPVuP = __result__1;
+            __p_Bbfv58zUUhvOHxuyclPVuP = usingNode;
             return __this__;
         }
 
@@ -120,7 +120,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public GraphicsDevice_V0mXf77TurpOVQNzgviejb __CreateDefault__()
         {
-            var __local__Node_Context_In = VL.Core.NodeContext.Default;
+            var nodeContext = VL.Core.NodeContext.Default;
             var __this__ = this;
             // The default instance has no node context to resolve a device provider from, so its
             // Using node is left in its own default state and no provider is ever connected to it.
@@ -158,7 +158,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             // Explicit IDisposable.Dispose can be called from outside the runtime's own update
             // loop, where no service registry is current; this makes the node's own registry
             // current only for the duration of the call, then restores the previous state.
-            using (var s = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var registry = __GetServiceRegistry__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -273,9 +273,9 @@ namespace _VL_Stride_Graphics_.Stride.Utils
 
             // Same pattern as the device node: the Using node yields its new state and the current
             // graphics context in one call.
-            var __result__0 = __p_Dl49sO7pvigQdBMKCSIKzl.GetResource(out var __g__0);
+            var usingNode = __p_Dl49sO7pvigQdBMKCSIKzl.GetResource(out var graphicsContext);
 
-            Output_Out = __g__0;
+            Output_Out = graphicsContext;
 
 
             var __this__ = this;
@@ -285,18 +285,18 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             {
                 __this__ = System.Collections.Generic.EqualityComparer<
                                _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<
-                                   global::Stride.Graphics.GraphicsContext>>.Default.Equals(__result__0,
+                                   global::Stride.Graphics.GraphicsContext>>.Default.Equals(usingNode,
                         __p_Dl49sO7pvigQdBMKCSIKzl)
                                ? __this__
                                : new
                                      GraphicsContext_LZGVLOdpi83QS6XklGOZVK(this)
                                  {
-                                     __p_Dl49sO7pvigQdBMKCSIKzl = __result__0
+                                     __p_Dl49sO7pvigQdBMKCSIKzl = usingNode
                                  };
             }
             else
             {
-                __p_Dl49sO7pvigQdBMKCSIKzl = __result__0;
+                __p_Dl49sO7pvigQdBMKCSIKzl = usingNode;
             }
 
             return __this__;
@@ -309,25 +309,25 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             VL.Core.NodeContext Node_Context_In)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __local__Node_Context_In = Node_Context_In;
+            var nodeContext = Node_Context_In;
             // The provider comes from the node context, so each patch location resolves the
             // graphics context belonging to its own host.
-            var __local__p_Dl49sO7pvigQdBMKCSIKzl = VL.Stride.Resources.GetGraphicsContextProvider(Node_Context_In);
-            var __result__0 = _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<
+            var graphicsContextProvider = VL.Stride.Resources.GetGraphicsContextProvider(Node_Context_In);
+            var createdUsingNode = _CoreLibBasics_.System.Resources.Using_Process_MCPOIRh2AQkOT4VzsU5rcr<
                                                   global::Stride.Graphics.GraphicsContext>.Create(
-                                                      __local__Node_Context_In.CreateSubContext(
+                                                      nodeContext.CreateSubContext(
                                                            "Dky5PMnuvcKN4CxmfNs7Uv", "Dl14cZ1ogopUrCIVVNPXel",
                                                            349581u));
-            var __local__Enabled = true;
-            var __result__1 = __result__0;
-            if (__local__Enabled)
+            var enabled = true;
+            var usingNode = createdUsingNode;
+            if (enabled)
             {
                 // As in the device node, the state returned by Update replaces the original Using
                 // instance.
-                __result__1 = __result__0.Update(__local__p_Dl49sO7pvigQdBMKCSIKzl);
+                usingNode = createdUsingNode.Update(graphicsContextProvider);
             }
             var __this__ = this;
-            __p_Dl49sO7pvigQdBMKCSIKzl = __result__1;
+            __p_Dl49sO7pvigQdBMKCSIKzl = usingNode;
             return __this__;
         }
 
@@ -335,7 +335,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public GraphicsContext_LZGVLOdpi83QS6XklGOZVK __CreateDefault__()
         {
-            var __local__Node_Context_In = VL.Core.NodeContext.Default;
+            var nodeContext = VL.Core.NodeContext.Default;
             var __this__ = this;
             // Without a node context no provider is available, so the default instance only holds
             // an unconnected Using node.
@@ -370,7 +370,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
         {
             // Makes this node's service registry current during an external dispose call if none
             // is set.
-            using (var s = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var registry = __GetServiceRegistry__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -478,33 +478,33 @@ namespace _VL_Stride_Graphics_.Stride.Utils
 
             // The nested GraphicsDevice node is stepped every frame, both to get the current
             // device and because its returned state must be stored below.
-            var __result__0 = __p_OpFbWMMY5kyOje2CagHayh.Update(out var __g__0);
+            var deviceNode = __p_OpFbWMMY5kyOje2CagHayh.Update(out var device);
             // The target color space is read from the device each update, so a change of device
             // color space takes effect on the next frame without recreating this node.
-            var __local__p_SHfF9OfV3yGQWYXcraiMu7 = __g__0.ColorSpace;
+            var colorSpace = device.ColorSpace;
             // The input is converted into the device color space; when the input is already in
             // that space the color should pass through unchanged.
-            var __result__1 =
+            var convertedColor =
                 global::Stride.Graphics.ColorExtensions.ToColorSpace(Input_In,
-                     __local__p_SHfF9OfV3yGQWYXcraiMu7);
-            Output_Out = __result__1;
+                     colorSpace);
+            Output_Out = convertedColor;
             var __this__ = this;
             // The state that matters here is the nested GraphicsDevice node; a copy is made only
             // when its returned instance differs from the stored one.
             if (__GetContext__().IsImmutable)
             {
                 __this__ = System.Collections.Generic.EqualityComparer<GraphicsDevice_V0mXf77TurpOVQNzgviejb>.Default
-                                 .Equals(__result__0, __p_OpFbWMMY5kyOje2CagHayh)
+                                 .Equals(deviceNode, __p_OpFbWMMY5kyOje2CagHayh)
                                ? __this__
                                : new
                                      ToDeviceColorSpace_SUf2hZhJxjcNpRebjx40WD(this)
                                  {
-                                     __p_OpFbWMMY5kyOje2CagHayh = __result__0
+                                     __p_OpFbWMMY5kyOje2CagHayh = deviceNode
                                  };
             }
             else
             {
-                __p_OpFbWMMY5kyOje2CagHayh = __result__0;
+                __p_OpFbWMMY5kyOje2CagHayh = deviceNode;
             }
 
             return __this__;
@@ -517,14 +517,14 @@ namespace _VL_Stride_Graphics_.Stride.Utils
             VL.Core.NodeContext Node_Context)
         {
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __local__Node_Context = Node_Context;
+            var nodeContext = Node_Context;
             // The device node is created with its own sub-context so its Using node, and therefore
             // its hold on the device, is tied to this node's lifetime.
-            var __result__0 = GraphicsDevice_V0mXf77TurpOVQNzgviejb
-                              .Create(__local__Node_Context.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv",
+            var deviceNode = GraphicsDevice_V0mXf77TurpOVQNzgviejb
+                              .Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv",
                                    "OpKiLXUA4qoThm5GvzAwvr", 349622u));
             var __this__ = this;
-            __p_OpFbWMMY5kyOje2CagHayh = __result__0;
+            __p_OpFbWMMY5kyOje2CagHayh = deviceNode;
             return __this__;
         }
 
@@ -532,7 +532,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public ToDeviceColorSpace_SUf2hZhJxjcNpRebjx40WD __CreateDefault__()
         {
-            var __local__Node_Context = VL.Core.NodeContext.Default;
+            var nodeContext = VL.Core.NodeContext.Default;
             var __this__ = this;
             // The default instance nests a default GraphicsDevice node, which holds no provider.
             __p_OpFbWMMY5kyOje2CagHayh = GraphicsDevice_V0mXf77TurpOVQNzgviejb.CreateDefault();
@@ -561,7 +561,7 @@ namespace _VL_Stride_Graphics_.Stride.Utils
 
         void System.IDisposable.Dispose()
         {
-            using (var s = __GetServiceRegistry__().MakeCurrentIfNone())
+            using (var registry = __GetServiceRegistry__().MakeCurrentIfNone())
             {
                 Dispose();
             }
