@@ -30,8 +30,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             [VL.Core.Import.Pin(Name = "Node Context", Visibility=VL.Model.PinVisibility.Hidden)] VL.Core.NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "Eqai3Dyx1EXEz4ZW2AaxEU");
-            var __ = new DynamicTexture1D_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return __.__Create__(Node_Context);
+            var instance = new DynamicTexture1D_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [global::System.ThreadStatic]
@@ -51,9 +51,9 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 return VL.AppServices.CompilationHelper.ReportRecursive(existing);
             try
             {
-                var __ = new DynamicTexture1D_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "Eqai3Dyx1EXEz4ZW2AaxEU"), VL.Core.PatchedObject.NewIdentity());
-                __instanceBeingConstructed__ = __;
-                return __.__CreateDefault__();
+                var instance = new DynamicTexture1D_P(VL.Core.NodeContext.CurrentRoot.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "Eqai3Dyx1EXEz4ZW2AaxEU"), VL.Core.PatchedObject.NewIdentity());
+                __instanceBeingConstructed__ = instance;
+                return instance.__CreateDefault__();
             }
             finally
             {
@@ -77,24 +77,24 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             [VL.Core.Import.Pin(Name = "Has Changed")] out bool Has_Changed_Out)
             where AdM: struct,_VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<T>
         {
-            var nc_19 = base.__GetContext__();
-            VL.Stride.Graphics.IGraphicsDataProvider Output_3;
+            var nodeContext = base.__GetContext__();
+            VL.Stride.Graphics.IGraphicsDataProvider dataProvider;
             T data = Input_In;
             _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P graphicsData = __p_TRDtXEFQL37LZUtjTtKtZO;
             int inputIndex = 0;
             // The input is always slot zero of the graphics data provider; SetData later reads the
             // provider produced here.
             graphicsData = graphicsData.SetInput<T, AdM>(data, inputIndex);
-            graphicsData = graphicsData.Update(out Output_3);
+            graphicsData = graphicsData.Update(out dataProvider);
 
             object inputObject;
             _CoreLibBasics_.Primitive.Object._Operations_.AsObject<T>((Input_In), out inputObject);
             bool isAssigned, isEmpty;
             _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out isAssigned, out isEmpty);
-            bool Output_9;
+            bool applyData;
             // Data is uploaded only when the input is assigned and Apply is on; an unassigned
             // input never triggers an upload, regardless of Apply.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, Apply_In, out Output_9);
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, Apply_In, out applyData);
             int size = Size_In;
             global::Stride.Graphics.PixelFormat format = Format_In;
             bool recreateTexture = Recreate_In;
@@ -121,24 +121,24 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                     cache.DisposeOutputs();
                 // The child node state survives across rebuilds: it is restored from the cache
                 // when present, and the three child nodes are created only the first time.
-                var state = VL.AppServices.CompilationHelper.Restore<__BV8AChOe1ZSOX4CejSHJyb>(cache.State, nc_19);
+                var state = VL.AppServices.CompilationHelper.Restore<__BV8AChOe1ZSOX4CejSHJyb>(cache.State, nodeContext);
                 if (state is null)
                 {
                     state = new __BV8AChOe1ZSOX4CejSHJyb();
                     // Create all child nodes so that we can later just update them
                     {
                         var node = state.__p_SBaaewfxzz4LWB1XC6qp2G;
-                        node = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "SBaaewfxzz4LWB1XC6qp2G"), "Texture", "Stride.Graphics.Advanced");
+                        node = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "SBaaewfxzz4LWB1XC6qp2G"), "Texture", "Stride.Graphics.Advanced");
                         state.__p_SBaaewfxzz4LWB1XC6qp2G = node;
                     }
                     {
                         var node = state.__p_Lzd41AVhsAQMzvGoTi3k28;
-                        node = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Lzv12LTiuCYUmjRwDx2y82"), "TextureDescription", "Stride.Graphics.Advanced");
+                        node = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Lzv12LTiuCYUmjRwDx2y82"), "TextureDescription", "Stride.Graphics.Advanced");
                         state.__p_Lzd41AVhsAQMzvGoTi3k28 = node;
                     }
                     {
                         var node = state.__p_JODT535T3z9PEVe2rC9QHT;
-                        node = VL.AppServices.CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JOAN306K4q9CJLu0cH6ZLW"), "TextureViewDescription", "Stride.Graphics.Advanced");
+                        node = VL.AppServices.CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JOAN306K4q9CJLu0cH6ZLW"), "TextureViewDescription", "Stride.Graphics.Advanced");
                         state.__p_JODT535T3z9PEVe2rC9QHT = node;
                     }
                 }
@@ -191,7 +191,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 // For an immutable context the state is only copied when a child node reference
                 // actually changed; otherwise the same state object is kept. A mutable context
                 // updates it in place.
-                if (nc_19.IsImmutable)
+                if (nodeContext.IsImmutable)
                 {
                     if (global::System.Object.Equals(descriptionNode, state.__p_Lzd41AVhsAQMzvGoTi3k28) && global::System.Object.Equals(textureNode, state.__p_SBaaewfxzz4LWB1XC6qp2G) && global::System.Object.Equals(viewDescriptionNode, state.__p_JODT535T3z9PEVe2rC9QHT))
                     {
@@ -217,13 +217,13 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 // rebuild, the previous output tuple returned by cache.Outputs is reused
                 // unchanged.
                 cacheOutputs = System.ValueTuple.Create<global::Stride.Graphics.Texture>(texture);
-                cache = cache.Update(cacheInputs, nc_19.IsImmutable, disposeOutputs, state, cacheOutputs);
+                cache = cache.Update(cacheInputs, nodeContext.IsImmutable, disposeOutputs, state, cacheOutputs);
             }
             else
             {
-                cache.Update(cacheInputs, nc_19.IsImmutable, disposeOutputs);
+                cache.Update(cacheInputs, nodeContext.IsImmutable, disposeOutputs);
             }
-            var Input = cacheOutputs.Item1;
+            var cachedTexture = cacheOutputs.Item1;
             var tryState = __p_LssdMSA2ytGNCbj7uE61PX;
             var keepState = false;
             bool hasFailed;
@@ -241,7 +241,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                         {
                             var setDataState = new __Abp6vqw5TBBP1daTRELMdR();
                             var setData = setDataState.__p_MLzxgpGDBS7PCy8An1kD8I;
-                            setData = _VL_Stride_Graphics_.Stride.Textures.SetData_P.Create(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "MLsprcDEXD2WIk7Al6gS8S"));
+                            setData = _VL_Stride_Graphics_.Stride.Textures.SetData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "MLsprcDEXD2WIk7Al6gS8S"));
                             setDataState.__p_MLzxgpGDBS7PCy8An1kD8I = setData;
                             return setDataState;
                         }
@@ -253,17 +253,17 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                             // The second delegate restores the SetData state from the previous
                             // frame and runs the upload, returning the state together with the
                             // resulting texture.
-                            var setDataState = VL.AppServices.CompilationHelper.Restore<__Abp6vqw5TBBP1daTRELMdR>(previousState, nc_19);
+                            var setDataState = VL.AppServices.CompilationHelper.Restore<__Abp6vqw5TBBP1daTRELMdR>(previousState, nodeContext);
                             var setData = setDataState.__p_MLzxgpGDBS7PCy8An1kD8I;
                             int arraySlice = 0;
                             int mipLevel = 0;
                             global::Stride.Graphics.Texture updatedTexture;
                             // The upload always targets array slice 0 and mip level 0, and passing
                             // a null region means the whole texture is written.
-                            setData = setData.Update(Input, Output_3, arraySlice, mipLevel, default(global::Stride.Graphics.ResourceRegion?), Output_9, out updatedTexture);
+                            setData = setData.Update(cachedTexture, dataProvider, arraySlice, mipLevel, default(global::Stride.Graphics.ResourceRegion?), applyData, out updatedTexture);
 
                             global::Stride.Graphics.Texture result = updatedTexture;
-                            if (nc_19.IsImmutable)
+                            if (nodeContext.IsImmutable)
                             {
                                 if (global::System.Object.Equals(setData, setDataState.__p_MLzxgpGDBS7PCy8An1kD8I))
                                 {
@@ -283,30 +283,30 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                             return System.Tuple.Create<object, global::Stride.Graphics.Texture>(setDataState, result);
                         }
                     },
-                    Input,
+                    cachedTexture,
                     keepState,
                     out hasFailed,
                     out errorMessage);
             Output_Out = value;
             Has_Changed_Out = changed;
 
-            var __ = this;
+            var instance = this;
             // Same immutable-versus-mutable rule as above: a new node instance is returned only
             // when one of the three managed fields changed; otherwise this instance is reused or
             // updated in place.
-            if (nc_19.IsImmutable)
+            if (nodeContext.IsImmutable)
             {
                 if (global::System.Object.Equals(graphicsData, __p_TRDtXEFQL37LZUtjTtKtZO) && global::System.Object.Equals(cache, __cache_SdMV3GLX5k2QK237p5LP9M) && global::System.Object.Equals(tryState, __p_LssdMSA2ytGNCbj7uE61PX))
                 {
-                    __ = __;
+                    instance = instance;
                 }
                 else
                 {
-                    __ = new   DynamicTexture1D_P (this);
+                    instance = new   DynamicTexture1D_P (this);
                     
-                    __.__p_TRDtXEFQL37LZUtjTtKtZO = graphicsData;
-                    __.__cache_SdMV3GLX5k2QK237p5LP9M = cache;
-                    __.__p_LssdMSA2ytGNCbj7uE61PX = tryState;
+                    instance.__p_TRDtXEFQL37LZUtjTtKtZO = graphicsData;
+                    instance.__cache_SdMV3GLX5k2QK237p5LP9M = cache;
+                    instance.__p_LssdMSA2ytGNCbj7uE61PX = tryState;
                 }
             }
             else
@@ -315,7 +315,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 __cache_SdMV3GLX5k2QK237p5LP9M = cache;
                 __p_LssdMSA2ytGNCbj7uE61PX = tryState;
             }
-            return __;
+            return instance;
         }
         
         [VL.AppServices.CompilerServices.Element(DocumentId="Dky5PMnuvcKN4CxmfNs7Uv", PersistentId="T7geCASQJ5wMt8ArO7Ddey", IsAutoGenerated=true)]
@@ -331,13 +331,13 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         {
             // Guards against stack overflow when nested patches create each other deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var nc_19 = Node_Context;
-            _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P input;
+            var nodeContext = Node_Context;
+            _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P createdGraphicsData;
             {
                 var graphicsData = __p_TRDtXEFQL37LZUtjTtKtZO;
-                graphicsData = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "TRZsXIXSG94JALiwPjAhOA"));
+                graphicsData = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "TRZsXIXSG94JALiwPjAhOA"));
                 
-                input = graphicsData;
+                createdGraphicsData = graphicsData;
             }
 
             VL.Lib.Control.TryStateful<object> tryOutput;
@@ -347,25 +347,25 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 tryOutput = tryState;
             }
 
-            var __ = this;
-            __p_TRDtXEFQL37LZUtjTtKtZO = input;
+            var instance = this;
+            __p_TRDtXEFQL37LZUtjTtKtZO = createdGraphicsData;
             __p_LssdMSA2ytGNCbj7uE61PX = tryOutput;
             // The cache starts empty, so the first Update always builds a texture.
             __cache_SdMV3GLX5k2QK237p5LP9M = null;
-            return (__);
+            return (instance);
         }
         
         [VL.Core.Import.Smell(VL.Core.SymbolSmell.Hidden)]
         [return: VL.Core.Import.Pin(IsState = true)]
         public DynamicTexture1D_P __CreateDefault__()
         {
-            var @__ = this;
+            var instance = this;
             __p_TRDtXEFQL37LZUtjTtKtZO = _VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
             __cache_SdMV3GLX5k2QK237p5LP9M = null;
             // A default instance gets its own try state, like the one built by __Create__, since
             // Update uses the field without checking it.
             __p_LssdMSA2ytGNCbj7uE61PX = new VL.Lib.Control.TryStateful<object>();
-            return (@__);
+            return (instance);
         }
         
         public void Dispose()
@@ -456,7 +456,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         /// </summary>
         void global::System.IDisposable.Dispose()
         {
-            using(VL.Core.AppHost.Frame __ = this.__GetAppHost__().MakeCurrentIfNone())
+            using(VL.Core.AppHost.Frame frame = this.__GetAppHost__().MakeCurrentIfNone())
             {
                 Dispose();
             }
@@ -505,7 +505,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
          __cache_SdMV3GLX5k2QK237p5LP9M, VL.Lib.Control.TryStateful<object>
          __p_LssdMSA2ytGNCbj7uE61PX)
         {
-            var __ = this;
+            var instance = this;
             if (base.__GetContext__().IsImmutable)
             {
                 if (
@@ -513,15 +513,15 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 global::System.Object.Equals(__cache_SdMV3GLX5k2QK237p5LP9M, this.__cache_SdMV3GLX5k2QK237p5LP9M) && 
                 global::System.Object.Equals(__p_LssdMSA2ytGNCbj7uE61PX, this.__p_LssdMSA2ytGNCbj7uE61PX))
                 {
-                    __ = __;
+                    instance = instance;
                 }
                 else
                 {
-                    __ = new   DynamicTexture1D_P (this);
+                    instance = new   DynamicTexture1D_P (this);
                     
-                    __.__p_TRDtXEFQL37LZUtjTtKtZO = __p_TRDtXEFQL37LZUtjTtKtZO;
-                    __.__cache_SdMV3GLX5k2QK237p5LP9M = __cache_SdMV3GLX5k2QK237p5LP9M;
-                    __.__p_LssdMSA2ytGNCbj7uE61PX = __p_LssdMSA2ytGNCbj7uE61PX;
+                    instance.__p_TRDtXEFQL37LZUtjTtKtZO = __p_TRDtXEFQL37LZUtjTtKtZO;
+                    instance.__cache_SdMV3GLX5k2QK237p5LP9M = __cache_SdMV3GLX5k2QK237p5LP9M;
+                    instance.__p_LssdMSA2ytGNCbj7uE61PX = __p_LssdMSA2ytGNCbj7uE61PX;
                 }
             }
             else
@@ -530,7 +530,7 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 this.__cache_SdMV3GLX5k2QK237p5LP9M = __cache_SdMV3GLX5k2QK237p5LP9M;
                 this.__p_LssdMSA2ytGNCbj7uE61PX = __p_LssdMSA2ytGNCbj7uE61PX;
             }
-            return __;
+            return instance;
         }
         
        protected override object __ReadProperty__(string key)
