@@ -156,125 +156,125 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             )
             where AdM : struct, global::_VL_Stride_Graphics_.Stride.Utils.IAdaptiveSetGraphicsData<T>
         {
-            var nc_19 = __GetContext__();
+            var nodeContext = __GetContext__();
 
         
-            var _p_JXRbW0VSzRYM6yUlrQ851J = this.__p_JXRbW0VSzRYM6yUlrQ851J;
+            var graphicsData = this.__p_JXRbW0VSzRYM6yUlrQ851J;
             {
-                var by = Input_In;
+                var data = Input_In;
                 
                 // The input is handed to the graphics-data provider every frame, even when no
                 // upload happens, so the provider always reflects the latest Input.
-                _p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J.SetInput<T,AdM>(by, 0);
+                graphicsData = graphicsData.SetInput<T,AdM>(data, 0);
             }
-            _p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J.Update(out global::VL.Stride.Graphics.IGraphicsDataProvider _p_JXRbW0VSzRYM6yUlrQ851J_Output);
-            System.Boolean Output_9;
+            graphicsData = graphicsData.Update(out global::VL.Stride.Graphics.IGraphicsDataProvider dataProvider);
+            System.Boolean applyData;
             {
-                global::_CoreLibBasics_.Primitive.Object._Operations_.AsObject(Input_In, out var k5);
-                global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(k5, out var k6, out var k7);
+                global::_CoreLibBasics_.Primitive.Object._Operations_.AsObject(Input_In, out var inputObject);
+                global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out var isAssigned, out var isNotAssigned);
                 {
-                    var k8 = Apply_In;
+                    var apply = Apply_In;
                         
                     // Uploading is requested only when Input is assigned and Apply is true; a null
                     // Input never triggers SetData, whatever Apply says.
-                    global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(k6, k8, out Output_9);
+                    global::_CoreLibBasics_.Primitive.Boolean._Operations_.AND(isAssigned, apply, out applyData);
                 }
             }
-            var _cache_EAtaVfKpI3fMvbRg4OZiBD = this.__cache_EAtaVfKpI3fMvbRg4OZiBD;
-            if (_cache_EAtaVfKpI3fMvbRg4OZiBD is null)
-                _cache_EAtaVfKpI3fMvbRg4OZiBD = new CacheManager<ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>, ValueTuple<global::Stride.Graphics.Texture>>(ValueTuple.Create<global::Stride.Graphics.Texture>(null));
-            var _cache_EAtaVfKpI3fMvbRg4OZiBD_in = (Size_In, Format_In);
-            var _cache_EAtaVfKpI3fMvbRg4OZiBD_out = _cache_EAtaVfKpI3fMvbRg4OZiBD.Outputs;
+            var cache = this.__cache_EAtaVfKpI3fMvbRg4OZiBD;
+            if (cache is null)
+                cache = new CacheManager<ValueTuple<global::Stride.Core.Mathematics.Int2, global::Stride.Graphics.PixelFormat>, ValueTuple<global::Stride.Graphics.Texture>>(ValueTuple.Create<global::Stride.Graphics.Texture>(null));
+            var cacheInputs = (Size_In, Format_In);
+            var cacheOutputs = cache.Outputs;
             // Size and format are the only cache inputs; Recreate forces a rebuild even when both
             // are unchanged, and this flag is also what Has Changed reports for the frame.
-            var _cache_EAtaVfKpI3fMvbRg4OZiBD_changed = Recreate_In || _cache_EAtaVfKpI3fMvbRg4OZiBD.InputsChanged(_cache_EAtaVfKpI3fMvbRg4OZiBD_in);
-            if (_cache_EAtaVfKpI3fMvbRg4OZiBD_changed)
+            var changed = Recreate_In || cache.InputsChanged(cacheInputs);
+            if (changed)
             {
                 // Restore returns null on the first rebuild, and the three inner nodes are created
                 // only then; later rebuilds reuse them.
-                var __Texture_FBTBcF5kUXYP8w8PmiQBe4_state = CompilationHelper.Restore<__PWXkjZlkxTWLwVAvN9p4q7>(_cache_EAtaVfKpI3fMvbRg4OZiBD.State, nc_19);
-                if (__Texture_FBTBcF5kUXYP8w8PmiQBe4_state == null)
+                var textureState = CompilationHelper.Restore<__PWXkjZlkxTWLwVAvN9p4q7>(cache.State, nodeContext);
+                if (textureState == null)
                 {
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state = new __PWXkjZlkxTWLwVAvN9p4q7();
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FBTBcF5kUXYP8w8PmiQBe4 = CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "FBKQoY8zYUUL8n2YbnSKq7"), "Texture", "Stride.Graphics.Advanced");
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FI82sxGRPmjPTLjqai492C = CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "FI82sxGRPmjPTLjqai492C"), "TextureDescription", "Stride.Graphics.Advanced");
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_S68LQS3KdSYOetksgddUCM = CompilationHelper.CreateNodeById(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "S68LQS3KdSYOetksgddUCM"), "TextureViewDescription", "Stride.Graphics.Advanced");
+                    textureState = new __PWXkjZlkxTWLwVAvN9p4q7();
+                    textureState.__p_FBTBcF5kUXYP8w8PmiQBe4 = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "FBKQoY8zYUUL8n2YbnSKq7"), "Texture", "Stride.Graphics.Advanced");
+                    textureState.__p_FI82sxGRPmjPTLjqai492C = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "FI82sxGRPmjPTLjqai492C"), "TextureDescription", "Stride.Graphics.Advanced");
+                    textureState.__p_S68LQS3KdSYOetksgddUCM = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "S68LQS3KdSYOetksgddUCM"), "TextureViewDescription", "Stride.Graphics.Advanced");
                 }
-                global::Stride.Graphics.Texture _cache_EAtaVfKpI3fMvbRg4OZiBD_texture;
-                var _p_FI82sxGRPmjPTLjqai492C = __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FI82sxGRPmjPTLjqai492C;
-                var _p_FBTBcF5kUXYP8w8PmiQBe4 = __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FBTBcF5kUXYP8w8PmiQBe4;
-                var _p_S68LQS3KdSYOetksgddUCM = __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_S68LQS3KdSYOetksgddUCM;
+                global::Stride.Graphics.Texture builtTexture;
+                var descriptionNode = textureState.__p_FI82sxGRPmjPTLjqai492C;
+                var textureNode = textureState.__p_FBTBcF5kUXYP8w8PmiQBe4;
+                var viewNode = textureState.__p_S68LQS3KdSYOetksgddUCM;
                 {
-                    var k23 = __slot_STRqhrbNpWqLShtTIiGSwn;
+                    var usage = __slot_STRqhrbNpWqLShtTIiGSwn;
                         
-                    global::_CoreLibBasics_.Primitive.Int2._Operations_.Split(Size_In, out var k24, out var k25);
+                    global::_CoreLibBasics_.Primitive.Int2._Operations_.Split(Size_In, out var sizeX, out var sizeY);
                     // Both width and height pass through EnsureOne before reaching the
                     // description, so a zero or negative Size component never reaches the texture
                     // description directly.
-                    global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(k24, out var k26);
-                    var k27 = _p_FI82sxGRPmjPTLjqai492C;
+                    global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeX, out var width);
+                    var textureDescriptionNode = descriptionNode;
                     // Pin indices address the TextureDescription node's inputs by position: 1 and
                     // 2 take width and height, 6 the format, 8 the usage. Reordering that node's
                     // pins would silently shift these writes.
-                    CompilationHelper.WritePin(k27.Inputs[1], ref k26);
-                    global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(k25, out var k28);
-                    CompilationHelper.WritePin(k27.Inputs[2], ref k28);
-                    CompilationHelper.WritePin(k27.Inputs[6], ref Format_In);
+                    CompilationHelper.WritePin(textureDescriptionNode.Inputs[1], ref width);
+                    global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeY, out var height);
+                    CompilationHelper.WritePin(textureDescriptionNode.Inputs[2], ref height);
+                    CompilationHelper.WritePin(textureDescriptionNode.Inputs[6], ref Format_In);
                     // Usage comes from the static slot, deserialized as Dynamic, and is not a pin;
                     // changing it affects every instance of this node.
-                    CompilationHelper.WritePin(k27.Inputs[8], ref k23);
-                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureDescription>(k27.Outputs[0], out var k29);
-                    var k30 = k29;
-                    var k31 = _p_FBTBcF5kUXYP8w8PmiQBe4;
-                    CompilationHelper.WritePin(k31.Inputs[0], ref k30);
-                    var k32 = _p_S68LQS3KdSYOetksgddUCM;
+                    CompilationHelper.WritePin(textureDescriptionNode.Inputs[8], ref usage);
+                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureDescription>(textureDescriptionNode.Outputs[0], out var description);
+                    var textureDescription = description;
+                    var textureResourceNode = textureNode;
+                    CompilationHelper.WritePin(textureResourceNode.Inputs[0], ref textureDescription);
+                    var textureViewDescriptionNode = viewNode;
                     // The view description gets the same format as the texture itself, so both
                     // describe one pixel layout; passing different formats here would make them
                     // disagree.
-                    CompilationHelper.WritePin(k32.Inputs[0], ref Format_In);
-                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureViewDescription>(k32.Outputs[0], out var k33);
-                    var k34 = k33;
-                    CompilationHelper.WritePin(k31.Inputs[1], ref k34);
+                    CompilationHelper.WritePin(textureViewDescriptionNode.Inputs[0], ref Format_In);
+                    CompilationHelper.ReadPin<global::Stride.Graphics.TextureViewDescription>(textureViewDescriptionNode.Outputs[0], out var viewDescription);
+                    var textureViewDescription = viewDescription;
+                    CompilationHelper.WritePin(textureResourceNode.Inputs[1], ref textureViewDescription);
                     // Recreate is forwarded to the Texture node as well, so a forced rebuild also
                     // reaches the inner node and not just this cache.
-                    CompilationHelper.WritePin(k31.Inputs[3], ref Recreate_In);
-                    CompilationHelper.ReadPin<global::Stride.Graphics.Texture>(k31.Outputs[0], out var k35);
-                    _cache_EAtaVfKpI3fMvbRg4OZiBD_texture = k35;
+                    CompilationHelper.WritePin(textureResourceNode.Inputs[3], ref Recreate_In);
+                    CompilationHelper.ReadPin<global::Stride.Graphics.Texture>(textureResourceNode.Outputs[0], out var createdTexture);
+                    builtTexture = createdTexture;
                 }
                 // In an immutable context a new state holder is built only when one of the inner
                 // nodes differs, so an unchanged rebuild keeps the same object identity. Otherwise
                 // the holder is mutated in place.
-                if (nc_19.IsImmutable)
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state = 
-                        object.Equals(_p_FI82sxGRPmjPTLjqai492C, __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FI82sxGRPmjPTLjqai492C) && 
-                        object.Equals(_p_FBTBcF5kUXYP8w8PmiQBe4, __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FBTBcF5kUXYP8w8PmiQBe4) && 
-                        object.Equals(_p_S68LQS3KdSYOetksgddUCM, __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_S68LQS3KdSYOetksgddUCM)
-                            ? __Texture_FBTBcF5kUXYP8w8PmiQBe4_state
-                            : new __PWXkjZlkxTWLwVAvN9p4q7(__Texture_FBTBcF5kUXYP8w8PmiQBe4_state) {
-                                __p_FI82sxGRPmjPTLjqai492C = _p_FI82sxGRPmjPTLjqai492C,  
-                                __p_FBTBcF5kUXYP8w8PmiQBe4 = _p_FBTBcF5kUXYP8w8PmiQBe4,  
-                                __p_S68LQS3KdSYOetksgddUCM = _p_S68LQS3KdSYOetksgddUCM};
+                if (nodeContext.IsImmutable)
+                    textureState = 
+                        object.Equals(descriptionNode, textureState.__p_FI82sxGRPmjPTLjqai492C) && 
+                        object.Equals(textureNode, textureState.__p_FBTBcF5kUXYP8w8PmiQBe4) && 
+                        object.Equals(viewNode, textureState.__p_S68LQS3KdSYOetksgddUCM)
+                            ? textureState
+                            : new __PWXkjZlkxTWLwVAvN9p4q7(textureState) {
+                                __p_FI82sxGRPmjPTLjqai492C = descriptionNode,  
+                                __p_FBTBcF5kUXYP8w8PmiQBe4 = textureNode,  
+                                __p_S68LQS3KdSYOetksgddUCM = viewNode};
                 else
                 {
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FI82sxGRPmjPTLjqai492C = _p_FI82sxGRPmjPTLjqai492C;
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_FBTBcF5kUXYP8w8PmiQBe4 = _p_FBTBcF5kUXYP8w8PmiQBe4;
-                    __Texture_FBTBcF5kUXYP8w8PmiQBe4_state.__p_S68LQS3KdSYOetksgddUCM = _p_S68LQS3KdSYOetksgddUCM;
+                    textureState.__p_FI82sxGRPmjPTLjqai492C = descriptionNode;
+                    textureState.__p_FBTBcF5kUXYP8w8PmiQBe4 = textureNode;
+                    textureState.__p_S68LQS3KdSYOetksgddUCM = viewNode;
                 }
-                _cache_EAtaVfKpI3fMvbRg4OZiBD_out = ValueTuple.Create<global::Stride.Graphics.Texture>(_cache_EAtaVfKpI3fMvbRg4OZiBD_texture);
+                cacheOutputs = ValueTuple.Create<global::Stride.Graphics.Texture>(builtTexture);
                 // The cache keeps the restored sub-node state and the new texture together, so the
                 // next rebuild resumes from the same Texture node rather than creating fresh ones.
-                _cache_EAtaVfKpI3fMvbRg4OZiBD = _cache_EAtaVfKpI3fMvbRg4OZiBD.Update(_cache_EAtaVfKpI3fMvbRg4OZiBD_in, nc_19.IsImmutable, false, __Texture_FBTBcF5kUXYP8w8PmiQBe4_state, _cache_EAtaVfKpI3fMvbRg4OZiBD_out);
+                cache = cache.Update(cacheInputs, nodeContext.IsImmutable, false, textureState, cacheOutputs);
             }
             else
-                _cache_EAtaVfKpI3fMvbRg4OZiBD.Update(_cache_EAtaVfKpI3fMvbRg4OZiBD_in, nc_19.IsImmutable, false);
-            var Input_39 = _cache_EAtaVfKpI3fMvbRg4OZiBD_out.Item1;
-            var _p_GBAR3lQtA6EMdk3yPrMFYW = this.__p_GBAR3lQtA6EMdk3yPrMFYW;
-            var _p_GBAR3lQtA6EMdk3yPrMFYW__trySuccess = default(bool);
-            var _p_GBAR3lQtA6EMdk3yPrMFYW__tryException = default(string);
+                cache.Update(cacheInputs, nodeContext.IsImmutable, false);
+            var cachedTexture = cacheOutputs.Item1;
+            var tryState = this.__p_GBAR3lQtA6EMdk3yPrMFYW;
+            var hasFailed = default(bool);
+            var errorMessage = default(string);
             // Setting data runs inside a Try region; an exception from the upload is captured in
             // the try outputs instead of escaping Update, and the texture from the cache is passed
             // through as the fallback output.
-            var GBAR3lQtA6EMdk3yPrMFYW = _p_GBAR3lQtA6EMdk3yPrMFYW.Update<global::Stride.Graphics.Texture>(
+            var outputTexture = tryState.Update<global::Stride.Graphics.Texture>(
                 delegate() // create state
                 {
                     // Creating SetData needs a current app host; MakeCurrentIfNone supplies one
@@ -282,59 +282,59 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                     using(var __frame__ = __GetAppHost__().MakeCurrentIfNone())
                     {
                     var setBackendNodeData = new __OADboWWyvYvMcXqOR4Kjhm();
-                    setBackendNodeData.__p_K573sBnTSsjO94ly0UiVN0 = SetData_P.Create(nc_19.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "K575wIlXFzoL21sf0EaOQ3"));
+                    setBackendNodeData.__p_K573sBnTSsjO94ly0UiVN0 = SetData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "K575wIlXFzoL21sf0EaOQ3"));
 
                     return setBackendNodeData;
                     }
                 },
-                delegate(object s_45) // update state
+                delegate(object previousState) // update state
                 {
                 using(var __frame__ = __GetAppHost__().MakeCurrentIfNone())
                 {
-                    var __SetData_K573sBnTSsjO94ly0UiVN0_state = CompilationHelper.Restore<__OADboWWyvYvMcXqOR4Kjhm>(s_45, nc_19);
-                    var _p_K573sBnTSsjO94ly0UiVN0 = __SetData_K573sBnTSsjO94ly0UiVN0_state.__p_K573sBnTSsjO94ly0UiVN0;
+                    var setDataState = CompilationHelper.Restore<__OADboWWyvYvMcXqOR4Kjhm>(previousState, nodeContext);
+                    var setData = setDataState.__p_K573sBnTSsjO94ly0UiVN0;
                     // Offsets 0 and a null region mean the data is written starting at the
-                    // texture's origin with no sub-region, and the Output_9 flag decides whether
+                    // texture's origin with no sub-region, and the applyData flag decides whether
                     // writing happens this frame.
-                    var k40 = _p_K573sBnTSsjO94ly0UiVN0.Update(Input_39, _p_JXRbW0VSzRYM6yUlrQ851J_Output, 0, 0, default(global::Stride.Graphics.ResourceRegion?), Output_9, out var k41);
-                    var k42 = k41;
+                    var updatedSetData = setData.Update(cachedTexture, dataProvider, 0, 0, default(global::Stride.Graphics.ResourceRegion?), applyData, out var updatedTexture);
+                    var resultTexture = updatedTexture;
 
-                    if (nc_19.IsImmutable)
-                        __SetData_K573sBnTSsjO94ly0UiVN0_state = object.Equals(k40, __SetData_K573sBnTSsjO94ly0UiVN0_state.__p_K573sBnTSsjO94ly0UiVN0) ? __SetData_K573sBnTSsjO94ly0UiVN0_state : new __OADboWWyvYvMcXqOR4Kjhm(__SetData_K573sBnTSsjO94ly0UiVN0_state) {__p_K573sBnTSsjO94ly0UiVN0 = k40};
+                    if (nodeContext.IsImmutable)
+                        setDataState = object.Equals(updatedSetData, setDataState.__p_K573sBnTSsjO94ly0UiVN0) ? setDataState : new __OADboWWyvYvMcXqOR4Kjhm(setDataState) {__p_K573sBnTSsjO94ly0UiVN0 = updatedSetData};
                     else
-                        __SetData_K573sBnTSsjO94ly0UiVN0_state.__p_K573sBnTSsjO94ly0UiVN0 = k40;
+                        setDataState.__p_K573sBnTSsjO94ly0UiVN0 = updatedSetData;
 
                     // The state and the texture are returned together, since TryStateful stores
                     // the first and outputs the second.
-                    return Tuple.Create((object)__SetData_K573sBnTSsjO94ly0UiVN0_state, k42);
+                    return Tuple.Create((object)setDataState, resultTexture);
                 }
                 },
-                Input_39,
-                _p_GBAR3lQtA6EMdk3yPrMFYW__trySuccess,
-                out _p_GBAR3lQtA6EMdk3yPrMFYW__trySuccess,
-                out _p_GBAR3lQtA6EMdk3yPrMFYW__tryException);
-            Output_Out = GBAR3lQtA6EMdk3yPrMFYW;
-            Has_Changed_Out = _cache_EAtaVfKpI3fMvbRg4OZiBD_changed;
+                cachedTexture,
+                hasFailed,
+                out hasFailed,
+                out errorMessage);
+            Output_Out = outputTexture;
+            Has_Changed_Out = changed;
             Texture2DArray_P result = this;
             // Immutable contexts return a new node instance only when a part actually changed;
             // equal parts keep this instance, so downstream identity checks see no change.
-            if (nc_19.IsImmutable)
+            if (nodeContext.IsImmutable)
             {
                 result = 
-                    object.Equals(_p_JXRbW0VSzRYM6yUlrQ851J, this.__p_JXRbW0VSzRYM6yUlrQ851J) && 
-                    object.Equals(_cache_EAtaVfKpI3fMvbRg4OZiBD, this.__cache_EAtaVfKpI3fMvbRg4OZiBD) && 
-                    object.Equals(_p_GBAR3lQtA6EMdk3yPrMFYW, this.__p_GBAR3lQtA6EMdk3yPrMFYW)
+                    object.Equals(graphicsData, this.__p_JXRbW0VSzRYM6yUlrQ851J) && 
+                    object.Equals(cache, this.__cache_EAtaVfKpI3fMvbRg4OZiBD) && 
+                    object.Equals(tryState, this.__p_GBAR3lQtA6EMdk3yPrMFYW)
                         ? result
                         : new Texture2DArray_P(this) {
-                            __p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J,  
-                            __cache_EAtaVfKpI3fMvbRg4OZiBD = _cache_EAtaVfKpI3fMvbRg4OZiBD,  
-                            __p_GBAR3lQtA6EMdk3yPrMFYW = _p_GBAR3lQtA6EMdk3yPrMFYW};
+                            __p_JXRbW0VSzRYM6yUlrQ851J = graphicsData,  
+                            __cache_EAtaVfKpI3fMvbRg4OZiBD = cache,  
+                            __p_GBAR3lQtA6EMdk3yPrMFYW = tryState};
             }
             else
             {
-                this.__p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J;
-                this.__cache_EAtaVfKpI3fMvbRg4OZiBD = _cache_EAtaVfKpI3fMvbRg4OZiBD;
-                this.__p_GBAR3lQtA6EMdk3yPrMFYW = _p_GBAR3lQtA6EMdk3yPrMFYW;
+                this.__p_JXRbW0VSzRYM6yUlrQ851J = graphicsData;
+                this.__cache_EAtaVfKpI3fMvbRg4OZiBD = cache;
+                this.__p_GBAR3lQtA6EMdk3yPrMFYW = tryState;
             }
             return result;
         }
@@ -345,15 +345,15 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // Guards against stack overflow when patches nest this node deeply or recursively
             // during creation.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var nc = Node_Context;
+            var nodeContext = Node_Context;
             {
-                var _p_JXRbW0VSzRYM6yUlrQ851J = this.__p_JXRbW0VSzRYM6yUlrQ851J;
-                _p_JXRbW0VSzRYM6yUlrQ851J = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nc.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JXChZ7ESqUTN8kNarV450F"));
-                var _p_GBAR3lQtA6EMdk3yPrMFYW = this.__p_GBAR3lQtA6EMdk3yPrMFYW;
-                _p_GBAR3lQtA6EMdk3yPrMFYW = new global::VL.Lib.Control.TryStateful<object>();
+                var graphicsData = this.__p_JXRbW0VSzRYM6yUlrQ851J;
+                graphicsData = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.Create(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JXChZ7ESqUTN8kNarV450F"));
+                var tryState = this.__p_GBAR3lQtA6EMdk3yPrMFYW;
+                tryState = new global::VL.Lib.Control.TryStateful<object>();
                 var result = this;
-                result.__p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J;
-                result.__p_GBAR3lQtA6EMdk3yPrMFYW = _p_GBAR3lQtA6EMdk3yPrMFYW;
+                result.__p_JXRbW0VSzRYM6yUlrQ851J = graphicsData;
+                result.__p_GBAR3lQtA6EMdk3yPrMFYW = tryState;
                 // The cache starts empty and is built lazily on the first Update, so the first
                 // frame always counts as changed.
                 result.__cache_EAtaVfKpI3fMvbRg4OZiBD = null;
@@ -367,8 +367,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         {
             var result = this;
             {
-                var _p_JXRbW0VSzRYM6yUlrQ851J = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
-                result.__p_JXRbW0VSzRYM6yUlrQ851J = _p_JXRbW0VSzRYM6yUlrQ851J;
+                var graphicsData = global::_VL_Stride_Graphics_.Stride.Utils.GraphicsData_P.CreateDefault();
+                result.__p_JXRbW0VSzRYM6yUlrQ851J = graphicsData;
                 result.__cache_EAtaVfKpI3fMvbRg4OZiBD = null;
                 // The default instance starts with an empty Try state and no cache; the cache is
                 // filled in by Update, since the null check there creates it on first use.
