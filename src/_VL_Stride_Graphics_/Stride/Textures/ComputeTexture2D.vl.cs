@@ -93,8 +93,8 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         public static ComputeTexture2D_P Create([Pin(Visibility=PinVisibility.Hidden, Name="Node Context")]NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("Dky5PMnuvcKN4CxmfNs7Uv", "Vag7eh6foGAPmnarqzQLSz");
-            var ____result = new ComputeTexture2D_P(Node_Context, NewIdentity());
-            return ____result.__Create__(Node_Context);
+            var instance = new ComputeTexture2D_P(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
                     
         }
         
@@ -130,21 +130,21 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         [return: Pin(Name = "State Output", IsState = true)]
         public ComputeTexture2D_P Update([SerializedDefaultValue("512, 512", false)][Pin(Name="Size")]global::Stride.Core.Mathematics.Int2 Size_In, VL.Stride.Graphics.IGraphicsDataProvider[] Initial_Data_In, [SerializedDefaultValue("1", false)]Int32 Array_Size_In, [SerializedDefaultValue("1", false)]Int32 Mip_Levels_In, [SerializedDefaultValue("R16G16B16A16_Float", false)][Pin(Name="Format")]global::Stride.Graphics.PixelFormat Format_In, [SerializedDefaultValue("None", false)][Pin(Name="View Format")]global::Stride.Graphics.PixelFormat View_Format_In, [SerializedDefaultValue("True", false)]Boolean Is_Unordered_Access_In, Boolean Is_Render_Target_In, Boolean Is_Depth_Stencil_In,[Pin(Visibility=PinVisibility.Optional, Name="Is Shared")]Boolean Is_Shared_In,[Pin(Name="Recreate")]Boolean Recreate_In, [Pin(Name="Output")]out global::Stride.Graphics.Texture Output_Out,[Pin(Name="Has Changed")]out Boolean Has_Changed_Out)
         {
-            var ____n = __GetContext__();
+            var nodeContext = __GetContext__();
             {
-                var __local_Size_In = Size_In;
-                var __local_Recreate_In = Recreate_In;
-                var Array_Size_In_x1 = Array_Size_In;
-                var Mip_Levels_In_x2 = Mip_Levels_In;
-                var Format_In_x3 = Format_In;
-                var View_Format_In_x4 = View_Format_In;
-                var Is_Unordered_Access_In_x5 = Is_Unordered_Access_In;
-                var Is_Render_Target_In_x6 = Is_Render_Target_In;
-                var Is_Depth_Stencil_In_x7 = Is_Depth_Stencil_In;
-                var Is_Shared_In_x8 = Is_Shared_In;
-                var Recreate_In_x9 = Recreate_In;
-                var Initial_Data_In_x10 = Initial_Data_In;
-                var __isChanged__ = false;
+                var size = Size_In;
+                var recreate = Recreate_In;
+                var arraySize = Array_Size_In;
+                var mipLevels = Mip_Levels_In;
+                var format = Format_In;
+                var viewFormat = View_Format_In;
+                var isUnorderedAccess = Is_Unordered_Access_In;
+                var isRenderTarget = Is_Render_Target_In;
+                var isDepthStencil = Is_Depth_Stencil_In;
+                var isShared = Is_Shared_In;
+                var recreateTexture = Recreate_In;
+                var initialData = Initial_Data_In;
+                var disposeOutputs = false;
                 var __cache__ = __cache_EmLFhtkVywgMc9gBrkiREb;        
                 // The cache is created on first use with an empty texture output, so the cached
                 // output is null until a first rebuild has run.
@@ -157,18 +157,18 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                 // unordered access, render target, then depth stencil and shared nested as an
                 // inner pair. The inputs are compared as a whole, so a change to any single field
                 // counts as a change.
-                ValueTuple<global::Stride.Core.Mathematics.Int2, Int32, Int32, global::Stride.Graphics.PixelFormat, global::Stride.Graphics.PixelFormat, Boolean, Boolean, global::System.ValueTuple<Boolean, Boolean>> __inputs__ = new(__local_Size_In, Array_Size_In_x1, Mip_Levels_In_x2, Format_In_x3, View_Format_In_x4, Is_Unordered_Access_In_x5, Is_Render_Target_In_x6, (Is_Depth_Stencil_In_x7, Is_Shared_In_x8));
+                ValueTuple<global::Stride.Core.Mathematics.Int2, Int32, Int32, global::Stride.Graphics.PixelFormat, global::Stride.Graphics.PixelFormat, Boolean, Boolean, global::System.ValueTuple<Boolean, Boolean>> __inputs__ = new(size, arraySize, mipLevels, format, viewFormat, isUnorderedAccess, isRenderTarget, (isDepthStencil, isShared));
                 var __outputs__ = __cache__.Outputs;
                 // Recreate forces the rebuild branch even when every cached input is equal, so a
                 // texture can be rebuilt without changing any setting. Initial data is not part of
                 // the cache key: changing only the data array does not rebuild unless Recreate is
                 // set or another input also changes.
-                var __inputsChanged__ = __local_Recreate_In || __cache__.InputsChanged(__inputs__);
+                var __inputsChanged__ = recreate || __cache__.InputsChanged(__inputs__);
                 
                 if (__inputsChanged__)
                 {      
                     // Restore former node instances
-                    var __state__ = CompilationHelper.Restore<__FY2zHdGw2H3O1RMQwEQLyq>(__cache__.State, ____n);
+                    var __state__ = CompilationHelper.Restore<__FY2zHdGw2H3O1RMQwEQLyq>(__cache__.State, nodeContext);
                     // Node instances are created only when no earlier state can be restored. After
                     // that they are reused across rebuilds so the inner nodes keep their own
                     // state.
@@ -178,158 +178,158 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                         __state__ = new __FY2zHdGw2H3O1RMQwEQLyq();
                         {
                             // Prepare node: Texture
-                            var __p__ = __state__.__p_Hcdlhpo6B9rP1jwNddpWcb;
-                            __p__ = CompilationHelper.CreateNodeById(____n.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Hcezmdl1F3oK2flPdofHrz"), "Texture", "Stride.Graphics.Advanced");
-                            __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = __p__;
+                            var newTextureNode = __state__.__p_Hcdlhpo6B9rP1jwNddpWcb;
+                            newTextureNode = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "Hcezmdl1F3oK2flPdofHrz"), "Texture", "Stride.Graphics.Advanced");
+                            __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = newTextureNode;
                             
                             // Prepare node: TextureDescription
-                            var __p__1 = __state__.__p_VYVSZ4C3ISlPTXHCljbgtx;
-                            __p__1 = CompilationHelper.CreateNodeById(____n.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "VYVSZ4C3ISlPTXHCljbgtx"), "TextureDescription", "Stride.Graphics.Advanced");
-                            __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = __p__1;
+                            var newDescriptionNode = __state__.__p_VYVSZ4C3ISlPTXHCljbgtx;
+                            newDescriptionNode = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "VYVSZ4C3ISlPTXHCljbgtx"), "TextureDescription", "Stride.Graphics.Advanced");
+                            __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = newDescriptionNode;
                             
                             // Prepare node: TextureViewDescription
-                            var __p__2 = __state__.__p_CNAhme1jNbUOQmWvXGkISU;
-                            __p__2 = CompilationHelper.CreateNodeById(____n.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "CNKsts5nMjYPWtYsFYjQHN"), "TextureViewDescription", "Stride.Graphics.Advanced");
-                            __state__.__p_CNAhme1jNbUOQmWvXGkISU = __p__2;
+                            var newViewDescriptionNode = __state__.__p_CNAhme1jNbUOQmWvXGkISU;
+                            newViewDescriptionNode = CompilationHelper.CreateNodeById(nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "CNKsts5nMjYPWtYsFYjQHN"), "TextureViewDescription", "Stride.Graphics.Advanced");
+                            __state__.__p_CNAhme1jNbUOQmWvXGkISU = newViewDescriptionNode;
                         }
                     }
                 
                     // Read input pin: GraphicsResourceUsage
-                    var __local_SPWa5jfRrBWOh7wp53DwP0 = __slot_SPWa5jfRrBWOh7wp53DwP0;
+                    var usage = __slot_SPWa5jfRrBWOh7wp53DwP0;
                     
                     // Split size into width and height
-                    _CoreLibBasics_.Primitive.Int2._Operations_.Split(__local_Size_In, out Int32 __local_Size_In_x1, out Int32 __local_Size_In_x2);
+                    _CoreLibBasics_.Primitive.Int2._Operations_.Split(size, out Int32 sizeX, out Int32 sizeY);
                     // EnsureOne keeps width and height from reaching the description as zero or
                     // below. For example, a size of (0, 256) produces a description with a width
                     // of at least one.
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(__local_Size_In_x1, out Int32 __local_Width);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeX, out Int32 width);
                     
-                    var __state___p_VYVSZ4C3ISlPTXHCljbgtx = __state__.__p_VYVSZ4C3ISlPTXHCljbgtx;
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[1], ref __local_Width);
+                    var descriptionNode = __state__.__p_VYVSZ4C3ISlPTXHCljbgtx;
+                    CompilationHelper.WritePin(descriptionNode.Inputs[1], ref width);
                     
-                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(__local_Size_In_x2, out Int32 __local_Height);
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[2], ref __local_Height);
+                    _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<Int32, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeY, out Int32 height);
+                    CompilationHelper.WritePin(descriptionNode.Inputs[2], ref height);
                     
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[4], ref Array_Size_In_x1 );
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[5], ref Mip_Levels_In_x2 );
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[6], ref Format_In_x3 );
+                    CompilationHelper.WritePin(descriptionNode.Inputs[4], ref arraySize );
+                    CompilationHelper.WritePin(descriptionNode.Inputs[5], ref mipLevels );
+                    CompilationHelper.WritePin(descriptionNode.Inputs[6], ref format );
                     // Resource usage comes from a static slot whose default is Default. It is not
                     // part of the cache key, so changing it does not by itself trigger a rebuild.
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[8], ref __local_SPWa5jfRrBWOh7wp53DwP0 );
+                    CompilationHelper.WritePin(descriptionNode.Inputs[8], ref usage );
                     
                     // The four booleans are folded into Stride texture flags plus texture options.
                     // The same flags go to both the description and the view description so the
                     // two stay consistent.
-                    _Operations_.TextureFlags(Is_Unordered_Access_In_x5, Is_Render_Target_In_x6, Is_Depth_Stencil_In_x7, Is_Shared_In_x8, out global::Stride.Graphics.TextureFlags ____local__case__TextureFlags_rgI0BN_x1, out global::Stride.Graphics.TextureOptions ____local__case__TextureOptions_KZI9iK_x1);
+                    _Operations_.TextureFlags(isUnorderedAccess, isRenderTarget, isDepthStencil, isShared, out global::Stride.Graphics.TextureFlags textureFlags, out global::Stride.Graphics.TextureOptions textureOptions);
                     
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[9], ref ____local__case__TextureFlags_rgI0BN_x1);
-                    CompilationHelper.WritePin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Inputs[10], ref ____local__case__TextureOptions_KZI9iK_x1 );
+                    CompilationHelper.WritePin(descriptionNode.Inputs[9], ref textureFlags);
+                    CompilationHelper.WritePin(descriptionNode.Inputs[10], ref textureOptions );
                     
                     // The description is read only after all of its input pins have been written;
                     // reading it earlier would give a description built from the previous values.
-                    CompilationHelper.ReadPin(__state___p_VYVSZ4C3ISlPTXHCljbgtx.Outputs[0], out global::Stride.Graphics.TextureDescription ____local__case__TextureDescription_5Tjeg4_x1);
+                    CompilationHelper.ReadPin(descriptionNode.Outputs[0], out global::Stride.Graphics.TextureDescription description);
                     
-                    var __local___x = ____local__case__TextureDescription_5Tjeg4_x1;
+                    var textureDescription = description;
                     
-                    var ____state___p_Hcdlhpo6B9rP1jwNddpWcb = __state__.__p_Hcdlhpo6B9rP1jwNddpWcb;
+                    var textureNode = __state__.__p_Hcdlhpo6B9rP1jwNddpWcb;
                     
                     // Write to input pin: TextureDescription
-                    CompilationHelper.WritePin(____state___p_Hcdlhpo6B9rP1jwNddpWcb.Inputs[0], ref __local___x );
+                    CompilationHelper.WritePin(textureNode.Inputs[0], ref textureDescription );
                     
                     // Call operation: Switch (Boolean)
-                    _CoreLibBasics_.Control._Operations_.Switch_Boolean(View_Format_In_x4 != global::Stride.Graphics.PixelFormat.None, Format_In_x3, View_Format_In_x4, out global::Stride.Graphics.PixelFormat __local_b__1 );
+                    _CoreLibBasics_.Control._Operations_.Switch_Boolean(viewFormat != global::Stride.Graphics.PixelFormat.None, format, viewFormat, out global::Stride.Graphics.PixelFormat resolvedViewFormat );
                     
-                    var ____state___p_CNAhme1jNbUOQmWvXGkISU = __state__.__p_CNAhme1jNbUOQmWvXGkISU;
+                    var viewDescriptionNode = __state__.__p_CNAhme1jNbUOQmWvXGkISU;
                     
                     // Write to input pin: PixelFormat
-                    CompilationHelper.WritePin(____state___p_CNAhme1jNbUOQmWvXGkISU.Inputs[0], ref __local_b__1 );
+                    CompilationHelper.WritePin(viewDescriptionNode.Inputs[0], ref resolvedViewFormat );
                     
                     // Write to input pin: TextureFlags
-                    CompilationHelper.WritePin(____state___p_CNAhme1jNbUOQmWvXGkISU.Inputs[3], ref ____local__case__TextureFlags_rgI0BN_x1 );
+                    CompilationHelper.WritePin(viewDescriptionNode.Inputs[3], ref textureFlags );
                     
                     // Read output pin: TextureViewDescription
-                    CompilationHelper.ReadPin(____state___p_CNAhme1jNbUOQmWvXGkISU.Outputs[0], out global::Stride.Graphics.TextureViewDescription ____local__case__TextureViewDescription);
+                    CompilationHelper.ReadPin(viewDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureViewDescription viewDescription);
                     
-                    var __local___x2 = ____local__case__TextureViewDescription;
+                    var textureViewDescription = viewDescription;
                     
                     // Write to input pin: TextureViewDescription
-                    CompilationHelper.WritePin(____state___p_Hcdlhpo6B9rP1jwNddpWcb.Inputs[1], ref __local___x2 );
+                    CompilationHelper.WritePin(textureNode.Inputs[1], ref textureViewDescription );
                     
                     // Write to input pin: IGraphicsDataProvider[]
-                    CompilationHelper.WritePin(____state___p_Hcdlhpo6B9rP1jwNddpWcb.Inputs[2], ref Initial_Data_In_x10);
+                    CompilationHelper.WritePin(textureNode.Inputs[2], ref initialData);
                     
                     // Write to input pin: Boolean
-                    CompilationHelper.WritePin(____state___p_Hcdlhpo6B9rP1jwNddpWcb.Inputs[3], ref Recreate_In_x9 );
+                    CompilationHelper.WritePin(textureNode.Inputs[3], ref recreateTexture );
                     
                     // Read output pin: Texture
-                    CompilationHelper.ReadPin(____state___p_Hcdlhpo6B9rP1jwNddpWcb.Outputs[0], out global::Stride.Graphics.Texture ____local__case__Texture);
+                    CompilationHelper.ReadPin(textureNode.Outputs[0], out global::Stride.Graphics.Texture createdTexture);
                     
-                    var __local___x5_1 = ____local__case__Texture;
+                    var builtTexture = createdTexture;
                     
                     // In an immutable context the state object must not be mutated. A copy is made
                     // only when one of the three node references differs from the stored one;
                     // otherwise the existing state is reused as it is.
-                    if (____n.IsImmutable)
+                    if (nodeContext.IsImmutable)
                     {
-                        if (object.Equals(__state___p_VYVSZ4C3ISlPTXHCljbgtx,  __state__.__p_VYVSZ4C3ISlPTXHCljbgtx) && object.Equals(____state___p_Hcdlhpo6B9rP1jwNddpWcb,  __state__.__p_Hcdlhpo6B9rP1jwNddpWcb) && object.Equals(____state___p_CNAhme1jNbUOQmWvXGkISU,  __state__.__p_CNAhme1jNbUOQmWvXGkISU))
+                        if (object.Equals(descriptionNode,  __state__.__p_VYVSZ4C3ISlPTXHCljbgtx) && object.Equals(textureNode,  __state__.__p_Hcdlhpo6B9rP1jwNddpWcb) && object.Equals(viewDescriptionNode,  __state__.__p_CNAhme1jNbUOQmWvXGkISU))
                             __state__ = __state__;
                         else
                         {
                             __state__ = new __FY2zHdGw2H3O1RMQwEQLyq(__state__);
-                            __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = __state___p_VYVSZ4C3ISlPTXHCljbgtx;
-                            __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = ____state___p_Hcdlhpo6B9rP1jwNddpWcb;
-                            __state__.__p_CNAhme1jNbUOQmWvXGkISU = ____state___p_CNAhme1jNbUOQmWvXGkISU;
+                            __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = descriptionNode;
+                            __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = textureNode;
+                            __state__.__p_CNAhme1jNbUOQmWvXGkISU = viewDescriptionNode;
                         }
                     }
                     else
                     {
-                        __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = __state___p_VYVSZ4C3ISlPTXHCljbgtx;
-                        __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = ____state___p_Hcdlhpo6B9rP1jwNddpWcb;
-                        __state__.__p_CNAhme1jNbUOQmWvXGkISU = ____state___p_CNAhme1jNbUOQmWvXGkISU;
+                        __state__.__p_VYVSZ4C3ISlPTXHCljbgtx = descriptionNode;
+                        __state__.__p_Hcdlhpo6B9rP1jwNddpWcb = textureNode;
+                        __state__.__p_CNAhme1jNbUOQmWvXGkISU = viewDescriptionNode;
                     }
                    
-                    __outputs__ = ValueTuple.Create<global::Stride.Graphics.Texture>(__local___x5_1);
+                    __outputs__ = ValueTuple.Create<global::Stride.Graphics.Texture>(builtTexture);
                     // The cache stores the key, the node state and the new texture together. In
                     // immutable mode Update may return a new cache manager, which is why the
                     // result is reassigned here.
-                    __cache__ = __cache__.Update(__inputs__, ____n.IsImmutable, __isChanged__, __state__, __outputs__);
+                    __cache__ = __cache__.Update(__inputs__, nodeContext.IsImmutable, disposeOutputs, __state__, __outputs__);
                 }
                 else
                 {
                     // On unchanged inputs the cache is updated in place and its result is
                     // discarded, so the stored outputs read before the check are returned as they
                     // are.
-                    __cache__.Update(__inputs__, ____n.IsImmutable, __isChanged__);
+                    __cache__.Update(__inputs__, nodeContext.IsImmutable, disposeOutputs);
                 }
                 
                 // Unpack cache value
-                var __local___x5 = __outputs__.Item1;
-                Output_Out = __local___x5;
+                var outputTexture = __outputs__.Item1;
+                Output_Out = outputTexture;
                 // Has Changed reports whether the rebuild branch ran this frame (inputs differed
                 // or Recreate was set), not whether the texture object returned is a different
                 // instance.
                 Has_Changed_Out = __inputsChanged__;
                 
-                var ___return_value__ = this;
+                var result = this;
             
                 // Same copy-on-write rule for the node itself: in immutable mode a new instance
                 // carries the new cache, so callers must use the returned state output rather than
                 // this object.
-                if (____n.IsImmutable)
+                if (nodeContext.IsImmutable)
                 {
                     if (object.Equals(__cache__, __cache_EmLFhtkVywgMc9gBrkiREb))
-                        ___return_value__ = ___return_value__;
+                        result = result;
                     else
                     {
-                        ___return_value__ = new ComputeTexture2D_P(this);
-                        ___return_value__.__cache_EmLFhtkVywgMc9gBrkiREb = __cache__;
+                        result = new ComputeTexture2D_P(this);
+                        result.__cache_EmLFhtkVywgMc9gBrkiREb = __cache__;
                     }
                 }
                 else
                 {
                     __cache_EmLFhtkVywgMc9gBrkiREb = __cache__;
                 }
-                return ___return_value__;
+                return result;
             }
         }
         
