@@ -63,22 +63,22 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             // The context is read once and captured by the Try lambdas and the cache restore. All
             // of them then refer to the same node context.
             var __nodeContext = this.__GetContext__();
-            // A delta of 0 and do set to false are fixed. GraphicsData only reads the input here,
+            // An offsetInBytes of 0 and forceSet set to false are fixed. GraphicsData only reads the input here,
             // and its set step is never forced.
-            int Set_Gen_Delta_25E__In = 0;
-            var Set_Gen_Do_25E__In = false;
+            int offsetInBytes = 0;
+            var forceSet = false;
             // GraphicsData (Stride)
-            var __graphicsData__ = GraphicsData.SetInput<AdM>( Input_In, Set_Gen_Delta_25E__In, Set_Gen_Do_25E__In );
+            var graphicsDataWithInput = GraphicsData.SetInput<AdM>( Input_In, offsetInBytes, forceSet );
             
-            // Output_5 is the data that SetData uploads into the texture. It is computed on every
+            // dataProvider is the data that SetData uploads into the texture. It is computed on every
             // call, even when Apply is off.
-            var __auto_42 = __graphicsData__.Update( out var Output_5 );
-            _CoreLibBasics_.Primitive.Object._Operations_.AsObject(Input_In, out var Apply_Stride_Texture_5E_Result);
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Apply_Stride_Texture_5E_Result, out var __auto_44, out var __auto_43);
+            var updatedGraphicsData = graphicsDataWithInput.Update( out var dataProvider );
+            _CoreLibBasics_.Primitive.Object._Operations_.AsObject(Input_In, out var inputObject);
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(inputObject, out var isAssigned, out var isNotAssigned);
             // Data is uploaded only when Apply is on and the input is assigned. A null input skips
             // the upload, and the texture from the previous call stays as it is.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND( __auto_44, Apply_In, out var Output_10 );
-            var __auto_42_28_28_28_28_28_28 = false;
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND( isAssigned, Apply_In, out var applyData );
+            var disposeOutputs = false;
             // Caching
             var __cache__ = __cache_EAtaVfKpI3fMvbRg4OZiBD;
             // The field is null after Create and CreateDefault. The cache manager is created
@@ -86,96 +86,96 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             if (__cache__ is null)
                 __cache__ = new CacheManager<System.ValueTuple<Int2,PixelFormat>,System.ValueTuple<Texture>>(System.ValueTuple.Create((Texture)null));
             
-            var __auto_42_28_28_28_28_28_28_In = (Size_In, Format_In);
+            var cacheInputs = (Size_In, Format_In);
             // If no rebuild happens, this keeps the cached texture from an earlier call. It is
             // null until the first rebuild has finished.
-            var __auto_45_29_28_28_28_28_28_28 = __cache__.Outputs;
+            var cacheOutputs = __cache__.Outputs;
             // A rebuild happens when Recreate is set or when the (Size, Format) pair differs from
             // the cached one. Example: 128x128 R8G8B8A8_UNorm_SRgb followed by 128x128
             // B8G8R8A8_UNorm differs only in format, but it still rebuilds.
-            var __recreate__ = Recreate_In || __cache__.InputsChanged(__auto_42_28_28_28_28_28_28_In);
+            var __recreate__ = Recreate_In || __cache__.InputsChanged(cacheInputs);
             if (__recreate__)
             {
                 // This flag is always false, so DisposeOutputs never runs here. Disposing the old
                 // texture is left to the cache and the inner Texture node.
-                if (__auto_42_28_28_28_28_28_28)
+                if (disposeOutputs)
                     __cache__.DisposeOutputs();
                 
                 // The three helper nodes are restored from the cache state, so a rebuild reuses
                 // them. They are created only the first time or when no state was stored.
-                TextureNodeState OnCreation__ContextRestore__Store__Caching__Texture___Texture_ =  VL.AppServices.CompilationHelper.Restore<TextureNodeState>(__cache__.State, __nodeContext);
-                if (OnCreation__ContextRestore__Store__Caching__Texture___Texture_ == null)
+                TextureNodeState textureState =  VL.AppServices.CompilationHelper.Restore<TextureNodeState>(__cache__.State, __nodeContext);
+                if (textureState == null)
                 {
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_ = new TextureNodeState();
-                    var __newNode13__ = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "Texture", "Stride.Graphics.Advanced");
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode = __newNode13__;
-                    var __newNode21__ = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "TextureDescription", "Stride.Graphics.Advanced");
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode = __newNode21__;
-                    var __newNode29__ = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "TextureViewDescription", "Stride.Graphics.Advanced");
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode = __newNode29__;
+                    textureState = new TextureNodeState();
+                    var textureNode = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "Texture", "Stride.Graphics.Advanced");
+                    textureState.TextureNode = textureNode;
+                    var textureDescriptionNode = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "TextureDescription", "Stride.Graphics.Advanced");
+                    textureState.TextureDescriptionNode = textureDescriptionNode;
+                    var textureViewDescriptionNode = VL.AppServices.CompilationHelper.CreateNodeById(__nodeContext, "TextureViewDescription", "Stride.Graphics.Advanced");
+                    textureState.TextureViewDescriptionNode = textureViewDescriptionNode;
                 }
                 
-                global::Stride.Graphics.GraphicsResourceUsage OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_slot_STRqhrbNpWqLShtTIiGSwn = __slot_STRqhrbNpWqLShtTIiGSwn;
-                _CoreLibBasics_.Primitive.Int2._Operations_.Split(Size_In, out var __auto_46, out var __auto_47);
+                global::Stride.Graphics.GraphicsResourceUsage usage = __slot_STRqhrbNpWqLShtTIiGSwn;
+                _CoreLibBasics_.Primitive.Int2._Operations_.Split(Size_In, out var sizeX, out var sizeY);
                 // A width of zero or less must never reach the texture description. EnsureOne
                 // lifts it to at least 1, so a Size of (0, 64) still yields a valid description.
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(__auto_46, out var OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_LPXOaU3FpESPC9y17tENkN);
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode.Inputs[1], ref OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_LPXOaU3FpESPC9y17tENkN);
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeX, out var width);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureDescriptionNode.Inputs[1], ref width);
                 // The height gets the same clamp as the width.
-                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(__auto_47, out var OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_7a5BF2sHwpUK2c5EdE7AAa);
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode.Inputs[2], ref OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_7a5BF2sHwpUK2c5EdE7AAa);
+                _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Utils._Operations_.EnsureOne<int, __AdaptiveImplementations__Dky5PMnuvcKN4CxmfNs7Uv>(sizeY, out var height);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureDescriptionNode.Inputs[2], ref height);
                 // The same Format goes to both the texture description and the view description,
                 // so the view can read the texture's pixels.
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode.Inputs[6], ref Format_In);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureDescriptionNode.Inputs[6], ref Format_In);
                 // The resource usage comes from a shared static slot. Every instance of this node
                 // therefore creates textures with the same usage.
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode.Inputs[8], ref OnCreation__ContextRestore__Store__Caching__Texture___Texture__Create_Texture_2D_Array_60_70_slot_STRqhrbNpWqLShtTIiGSwn);
-                VL.AppServices.CompilationHelper.ReadPin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureDescription OnCreation__ContextRestore__Store__Caching__Texture___Texture__TextureDescription_10_27_OHAWjXc1muJNgt93wd5bvR);
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode.Inputs[0], ref OnCreation__ContextRestore__Store__Caching__Texture___Texture__TextureDescription_10_27_OHAWjXc1muJNgt93wd5bvR);
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode.Inputs[0], ref Format_In);
-                VL.AppServices.CompilationHelper.ReadPin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureViewDescription OnCreation__ContextRestore__Store__Caching__Texture___Texture__TextureViewDescription_49_60_ZLYDYjs4mEUNejRaLkuZdv);
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode.Inputs[1], ref OnCreation__ContextRestore__Store__Caching__Texture___Texture__TextureViewDescription_49_60_ZLYDYjs4mEUNejRaLkuZdv);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureDescriptionNode.Inputs[8], ref usage);
+                VL.AppServices.CompilationHelper.ReadPin(textureState.TextureDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureDescription description);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureNode.Inputs[0], ref description);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureViewDescriptionNode.Inputs[0], ref Format_In);
+                VL.AppServices.CompilationHelper.ReadPin(textureState.TextureViewDescriptionNode.Outputs[0], out global::Stride.Graphics.TextureViewDescription viewDescription);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureNode.Inputs[1], ref viewDescription);
                 // Recreate is also passed to the inner Texture node so it rebuilds its resource on
                 // request. The cache key alone would not trigger this when Size and Format are
                 // unchanged.
-                VL.AppServices.CompilationHelper.WritePin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode.Inputs[3], ref Recreate_In);
-                VL.AppServices.CompilationHelper.ReadPin(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode.Outputs[0], out global::Stride.Graphics.Texture OnCreation__ContextRestore__Store__Caching__Texture___Texture__Output_2_13);
+                VL.AppServices.CompilationHelper.WritePin(textureState.TextureNode.Inputs[3], ref Recreate_In);
+                VL.AppServices.CompilationHelper.ReadPin(textureState.TextureNode.Outputs[0], out global::Stride.Graphics.Texture createdTexture);
                 // Stride.Graphics.Advanced.Texture
                 
                 if (this.__GetContext__().IsImmutable)
                 {
                     // Texture
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_ = System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode, OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode) 
-                    && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode, OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode) 
-                    && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode, OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode) 
-                        ? OnCreation__ContextRestore__Store__Caching__Texture___Texture_ 
-                        : new TextureNodeState(OnCreation__ContextRestore__Store__Caching__Texture___Texture_) {
-                        TextureDescriptionNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode, 
-                        TextureNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode, 
-                        TextureViewDescriptionNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode
+                    textureState = System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(textureState.TextureDescriptionNode, textureState.TextureDescriptionNode) 
+                    && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(textureState.TextureNode, textureState.TextureNode) 
+                    && System.Collections.Generic.EqualityComparer<VL.Core.IVLNode>.Default.Equals(textureState.TextureViewDescriptionNode, textureState.TextureViewDescriptionNode) 
+                        ? textureState 
+                        : new TextureNodeState(textureState) {
+                        TextureDescriptionNode = textureState.TextureDescriptionNode, 
+                        TextureNode = textureState.TextureNode, 
+                        TextureViewDescriptionNode = textureState.TextureViewDescriptionNode
                     };
                 }
                 else
                 {
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureDescriptionNode;
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureNode;
-                    OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode = OnCreation__ContextRestore__Store__Caching__Texture___Texture_.TextureViewDescriptionNode;
+                    textureState.TextureDescriptionNode = textureState.TextureDescriptionNode;
+                    textureState.TextureNode = textureState.TextureNode;
+                    textureState.TextureViewDescriptionNode = textureState.TextureViewDescriptionNode;
                 }
-                __auto_45_29_28_28_28_28_28_28 = System.ValueTuple.Create(OnCreation__ContextRestore__Store__Caching__Texture___Texture__Output_2_13);
+                cacheOutputs = System.ValueTuple.Create(createdTexture);
                 // The cache keeps the new key, the helper-node state and the produced texture. The
                 // returned manager must be written back, because in immutable mode Update can
                 // return a new instance.
-                __cache__ = __cache__.Update(__auto_42_28_28_28_28_28_28_In, __nodeContext.IsImmutable, __auto_42_28_28_28_28_28_28, OnCreation__ContextRestore__Store__Caching__Texture___Texture_, __auto_45_29_28_28_28_28_28_28);
+                __cache__ = __cache__.Update(cacheInputs, __nodeContext.IsImmutable, disposeOutputs, textureState, cacheOutputs);
             }
             else
-                __cache__.Update(__auto_42_28_28_28_28_28_28_In, __nodeContext.IsImmutable, __auto_42_28_28_28_28_28_28);
+                __cache__.Update(cacheInputs, __nodeContext.IsImmutable, disposeOutputs);
             
             // This is the texture of this call, whether it was just rebuilt or came from the
             // cache. The SetData step writes into it.
-            var Texture_30_48_28_28_28_28_28_28 = __auto_45_29_28_28_28_28_28_28.Item1; // Texture 2D Array
-            var __auto_34_28_28_28_28_28 = false;
+            var texture = cacheOutputs.Item1; // Texture 2D Array
+            var keepStateOnError = false;
             // Try (1 Output)
-            var __fallback___30 = VL.Core.ServiceRegistry.CurrentOrGlobal;
+            var serviceRegistry = VL.Core.ServiceRegistry.CurrentOrGlobal;
             // The upload runs inside a stateful Try. If SetData throws, the exception does not
             // stop this node, and the Try reports the texture passed in as the fallback.
             _VL_CoreLib_Experimental_.Control.Try__1_Output._Operations_.Update_H<object, Texture>(
@@ -185,50 +185,50 @@ namespace _VL_Stride_Graphics_.Stride.Textures
                     // Each lambda makes the captured service registry current only when none is
                     // current already. Code run later by Try then sees the same services as this
                     // call.
-                    using (var __current__ = __fallback___30.MakeCurrentIfNone())
+                    using (var __current__ = serviceRegistry.MakeCurrentIfNone())
                     {
                         // This factory runs only when Try has no state yet. It creates the single
                         // SetData node that later calls reuse.
                         var __state__ = new SetDataNodeState();
                         // SetData
-                        var Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV =  SetData.Create(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "K575wIlXFzoL21sf0EaOQ3", 348037u));
-                        __state__.SetDataNode = Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV;
+                        var setDataNode =  SetData.Create(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "K575wIlXFzoL21sf0EaOQ3", 348037u));
+                        __state__.SetDataNode = setDataNode;
                         return __state__;
                     }
                 },
-                (s_33) => 
+                (previousState) => 
                 {
-                    using (var __current__ = __fallback___30.MakeCurrentIfNone())
+                    using (var __current__ = serviceRegistry.MakeCurrentIfNone())
                     {
                         // Restore
-                        var Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV =  VL.AppServices.CompilationHelper.Restore<SetDataNodeState>(s_33, __nodeContext);
+                        var setDataState =  VL.AppServices.CompilationHelper.Restore<SetDataNodeState>(previousState, __nodeContext);
                         // Data always goes to mip level 0 and array slice 0, and no other level or
                         // slice is written.
-                        var Set_Gen_Set_50_31_Mip_Level_29E__In = 0;
-                        var Set_Gen_Set_50_31_Array_Index_40E__In = 0;
+                        var arraySlice = 0;
+                        var mipLevel = 0;
                         // SetData
-                        var Set_Output__Out = Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV.SetDataNode.Update( Texture_30_48_28_28_28_28_28_28, Output_5, Set_Gen_Set_50_31_Mip_Level_29E__In, Set_Gen_Set_50_31_Array_Index_40E__In, null, Output_10, out var Set_Texture__Out );
+                        var updatedSetDataNode = setDataState.SetDataNode.Update( texture, dataProvider, arraySlice, mipLevel, null, applyData, out var updatedTexture );
                         
                         // In immutable mode the state is copied only when SetData returned a
                         // different node. An unchanged node leaves the original state object in
                         // place.
                         if (this.__GetContext__().IsImmutable)
                         {
-                            Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV = System.Collections.Generic.EqualityComparer<SetData>.Default.Equals(Set_Output__Out, Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV.SetDataNode) ? Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV : new SetDataNodeState(Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV) {SetDataNode = Set_Output__Out};
+                            setDataState = System.Collections.Generic.EqualityComparer<SetData>.Default.Equals(updatedSetDataNode, setDataState.SetDataNode) ? setDataState : new SetDataNodeState(setDataState) {SetDataNode = updatedSetDataNode};
                         }
                         
                         else
                         {
                             // Update
-                            Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV.SetDataNode = Set_Output__Out;
+                            setDataState.SetDataNode = updatedSetDataNode;
                         }
                         // The state object and the texture leave Try as a pair. Try stores the
                         // state for the next call and outputs the texture.
-                        return System.Tuple.Create<object, Texture>(Set_Set_Gen_Set_50_31_3pXspZNC0HXQkquAKoeYcV, Set_Texture__Out);
+                        return System.Tuple.Create<object, Texture>(setDataState, updatedTexture);
                     }
                 },
-                Texture_30_48_28_28_28_28_28_28, __auto_34_28_28_28_28_28, out var Try__Out_30_28_28_28_28_28_28, out var Output_30_45_28_28_28_28_28_28, out var Ok__Out_30_37_28_28_28_28_28_28, out var Error__Out_30_42_28_28_28_28_28_28);
-            Output_Out = Output_30_45_28_28_28_28_28_28;
+                texture, keepStateOnError, out var tryState, out var outputTexture, out var hasFailed, out var errorMessage);
+            Output_Out = outputTexture;
             // Has Changed reports a rebuild on this call. A texture that only received new data
             // through SetData does not count as changed.
             Has_Changed_Out = __recreate__;
@@ -239,23 +239,23 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             if (this.__GetContext__().IsImmutable)
             {
                 // Update
-                __this__ = System.Collections.Generic.EqualityComparer<GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>>.Default.Equals(__auto_42, GraphicsData) 
+                __this__ = System.Collections.Generic.EqualityComparer<GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>>.Default.Equals(updatedGraphicsData, GraphicsData) 
                     && System.Collections.Generic.EqualityComparer<CacheManager<System.ValueTuple<Int2,PixelFormat>,System.ValueTuple<Texture>>>.Default.Equals(__cache__, __cache_EAtaVfKpI3fMvbRg4OZiBD) 
-                    && System.Collections.Generic.EqualityComparer<VL.Lib.Control.TryStateful<object>>.Default.Equals(Try__Out_30_28_28_28_28_28_28, __p_GBAR3lQtA6EMdk3yPrMFYW) 
+                    && System.Collections.Generic.EqualityComparer<VL.Lib.Control.TryStateful<object>>.Default.Equals(tryState, __p_GBAR3lQtA6EMdk3yPrMFYW) 
                         ? __this__ : 
                     new Texture2DArray_JAJW0N78bjtP39GueSKiEK<T>(this) {
-                            GraphicsData = __auto_42,
+                            GraphicsData = updatedGraphicsData,
                             __cache_EAtaVfKpI3fMvbRg4OZiBD = __cache__,
-                            __p_GBAR3lQtA6EMdk3yPrMFYW = Try__Out_30_28_28_28_28_28_28
+                            __p_GBAR3lQtA6EMdk3yPrMFYW = tryState
                         };
             }
             
             else
             {
                 // Update
-                GraphicsData = __auto_42;
+                GraphicsData = updatedGraphicsData;
                 __cache_EAtaVfKpI3fMvbRg4OZiBD = __cache__;
-                __p_GBAR3lQtA6EMdk3yPrMFYW = Try__Out_30_28_28_28_28_28_28;
+                __p_GBAR3lQtA6EMdk3yPrMFYW = tryState;
             }
             return __this__;
         }
@@ -269,13 +269,13 @@ namespace _VL_Stride_Graphics_.Stride.Textures
             RuntimeHelpers.EnsureSufficientExecutionStack();
             var __nodeContext = Node_Context;
             // GraphicsData (Stride)
-            var __newNode = GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>.Create(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JXChZ7ESqUTN8kNarV450F", 347973u));
+            var graphicsDataNode = GraphicsData_Jyp9mYJHExJNVTwXieAIds<T>.Create(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "JXChZ7ESqUTN8kNarV450F", 347973u));
             // Try (1 Output)
-            VL.Lib.Control.TryStateful<object> __try__;
-            _VL_CoreLib_Experimental_.Control.Try__1_Output._Operations_.Create_H<object>(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "GBCJ9nJcB5DNtc7mKgQZES", 348003u), out __try__);
+            VL.Lib.Control.TryStateful<object> tryState;
+            _VL_CoreLib_Experimental_.Control.Try__1_Output._Operations_.Create_H<object>(__nodeContext.CreateSubContext("Dky5PMnuvcKN4CxmfNs7Uv", "GBCJ9nJcB5DNtc7mKgQZES", 348003u), out tryState);
             var __this__ = this;
-            GraphicsData = __newNode;
-            __p_GBAR3lQtA6EMdk3yPrMFYW = __try__;
+            GraphicsData = graphicsDataNode;
+            __p_GBAR3lQtA6EMdk3yPrMFYW = tryState;
             // The cache starts empty, so the first Update always rebuilds. InputsChanged cannot
             // match a key that was never stored.
             __cache_EAtaVfKpI3fMvbRg4OZiBD = null;
