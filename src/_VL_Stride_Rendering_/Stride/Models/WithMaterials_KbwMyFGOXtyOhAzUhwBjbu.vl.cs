@@ -44,46 +44,46 @@ namespace _VL_Stride_Rendering_.Stride.Models
         public _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu Update([VL.Core.CompilerServices.PinAttribute("Input", VL.Model.PinVisibility.Visible, false, default(VL.Model.PinGroupKind), 0)] global::Stride.Rendering.Model Input_In, [VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, false, default(VL.Model.PinGroupKind), 0)] out global::Stride.Rendering.Model Output_Out)
         {
             this.__GetContext__();
-            _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod __p_It6aiDrANJYOXpnaplCrgK_local;
-            global::Stride.Rendering.Model __local1;
+            _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod clone;
+            global::Stride.Rendering.Model clonedModel;
             // Clone runs first so that SetMaterials always receives the copied model; swapping the
             // order would apply the materials to the incoming model itself.
-            __p_It6aiDrANJYOXpnaplCrgK_local = this.__p_It6aiDrANJYOXpnaplCrgK.Update(Input_In, out __local1);
+            clone = this.__p_It6aiDrANJYOXpnaplCrgK.Update(Input_In, out clonedModel);
             _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 materialSetter;
-            global::Stride.Rendering.Model __local4;
+            global::Stride.Rendering.Model modelWithMaterials;
             // The copy from Clone is passed straight on, so when the input is unassigned
             // SetMaterials receives whatever Clone yields for that case.
-            materialSetter = this.MaterialSetter.Update(__local1, out __local4);
-            Output_Out = __local4;
-            var __local__this = this;
+            materialSetter = this.MaterialSetter.Update(clonedModel, out modelWithMaterials);
+            Output_Out = modelWithMaterials;
+            var result = this;
             // In an immutable context the node is copy-on-write: it is reused only if both child
             // states compare equal to the current ones, otherwise a new instance holds the new
             // states and the old one is left as it was.
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu ____local__this;
+                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu nextState;
                 // Both children must match for reuse; if either one changed, reusing this instance
                 // would drop that child's new state.
-                if (global::System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod>.Default.Equals(__p_It6aiDrANJYOXpnaplCrgK_local, this.__p_It6aiDrANJYOXpnaplCrgK) && global::System.Collections.Generic.EqualityComparer<_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(materialSetter, this.MaterialSetter))
+                if (global::System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod>.Default.Equals(clone, this.__p_It6aiDrANJYOXpnaplCrgK) && global::System.Collections.Generic.EqualityComparer<_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(materialSetter, this.MaterialSetter))
                 {
-                    ____local__this = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    ____local__this = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
-                    ____local__this.__p_It6aiDrANJYOXpnaplCrgK = __p_It6aiDrANJYOXpnaplCrgK_local;
-                    ____local__this.MaterialSetter = materialSetter;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
+                    nextState.__p_It6aiDrANJYOXpnaplCrgK = clone;
+                    nextState.MaterialSetter = materialSetter;
                 }
-                __local__this = ____local__this;
+                result = nextState;
             }
             else
             {
                 // In a mutable context the child states are overwritten in place and the same
                 // instance is returned.
-                this.__p_It6aiDrANJYOXpnaplCrgK = __p_It6aiDrANJYOXpnaplCrgK_local;
+                this.__p_It6aiDrANJYOXpnaplCrgK = clone;
                 this.MaterialSetter = materialSetter;
             }
-            return __local__this;
+            return result;
         }
 
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "PwY6LKPeo6iO0yovVrdC7t", PersistentId = "MWewfnFkWUHQDjF16mhYyw", Name = "SetMeshMaterialIndices")]
@@ -92,36 +92,36 @@ namespace _VL_Stride_Rendering_.Stride.Models
         public _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu SetMeshMaterialIndices(global::System.Collections.Generic.IReadOnlyList<int> Material_Indices_In)
         {
             this.__GetContext__();
-            // With node fixed at 1, the shown code always forwards the indices to the setter and
+            // With forward fixed at 1, the shown code always forwards the indices to the setter and
             // never takes the else branch.
-            var node = 1;
-            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 nullable;
-            if (node != 0)
-                nullable = this.MaterialSetter.SetMeshMaterialIndices(Material_Indices_In);
+            var forward = 1;
+            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 materialSetter;
+            if (forward != 0)
+                materialSetter = this.MaterialSetter.SetMeshMaterialIndices(Material_Indices_In);
             else
-                nullable = this.MaterialSetter;
-            var __local__this = this;
+                materialSetter = this.MaterialSetter;
+            var result = this;
             // Same copy-on-write rule as Update: only the setter state is compared, because this
             // call leaves the Clone child alone.
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu __this__;
-                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(nullable, this.MaterialSetter))
+                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu nextState;
+                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(materialSetter, this.MaterialSetter))
                 {
-                    __this__ = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    __this__ = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
-                    __this__.MaterialSetter = nullable;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
+                    nextState.MaterialSetter = materialSetter;
                 }
-                __local__this = __this__;
+                result = nextState;
             }
             else
             {
-                this.MaterialSetter = nullable;
+                this.MaterialSetter = materialSetter;
             }
-            return __local__this;
+            return result;
         }
 
         [VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "PwY6LKPeo6iO0yovVrdC7t", PersistentId = "CDI3M3SRLQELoc5Y2EwNz4", Name = "SetMaterials")]
@@ -130,33 +130,33 @@ namespace _VL_Stride_Rendering_.Stride.Models
         public _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu SetMaterials(global::System.Collections.Generic.IReadOnlyList<global::Stride.Rendering.Material> Materials_In)
         {
             this.__GetContext__();
-            // With node fixed at 1, the materials list is always forwarded to the setter.
-            var node = 1;
-            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 nullable;
-            if (node != 0)
-                nullable = this.MaterialSetter.SetMaterials(Materials_In);
+            // With forward fixed at 1, the materials list is always forwarded to the setter.
+            var forward = 1;
+            global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 materialSetter;
+            if (forward != 0)
+                materialSetter = this.MaterialSetter.SetMaterials(Materials_In);
             else
-                nullable = this.MaterialSetter;
-            var __local__this = this;
+                materialSetter = this.MaterialSetter;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu __this__;
-                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(nullable, this.MaterialSetter))
+                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu nextState;
+                if (global::System.Collections.Generic.EqualityComparer<global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(materialSetter, this.MaterialSetter))
                 {
-                    __this__ = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    __this__ = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
-                    __this__.MaterialSetter = nullable;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
+                    nextState.MaterialSetter = materialSetter;
                 }
-                __local__this = __this__;
+                result = nextState;
             }
             else
             {
-                this.MaterialSetter = nullable;
+                this.MaterialSetter = materialSetter;
             }
-            return __local__this;
+            return result;
         }
 
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
@@ -167,28 +167,28 @@ namespace _VL_Stride_Rendering_.Stride.Models
             // overflowing the stack.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
             var nodeContext = Node_Context;
-            var __local__this = this;
+            var result = this;
             // Each child gets its own sub-context keyed by document id, persistent id and tracing
             // id, so it can be traced and identified separately from this node.
             var clone = global::_VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod.Create(((nodeContext)).CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "It8inXjTVVYMBjmdzqNbnW", 355543u));
             var setMaterials = global::_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84.Create(((nodeContext)).CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "S6rgrXXlSlsD1nQdyYqAIO", 355566u));
-            var ____local__this = __local__this;
-            ____local__this.__p_It6aiDrANJYOXpnaplCrgK = clone;
-            ____local__this.MaterialSetter = setMaterials;
-            return ____local__this;
+            var node = result;
+            node.__p_It6aiDrANJYOXpnaplCrgK = clone;
+            node.MaterialSetter = setMaterials;
+            return node;
         }
 
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, default(VL.Model.PinGroupKind), 0)]
         public _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu __CreateDefault__()
         {
-            var __local_context__ = global::VL.Core.NodeContext.Default;
-            var __local__this = this;
+            var defaultContext = global::VL.Core.NodeContext.Default;
+            var result = this;
             // The default path builds the children from their own defaults and never uses the
             // Node_Context that Create passes in.
-            __local__this.__p_It6aiDrANJYOXpnaplCrgK = _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod.CreateDefault();
-            __local__this.MaterialSetter = _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84.CreateDefault();
-            return __local__this;
+            result.__p_It6aiDrANJYOXpnaplCrgK = _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod.CreateDefault();
+            result.MaterialSetter = _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84.CreateDefault();
+            return result;
         }
 
         public void Dispose()
@@ -244,30 +244,30 @@ namespace _VL_Stride_Rendering_.Stride.Models
 
         internal _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu __WITH__(_VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod __p_It6aiDrANJYOXpnaplCrgK, _VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84 materialSetter)
         {
-            var __local__this = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu ______local__this;
+                _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu nextState;
                 // Returns this very instance when nothing changed, so callers can detect "no
                 // change" by reference.
                 if (global::System.Collections.Generic.EqualityComparer<_VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod>.Default.Equals(__p_It6aiDrANJYOXpnaplCrgK, this.__p_It6aiDrANJYOXpnaplCrgK) && global::System.Collections.Generic.EqualityComparer<_VL_Stride_Runtime_TypeForwards_.Stride.API.Rendering.Model.SetMaterials_IJUdBw4bPbUPe8cdqVGJ84>.Default.Equals(materialSetter, this.MaterialSetter))
                 {
-                    ______local__this = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    ______local__this = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
-                    ______local__this.__p_It6aiDrANJYOXpnaplCrgK = __p_It6aiDrANJYOXpnaplCrgK;
-                    ______local__this.MaterialSetter = materialSetter;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.WithMaterials_KbwMyFGOXtyOhAzUhwBjbu(this);
+                    nextState.__p_It6aiDrANJYOXpnaplCrgK = __p_It6aiDrANJYOXpnaplCrgK;
+                    nextState.MaterialSetter = materialSetter;
                 }
-                __local__this = ______local__this;
+                result = nextState;
             }
             else
             {
                 this.__p_It6aiDrANJYOXpnaplCrgK = __p_It6aiDrANJYOXpnaplCrgK;
                 this.MaterialSetter = materialSetter;
             }
-            return __local__this;
+            return result;
         }
     }
 }
