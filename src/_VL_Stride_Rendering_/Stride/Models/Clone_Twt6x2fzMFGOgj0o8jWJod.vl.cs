@@ -41,8 +41,8 @@ namespace _VL_Stride_Rendering_.Stride.Models
         [return: VL.Core.CompilerServices.PinAttribute("State Output", VL.Model.PinVisibility.Visible, true, default(VL.Model.PinGroupKind), 0)]
         public _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod Update([VL.Core.CompilerServices.PinAttribute("Input", VL.Model.PinVisibility.Visible, false, default(VL.Model.PinGroupKind), 0)] global::Stride.Rendering.Model Input_In, [VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, false, default(VL.Model.PinGroupKind), 0)] out global::Stride.Rendering.Model Output_Out)
         {
-            var __local_context__ = this.__GetContext__();
-            var node = 0;
+            var nodeContext = this.__GetContext__();
+            var forceUpdate = 0;
             var reset = false;
             // On the first call OutputCache is still default, so a cache seeded with a null model
             // is made here; it is stored only at the end of Update.
@@ -50,50 +50,50 @@ namespace _VL_Stride_Rendering_.Stride.Models
             var inputs = global::System.ValueTuple.Create(Input_In);
             // By default the previous output is the result, which gives the same copy on every
             // frame while the input stays the same.
-            var __result__ = cacheManager.Outputs;
-            // node is 0, so a new copy is made only when the cache reports that the input tuple
+            var outputs = cacheManager.Outputs;
+            // forceUpdate is 0, so a new copy is made only when the cache reports that the input tuple
             // changed from the last one.
-            if (node != 0 || cacheManager.InputsChanged(inputs))
+            if (forceUpdate != 0 || cacheManager.InputsChanged(inputs))
             {
                 // reset is always false here, so DisposeOutputs never runs and the old copy is not
                 // disposed on change.
                 if (reset)
                     cacheManager.DisposeOutputs();
                 {
-                    bool __tmp__assigned0;
-                    bool __tmp__changed0;
+                    bool inputAssigned;
+                    bool inputNotAssigned;
                     // An unassigned (null) input yields a null output rather than a call on null.
-                    global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In, out __tmp__assigned0, out __tmp__changed0);
+                    global::_CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In, out inputAssigned, out inputNotAssigned);
                     // Instantiate produces a new model for the output, so later changes, such as
                     // material changes downstream, do not touch the input model.
-                    var __tmp__0 = __tmp__assigned0 ? Input_In.Instantiate() : default(global::Stride.Rendering.Model);
-                    __result__ = global::System.ValueTuple.Create(__tmp__0);
+                    var modelCopy = inputAssigned ? Input_In.Instantiate() : default(global::Stride.Rendering.Model);
+                    outputs = global::System.ValueTuple.Create(modelCopy);
                 }
                 // Stores the new inputs and outputs; in an immutable context this may return a new
                 // cache, which is why the result is assigned back.
-                cacheManager = cacheManager.Update(inputs, __local_context__.IsImmutable, reset, null, __result__);
+                cacheManager = cacheManager.Update(inputs, nodeContext.IsImmutable, reset, null, outputs);
             }
             else
-                cacheManager.Update(inputs, __local_context__.IsImmutable, reset);
-            global::Stride.Rendering.Model __local2;
-            __local2 = __result__.Item1;
-            Output_Out = __local2;
-            var __local__this = this;
+                cacheManager.Update(inputs, nodeContext.IsImmutable, reset);
+            global::Stride.Rendering.Model output;
+            output = outputs.Item1;
+            Output_Out = output;
+            var result = this;
             // Copy-on-write: a new node instance is made only when the cache reference changed, so
             // an unchanged input keeps this instance.
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod ____local__this;
+                _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod nextState;
                 if (global::System.Collections.Generic.EqualityComparer<VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>>.Default.Equals(cacheManager, this.OutputCache))
                 {
-                    ____local__this = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    ____local__this = new _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod(this);
-                    ____local__this.OutputCache = cacheManager;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod(this);
+                    nextState.OutputCache = cacheManager;
                 }
-                __local__this = ____local__this;
+                result = nextState;
             }
             else
             {
@@ -101,7 +101,7 @@ namespace _VL_Stride_Rendering_.Stride.Models
                 // place.
                 this.OutputCache = cacheManager;
             }
-            return __local__this;
+            return result;
         }
 
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
@@ -109,21 +109,21 @@ namespace _VL_Stride_Rendering_.Stride.Models
         public _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod __Create__([VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false, default(VL.Model.PinGroupKind), 0)] VL.Core.NodeContext Node_Context)
         {
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var __local__this = this;
+            var result = this;
             // The cache starts out unset; Update creates it on first use, so nothing is allocated
             // before the first input arrives.
-            __local__this.OutputCache = default(VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>);
-            return __local__this;
+            result.OutputCache = default(VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>);
+            return result;
         }
 
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, default(VL.Model.PinGroupKind), 0)]
         public _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod __CreateDefault__()
         {
-            var __local_context__ = global::VL.Core.NodeContext.Default;
-            var __local__this = this;
-            __local__this.OutputCache = default(VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>);
-            return __local__this;
+            var defaultContext = global::VL.Core.NodeContext.Default;
+            var result = this;
+            result.OutputCache = default(VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>);
+            return result;
         }
 
         public void Dispose()
@@ -174,26 +174,26 @@ namespace _VL_Stride_Rendering_.Stride.Models
 
         internal _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod __WITH__(VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>> outputCache)
         {
-            var __local__this = this;
+            var result = this;
             if (this.__GetContext__().IsImmutable)
             {
-                _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod ______local__this;
+                _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod nextState;
                 if (global::System.Collections.Generic.EqualityComparer<VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::Stride.Rendering.Model>, global::System.ValueTuple<global::Stride.Rendering.Model>>>.Default.Equals(outputCache, this.OutputCache))
                 {
-                    ______local__this = __local__this;
+                    nextState = result;
                 }
                 else
                 {
-                    ______local__this = new _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod(this);
-                    ______local__this.OutputCache = outputCache;
+                    nextState = new _VL_Stride_Rendering_.Stride.Models.Clone_Twt6x2fzMFGOgj0o8jWJod(this);
+                    nextState.OutputCache = outputCache;
                 }
-                __local__this = ______local__this;
+                result = nextState;
             }
             else
             {
                 this.OutputCache = outputCache;
             }
-            return __local__this;
+            return result;
         }
     }
 }
