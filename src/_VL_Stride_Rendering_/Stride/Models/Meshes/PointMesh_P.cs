@@ -76,14 +76,14 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         public PointMesh_P Update([VL.Core.Import.PinAttribute(Name="Output")] out global::Stride.Rendering.Mesh Output_Out)
         {
             // Update the auto generated fields
-            var local___p_CN6dooMc9k9NmEADj4K6EU = __p_CN6dooMc9k9NmEADj4K6EU;
+            var meshInstance = __p_CN6dooMc9k9NmEADj4K6EU;
             // Reading the value leaves the shared mesh in place; Output is the same mesh on every
             // update, never a fresh one.
-            _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Value<global::Stride.Rendering.Mesh>(local___p_CN6dooMc9k9NmEADj4K6EU, out local___p_CN6dooMc9k9NmEADj4K6EU, out var Output_5);
+            _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Value<global::Stride.Rendering.Mesh>(meshInstance, out meshInstance, out var mesh);
             // Cache the result in a local variable so that we can return it
-            var local_Output_Out = Output_5;
+            var output = mesh;
             // Set the output variables
-            Output_Out = local_Output_Out;
+            Output_Out = output;
             // Did any of the fields change?
             // Should we instantiate a new instance?
             var localReferenceToResult = this;
@@ -92,7 +92,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             if (__GetContext__().IsImmutable)
             {
                 PointMesh_P localNewInstance;
-                if (object.Equals(local___p_CN6dooMc9k9NmEADj4K6EU, __p_CN6dooMc9k9NmEADj4K6EU))
+                if (object.Equals(meshInstance, __p_CN6dooMc9k9NmEADj4K6EU))
                 {
                     localNewInstance = localReferenceToResult;
                 }
@@ -101,14 +101,14 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                     // The copy constructor shares both child references with the original rather
                     // than cloning them.
                     localNewInstance = new PointMesh_P(this);
-                    localNewInstance.__p_CN6dooMc9k9NmEADj4K6EU = local___p_CN6dooMc9k9NmEADj4K6EU;
+                    localNewInstance.__p_CN6dooMc9k9NmEADj4K6EU = meshInstance;
                 }
                 localReferenceToResult = localNewInstance;
             }
             else
             {
                 // Update fields on this instance
-                __p_CN6dooMc9k9NmEADj4K6EU = local___p_CN6dooMc9k9NmEADj4K6EU;
+                __p_CN6dooMc9k9NmEADj4K6EU = meshInstance;
             }
             // Return state output
             return localReferenceToResult;
@@ -121,25 +121,25 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             // Guards against stack overflow when node creation nests deeply, throwing before the
             // stack runs out.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var localNode_Context = Node_Context;
-            var local___p_PLssGJzwZP2NQVFctUnjXX = __p_PLssGJzwZP2NQVFctUnjXX;
+            var nodeContext = Node_Context;
+            var graphicsDeviceNode = __p_PLssGJzwZP2NQVFctUnjXX;
             // Create the instances of the children
-            local___p_PLssGJzwZP2NQVFctUnjXX = _VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(localNode_Context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "PLmoHMsmAU9ECFKwwIkjSA"));
+            graphicsDeviceNode = _VL_Stride_Graphics_.Stride.Utils.GraphicsDevice_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "PLmoHMsmAU9ECFKwwIkjSA"));
             
             
             // Update the instances of the children
-            local___p_PLssGJzwZP2NQVFctUnjXX = local___p_PLssGJzwZP2NQVFctUnjXX.Update(out var Output_3);
+            graphicsDeviceNode = graphicsDeviceNode.Update(out var graphicsDevice);
             // Starts from the current field value, which the Create call below overwrites.
-            var local___p_CN6dooMc9k9NmEADj4K6EU = __p_CN6dooMc9k9NmEADj4K6EU;
+            var meshInstance = __p_CN6dooMc9k9NmEADj4K6EU;
             // Initialize the result variable(s)
             {
               // Anonymous pin group
-              var localNode_Context1 = localNode_Context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "CN3rlrRv7b2CfEYSr2M9JL");
+              var meshInstanceContext = nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "CN3rlrRv7b2CfEYSr2M9JL");
               // The factory is only a description of how to build the mesh; SingleInstance
               // (PerApp) decides when to call it, so every PointMesh node in one application
               // shares the mesh it returns.
               System.Func<global::Stride.Rendering.Mesh>
-              local_CN6dooMc9k9NmEADj4K6EU_Create = () =>
+              createMesh = () =>
               {
                 // Making the app host current is needed because the factory may run outside this
                 // node's own update, and the device and resources must belong to the right
@@ -148,7 +148,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                 {
                   // The single Vector4 slot (0, 0, 0, 1) becomes the only vertex: a point at the
                   // origin with w = 1, so the buffer holds exactly one vertex of 16 bytes.
-                  var tmp15 = __slot_AXncgxkV89TLrkFtdQikcR;
+                  var vertex = __slot_AXncgxkV89TLrkFtdQikcR;
                   var meshDraw = new global::Stride.Rendering.MeshDraw
                   {
                     PrimitiveType = global::Stride.Graphics.PrimitiveType.PointList,
@@ -156,36 +156,36 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
                   };
                   // The unit bounding box is used even though the only vertex sits at the origin,
                   // so culling treats the point as occupying that box.
-                  _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Mathematics._Operations_.CreateUnitBoundingBox(out var tmp18);
+                  _VL_Stride_Runtime_TypeForwards_.Stride.API.Core.Mathematics._Operations_.CreateUnitBoundingBox(out var boundingBox);
                   var mesh = new global::Stride.Rendering.Mesh
                   {
                     Draw = meshDraw,
-                    BoundingBox = tmp18,
+                    BoundingBox = boundingBox,
                   };
-                  _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Core.Mathematics.Vector4>(tmp15, out var tmp14);
-                  // Output_3 is the graphics device taken from the child node in __Create__; the
+                  _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Core.Mathematics.Vector4>(vertex, out var vertices);
+                  // graphicsDevice is the graphics device taken from the child node in __Create__; the
                   // buffer is built with Immutable usage, so its contents are fixed once uploaded
                   // and cannot be rewritten later.
-                  var vertexBuffer = global::Stride.Graphics.Buffer.Vertex.New<global::Stride.Core.Mathematics.Vector4>(Output_3, tmp14, __v_HKC4ODlYKOIOWq2PvycmMY);
+                  var vertexBuffer = global::Stride.Graphics.Buffer.Vertex.New<global::Stride.Core.Mathematics.Vector4>(graphicsDevice, vertices, __v_HKC4ODlYKOIOWq2PvycmMY);
                   // The Pos4 declaration matches the Vector4 element type above; if the vertex
                   // type changes, this declaration and the stride it implies must change with it.
-                  _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos4(out var tmp16);
-                  // The binding states a vertex count of 1, matching the single element in tmp14;
+                  _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.VertexDeclaration._Operations_.CreatePos4(out var vertexDeclaration);
+                  // The binding states a vertex count of 1, matching the single element in vertices;
                   // a larger array with the same count would still draw only the first vertex.
-                  _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Graphics.VertexBufferBinding>(new global::Stride.Graphics.VertexBufferBinding(vertexBuffer, tmp16, 1, -1, 0), out var tmp17);
-                  meshDraw.VertexBuffers = tmp17;
+                  _VL_Collections_.Collections.Mutable.MutableArray._Operations_.ToArray<global::Stride.Graphics.VertexBufferBinding>(new global::Stride.Graphics.VertexBufferBinding(vertexBuffer, vertexDeclaration, 1, -1, 0), out var vertexBufferBindings);
+                  meshDraw.VertexBuffers = vertexBufferBindings;
                   return mesh;
                 }
               };
-                  // The closure captures Output_3, so the child graphics device must be created
+                  // The closure captures graphicsDevice, so the child graphics device must be created
                   // and updated before this call; reordering these steps would hand an unset
                   // device to the factory.
-                  _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Create<global::Stride.Rendering.Mesh>(localNode_Context1, local_CN6dooMc9k9NmEADj4K6EU_Create, out local___p_CN6dooMc9k9NmEADj4K6EU);  }
+                  _CoreLibBasics_.Primitive.SingleInstance_PerApp._Operations_.Create<global::Stride.Rendering.Mesh>(meshInstanceContext, createMesh, out meshInstance);  }
             var localReferenceToResult = this;
             
             // Set fields of referenceToResult
-            localReferenceToResult.__p_PLssGJzwZP2NQVFctUnjXX = local___p_PLssGJzwZP2NQVFctUnjXX;
-            localReferenceToResult.__p_CN6dooMc9k9NmEADj4K6EU = local___p_CN6dooMc9k9NmEADj4K6EU;
+            localReferenceToResult.__p_PLssGJzwZP2NQVFctUnjXX = graphicsDeviceNode;
+            localReferenceToResult.__p_CN6dooMc9k9NmEADj4K6EU = meshInstance;
             
             
             return localReferenceToResult;
@@ -223,7 +223,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         {
             // Explicit disposal makes the app host current first, so resources are released within
             // their own application.
-            using var tmp2 = __GetAppHost__().MakeCurrentIfNone();
+            using var appHostScope = __GetAppHost__().MakeCurrentIfNone();
             Dispose();
         }
         
