@@ -77,23 +77,23 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     public TextureAspectRatio_P Update([VL.Core.Import.PinAttribute(Name="Texture")] global::Stride.Graphics.Texture Texture_In, [VL.Core.Import.PinAttribute(Name="Transformation")] global::Stride.Core.Mathematics.Matrix Transformation_In, [VL.Core.Import.PinAttribute(Name="Aspect Ratio Correction Mode")] VL.Lib.Mathematics.SizeMode Aspect_Ratio_Correction_Mode_In, [VL.Core.Import.PinAttribute(Name="Anchor")] VL.Lib.Mathematics.RectangleAnchor Anchor_In, [VL.Core.Import.PinAttribute(Name="Position")] global::Stride.Core.Mathematics.Vector2 Position_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1, 1", false)][VL.Core.Import.PinAttribute(Name="Size")] global::Stride.Core.Mathematics.Vector2 Size_In, [VL.Core.Import.PinAttribute(Name="Transformation")] out global::Stride.Core.Mathematics.Matrix Transformation_Out, [VL.Core.Import.PinAttribute(Name="Size")] out global::Stride.Core.Mathematics.Vector2 Size_Out)
     {
       var context = this.__GetContext__();
-      var Input_19 = Texture_In;
-      bool Has_21;
-      bool Assigned_21;
-      _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object) Texture_In, out Has_21, out Assigned_21);
-      var Input_33 = Transformation_In;
-      var Input_30 = Size_In;
-      var AspectRatioCorrectionMode_24 = Aspect_Ratio_Correction_Mode_In;
-      var Anchor_α_25 = Anchor_In;
-      var Input_35 = Position_In;
+      var texture = Texture_In;
+      bool textureAssigned;
+      bool textureNotAssigned;
+      _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((object) Texture_In, out textureAssigned, out textureNotAssigned);
+      var inputTransformation = Transformation_In;
+      var inputSize = Size_In;
+      var aspectRatioCorrectionMode = Aspect_Ratio_Correction_Mode_In;
+      var anchor = Anchor_In;
+      var position = Position_In;
       
-      global::Stride.Core.Mathematics.Matrix Transformation__26;
-      global::Stride.Core.Mathematics.Vector2 Size__27;
+      global::Stride.Core.Mathematics.Matrix outputTransformation;
+      global::Stride.Core.Mathematics.Vector2 outputSize;
       var node = VL.AppServices.CompilationHelper.Restore<TextureAspectRatio_P.__QTPgzUyQecvLTNyyooyuZg>(__if_VWdFyX6ZhsgOL6y9an4icA, context);
       // A texture that is not assigned skips all fitting and passes the incoming transformation
       // and size through unchanged, so a missing texture never reaches the Width and Height reads
       // below.
-      if (Has_21)
+      if (textureAssigned)
       {
         if (node == null)
           node = new TextureAspectRatio_P.__QTPgzUyQecvLTNyyooyuZg();
@@ -101,36 +101,36 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         var cacheManager = node.__cache_Kw9Vc33QKSxNZwgvClmvxO;
         if (cacheManager == null)
           cacheManager = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Graphics.Texture, global::Stride.Core.Mathematics.Vector2, global::Stride.Core.Mathematics.Vector2, VL.Lib.Mathematics.SizeMode, VL.Lib.Mathematics.RectangleAnchor>, System.ValueTuple<global::Stride.Core.Mathematics.Matrix, global::Stride.Core.Mathematics.Vector2>>(new System.ValueTuple<global::Stride.Core.Mathematics.Matrix, global::Stride.Core.Mathematics.Vector2>(_CoreLibBasics_._3D.Matrix._Operations_.CreateDefault(), _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault()));
-        var cacheInputs = new System.ValueTuple<global::Stride.Graphics.Texture, global::Stride.Core.Mathematics.Vector2, global::Stride.Core.Mathematics.Vector2, VL.Lib.Mathematics.SizeMode, VL.Lib.Mathematics.RectangleAnchor>(Input_19, Input_35, Input_30, AspectRatioCorrectionMode_24, Anchor_α_25);
+        var cacheInputs = new System.ValueTuple<global::Stride.Graphics.Texture, global::Stride.Core.Mathematics.Vector2, global::Stride.Core.Mathematics.Vector2, VL.Lib.Mathematics.SizeMode, VL.Lib.Mathematics.RectangleAnchor>(texture, position, inputSize, aspectRatioCorrectionMode, anchor);
         var cacheOutputs = cacheManager.Outputs;
         // The fit is recomputed only when texture, position, size, mode or anchor change. The
         // incoming transformation is not part of the key, because it is applied after the cached
         // result.
         if (cacheManager.InputsChanged(cacheInputs))
         {
-          int SourceWidth_27 = Input_19.Width;
-          float SourceHeight_27 = Input_19.Height;
-          global::Stride.Core.Mathematics.Vector2 sourceSize_27;
-          _CoreLibBasics_._2D.Vector2._Operations_.Vector_Join((float) SourceWidth_27, SourceHeight_27, out sourceSize_27);
-          global::Stride.Core.Mathematics.Vector2 scale_29;
+          int sourceWidth = texture.Width;
+          float sourceHeight = texture.Height;
+          global::Stride.Core.Mathematics.Vector2 sourceSize;
+          _CoreLibBasics_._2D.Vector2._Operations_.Vector_Join((float) sourceWidth, sourceHeight, out sourceSize);
+          global::Stride.Core.Mathematics.Vector2 scaledSourceSize;
           // Pixel dimensions are scaled by 0.01 before use. FixAspectRatio only uses this as a
           // width-to-height ratio, so for a 1920x1080 texture the 19.2 by 10.8 vector still gives
           // 16:9.
-          _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply_Scale(sourceSize_27, 0.01f, out scale_29);
-          var Input_31 = Input_30;
+          _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply_Scale(sourceSize, 0.01f, out scaledSourceSize);
+          var boundarySize = inputSize;
           // The anchor is flipped for Stride's screen space and then reused for both the boundary
           // and the aspect fix, so the fitted rectangle hugs the same corner or edge as the
           // boundary.
-          VL.Lib.Mathematics.RectangleAnchor Anchor_α_33 = VL.Stride.Rendering.ScreenSpaces.FlipAnchorForStride(Anchor_α_25);
-          global::Stride.Core.Mathematics.RectangleF boundary_34;
-          _CoreLibBasics_._2D.Rectangle._Operations_.Rectangle_Join(Input_35, Input_31, Anchor_α_33, out boundary_34);
-          global::Stride.Core.Mathematics.RectangleF bounds_34;
-          _CoreLibBasics_._2D.Rectangle._Operations_.FixAspectRatio(boundary_34, scale_29, AspectRatioCorrectionMode_24, Anchor_α_33, out bounds_34);
-          global::Stride.Core.Mathematics.Matrix Quad_Transformation_37;
-          _CoreLibBasics_._2D.Rectangle._Operations_.ToQuadTransformation(bounds_34, out Quad_Transformation_37);
-          global::Stride.Core.Mathematics.Vector2 Output_4;
-          _CoreLibBasics_._2D.Rectangle._Operations_.Size(bounds_34, out Output_4);
-          cacheOutputs = new System.ValueTuple<global::Stride.Core.Mathematics.Matrix, global::Stride.Core.Mathematics.Vector2>(Quad_Transformation_37, Output_4);
+          VL.Lib.Mathematics.RectangleAnchor strideAnchor = VL.Stride.Rendering.ScreenSpaces.FlipAnchorForStride(anchor);
+          global::Stride.Core.Mathematics.RectangleF boundary;
+          _CoreLibBasics_._2D.Rectangle._Operations_.Rectangle_Join(position, boundarySize, strideAnchor, out boundary);
+          global::Stride.Core.Mathematics.RectangleF fittedBounds;
+          _CoreLibBasics_._2D.Rectangle._Operations_.FixAspectRatio(boundary, scaledSourceSize, aspectRatioCorrectionMode, strideAnchor, out fittedBounds);
+          global::Stride.Core.Mathematics.Matrix fittedTransformation;
+          _CoreLibBasics_._2D.Rectangle._Operations_.ToQuadTransformation(fittedBounds, out fittedTransformation);
+          global::Stride.Core.Mathematics.Vector2 fittedSize;
+          _CoreLibBasics_._2D.Rectangle._Operations_.Size(fittedBounds, out fittedSize);
+          cacheOutputs = new System.ValueTuple<global::Stride.Core.Mathematics.Matrix, global::Stride.Core.Mathematics.Vector2>(fittedTransformation, fittedSize);
           // Only this branch replaces the cache manager with the updated instance carrying new
           // outputs. The other branch keeps the existing outputs.
           cacheManager = cacheManager.Update(cacheInputs, context.IsImmutable, false, (object) null, cacheOutputs);
@@ -141,14 +141,14 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         }
         
         var quadTransformation = cacheOutputs.Item1;
-        var Size_38 = cacheOutputs.Item2;
+        var quadSize = cacheOutputs.Item2;
         
-        global::Stride.Core.Mathematics.Matrix Output_6;
+        global::Stride.Core.Mathematics.Matrix transformation;
         // The cached quad placement is applied first, then the caller's transformation, so that
         // transformation positions the already fitted quad.
-        _CoreLibBasics_._3D.Matrix._Operations_.OperatorMultiply(quadTransformation, Input_33, out Output_6);
-        Transformation__26 = Output_6;
-        Size__27 = Size_38;
+        _CoreLibBasics_._3D.Matrix._Operations_.OperatorMultiply(quadTransformation, inputTransformation, out transformation);
+        outputTransformation = transformation;
+        outputSize = quadSize;
         // In an immutable context the holder is copied rather than mutated, and only when the
         // cache manager actually changed, so earlier states stay valid.
         if (this.__GetContext__().IsImmutable)
@@ -163,27 +163,27 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
       }
       else
       {
-        Transformation__26 = Input_33;
-        Size__27 = Input_30;
+        outputTransformation = inputTransformation;
+        outputSize = inputSize;
       }
-      var Output_19 = Transformation__26;
-      var Output_20 = Size__27;
-      Transformation_Out = Output_19;
-      Size_Out = Output_20;
+      var finalTransformation = outputTransformation;
+      var finalSize = outputSize;
+      Transformation_Out = finalTransformation;
+      Size_Out = finalSize;
       
-      var ____newState__ = this;
+      var newState = this;
       // The state is copied only when the private data holder differs; otherwise the same instance
       // is returned, so unchanged frames allocate nothing.
       if (this.__GetContext__().IsImmutable)
       {
         if (!object.Equals(node, __if_VWdFyX6ZhsgOL6y9an4icA))
-          ____newState__ = new TextureAspectRatio_P(this) { __if_VWdFyX6ZhsgOL6y9an4icA = node };
+          newState = new TextureAspectRatio_P(this) { __if_VWdFyX6ZhsgOL6y9an4icA = node };
       }
       else
       {
         __if_VWdFyX6ZhsgOL6y9an4icA = node;
       }
-      return ____newState__;
+      return newState;
     }
     
     [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell) 12)]
