@@ -39,8 +39,8 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         {
             Node_Context = Node_Context.WithDefinitionId("PwY6LKPeo6iO0yovVrdC7t", "TN2ZLcMWEI8PK147MFNY3a");
             // Invoke constructor
-            var __instance__ = new FlatCameraRenderer_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return __instance__.__Create__(Node_Context);
+            var instance = new FlatCameraRenderer_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         /// <editor-browsable>False</editor-browsable>
@@ -74,292 +74,292 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         [return: VL.Core.Import.PinAttribute(IsState = true, Name = "State Output")]
         public global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P Update([VL.Core.Import.PinAttribute(Name = "Input")] global::Stride.Rendering.IGraphicsRendererBase Input_In, [VL.Core.Import.PinAttribute(Name = "Initial Interest")] global::Stride.Core.Mathematics.Vector2 Initial_Interest_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("2", false)] [VL.Core.Import.PinAttribute(Name = "Initial Height")] float Initial_Height_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("1", false)] [VL.Core.Import.PinAttribute(Name = "Zoom Speed")] float Zoom_Speed_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("0.02", false)] [VL.Core.Import.PinAttribute(Name = "Minimum Height")] float Minimum_Height_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("200", false)] [VL.Core.Import.PinAttribute(Name = "Maximum Height")] float Maximum_Height_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("False", false)] [VL.Core.Import.PinAttribute(Name = "Reset")] bool Reset_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.Import.PinAttribute(Name = "Enabled")] bool Enabled_In, [VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Rendering.IGraphicsRendererBase Output_Out, [VL.Core.Import.PinAttribute(Name = "View")] out global::Stride.Core.Mathematics.Matrix View_Out, [VL.Core.Import.PinAttribute(Name = "Inverse View")] out global::Stride.Core.Mathematics.Matrix Inverse_View_Out, [VL.Core.Import.PinAttribute(Name = "Projection")] out global::Stride.Core.Mathematics.Matrix Projection_Out, [VL.Core.Import.PinAttribute(Name = "Zoom")] out float Zoom_Out, [VL.Core.Import.PinAttribute(Name = "Idle")] out bool Idle_Out)
         {
-            var nc_22 = __GetContext__();
-            var LHSczvQGcESe75rsITzX9T = Input_In;
-            bool Gt1qrW0b1kbLIaYgFssnfu, qVStaYT3aENOaimdC5JItp;
+            var nodeContext = __GetContext__();
+            var inputRenderer = Input_In;
+            bool inputAssigned, inputNotAssigned;
             // The camera runs only when an input renderer is actually assigned; a null input falls
             // through to the pass-through branch instead of being wrapped.
-            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((global::System.Object)(Input_In), out Gt1qrW0b1kbLIaYgFssnfu, out qVStaYT3aENOaimdC5JItp);
-            var UyOgO1p8yAs7Vi0CUfVCek = Enabled_In;
-            bool G3v5CArM05ebaAGQW8i82s;
+            _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned((global::System.Object)(Input_In), out inputAssigned, out inputNotAssigned);
+            var enabled = Enabled_In;
+            bool assignedAndEnabled;
             // Both conditions must hold. Enabled alone does not create or drive the wrapping
             // renderer.
-            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(Gt1qrW0b1kbLIaYgFssnfu, UyOgO1p8yAs7Vi0CUfVCek, out G3v5CArM05ebaAGQW8i82s);
-            var EgUatS0Z9AxMH9SVXWXhV0 = Reset_In;
-            var K9JzKE0uCwCLWGHwNtgNdC = __p_GNmDiIDOy0kM1wb3Yqx4CC;
+            _CoreLibBasics_.Primitive.Boolean._Operations_.AND(inputAssigned, enabled, out assignedAndEnabled);
+            var reset = Reset_In;
+            var onOpen = __p_GNmDiIDOy0kM1wb3Yqx4CC;
             // Reset is fed through OnOpen, and its output becomes the reset trigger for the camera
             // below. The camera therefore also sees a reset on the first update after creation.
-            K9JzKE0uCwCLWGHwNtgNdC = K9JzKE0uCwCLWGHwNtgNdC.Update(EgUatS0Z9AxMH9SVXWXhV0, out var OkelYjVaW9QMbouCbRB5U7);
-            var DwnSaUM6xlGMGtv3VF8ylZ = Zoom_Speed_In;
-            var CkbTtpoVe6zQznk3OsV7Sc = Initial_Height_In;
-            var MhG5gvIy5ehMV9GY8luSAr = Minimum_Height_In;
-            var NddfreyYxvOMqvlj6i3wcI = Maximum_Height_In;
-            var C5fl1iBKw9KL8Ng4PJ4GPk = Initial_Interest_In;
-            var GkmTL0A7PR9LOSHU4S96Lc = __p_O0VQfQHAnatPo5W2P1ThPa;
+            onOpen = onOpen.Update(reset, out var resetBang);
+            var zoomSpeed = Zoom_Speed_In;
+            var initialHeight = Initial_Height_In;
+            var minimumHeight = Minimum_Height_In;
+            var maximumHeight = Maximum_Height_In;
+            var initialInterest = Initial_Interest_In;
+            var outerStateReference = __p_O0VQfQHAnatPo5W2P1ThPa;
             // The state is held as a reference inside a reference. The inner reference is shared
             // with the draw callback, which writes into it. This node only reads it.
-            GkmTL0A7PR9LOSHU4S96Lc = GkmTL0A7PR9LOSHU4S96Lc.Data_(out var JDA2WKfOISgN6YJC1TgxKc);
+            outerStateReference = outerStateReference.Data_(out var cameraStateReference);
             // This value is whatever the draw callback last stored. The matrices, zoom and idle
             // outputs therefore come from the most recent completed draw, not from the frame being
             // set up now. Before any draw they are the default camera state.
-            JDA2WKfOISgN6YJC1TgxKc = JDA2WKfOISgN6YJC1TgxKc.Data_(out var OXAM7oT479cNxblWvAYyxF);
-            global::Stride.Rendering.IGraphicsRendererBase AGBLZSiNcVpAkwkPV8JKpR;
-            var TOfqcWzDKVPQJCHaYgAMyV = VL.AppServices.CompilationHelper.Restore<__KHmEf9DOjQBPouMqIFt7Wr>(__if_LCUCkfHmXfDPcfrn9yIWs9, nc_22);
+            cameraStateReference = cameraStateReference.Data_(out var lastCameraState);
+            global::Stride.Rendering.IGraphicsRendererBase outputRenderer;
+            var rendererHolder = VL.AppServices.CompilationHelper.Restore<__KHmEf9DOjQBPouMqIFt7Wr>(__if_LCUCkfHmXfDPcfrn9yIWs9, nodeContext);
             // Inside this branch the input is wrapped in a renderer that applies the camera view
             // while drawing the input.
-            if (G3v5CArM05ebaAGQW8i82s)
+            if (assignedAndEnabled)
             {
-                global::_VL_Stride_Rendering_.Stride.Rendering.CustomRenderer_P<object> Snc0kI43mXPLVPqWLGLILt;
+                global::_VL_Stride_Rendering_.Stride.Rendering.CustomRenderer_P<object> customRenderer;
                 // The wrapping renderer is created lazily on the first enabled update and then
                 // kept in the persisted slot. Disabling later does not clear the slot, so
                 // re-enabling resumes with the same renderer and camera state.
-                if (TOfqcWzDKVPQJCHaYgAMyV == null) 
+                if (rendererHolder == null) 
                 {
-                    TOfqcWzDKVPQJCHaYgAMyV = new __KHmEf9DOjQBPouMqIFt7Wr();
+                    rendererHolder = new __KHmEf9DOjQBPouMqIFt7Wr();
                     
-                    Snc0kI43mXPLVPqWLGLILt = TOfqcWzDKVPQJCHaYgAMyV.__p_HSH3aWWCxgsNC7i7BTpaN0;
+                    customRenderer = rendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0;
                     
-                    Snc0kI43mXPLVPqWLGLILt = global::_VL_Stride_Rendering_.Stride.Rendering.CustomRenderer_P<object>.Create(nc_22.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HSR3gGRMiogAE9z1HFlqU5"));
+                    customRenderer = global::_VL_Stride_Rendering_.Stride.Rendering.CustomRenderer_P<object>.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HSR3gGRMiogAE9z1HFlqU5"));
                     
-                    TOfqcWzDKVPQJCHaYgAMyV.__p_HSH3aWWCxgsNC7i7BTpaN0 = Snc0kI43mXPLVPqWLGLILt;
+                    rendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0 = customRenderer;
                 }
-                Snc0kI43mXPLVPqWLGLILt = TOfqcWzDKVPQJCHaYgAMyV.__p_HSH3aWWCxgsNC7i7BTpaN0;
+                customRenderer = rendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0;
                 
                 // Draw callback. It runs per draw with the render context, not per update. All pin
                 // values it uses are captured from the enclosing Update call.
-                global::System.Func<object,global::Stride.Rendering.RenderDrawContext,object> by1QP1cFB81citUHRrkn0f = (s_27,Input_1_In_28) =>
+                global::System.Func<object,global::Stride.Rendering.RenderDrawContext,object> drawCallback = (storedState,drawContext) =>
                 {
                         using (this.__GetAppHost__().MakeCurrentIfNone())
                         {
                             // This restores the per-renderer camera state created by the factory
                             // below. The instance returned at the end is what the next draw
                             // receives.
-                            var __state__ = VL.AppServices.CompilationHelper.Restore<global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6>(s_27, nc_22);
+                            var drawState = VL.AppServices.CompilationHelper.Restore<global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6>(storedState, nodeContext);
                             
                             // This copies the static flag at draw time and passes it to the camera
                             // as an extra input. It is false unless something assigns the static
                             // field.
-                            var __slot_Ls2011vIyZaP8QJBuRpDv4 = global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__slot_Ls2011vIyZaP8QJBuRpDv4;
+                            var externUpdate = global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__slot_Ls2011vIyZaP8QJBuRpDv4;
                             
-                            var nJ55cZkVB7zLSKxe3Ily0k = Input_1_In_28;
-                            var LIEuqcH4NPcQyNKTNj1WRc = nJ55cZkVB7zLSKxe3Ily0k.RenderContext;
-                            var BpDrSV8QNwGPNiDxSyRLgo = nJ55cZkVB7zLSKxe3Ily0k.CommandList;
-                            var BuCHhqTpld0OdCOOck3FIZ = nJ55cZkVB7zLSKxe3Ily0k;
+                            var renderDrawContext = drawContext;
+                            var renderContext = renderDrawContext.RenderContext;
+                            var commandList = renderDrawContext.CommandList;
+                            var inputDrawContext = renderDrawContext;
                             // The viewport size comes from the current render target. The camera
                             // follows the size of whatever it is drawn into, not a fixed window.
-                            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.Texture._Operations_.ViewSize(BpDrSV8QNwGPNiDxSyRLgo.RenderTarget, out var _57V8r0yGbxoN24qBZLzAG3, out var WUGVQPyCqvlOa7s0JtEm8r, out var UfgpQOMriK3Q5P0ienNuT7, out var _XH2mA0mj3EPdfCFcJNxk3);
-                            _CoreLibBasics_.Primitive.Int2._Operations_.Int2_Split(WUGVQPyCqvlOa7s0JtEm8r, out var YS7ZN95z3jHP0bOpJbWv0Z, out var YswI8Gf6VVSMhkGYzakJwd);
-                            var _9l1N8pRFxH2PZQibUNb6tv = YswI8Gf6VVSMhkGYzakJwd;
-                            var SVp0ltfYhJHL2OnkiTHLoj = YS7ZN95z3jHP0bOpJbWv0Z;
+                            _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.Texture._Operations_.ViewSize(commandList.RenderTarget, out var renderTarget, out var viewSize, out var viewFormat, out var renderTargetExists);
+                            _CoreLibBasics_.Primitive.Int2._Operations_.Int2_Split(viewSize, out var width, out var height);
+                            var viewHeight = height;
+                            var viewWidth = width;
                             // Aspect is height divided by width, so 1080 / 1920 = 0.5625. A render
                             // target with zero width makes this infinite or NaN.
-                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(_9l1N8pRFxH2PZQibUNb6tv, SVp0ltfYhJHL2OnkiTHLoj, out var RU5eEIIgRbla90du5yiZhK);
+                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(viewHeight, viewWidth, out var aspectRatio);
                             // Heights are turned into zoom as 2 / height. With the default initial
                             // height 2 this gives zoom 1, and with height 4 it gives zoom 0.5. A
                             // height of zero gives an infinite zoom.
-                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, CkbTtpoVe6zQznk3OsV7Sc, out var NQ5BmVnt2hoMZlVnOUtYOH);
+                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, initialHeight, out var initialZoom);
                             // The maximum height becomes the smallest zoom: the default 200 gives
                             // 2 / 200 = 0.01.
-                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, NddfreyYxvOMqvlj6i3wcI, out var JaUAQnJFYedNToGaciLWXN);
+                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, maximumHeight, out var minimumZoom);
                             // The minimum height becomes the largest zoom: the default 0.02 gives
                             // 2 / 0.02 = 100. Because the mapping is inverted, the maximum-height
                             // value goes into the low zoom limit and the minimum-height value goes
                             // into the high one.
-                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, MhG5gvIy5ehMV9GY8luSAr, out var BzW0hRLZLN3P1ANpWIrECz);
+                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(2f, minimumHeight, out var maximumZoom);
                             // Mouse and keyboard input is read from the window that owns this
                             // render context, so interaction follows the window being drawn into.
-                            var PsDqH7S2tjSM7cBYZbInMG = VL.Stride.Input.InputExtensions.GetWindowInputSource(LIEuqcH4NPcQyNKTNj1WRc);
+                            var inputSource = VL.Stride.Input.InputExtensions.GetWindowInputSource(renderContext);
                             // The inverse aspect is width divided by height, so 1920 / 1080 ≈
                             // 1.78. The controls get this ratio, while the camera below gets the
                             // ratio itself.
-                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(1, RU5eEIIgRbla90du5yiZhK, out var UqQ9tGbtC9ALqZxpdicXna);
-                            var WLmLsZ84mfKMkqs1Hog049 = __state__.__p_HXovjMynKvbOlh7RCjd2hU;
-                            var Q20jHWeoXx0LkirtqMhiti = __v_R3VX3hphCfOOr1caUYziJZ;
+                            _CoreLibBasics_.Primitive.Float32._Operations_.OperatorDivide(1, aspectRatio, out var inverseAspectRatio);
+                            var cameraControls = drawState.__p_HXovjMynKvbOlh7RCjd2hU;
+                            var controls = __v_R3VX3hphCfOOr1caUYziJZ;
                             // The controls also receive Enabled. Since this callback only runs
                             // while enabled, the controls always see it as true here.
-                            WLmLsZ84mfKMkqs1Hog049 = WLmLsZ84mfKMkqs1Hog049.Update(Q20jHWeoXx0LkirtqMhiti, DwnSaUM6xlGMGtv3VF8ylZ, PsDqH7S2tjSM7cBYZbInMG, Enabled_In, UqQ9tGbtC9ALqZxpdicXna, out var Amn4GrboCA3NQJiNjROuQ5);
-                            var PtLWABvOYJUMiQVd4vgebJ = __state__.__p_LA9F4Pgw8NLP5BJHNi19M2;
+                            cameraControls = cameraControls.Update(controls, zoomSpeed, inputSource, Enabled_In, inverseAspectRatio, out var appliedControls);
+                            var camera = drawState.__p_LA9F4Pgw8NLP5BJHNi19M2;
                             // The camera combines the start point, aspect, zoom limits, user input
                             // and reset into one state, which is split into view, inverse view,
                             // projection, zoom, idle and one more flag.
-                            PtLWABvOYJUMiQVd4vgebJ = PtLWABvOYJUMiQVd4vgebJ.Update(C5fl1iBKw9KL8Ng4PJ4GPk, RU5eEIIgRbla90du5yiZhK, NQ5BmVnt2hoMZlVnOUtYOH, JaUAQnJFYedNToGaciLWXN, BzW0hRLZLN3P1ANpWIrECz, Amn4GrboCA3NQJiNjROuQ5, __slot_Ls2011vIyZaP8QJBuRpDv4, OkelYjVaW9QMbouCbRB5U7, out var H1eHmVSIrmQJYyihqId9M3);
-                            global::Stride.Core.Mathematics.Matrix _Ml4xy60mb4Ny1XQ9D4TJs6 = default, HexwXkY9wILLZ2nbD9iMYT = default, UOHfE6h7OVfQDKvm3AHsI3 = default;
-                            float YuCJsAva4BGMPKHIpVxkaB = default;
-                            bool C1tWXEaHstKP7DkrC9NTNf = default, Tvlm9ay5FvMN0hvJYIrsHV = default;
-                            var FmKPgdGxD9xOt8U1Qn6Ms0 = H1eHmVSIrmQJYyihqId9M3.Split(ref _Ml4xy60mb4Ny1XQ9D4TJs6, ref HexwXkY9wILLZ2nbD9iMYT, ref UOHfE6h7OVfQDKvm3AHsI3, ref YuCJsAva4BGMPKHIpVxkaB, ref C1tWXEaHstKP7DkrC9NTNf, ref Tvlm9ay5FvMN0hvJYIrsHV);
-                            var MiIt7OHIkJmNfjKueBu4ho = __state__.__p_QKrECrWzCy3QaR3Rj4Xvgq;
+                            camera = camera.Update(initialInterest, aspectRatio, initialZoom, minimumZoom, maximumZoom, appliedControls, externUpdate, resetBang, out var newCameraState);
+                            global::Stride.Core.Mathematics.Matrix view = default, inverseView = default, projection = default;
+                            float zoom = default;
+                            bool idle = default, unusedFlag = default;
+                            var cameraState = newCameraState.Split(ref view, ref inverseView, ref projection, ref zoom, ref idle, ref unusedFlag);
+                            var renderViewNode = drawState.__p_QKrECrWzCy3QaR3Rj4Xvgq;
                             // These two fixed values go to the render view together with the view
                             // and projection. They do not come from any pin.
-                            var WjsExeMNv9wKwnDgShUS3B = 0.05f;
-                            var C9Xj5ltFcLjLdAooNGjtYq = 100f;
-                            MiIt7OHIkJmNfjKueBu4ho = MiIt7OHIkJmNfjKueBu4ho.Update(_Ml4xy60mb4Ny1XQ9D4TJs6, UOHfE6h7OVfQDKvm3AHsI3, WjsExeMNv9wKwnDgShUS3B, C9Xj5ltFcLjLdAooNGjtYq, out var BleOZbUnhm6UhEhV8aPmqw);
+                            var nearPlane = 0.05f;
+                            var farPlane = 100f;
+                            renderViewNode = renderViewNode.Update(view, projection, nearPlane, farPlane, out var renderView);
                             // The camera view is pushed only for the duration of the input's draw.
                             // Disposing the restore token puts the previous view back, so
                             // renderers after this one are unaffected.
-                            using (global::Stride.Rendering.RenderContext.RenderViewRestore U8l33YgT6faLZR8oiy2McG = LIEuqcH4NPcQyNKTNj1WRc.PushRenderViewAndRestore(BleOZbUnhm6UhEhV8aPmqw))
+                            using (global::Stride.Rendering.RenderContext.RenderViewRestore renderViewRestore = renderContext.PushRenderViewAndRestore(renderView))
                             {
-                                LHSczvQGcESe75rsITzX9T.Draw(BuCHhqTpld0OdCOOck3FIZ);
+                                inputRenderer.Draw(inputDrawContext);
                             }
-                            var OaKd0d5yr6MN9q5jiwBGeV = __state__.__p_VOzQFUp8IbpLdYpRPy6fDy;
+                            var changedNode = drawState.__p_VOzQFUp8IbpLdYpRPy6fDy;
                             // The camera state is only published when it actually changed, which
                             // avoids rewriting the shared reference on every frame.
-                            OaKd0d5yr6MN9q5jiwBGeV = OaKd0d5yr6MN9q5jiwBGeV.Update(FmKPgdGxD9xOt8U1Qn6Ms0, out var SHBGP87ZE3vM3bfLWRrEOP, out var BmysqSiYn7dMPe7okRJtuv);
-                            var NObZgL3qTrQKb43zjCpmZH = JDA2WKfOISgN6YJC1TgxKc;
-                            if (SHBGP87ZE3vM3bfLWRrEOP)
+                            changedNode = changedNode.Update(cameraState, out var cameraStateChanged, out var cameraStateChangedFlag);
+                            var stateReference = cameraStateReference;
+                            if (cameraStateChanged)
                             {
                                 // This writes into the inner reference read by Update. That is how
                                 // draw-time results reach the node's outputs.
-                                NObZgL3qTrQKb43zjCpmZH = NObZgL3qTrQKb43zjCpmZH.SetData(FmKPgdGxD9xOt8U1Qn6Ms0);
+                                stateReference = stateReference.SetData(cameraState);
                             }
                             // In an immutable context the state object is copied only when a field
                             // differs, so the previous instance stays untouched. Otherwise the
                             // fields are updated in place.
                             if (__GetContext__().IsImmutable)
                             {
-                                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6 UkxJ3gVyKvSOVpsQpmLTLW;
+                                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6 nextDrawState;
                                 // The render-target width is part of the identity check alongside
                                 // the child nodes.
-                                if (YS7ZN95z3jHP0bOpJbWv0Z == __state__.__slot_JDw3nPaCFZuOeF61Uux83u && object.Equals(WLmLsZ84mfKMkqs1Hog049, __state__.__p_HXovjMynKvbOlh7RCjd2hU) && object.Equals(PtLWABvOYJUMiQVd4vgebJ, __state__.__p_LA9F4Pgw8NLP5BJHNi19M2) && object.Equals(MiIt7OHIkJmNfjKueBu4ho, __state__.__p_QKrECrWzCy3QaR3Rj4Xvgq) && object.Equals(OaKd0d5yr6MN9q5jiwBGeV, __state__.__p_VOzQFUp8IbpLdYpRPy6fDy))
+                                if (width == drawState.__slot_JDw3nPaCFZuOeF61Uux83u && object.Equals(cameraControls, drawState.__p_HXovjMynKvbOlh7RCjd2hU) && object.Equals(camera, drawState.__p_LA9F4Pgw8NLP5BJHNi19M2) && object.Equals(renderViewNode, drawState.__p_QKrECrWzCy3QaR3Rj4Xvgq) && object.Equals(changedNode, drawState.__p_VOzQFUp8IbpLdYpRPy6fDy))
                                 {
-                                    UkxJ3gVyKvSOVpsQpmLTLW = __state__;
+                                    nextDrawState = drawState;
                                 }
                                 else
                                 {
-                                    UkxJ3gVyKvSOVpsQpmLTLW = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6(__state__);
-                                    UkxJ3gVyKvSOVpsQpmLTLW.__slot_JDw3nPaCFZuOeF61Uux83u = YS7ZN95z3jHP0bOpJbWv0Z;
-                                    UkxJ3gVyKvSOVpsQpmLTLW.__p_HXovjMynKvbOlh7RCjd2hU = WLmLsZ84mfKMkqs1Hog049;
-                                    UkxJ3gVyKvSOVpsQpmLTLW.__p_LA9F4Pgw8NLP5BJHNi19M2 = PtLWABvOYJUMiQVd4vgebJ;
-                                    UkxJ3gVyKvSOVpsQpmLTLW.__p_QKrECrWzCy3QaR3Rj4Xvgq = MiIt7OHIkJmNfjKueBu4ho;
-                                    UkxJ3gVyKvSOVpsQpmLTLW.__p_VOzQFUp8IbpLdYpRPy6fDy = OaKd0d5yr6MN9q5jiwBGeV;
+                                    nextDrawState = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__HXeyKnjzVoIOmOcEEps6w6(drawState);
+                                    nextDrawState.__slot_JDw3nPaCFZuOeF61Uux83u = width;
+                                    nextDrawState.__p_HXovjMynKvbOlh7RCjd2hU = cameraControls;
+                                    nextDrawState.__p_LA9F4Pgw8NLP5BJHNi19M2 = camera;
+                                    nextDrawState.__p_QKrECrWzCy3QaR3Rj4Xvgq = renderViewNode;
+                                    nextDrawState.__p_VOzQFUp8IbpLdYpRPy6fDy = changedNode;
                                 }
-                                __state__ = UkxJ3gVyKvSOVpsQpmLTLW;
+                                drawState = nextDrawState;
                             }
                             else
                             {
-                                __state__.__slot_JDw3nPaCFZuOeF61Uux83u = YS7ZN95z3jHP0bOpJbWv0Z;
-                                __state__.__p_HXovjMynKvbOlh7RCjd2hU = WLmLsZ84mfKMkqs1Hog049;
-                                __state__.__p_LA9F4Pgw8NLP5BJHNi19M2 = PtLWABvOYJUMiQVd4vgebJ;
-                                __state__.__p_QKrECrWzCy3QaR3Rj4Xvgq = MiIt7OHIkJmNfjKueBu4ho;
-                                __state__.__p_VOzQFUp8IbpLdYpRPy6fDy = OaKd0d5yr6MN9q5jiwBGeV;
+                                drawState.__slot_JDw3nPaCFZuOeF61Uux83u = width;
+                                drawState.__p_HXovjMynKvbOlh7RCjd2hU = cameraControls;
+                                drawState.__p_LA9F4Pgw8NLP5BJHNi19M2 = camera;
+                                drawState.__p_QKrECrWzCy3QaR3Rj4Xvgq = renderViewNode;
+                                drawState.__p_VOzQFUp8IbpLdYpRPy6fDy = changedNode;
                             }
-                            return __state__;
+                            return drawState;
                         }
                 };
                 
                 // Factory for the per-renderer state. The wrapping renderer calls it to get the
                 // first state before the first draw.
-                global::System.Func<object> G8kKPoBsDrCL6HihQLQvRc = (() =>
+                global::System.Func<object> createDrawState = (() =>
                 {
                         using (this.__GetAppHost__().MakeCurrentIfNone())
                         {
                             // The stored width starts at 0, so the first real draw always differs
                             // from it.
-                            var OJG7CXkFPgeQbWukt3fksL = new __HXeyKnjzVoIOmOcEEps6w6() { __slot_JDw3nPaCFZuOeF61Uux83u = 0.0f };
-                            var YjHd4eTXZpTPX0MXRM9pd8 = OJG7CXkFPgeQbWukt3fksL.__p_QKrECrWzCy3QaR3Rj4Xvgq;
-                            YjHd4eTXZpTPX0MXRM9pd8 = global::_VL_Stride_Rendering_.Stride.Rendering.RenderView_P.Create(nc_22.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "QKfITlCkDm3YfE6Uo2Vahz"));
+                            var newDrawState = new __HXeyKnjzVoIOmOcEEps6w6() { __slot_JDw3nPaCFZuOeF61Uux83u = 0.0f };
+                            var renderViewNode = newDrawState.__p_QKrECrWzCy3QaR3Rj4Xvgq;
+                            renderViewNode = global::_VL_Stride_Rendering_.Stride.Rendering.RenderView_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "QKfITlCkDm3YfE6Uo2Vahz"));
                             
-                            OJG7CXkFPgeQbWukt3fksL.__p_QKrECrWzCy3QaR3Rj4Xvgq = YjHd4eTXZpTPX0MXRM9pd8;
+                            newDrawState.__p_QKrECrWzCy3QaR3Rj4Xvgq = renderViewNode;
                             
-                            var YNKcaJp2a80L9k7eC8jbO9 = OJG7CXkFPgeQbWukt3fksL.__p_LA9F4Pgw8NLP5BJHNi19M2;
-                            YNKcaJp2a80L9k7eC8jbO9 = global::_VL_Cameras_.Editors._2D.Camera_P.Create(nc_22.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "LA5X4Itc5RNW7TWNKt76S8"));
+                            var camera = newDrawState.__p_LA9F4Pgw8NLP5BJHNi19M2;
+                            camera = global::_VL_Cameras_.Editors._2D.Camera_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "LA5X4Itc5RNW7TWNKt76S8"));
                             
-                            OJG7CXkFPgeQbWukt3fksL.__p_LA9F4Pgw8NLP5BJHNi19M2 = YNKcaJp2a80L9k7eC8jbO9;
+                            newDrawState.__p_LA9F4Pgw8NLP5BJHNi19M2 = camera;
                             
-                            var Voo0M7WlwIeQ9FOg6x3kBm = OJG7CXkFPgeQbWukt3fksL.__p_HXovjMynKvbOlh7RCjd2hU;
-                            Voo0M7WlwIeQ9FOg6x3kBm = global::_VL_Stride_Cameras_.Stride.Cameras.FlatCameraControls_P.Create(nc_22.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HXcreFdgLijDjx5HXhv9gX"));
+                            var cameraControls = newDrawState.__p_HXovjMynKvbOlh7RCjd2hU;
+                            cameraControls = global::_VL_Stride_Cameras_.Stride.Cameras.FlatCameraControls_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HXcreFdgLijDjx5HXhv9gX"));
                             
-                            OJG7CXkFPgeQbWukt3fksL.__p_HXovjMynKvbOlh7RCjd2hU = Voo0M7WlwIeQ9FOg6x3kBm;
+                            newDrawState.__p_HXovjMynKvbOlh7RCjd2hU = cameraControls;
                             
-                            var PwGIHh4exfhNRG6zjhcDuJ = OJG7CXkFPgeQbWukt3fksL.__p_VOzQFUp8IbpLdYpRPy6fDy;
-                            var Vvw4oZUqp7IMGraClron1K = nc_22.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "VOlIBBn0UuyCbUiTZo1xTv");
-                            var Isc4TAsuR2YbV4JI7DXJfA = true;
+                            var changedNode = newDrawState.__p_VOzQFUp8IbpLdYpRPy6fDy;
+                            var changedContext = nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "VOlIBBn0UuyCbUiTZo1xTv");
+                            var changedOnCreate = true;
                             // The change detector is created with true as its flag.
-                            PwGIHh4exfhNRG6zjhcDuJ = global::_CoreLibBasics_.Control.Changed_P<global::_VL_Cameras_.Editors._2D.CameraState_R>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(Vvw4oZUqp7IMGraClron1K, Isc4TAsuR2YbV4JI7DXJfA);
+                            changedNode = global::_CoreLibBasics_.Control.Changed_P<global::_VL_Cameras_.Editors._2D.CameraState_R>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(changedContext, changedOnCreate);
                             
-                            OJG7CXkFPgeQbWukt3fksL.__p_VOzQFUp8IbpLdYpRPy6fDy = PwGIHh4exfhNRG6zjhcDuJ;
+                            newDrawState.__p_VOzQFUp8IbpLdYpRPy6fDy = changedNode;
                             
-                            return OJG7CXkFPgeQbWukt3fksL;
+                            return newDrawState;
                         }
                 });
-                var Xj6PgAOx3SVQij2EkEOtuK = Snc0kI43mXPLVPqWLGLILt;
-                var Ab8sswNIZS1aHplBIuT0hp = by1QP1cFB81citUHRrkn0f;
-                Snc0kI43mXPLVPqWLGLILt = Xj6PgAOx3SVQij2EkEOtuK.Update(G8kKPoBsDrCL6HihQLQvRc, Ab8sswNIZS1aHplBIuT0hp, out var QKrECrWzCy3QaR3Rj4Xvgq);
-                AGBLZSiNcVpAkwkPV8JKpR = QKrECrWzCy3QaR3Rj4Xvgq;
+                var currentRenderer = customRenderer;
+                var updateCallback = drawCallback;
+                customRenderer = currentRenderer.Update(createDrawState, updateCallback, out var sceneRenderer);
+                outputRenderer = sceneRenderer;
                 // Copy-on-write for the slot holding the wrapping renderer. A new holder is made
                 // only if the renderer instance changed.
                 if (__GetContext__().IsImmutable)
                 {
-                    global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__KHmEf9DOjQBPouMqIFt7Wr cljTkKBxTWPQ92RfEl8VEO;
-                    if (object.Equals(Snc0kI43mXPLVPqWLGLILt, TOfqcWzDKVPQJCHaYgAMyV.__p_HSH3aWWCxgsNC7i7BTpaN0))
+                    global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__KHmEf9DOjQBPouMqIFt7Wr nextRendererHolder;
+                    if (object.Equals(customRenderer, rendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0))
                     {
-                        cljTkKBxTWPQ92RfEl8VEO = TOfqcWzDKVPQJCHaYgAMyV;
+                        nextRendererHolder = rendererHolder;
                     }
                     else
                     {
-                        cljTkKBxTWPQ92RfEl8VEO = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__KHmEf9DOjQBPouMqIFt7Wr(TOfqcWzDKVPQJCHaYgAMyV);
-                        cljTkKBxTWPQ92RfEl8VEO.__p_HSH3aWWCxgsNC7i7BTpaN0 = Snc0kI43mXPLVPqWLGLILt;
+                        nextRendererHolder = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P.__KHmEf9DOjQBPouMqIFt7Wr(rendererHolder);
+                        nextRendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0 = customRenderer;
                     }
-                    TOfqcWzDKVPQJCHaYgAMyV = cljTkKBxTWPQ92RfEl8VEO;
+                    rendererHolder = nextRendererHolder;
                 }
                 else
                 {
-                    TOfqcWzDKVPQJCHaYgAMyV.__p_HSH3aWWCxgsNC7i7BTpaN0 = Snc0kI43mXPLVPqWLGLILt;
+                    rendererHolder.__p_HSH3aWWCxgsNC7i7BTpaN0 = customRenderer;
                 }
             }
             else
             {
                 // When disabled or unassigned, the input is passed out unchanged, and may be null.
                 // The camera outputs still report the last stored state.
-                AGBLZSiNcVpAkwkPV8JKpR = LHSczvQGcESe75rsITzX9T;
+                outputRenderer = inputRenderer;
             }
             
-            var Q5tpLFM7sA9QpXSR9PgY41 = AGBLZSiNcVpAkwkPV8JKpR;
+            var output = outputRenderer;
             
-            global::Stride.Core.Mathematics.Matrix BKoNdOTlcXiNZTaAUUTZlL = default, QHIqw7SoJG8MDih5rC4R4y = default, C4mjfFPhrtYarG9vGhpGdo = default;
-            float _g4kPtCYMqbOzwxyCkrueX = default;
-            bool ScdyqJV6uLtLZ9LErl9xGg = default, BgK2yUT2x5JODbJCRCL4M7 = default;
+            global::Stride.Core.Mathematics.Matrix lastView = default, lastInverseView = default, lastProjection = default;
+            float lastZoom = default;
+            bool lastIdle = default, lastUnusedFlag = default;
             // Only five of the six split values are sent to outputs; the last flag is read but not
             // exposed.
-            OXAM7oT479cNxblWvAYyxF.Split(ref BKoNdOTlcXiNZTaAUUTZlL, ref QHIqw7SoJG8MDih5rC4R4y, ref C4mjfFPhrtYarG9vGhpGdo, ref _g4kPtCYMqbOzwxyCkrueX, ref ScdyqJV6uLtLZ9LErl9xGg, ref BgK2yUT2x5JODbJCRCL4M7);
-            var Y5GF9qzOAwRN50YUgbd4nU = BKoNdOTlcXiNZTaAUUTZlL;
-            var DwROqqYqVDSJQGE1JFIa8P = QHIqw7SoJG8MDih5rC4R4y;
-            var G1J7sz2He4MP2WLUAwRpls = C4mjfFPhrtYarG9vGhpGdo;
-            var ZkeXvfqpufXNiLl4pC9er2 = _g4kPtCYMqbOzwxyCkrueX;
-            var ALJahQ74jpALUoJE7HESzO = ScdyqJV6uLtLZ9LErl9xGg;
-            Output_Out = Q5tpLFM7sA9QpXSR9PgY41;
-            View_Out = Y5GF9qzOAwRN50YUgbd4nU;
-            Inverse_View_Out = DwROqqYqVDSJQGE1JFIa8P;
-            Projection_Out = G1J7sz2He4MP2WLUAwRpls;
-            Zoom_Out = ZkeXvfqpufXNiLl4pC9er2;
-            Idle_Out = ALJahQ74jpALUoJE7HESzO;
+            lastCameraState.Split(ref lastView, ref lastInverseView, ref lastProjection, ref lastZoom, ref lastIdle, ref lastUnusedFlag);
+            var outputView = lastView;
+            var outputInverseView = lastInverseView;
+            var outputProjection = lastProjection;
+            var outputZoom = lastZoom;
+            var outputIdle = lastIdle;
+            Output_Out = output;
+            View_Out = outputView;
+            Inverse_View_Out = outputInverseView;
+            Projection_Out = outputProjection;
+            Zoom_Out = outputZoom;
+            Idle_Out = outputIdle;
             
-            var L6eyCybSXattEZRvT5MbQ2 = this;
+            var result = this;
             // The same copy-on-write rule applies to the node itself: a new instance is made only
             // when one of the three persisted fields changed.
             if (__GetContext__().IsImmutable)
             {
-                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P K8XBScwgJAVLrC9tH5WRa1;
-                if (object.Equals(K9JzKE0uCwCLWGHwNtgNdC, __p_GNmDiIDOy0kM1wb3Yqx4CC) && object.Equals(GkmTL0A7PR9LOSHU4S96Lc, __p_O0VQfQHAnatPo5W2P1ThPa) && object.Equals(TOfqcWzDKVPQJCHaYgAMyV, __if_LCUCkfHmXfDPcfrn9yIWs9))
+                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P nextState;
+                if (object.Equals(onOpen, __p_GNmDiIDOy0kM1wb3Yqx4CC) && object.Equals(outerStateReference, __p_O0VQfQHAnatPo5W2P1ThPa) && object.Equals(rendererHolder, __if_LCUCkfHmXfDPcfrn9yIWs9))
                 {
-                    K8XBScwgJAVLrC9tH5WRa1 = L6eyCybSXattEZRvT5MbQ2;
+                    nextState = result;
                 }
                 else
                 {
-                    K8XBScwgJAVLrC9tH5WRa1 = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P(this);
-                    K8XBScwgJAVLrC9tH5WRa1.__p_GNmDiIDOy0kM1wb3Yqx4CC = K9JzKE0uCwCLWGHwNtgNdC;
-                    K8XBScwgJAVLrC9tH5WRa1.__p_O0VQfQHAnatPo5W2P1ThPa = GkmTL0A7PR9LOSHU4S96Lc;
-                    K8XBScwgJAVLrC9tH5WRa1.__if_LCUCkfHmXfDPcfrn9yIWs9 = TOfqcWzDKVPQJCHaYgAMyV;
+                    nextState = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P(this);
+                    nextState.__p_GNmDiIDOy0kM1wb3Yqx4CC = onOpen;
+                    nextState.__p_O0VQfQHAnatPo5W2P1ThPa = outerStateReference;
+                    nextState.__if_LCUCkfHmXfDPcfrn9yIWs9 = rendererHolder;
                 }
-                L6eyCybSXattEZRvT5MbQ2 = K8XBScwgJAVLrC9tH5WRa1;
+                result = nextState;
             }
             else
             {
-                __p_GNmDiIDOy0kM1wb3Yqx4CC = K9JzKE0uCwCLWGHwNtgNdC;
-                __p_O0VQfQHAnatPo5W2P1ThPa = GkmTL0A7PR9LOSHU4S96Lc;
-                __if_LCUCkfHmXfDPcfrn9yIWs9 = TOfqcWzDKVPQJCHaYgAMyV;
+                __p_GNmDiIDOy0kM1wb3Yqx4CC = onOpen;
+                __p_O0VQfQHAnatPo5W2P1ThPa = outerStateReference;
+                __if_LCUCkfHmXfDPcfrn9yIWs9 = rendererHolder;
             }
             
-            return L6eyCybSXattEZRvT5MbQ2;
+            return result;
         }
 
         /// <editor-browsable>False</editor-browsable>
@@ -370,19 +370,19 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
             // Creating nested nodes can recurse deeply. This fails early with an exception if the
             // stack is too small, rather than overflowing it.
             global::System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            global::VL.Core.NodeContext angpKvTp0fhO9K30XZYYAv = Node_Context;
-            var RDkvXD0RqTD8uALeYXYFgq = __p_GNmDiIDOy0kM1wb3Yqx4CC;
-            RDkvXD0RqTD8uALeYXYFgq = global::_CoreLibBasics_.Control.OnOpen_P.Create(angpKvTp0fhO9K30XZYYAv.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "GNfSaSCGk8pK7bt1Epc0GS"));
-            var OwA1BOyziEkyin3SFFquwP = __p_O0VQfQHAnatPo5W2P1ThPa;
-            var af6g6YRxDIIMMVuxTwoWLO = angpKvTp0fhO9K30XZYYAv.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "O0VGvICIutuZd0D4R7NjKh");
+            global::VL.Core.NodeContext nodeContext = Node_Context;
+            var onOpen = __p_GNmDiIDOy0kM1wb3Yqx4CC;
+            onOpen = global::_CoreLibBasics_.Control.OnOpen_P.Create(nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "GNfSaSCGk8pK7bt1Epc0GS"));
+            var stateReference = __p_O0VQfQHAnatPo5W2P1ThPa;
+            var stateReferenceContext = nodeContext.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "O0VGvICIutuZd0D4R7NjKh");
             // The inner reference starts with the default camera state, so outputs are defined
             // before the first draw.
-            var NKDLXNuK0K7Kbbg7LROt5z = _CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            OwA1BOyziEkyin3SFFquwP = global::_CoreLibBasics_.Primitive.Reference_C<global::_CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(af6g6YRxDIIMMVuxTwoWLO, NKDLXNuK0K7Kbbg7LROt5z);
-            global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P sRo0D4IXXq7OcceGkVmQL7 = this;
-            __p_GNmDiIDOy0kM1wb3Yqx4CC = RDkvXD0RqTD8uALeYXYFgq;
-            __p_O0VQfQHAnatPo5W2P1ThPa = OwA1BOyziEkyin3SFFquwP;
-            return sRo0D4IXXq7OcceGkVmQL7;
+            var cameraStateReference = _CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
+            stateReference = global::_CoreLibBasics_.Primitive.Reference_C<global::_CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>>.Create<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>(stateReferenceContext, cameraStateReference);
+            global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P result = this;
+            __p_GNmDiIDOy0kM1wb3Yqx4CC = onOpen;
+            __p_O0VQfQHAnatPo5W2P1ThPa = stateReference;
+            return result;
         }
 
         /// <editor-browsable>False</editor-browsable>
@@ -390,11 +390,11 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         [return: VL.Core.Import.PinAttribute(IsState = true)]
         public global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P __CreateDefault__()
         {
-            var oNjbgzBFTBQMKqgjVZaXtA = this;
+            var result = this;
             // The default instance skips node contexts and uses default children.
             __p_GNmDiIDOy0kM1wb3Yqx4CC = _CoreLibBasics_.Control.OnOpen_P.CreateDefault();
             __p_O0VQfQHAnatPo5W2P1ThPa = _CoreLibBasics_.Primitive.Reference_C<global::_CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>>.CreateDefault<__AdaptiveImplementations__PwY6LKPeo6iO0yovVrdC7t>();
-            return oNjbgzBFTBQMKqgjVZaXtA;
+            return result;
         }
 
         /// <summary>
@@ -457,22 +457,22 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
 
         internal global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P __WITH__(global::_CoreLibBasics_.Control.OnOpen_P __p_GNmDiIDOy0kM1wb3Yqx4CC, global::_CoreLibBasics_.Primitive.Reference_C<global::_CoreLibBasics_.Primitive.Reference_C<global::_VL_Cameras_.Editors._2D.CameraState_R>> __p_O0VQfQHAnatPo5W2P1ThPa, object __if_LCUCkfHmXfDPcfrn9yIWs9)
         {
-            var ErHkW1eHe6waOlnW8R7hfP = this;
+            var result = this;
             if (__GetContext__().IsImmutable)
             {
-                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P __w;
+                global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P nextState;
                 if (object.Equals(__p_GNmDiIDOy0kM1wb3Yqx4CC, this.__p_GNmDiIDOy0kM1wb3Yqx4CC) && object.Equals(__p_O0VQfQHAnatPo5W2P1ThPa, this.__p_O0VQfQHAnatPo5W2P1ThPa) && object.Equals(__if_LCUCkfHmXfDPcfrn9yIWs9, this.__if_LCUCkfHmXfDPcfrn9yIWs9))
                 {
-                    __w = ErHkW1eHe6waOlnW8R7hfP;
+                    nextState = result;
                 }
                 else
                 {
-                    __w = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P(this);
-                    __w.__p_GNmDiIDOy0kM1wb3Yqx4CC = __p_GNmDiIDOy0kM1wb3Yqx4CC;
-                    __w.__p_O0VQfQHAnatPo5W2P1ThPa = __p_O0VQfQHAnatPo5W2P1ThPa;
-                    __w.__if_LCUCkfHmXfDPcfrn9yIWs9 = __if_LCUCkfHmXfDPcfrn9yIWs9;
+                    nextState = new global::_VL_Stride_Rendering_.Stride.Rendering.FlatCameraRenderer_P(this);
+                    nextState.__p_GNmDiIDOy0kM1wb3Yqx4CC = __p_GNmDiIDOy0kM1wb3Yqx4CC;
+                    nextState.__p_O0VQfQHAnatPo5W2P1ThPa = __p_O0VQfQHAnatPo5W2P1ThPa;
+                    nextState.__if_LCUCkfHmXfDPcfrn9yIWs9 = __if_LCUCkfHmXfDPcfrn9yIWs9;
                 }
-                ErHkW1eHe6waOlnW8R7hfP = __w;
+                result = nextState;
             }
             else
             {
@@ -480,7 +480,7 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
                 this.__p_O0VQfQHAnatPo5W2P1ThPa = __p_O0VQfQHAnatPo5W2P1ThPa;
                 this.__if_LCUCkfHmXfDPcfrn9yIWs9 = __if_LCUCkfHmXfDPcfrn9yIWs9;
             }
-            return ErHkW1eHe6waOlnW8R7hfP;
+            return result;
         }
 
         protected override object __ReadProperty__(string key)
