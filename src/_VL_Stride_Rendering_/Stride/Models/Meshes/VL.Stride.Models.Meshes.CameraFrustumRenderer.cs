@@ -87,51 +87,51 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     [return: VL.Core.Import.PinAttribute(Name="State Output", IsState = true)]
     public CameraFrustumRenderer_P Update([VL.Core.Import.PinAttribute(Name="View Projection")] global::Stride.Core.Mathematics.Matrix View_Projection_In, [VL.Core.Import.PinAttribute(Name="Color")] global::Stride.Core.Mathematics.Color4 Color_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)][VL.Core.Import.PinAttribute(Name="Enabled")] bool Enabled_In, [VL.Core.Import.PinAttribute(Name="Output")] out _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Output_Out)
     {
-      var Input_18 = __slot_Oo2suGmLKR9NjkuEfvke1N;
-      var Input_19 = __slot_O2sLqrhewkUQG107f3Gyhp;
-      var Input_3 = View_Projection_In;
-      var Input_4 = Color_In;
-      var Input_6 = Enabled_In;
-      var Input_5 = __p_HfGbNzQLjXpMAVI1eXfN4U;
-      global::Stride.Core.Mathematics.Matrix Output_11;
+      var frustumOffset = __slot_Oo2suGmLKR9NjkuEfvke1N;
+      var frustumScale = __slot_O2sLqrhewkUQG107f3Gyhp;
+      var viewProjection = View_Projection_In;
+      var color = Color_In;
+      var enabled = Enabled_In;
+      var boxFrameRenderer = __p_HfGbNzQLjXpMAVI1eXfN4U;
+      global::Stride.Core.Mathematics.Matrix inverseViewProjection;
       // Inverting the view projection maps clip-space corners back into world space, so a box in
       // clip space becomes the camera's frustum. A singular matrix yields no meaningful volume.
-      _CoreLibBasics_._3D.Matrix._Operations_.Invert(Input_3, out Output_11);
+      _CoreLibBasics_._3D.Matrix._Operations_.Invert(viewProjection, out inverseViewProjection);
       
-      global::Stride.Core.Mathematics.Matrix __element_translate_in__T4_11 = Output_11;
-      global::Stride.Core.Mathematics.Vector3 __element_delta_in__T4_α_11 = Input_18;
-      global::Stride.Core.Mathematics.Matrix __element_out__T4_11;
+      global::Stride.Core.Mathematics.Matrix matrixToTranslate = inverseViewProjection;
+      global::Stride.Core.Mathematics.Vector3 translation = frustumOffset;
+      global::Stride.Core.Mathematics.Matrix translated;
       // Translate and then Scale build the unit-box-to-clip mapping before the inverse. For
       // example, a local corner at z = 0.5 is shifted to 1 and then scaled by 1, which lands on
       // the far plane.
-      _CoreLibBasics_._3D.Transform._Operations_.Translate(__element_translate_in__T4_11, __element_delta_in__T4_α_11, out __element_out__T4_11);
-      var element_Matrix_Input_16 = __element_out__T4_11;
-      global::Stride.Core.Mathematics.Matrix __element_scale_in__T5_20 = element_Matrix_Input_16;
-      global::Stride.Core.Mathematics.Vector3 __element_factor_in__T5_β_20 = Input_19;
-      global::Stride.Core.Mathematics.Matrix __element_out__T5_20;
-      _CoreLibBasics_._3D.Transform._Operations_.Scale(__element_scale_in__T5_20, __element_factor_in__T5_β_20, out __element_out__T5_20);
-      var element_Matrix_Input_7 = __element_out__T5_20;
-      global::_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Output_12;
-      var Transformation_8 = element_Matrix_Input_7;
-      var Color_8 = Input_4;
-      var Enabled_8 = Input_6;
+      _CoreLibBasics_._3D.Transform._Operations_.Translate(matrixToTranslate, translation, out translated);
+      var translatedTransformation = translated;
+      global::Stride.Core.Mathematics.Matrix matrixToScale = translatedTransformation;
+      global::Stride.Core.Mathematics.Vector3 scaleFactor = frustumScale;
+      global::Stride.Core.Mathematics.Matrix scaled;
+      _CoreLibBasics_._3D.Transform._Operations_.Scale(matrixToScale, scaleFactor, out scaled);
+      var frustumTransformation = scaled;
+      global::_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C meshRenderer;
+      var transformation = frustumTransformation;
+      var boxColor = color;
+      var boxEnabled = enabled;
       // The box renderer draws the outline and returns its new state, which is stored back below.
-      var __node3 = Input_5.Update(Transformation_8, Color_8, Enabled_8, out Output_12);
-      Output_Out = Output_12;
+      var newBoxFrameRenderer = boxFrameRenderer.Update(transformation, boxColor, boxEnabled, out meshRenderer);
+      Output_Out = meshRenderer;
       
-      var ____newState__ = this;
+      var newState = this;
       // In an immutable context a new instance is made only when the child renderer's state
       // changed.
       if (this.__GetContext__().IsImmutable)
       {
-        if (!object.Equals(__node3, __p_HfGbNzQLjXpMAVI1eXfN4U))
-          ____newState__ = new CameraFrustumRenderer_P(this) { __p_HfGbNzQLjXpMAVI1eXfN4U = __node3 };
+        if (!object.Equals(newBoxFrameRenderer, __p_HfGbNzQLjXpMAVI1eXfN4U))
+          newState = new CameraFrustumRenderer_P(this) { __p_HfGbNzQLjXpMAVI1eXfN4U = newBoxFrameRenderer };
       }
       else
       {
-        __p_HfGbNzQLjXpMAVI1eXfN4U = __node3;
+        __p_HfGbNzQLjXpMAVI1eXfN4U = newBoxFrameRenderer;
       }
-      return ____newState__;
+      return newState;
     }
     
     [VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell) 12)]
@@ -140,12 +140,12 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     {
       System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
       var context = Node_Context;
-      var __p_HfGbNzQLjXpMAVI1eXfN4U = this.__p_HfGbNzQLjXpMAVI1eXfN4U;
+      var boxFrameRenderer = this.__p_HfGbNzQLjXpMAVI1eXfN4U;
       // The child renderer gets its own sub-context so its identity is scoped under this node.
-      __p_HfGbNzQLjXpMAVI1eXfN4U = BoxFrameRenderer_P.Create(context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HfIsNtFJnIkBGET9rHxH6C"));
+      boxFrameRenderer = BoxFrameRenderer_P.Create(context.CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "HfIsNtFJnIkBGET9rHxH6C"));
       
       var instance = this;
-      this.__p_HfGbNzQLjXpMAVI1eXfN4U = __p_HfGbNzQLjXpMAVI1eXfN4U;
+      this.__p_HfGbNzQLjXpMAVI1eXfN4U = boxFrameRenderer;
       return instance;
     }
     
