@@ -52,9 +52,9 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Stamps the context with this node's definition ids before construction, so the
             // sub-contexts made in __Create__ hang below this definition.
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "R3LfoCHSOH5EDhAVzQVe7t");
-            var __result__ = new Rectangle_P(Node_Context, NewIdentity());
+            var instance = new Rectangle_P(Node_Context, NewIdentity());
             
-            return __result__.__Create__(Node_Context);
+            return instance.__Create__(Node_Context);
         }
         
         [CreateDefault]
@@ -95,28 +95,28 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             // Works on local copies of both children; the fields are written back only at the end,
             // which lets the immutable branch compare old and new.
-            var __local__p_RSZejN7rHLPMm73hGET73k = this.__p_RSZejN7rHLPMm73hGET73k;
-            var __local__p_CE0rzzxNKroMw1aS5T09oG = this.__p_CE0rzzxNKroMw1aS5T09oG;
+            var rectangleRenderer = this.__p_RSZejN7rHLPMm73hGET73k;
+            var renderEntity = this.__p_CE0rzzxNKroMw1aS5T09oG;
             
-            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Renderer_Out = default;
+            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C meshRenderer = default;
             // The renderer is updated first because its output mesh renderer is what the entity is
             // set up with below.
-            __local__p_RSZejN7rHLPMm73hGET73k = __local__p_RSZejN7rHLPMm73hGET73k.Update(__v_JTdhY9z9vJ1NfGkBaDyiWW, Rectangle_In, Color_In, true, out Renderer_Out);
-            _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P Entity_Out_Node_ = __local__p_CE0rzzxNKroMw1aS5T09oG;
+            rectangleRenderer = rectangleRenderer.Update(__v_JTdhY9z9vJ1NfGkBaDyiWW, Rectangle_In, Color_In, true, out meshRenderer);
+            _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P entityNode = renderEntity;
             // The entity setters run before the entity's Update; Update is the call that hands out
             // the entity carrying these settings.
-            Entity_Out_Node_ = Entity_Out_Node_.SetTransformation(Transformation_In);
+            entityNode = entityNode.SetTransformation(Transformation_In);
             // Each setter returns the node, which may be a new instance, so the result is always
             // reassigned rather than dropped.
-            Entity_Out_Node_ = Entity_Out_Node_.SetupRendering(Renderer_Out, __v_QfHtqrboO5tM0GodCBFJ1l, false);
-            Entity_Out_Node_ = Entity_Out_Node_.SetName(Name_In);
-            Entity_Out_Node_ = Entity_Out_Node_.SetEnabled(Enabled_In);
+            entityNode = entityNode.SetupRendering(meshRenderer, __v_QfHtqrboO5tM0GodCBFJ1l, false);
+            entityNode = entityNode.SetName(Name_In);
+            entityNode = entityNode.SetEnabled(Enabled_In);
             
-            global::Stride.Engine.Entity __node_out__;
+            global::Stride.Engine.Entity entity;
             //RenderEntity
-            Entity_Out_Node_ = Entity_Out_Node_.Update(out __node_out__);
-            __local__p_CE0rzzxNKroMw1aS5T09oG = Entity_Out_Node_;
-            Entity_Out = __node_out__;
+            entityNode = entityNode.Update(out entity);
+            renderEntity = entityNode;
+            Entity_Out = entity;
             
             
             var instance = this;
@@ -126,11 +126,11 @@ namespace _VL_Stride_Engine_.Stride.Models
             {
                 // If both children are equal to the stored ones, the same instance is returned and
                 // no copy is made.
-                if (!object.Equals(__local__p_RSZejN7rHLPMm73hGET73k, this.__p_RSZejN7rHLPMm73hGET73k) || !object.Equals(__local__p_CE0rzzxNKroMw1aS5T09oG, this.__p_CE0rzzxNKroMw1aS5T09oG))
+                if (!object.Equals(rectangleRenderer, this.__p_RSZejN7rHLPMm73hGET73k) || !object.Equals(renderEntity, this.__p_CE0rzzxNKroMw1aS5T09oG))
                 {
                     instance = new Rectangle_P(this);
-                    instance.__p_RSZejN7rHLPMm73hGET73k = __local__p_RSZejN7rHLPMm73hGET73k;
-                    instance.__p_CE0rzzxNKroMw1aS5T09oG = __local__p_CE0rzzxNKroMw1aS5T09oG;
+                    instance.__p_RSZejN7rHLPMm73hGET73k = rectangleRenderer;
+                    instance.__p_CE0rzzxNKroMw1aS5T09oG = renderEntity;
                 
                 }
             }
@@ -138,8 +138,8 @@ namespace _VL_Stride_Engine_.Stride.Models
             {
                 // In a mutable context the new children simply replace the stored ones on this
                 // instance.
-                this.__p_RSZejN7rHLPMm73hGET73k = __local__p_RSZejN7rHLPMm73hGET73k;
-                this.__p_CE0rzzxNKroMw1aS5T09oG = __local__p_CE0rzzxNKroMw1aS5T09oG;
+                this.__p_RSZejN7rHLPMm73hGET73k = rectangleRenderer;
+                this.__p_CE0rzzxNKroMw1aS5T09oG = renderEntity;
             }
             
             return instance;
@@ -152,21 +152,21 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Throws InsufficientExecutionStackException instead of a stack overflow if creation
             // nests too deeply.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var @__n__ = Node_Context;
+            var nodeContext = Node_Context;
             
             
             // The entity child is created before the renderer; each gets its own sub-context keyed
             // by its persistent id.
-            var @__RenderEntity_P2__ = this.__p_CE0rzzxNKroMw1aS5T09oG;
-            @__RenderEntity_P2__ = Stride.Rendering.RenderEntity_P.Create(@__n__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CE1agvkNNzjNs0zR0C10jL"));
+            var renderEntity = this.__p_CE0rzzxNKroMw1aS5T09oG;
+            renderEntity = Stride.Rendering.RenderEntity_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "CE1agvkNNzjNs0zR0C10jL"));
             
             
-            var @__RectangleRenderer_P0__ = this.__p_RSZejN7rHLPMm73hGET73k;
-            @__RectangleRenderer_P0__ = _VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P.Create(@__n__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RSWygO6sMKQXg38bWOQ88e"));
+            var rectangleRenderer = this.__p_RSZejN7rHLPMm73hGET73k;
+            rectangleRenderer = _VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RSWygO6sMKQXg38bWOQ88e"));
             
             var instance = this;
-            instance.__p_CE0rzzxNKroMw1aS5T09oG = @__RenderEntity_P2__;
-            instance.__p_RSZejN7rHLPMm73hGET73k = @__RectangleRenderer_P0__;
+            instance.__p_CE0rzzxNKroMw1aS5T09oG = renderEntity;
+            instance.__p_RSZejN7rHLPMm73hGET73k = rectangleRenderer;
             return instance;
         }
         
