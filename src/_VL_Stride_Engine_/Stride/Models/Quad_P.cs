@@ -45,9 +45,9 @@ namespace _VL_Stride_Engine_.Stride.Models
             // Stamps the context with this node's definition ids, so the sub-contexts for the
             // children are made beneath it.
             Node_Context = Node_Context.WithDefinitionId("UFzEbZy7D3GNY8xnLUU17p", "M16SLeONjdVCzX7zFqrICG");
-            var __result__ = new Quad_P(Node_Context, NewIdentity());
+            var instance = new Quad_P(Node_Context, NewIdentity());
             
-            return __result__.__Create__(Node_Context);
+            return instance.__Create__(Node_Context);
         }
         
         [CreateDefault]
@@ -89,24 +89,24 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             // The children are read into locals and updated; the fields change only after the
             // immutable check at the end.
-            var __local__p_VqLwU6tOh0EMV5Cp3QOKfR = this.__p_VqLwU6tOh0EMV5Cp3QOKfR;
-            var __local__p_VdWFM0oTdH7NXq6YjDqDaF = this.__p_VdWFM0oTdH7NXq6YjDqDaF;
+            var quadRenderer = this.__p_VqLwU6tOh0EMV5Cp3QOKfR;
+            var renderEntity = this.__p_VdWFM0oTdH7NXq6YjDqDaF;
             
-            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C Renderer_Out = default;
+            _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C meshRenderer = default;
             // Unlike the rectangle node, the transformation is passed to the renderer and the
             // entity gets none; the blend, rasterizer and depth-stencil states are fresh defaults
             // on each call.
-            __local__p_VqLwU6tOh0EMV5Cp3QOKfR = __local__p_VqLwU6tOh0EMV5Cp3QOKfR.Update(Transformation_In, Texture_In, Color_In, __v_UEsvy5eeroVMbrDXLc1ZAF, null, _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.BlendStateDescription._Operations_.CreateDefault_H(), _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.RasterizerStateDescription._Operations_.CreateDefault_H(), _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.DepthStencilStateDescription._Operations_.CreateDefault_H(), Size_Mode_In, Anchor_In, true, out Renderer_Out);
-            _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P Entity_Out_Node_ = __local__p_VdWFM0oTdH7NXq6YjDqDaF;
+            quadRenderer = quadRenderer.Update(Transformation_In, Texture_In, Color_In, __v_UEsvy5eeroVMbrDXLc1ZAF, null, _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.BlendStateDescription._Operations_.CreateDefault_H(), _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.RasterizerStateDescription._Operations_.CreateDefault_H(), _VL_Stride_Runtime_TypeForwards_.Stride.API.Graphics.DepthStencilStateDescription._Operations_.CreateDefault_H(), Size_Mode_In, Anchor_In, true, out meshRenderer);
+            _VL_Stride_Engine_.Stride.Rendering.RenderEntity_P entityNode = renderEntity;
             // Render stage comes from the pin here, unlike the rectangle node, where it is fixed.
-            Entity_Out_Node_ = Entity_Out_Node_.SetupRendering(Renderer_Out, Render_Stage_In, false);
-            Entity_Out_Node_ = Entity_Out_Node_.SetEnabled(Enabled_In);
+            entityNode = entityNode.SetupRendering(meshRenderer, Render_Stage_In, false);
+            entityNode = entityNode.SetEnabled(Enabled_In);
             
-            global::Stride.Engine.Entity __node_out__;
+            global::Stride.Engine.Entity entity;
             //RenderEntity
-            Entity_Out_Node_ = Entity_Out_Node_.Update(out __node_out__);
-            __local__p_VdWFM0oTdH7NXq6YjDqDaF = Entity_Out_Node_;
-            Entity_Out = __node_out__;
+            entityNode = entityNode.Update(out entity);
+            renderEntity = entityNode;
+            Entity_Out = entity;
             
             
             var instance = this;
@@ -114,19 +114,19 @@ namespace _VL_Stride_Engine_.Stride.Models
             // instance is kept.
             if (__GetContext__().IsImmutable)
             {
-                if (!object.Equals(__local__p_VqLwU6tOh0EMV5Cp3QOKfR, this.__p_VqLwU6tOh0EMV5Cp3QOKfR) || !object.Equals(__local__p_VdWFM0oTdH7NXq6YjDqDaF, this.__p_VdWFM0oTdH7NXq6YjDqDaF))
+                if (!object.Equals(quadRenderer, this.__p_VqLwU6tOh0EMV5Cp3QOKfR) || !object.Equals(renderEntity, this.__p_VdWFM0oTdH7NXq6YjDqDaF))
                 {
                     instance = new Quad_P(this);
-                    instance.__p_VqLwU6tOh0EMV5Cp3QOKfR = __local__p_VqLwU6tOh0EMV5Cp3QOKfR;
-                    instance.__p_VdWFM0oTdH7NXq6YjDqDaF = __local__p_VdWFM0oTdH7NXq6YjDqDaF;
+                    instance.__p_VqLwU6tOh0EMV5Cp3QOKfR = quadRenderer;
+                    instance.__p_VdWFM0oTdH7NXq6YjDqDaF = renderEntity;
                 
                 }
             }
             else
             {
                 // Mutable context: the updated children are stored on this instance.
-                this.__p_VqLwU6tOh0EMV5Cp3QOKfR = __local__p_VqLwU6tOh0EMV5Cp3QOKfR;
-                this.__p_VdWFM0oTdH7NXq6YjDqDaF = __local__p_VdWFM0oTdH7NXq6YjDqDaF;
+                this.__p_VqLwU6tOh0EMV5Cp3QOKfR = quadRenderer;
+                this.__p_VdWFM0oTdH7NXq6YjDqDaF = renderEntity;
             }
             
             return instance;
@@ -138,21 +138,21 @@ namespace _VL_Stride_Engine_.Stride.Models
         {
             // Guards deep nested creation by throwing early instead of overflowing the stack.
             System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-            var @__n__ = Node_Context;
+            var nodeContext = Node_Context;
             
             
             // Each child gets a sub-context keyed by its own persistent id, so identities stay
             // stable between runs.
-            var @__RenderEntity_P2__ = this.__p_VdWFM0oTdH7NXq6YjDqDaF;
-            @__RenderEntity_P2__ = Stride.Rendering.RenderEntity_P.Create(@__n__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VdAHF4kKbV6CMu7CyOuShZ"));
+            var renderEntity = this.__p_VdWFM0oTdH7NXq6YjDqDaF;
+            renderEntity = Stride.Rendering.RenderEntity_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VdAHF4kKbV6CMu7CyOuShZ"));
             
             
-            var @__QuadRenderer_P0__ = this.__p_VqLwU6tOh0EMV5Cp3QOKfR;
-            @__QuadRenderer_P0__ = _VL_Stride_Rendering_.Stride.Models.Meshes.QuadRenderer_P.Create(@__n__.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VqMaG3cLy1AJC7Cp5DKXfZ"));
+            var quadRenderer = this.__p_VqLwU6tOh0EMV5Cp3QOKfR;
+            quadRenderer = _VL_Stride_Rendering_.Stride.Models.Meshes.QuadRenderer_P.Create(nodeContext.CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "VqMaG3cLy1AJC7Cp5DKXfZ"));
             
             var instance = this;
-            instance.__p_VdWFM0oTdH7NXq6YjDqDaF = @__RenderEntity_P2__;
-            instance.__p_VqLwU6tOh0EMV5Cp3QOKfR = @__QuadRenderer_P0__;
+            instance.__p_VdWFM0oTdH7NXq6YjDqDaF = renderEntity;
+            instance.__p_VqLwU6tOh0EMV5Cp3QOKfR = quadRenderer;
             return instance;
         }
         
