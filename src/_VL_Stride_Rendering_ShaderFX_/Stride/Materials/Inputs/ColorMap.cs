@@ -84,13 +84,13 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             var Texcoord_Index = TexcoordIndex;
             var TextureToSet = Texture;
             _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(AssignedTexture, out var Texture_IsAssigned, out _);
-            var ColorInput_1 = ColorInput.Update(out var FallbackColor);
-            var TextureInput_1 = TextureInput.Update(out var DeclaredTexture);
+            var updatedColorInput = ColorInput.Update(out var FallbackColor);
+            var updatedTextureInput = TextureInput.Update(out var DeclaredTexture);
             var SamplerName = "";
-            var SamplerInput_1 = SamplerInput.Update(SamplerName, out var DeclaredSampler);
-            var OffsetBeforeScaleInput_1 = OffsetBeforeScaleInput.Update(out var OffsetBeforeScale);
-            var ScaleInput_1 = ScaleInput.Update(out var Scale);
-            var OffsetInput_1 = OffsetInput.Update(out var Offset);
+            var updatedSamplerInput = SamplerInput.Update(SamplerName, out var DeclaredSampler);
+            var updatedOffsetBeforeScaleInput = OffsetBeforeScaleInput.Update(out var OffsetBeforeScale);
+            var updatedScaleInput = ScaleInput.Update(out var Scale);
+            var updatedOffsetInput = OffsetInput.Update(out var Offset);
             var ForceUpdate = 0;
             bool ResourceAlreadyCreated = false;
             var Cache = TexcoordCache;
@@ -121,61 +121,61 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                     State = new ColorMapState();
                     // Each node gets its own sub-context keyed by a fixed id. This keeps node
                     // identity stable across rebuilds and restores.
-                    var SampleTexture_1 = SampleTexture_BckflDe3bBbM1KG5LnQIxv<Vector4>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "AT7leI9nMIHJzx0JUWvdc6", 354656));
-                    State.SampleNode = SampleTexture_1;
-                    var Texcoord_1 = TEXCOORD_VCFSUjRm19oLf7eB9Pz3Np.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "DjO9eAwJAVINBTWoImwIAq", 354668));
-                    State.TexcoordNode = Texcoord_1;
-                    var Multiply_1 = OperatorMultiply_VBMyNtatVpwMyhKFHrKpuZ<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "D0ohesnpf8ONhRC2KwBAqO", 354673));
-                    State.MultiplyNode = Multiply_1;
-                    var AddOffset_1 = OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "RFJ7Iy4iwhJXZw3bDvenuS", 354684));
-                    State.AddOffsetNode = AddOffset_1;
-                    var AddScale_1 = OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CM8AxRIEJQMOuNiePrnH00", 354695));
-                    State.AddScaleNode = AddScale_1;
+                    var sampleNode = SampleTexture_BckflDe3bBbM1KG5LnQIxv<Vector4>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "AT7leI9nMIHJzx0JUWvdc6", 354656));
+                    State.SampleNode = sampleNode;
+                    var texcoordNode = TEXCOORD_VCFSUjRm19oLf7eB9Pz3Np.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "DjO9eAwJAVINBTWoImwIAq", 354668));
+                    State.TexcoordNode = texcoordNode;
+                    var multiplyNode = OperatorMultiply_VBMyNtatVpwMyhKFHrKpuZ<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "D0ohesnpf8ONhRC2KwBAqO", 354673));
+                    State.MultiplyNode = multiplyNode;
+                    var addOffsetNode = OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "RFJ7Iy4iwhJXZw3bDvenuS", 354684));
+                    State.AddOffsetNode = addOffsetNode;
+                    var addScaleNode = OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>.Create(Context.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CM8AxRIEJQMOuNiePrnH00", 354695));
+                    State.AddScaleNode = addScaleNode;
                 }
-                var TexcoordNode_1 = State.TexcoordNode.Update(Texcoord_Index, out var Texcoord);
+                var updatedTexcoordNode = State.TexcoordNode.Update(Texcoord_Index, out var Texcoord);
                 // Coordinates are transformed in a fixed order: (texcoord + offset before scale) *
                 // scale + offset. With texcoord (0.5, 0.5), offset before scale (0.1, 0), scale
                 // (2, 2) and offset (0.25, 0), the result is (0.6, 0.5) * 2 + (0.25, 0) = (1.45,
                 // 1.0). Swapping these steps changes the result whenever the scale is not (1, 1).
-                var AddScaleNode_1 = State.AddScaleNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(Texcoord, OffsetBeforeScale, out var ShiftedTexcoord);
-                var MultiplyNode_1 = State.MultiplyNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(ShiftedTexcoord, Scale, out var ScaledTexcoord);
-                var AddOffsetNode_1 = State.AddOffsetNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(ScaledTexcoord, Offset, out var FinalTexcoord);
+                var updatedAddScaleNode = State.AddScaleNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(Texcoord, OffsetBeforeScale, out var ShiftedTexcoord);
+                var updatedMultiplyNode = State.MultiplyNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(ShiftedTexcoord, Scale, out var ScaledTexcoord);
+                var updatedAddOffsetNode = State.AddOffsetNode.Update<__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(ScaledTexcoord, Offset, out var FinalTexcoord);
                 const SampleMode SampleMode_In = default;
                 // The default sample mode is passed as a constant, so it cannot be set from
                 // outside this node.
-                var SampleNode_1 = State.SampleNode.Update(DeclaredTexture, DeclaredSampler, FinalTexcoord, SampleMode_In, out var SampledColor);
+                var updatedSampleNode = State.SampleNode.Update(DeclaredTexture, DeclaredSampler, FinalTexcoord, SampleMode_In, out var SampledColor);
                 // In an immutable context the cached state is never changed in place. A copy is
                 // made only when at least one node returned a new instance. Otherwise the same
                 // state object is kept, which lets the cache tell that nothing changed.
                 if (base.__GetContext__().IsImmutable)
                 {
-                    if ((EqualityComparer<TEXCOORD_VCFSUjRm19oLf7eB9Pz3Np>.Default.Equals(TexcoordNode_1, State.TexcoordNode) 
-                                && (EqualityComparer<OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>>.Default.Equals(AddScaleNode_1, State.AddScaleNode) 
-                                && (EqualityComparer<OperatorMultiply_VBMyNtatVpwMyhKFHrKpuZ<Vector2>>.Default.Equals(MultiplyNode_1, State.MultiplyNode) 
-                                && (EqualityComparer<OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>>.Default.Equals(AddOffsetNode_1, State.AddOffsetNode) 
-                                && EqualityComparer<SampleTexture_BckflDe3bBbM1KG5LnQIxv<Vector4>>.Default.Equals(SampleNode_1, State.SampleNode))))))
+                    if ((EqualityComparer<TEXCOORD_VCFSUjRm19oLf7eB9Pz3Np>.Default.Equals(updatedTexcoordNode, State.TexcoordNode) 
+                                && (EqualityComparer<OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>>.Default.Equals(updatedAddScaleNode, State.AddScaleNode) 
+                                && (EqualityComparer<OperatorMultiply_VBMyNtatVpwMyhKFHrKpuZ<Vector2>>.Default.Equals(updatedMultiplyNode, State.MultiplyNode) 
+                                && (EqualityComparer<OperatorPlus_PzqnaC37KDPOdTuZCUgGXD<Vector2>>.Default.Equals(updatedAddOffsetNode, State.AddOffsetNode) 
+                                && EqualityComparer<SampleTexture_BckflDe3bBbM1KG5LnQIxv<Vector4>>.Default.Equals(updatedSampleNode, State.SampleNode))))))
                     {
                     }
                     else
                     {
-                        var __0 = new ColorMapState(State);
-                        __0.TexcoordNode = TexcoordNode_1;
-                        __0.AddScaleNode = AddScaleNode_1;
-                        __0.MultiplyNode = MultiplyNode_1;
-                        __0.AddOffsetNode = AddOffsetNode_1;
-                        __0.SampleNode = SampleNode_1;
-                        State = __0;
+                        var stateCopy = new ColorMapState(State);
+                        stateCopy.TexcoordNode = updatedTexcoordNode;
+                        stateCopy.AddScaleNode = updatedAddScaleNode;
+                        stateCopy.MultiplyNode = updatedMultiplyNode;
+                        stateCopy.AddOffsetNode = updatedAddOffsetNode;
+                        stateCopy.SampleNode = updatedSampleNode;
+                        State = stateCopy;
                     }
                 }
                 else
                 {
                     // In a mutable context the nodes are written back into the existing state
                     // object.
-                    State.TexcoordNode = TexcoordNode_1;
-                    State.AddScaleNode = AddScaleNode_1;
-                    State.MultiplyNode = MultiplyNode_1;
-                    State.AddOffsetNode = AddOffsetNode_1;
-                    State.SampleNode = SampleNode_1;
+                    State.TexcoordNode = updatedTexcoordNode;
+                    State.AddScaleNode = updatedAddScaleNode;
+                    State.MultiplyNode = updatedMultiplyNode;
+                    State.AddOffsetNode = updatedAddOffsetNode;
+                    State.SampleNode = updatedSampleNode;
                 }
                 // Storing the state together with the result lets the next rebuild restore the
                 // same nodes instead of creating new ones.
@@ -195,25 +195,25 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             // built and cached either way, so assigning a texture later does not require a
             // rebuild.
             _CoreLibBasics_.Control._Operations_.Switch_Boolean<SetVar<Vector4>>(Texture_IsAssigned, FallbackColor, CachedColor, out var SwitchedColor);
-            var TextureIn_SetValue = 1;
-            var TextureInput_2 = TextureInput_1;
-            if ((TextureIn_SetValue != 0))
+            var setTextureValue = 1;
+            var newTextureInput = updatedTextureInput;
+            if ((setTextureValue != 0))
             {
                 // The texture value is pushed into the declared shader texture on every Update.
                 // This happens after the graph is built, so a newly assigned texture reaches the
                 // shader without a rebuild.
-                TextureInput_2 = TextureInput_1.SetValue(TextureToSet);
+                newTextureInput = updatedTextureInput.SetValue(TextureToSet);
             }
             // Filtering, address modes and border colour are not stored on this object. They live
             // as pins on SamplerStateNode, and its first output is read here on every Update and
             // written into the sampler input. SamplerStateNode must be non-null at this point.
             // Only the Create path sets it; CreateDefault leaves it null.
-            CompilationHelper.ReadPin<global::Stride.Graphics.SamplerState>(SamplerStateNode.Outputs[0], out var SamplerState_1);
-            var SamplerIn_SetValue = 1;
-            var SamplerInput_2 = SamplerInput_1;
-            if ((SamplerIn_SetValue != 0))
+            CompilationHelper.ReadPin<global::Stride.Graphics.SamplerState>(SamplerStateNode.Outputs[0], out var samplerState);
+            var setSamplerValue = 1;
+            var newSamplerInput = updatedSamplerInput;
+            if ((setSamplerValue != 0))
             {
-                SamplerInput_2 = SamplerInput_1.SetValue(SamplerState_1);
+                newSamplerInput = updatedSamplerInput.SetValue(samplerState);
             }
             Output_Out = SwitchedColor;
             var result = this;
@@ -221,38 +221,38 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             // returns a new ColorMap only if some field would change; otherwise it returns this.
             if (base.__GetContext__().IsImmutable)
             {
-                if ((EqualityComparer<ColorIn_PIa08bUbMAUNxfg1drwPs6>.Default.Equals(ColorInput_1, ColorInput) 
-                            && (EqualityComparer<TextureIn_OypDfnSaGa1OvYqvLU5EVc>.Default.Equals(TextureInput_2, TextureInput) 
-                            && (EqualityComparer<SamplerIn_P>.Default.Equals(SamplerInput_2, SamplerInput) 
-                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(OffsetBeforeScaleInput_1, OffsetBeforeScaleInput) 
-                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(ScaleInput_1, ScaleInput) 
-                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(OffsetInput_1, OffsetInput) 
+                if ((EqualityComparer<ColorIn_PIa08bUbMAUNxfg1drwPs6>.Default.Equals(updatedColorInput, ColorInput) 
+                            && (EqualityComparer<TextureIn_OypDfnSaGa1OvYqvLU5EVc>.Default.Equals(newTextureInput, TextureInput) 
+                            && (EqualityComparer<SamplerIn_P>.Default.Equals(newSamplerInput, SamplerInput) 
+                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(updatedOffsetBeforeScaleInput, OffsetBeforeScaleInput) 
+                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(updatedScaleInput, ScaleInput) 
+                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(updatedOffsetInput, OffsetInput) 
                             && (EqualityComparer<CacheManager<ValueTuple<TextureCoordinate>, ValueTuple<SetVar<Vector4>>>>.Default.Equals(Cache, TexcoordCache) 
                             && EqualityComparer<IVLNode>.Default.Equals(SamplerStateNode, SamplerStateNode)))))))))
                 {
                 }
                 else
                 {
-                    var __1 = new ColorMap(this);
-                    __1.ColorInput = ColorInput_1;
-                    __1.TextureInput = TextureInput_2;
-                    __1.SamplerInput = SamplerInput_2;
-                    __1.OffsetBeforeScaleInput = OffsetBeforeScaleInput_1;
-                    __1.ScaleInput = ScaleInput_1;
-                    __1.OffsetInput = OffsetInput_1;
-                    __1.TexcoordCache = Cache;
-                    __1.SamplerStateNode = SamplerStateNode;
-                    result = __1;
+                    var copy = new ColorMap(this);
+                    copy.ColorInput = updatedColorInput;
+                    copy.TextureInput = newTextureInput;
+                    copy.SamplerInput = newSamplerInput;
+                    copy.OffsetBeforeScaleInput = updatedOffsetBeforeScaleInput;
+                    copy.ScaleInput = updatedScaleInput;
+                    copy.OffsetInput = updatedOffsetInput;
+                    copy.TexcoordCache = Cache;
+                    copy.SamplerStateNode = SamplerStateNode;
+                    result = copy;
                 }
             }
             else
             {
-                ColorInput = ColorInput_1;
-                TextureInput = TextureInput_2;
-                SamplerInput = SamplerInput_2;
-                OffsetBeforeScaleInput = OffsetBeforeScaleInput_1;
-                ScaleInput = ScaleInput_1;
-                OffsetInput = OffsetInput_1;
+                ColorInput = updatedColorInput;
+                TextureInput = newTextureInput;
+                SamplerInput = newSamplerInput;
+                OffsetBeforeScaleInput = updatedOffsetBeforeScaleInput;
+                ScaleInput = updatedScaleInput;
+                OffsetInput = updatedOffsetInput;
                 TexcoordCache = Cache;
                 SamplerStateNode = SamplerStateNode;
             }
@@ -265,30 +265,30 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
         public ColorMap SetFallbackColor(Color4 Fallback_Color_In, [SerializedDefaultValue("True", false)] bool Fallback_Color_Premultiply_Alpha_In, bool Is_Normal_In)
         {
             var Context = base.__GetContext__();
-            var SetValue_2 = 1;
-            var Output_1 = ColorInput;
-            if ((SetValue_2 != 0))
+            var setColorValue = 1;
+            var newColorInput = ColorInput;
+            if ((setColorValue != 0))
             {
                 // The premultiply flag defaults to true. The flag and Is_Normal_In are passed on
                 // to the colour input unchanged, and their effect depends on that node.
-                Output_1 = ColorInput.SetValue(Fallback_Color_In, Fallback_Color_Premultiply_Alpha_In, Is_Normal_In);
+                newColorInput = ColorInput.SetValue(Fallback_Color_In, Fallback_Color_Premultiply_Alpha_In, Is_Normal_In);
             }
             var result = this;
             if (Context.IsImmutable)
             {
-                if ((EqualityComparer<ColorIn_PIa08bUbMAUNxfg1drwPs6>.Default.Equals(Output_1, ColorInput)))
+                if ((EqualityComparer<ColorIn_PIa08bUbMAUNxfg1drwPs6>.Default.Equals(newColorInput, ColorInput)))
                 {
                 }
                 else
                 {
-                    var __0 = new ColorMap(this);
-                    __0.ColorInput = Output_1;
-                    result = __0;
+                    var copy = new ColorMap(this);
+                    copy.ColorInput = newColorInput;
+                    result = copy;
                 }
             }
             else
             {
-                ColorInput = Output_1;
+                ColorInput = newColorInput;
             }
             return result;
         }
@@ -299,48 +299,48 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
         public ColorMap SetScaleAndOffset(Vector2 Offset_Before_Scale_In, [SerializedDefaultValue("1, 1", false)] Vector2 Scale_In, Vector2 Offset_In)
         {
             var Context = base.__GetContext__();
-            var SetValue_4 = 1;
-            var Output_2 = OffsetBeforeScaleInput;
-            if ((SetValue_4 != 0))
+            var setOffsetBeforeScaleValue = 1;
+            var newOffsetBeforeScaleInput = OffsetBeforeScaleInput;
+            if ((setOffsetBeforeScaleValue != 0))
             {
-                Output_2 = OffsetBeforeScaleInput.SetValue(Offset_Before_Scale_In);
+                newOffsetBeforeScaleInput = OffsetBeforeScaleInput.SetValue(Offset_Before_Scale_In);
             }
-            var SetValue_5 = 1;
-            var Output_3 = ScaleInput;
-            if ((SetValue_5 != 0))
+            var setScaleValue = 1;
+            var newScaleInput = ScaleInput;
+            if ((setScaleValue != 0))
             {
-                Output_3 = ScaleInput.SetValue(Scale_In);
+                newScaleInput = ScaleInput.SetValue(Scale_In);
             }
-            var SetValue_6 = 1;
-            var Output_4 = OffsetInput;
-            if ((SetValue_6 != 0))
+            var setOffsetValue = 1;
+            var newOffsetInput = OffsetInput;
+            if ((setOffsetValue != 0))
             {
-                Output_4 = OffsetInput.SetValue(Offset_In);
+                newOffsetInput = OffsetInput.SetValue(Offset_In);
             }
             var result = this;
             if (Context.IsImmutable)
             {
                 // A copy is made if any one of the three inputs returns a new instance. The
                 // unchanged ones are still carried over into the copy.
-                if ((EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(Output_2, OffsetBeforeScaleInput) 
-                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(Output_3, ScaleInput) 
-                            && EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(Output_4, OffsetInput))))
+                if ((EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(newOffsetBeforeScaleInput, OffsetBeforeScaleInput) 
+                            && (EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(newScaleInput, ScaleInput) 
+                            && EqualityComparer<ShaderInputNode<Vector2>>.Default.Equals(newOffsetInput, OffsetInput))))
                 {
                 }
                 else
                 {
-                    var __0 = new ColorMap(this);
-                    __0.OffsetBeforeScaleInput = Output_2;
-                    __0.ScaleInput = Output_3;
-                    __0.OffsetInput = Output_4;
-                    result = __0;
+                    var copy = new ColorMap(this);
+                    copy.OffsetBeforeScaleInput = newOffsetBeforeScaleInput;
+                    copy.ScaleInput = newScaleInput;
+                    copy.OffsetInput = newOffsetInput;
+                    result = copy;
                 }
             }
             else
             {
-                OffsetBeforeScaleInput = Output_2;
-                ScaleInput = Output_3;
-                OffsetInput = Output_4;
+                OffsetBeforeScaleInput = newOffsetBeforeScaleInput;
+                ScaleInput = newScaleInput;
+                OffsetInput = newOffsetInput;
             }
             return result;
         }
@@ -405,9 +405,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                 }
                 else
                 {
-                    var __0 = new ColorMap(this);
-                    __0.Texture = Texture_In;
-                    result = __0;
+                    var copy = new ColorMap(this);
+                    copy.Texture = Texture_In;
+                    result = copy;
                 }
             }
             else
@@ -433,9 +433,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                 }
                 else
                 {
-                    var __0 = new ColorMap(this);
-                    __0.TexcoordIndex = Texcoord_Index_In;
-                    result = __0;
+                    var copy = new ColorMap(this);
+                    copy.TexcoordIndex = Texcoord_Index_In;
+                    result = copy;
                 }
             }
             else
@@ -472,44 +472,44 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             // Building nested nodes can recurse deeply. This call throws
             // InsufficientExecutionStackException rather than letting the stack overflow.
             RuntimeHelpers.EnsureSufficientExecutionStack();
-            var CurrentValue = Node_Context;
+            var nodeContext = Node_Context;
             var Scale_Default = DefaultScale;
-            var Context_4 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "S7yThJBs9YKRx90r3hMwam", 354531);
-            var GetParameterData5 = "";
-            var Vector2Operations1 = _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
-            var Vector2In = ShaderInputNode<Vector2>.Create(Context_4, GetParameterData5, Vector2Operations1);
-            var Context_5 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "OtsuTAvpJ7xSurIC52jyhN", 354535);
-            var GetParameterData6 = "";
+            var offsetContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "S7yThJBs9YKRx90r3hMwam", 354531);
+            var offsetBufferName = "";
+            var offsetDefault = _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
+            var offsetInput = ShaderInputNode<Vector2>.Create(offsetContext, offsetBufferName, offsetDefault);
+            var scaleContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "OtsuTAvpJ7xSurIC52jyhN", 354535);
+            var scaleBufferName = "";
             // Scale is the only input created with an explicit default value, DefaultScale. The
             // two offset inputs use the default Vector2 operations instead.
-            var Vector2In_1 = ShaderInputNode<Vector2>.Create(Context_5, GetParameterData6, Scale_Default);
+            var scaleInput = ShaderInputNode<Vector2>.Create(scaleContext, scaleBufferName, Scale_Default);
             // The sampler node is looked up by name and category at runtime, so renaming that node
             // breaks the lookup.
-            var SamplerState = CompilationHelper.CreateNodeById(CurrentValue, "SamplerState", "Stride.Graphics.Advanced");
-            var Context_6 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "NhXvQtao4neVCDBfULZ6Et", 354583);
-            var GetParameterData7 = "";
-            var Vector2Operations2 = _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
-            var Vector2In_2 = ShaderInputNode<Vector2>.Create(Context_6, GetParameterData7, Vector2Operations2);
-            var Context_7 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "UjdcfR151qRGCjfCkIDYTE", 354618);
-            var GetParameterData8 = "";
-            var ColorIn = ColorIn_PIa08bUbMAUNxfg1drwPs6.Create(Context_7, GetParameterData8);
-            var Context_8 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Tlm7JHeGHcOSbNHIOzBm7n", 354755);
-            var GetParameterData9 = "";
-            var TextureIn = TextureIn_OypDfnSaGa1OvYqvLU5EVc.Create(Context_8, GetParameterData9);
-            var Context_9 = CurrentValue.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "PoBqWkLq1shB0wwYbVltg3", 354773);
-            var SamplerIn = SamplerIn_P.Create(Context_9);
+            var samplerStateNode = CompilationHelper.CreateNodeById(nodeContext, "SamplerState", "Stride.Graphics.Advanced");
+            var offsetBeforeScaleContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "NhXvQtao4neVCDBfULZ6Et", 354583);
+            var offsetBeforeScaleBufferName = "";
+            var offsetBeforeScaleDefault = _CoreLibBasics_._2D.Vector2._Operations_.CreateDefault();
+            var offsetBeforeScaleInput = ShaderInputNode<Vector2>.Create(offsetBeforeScaleContext, offsetBeforeScaleBufferName, offsetBeforeScaleDefault);
+            var colorInputContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "UjdcfR151qRGCjfCkIDYTE", 354618);
+            var colorBufferName = "";
+            var colorInput = ColorIn_PIa08bUbMAUNxfg1drwPs6.Create(colorInputContext, colorBufferName);
+            var textureInputContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "Tlm7JHeGHcOSbNHIOzBm7n", 354755);
+            var textureResourceGroupName = "";
+            var textureInput = TextureIn_OypDfnSaGa1OvYqvLU5EVc.Create(textureInputContext, textureResourceGroupName);
+            var samplerInputContext = nodeContext.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "PoBqWkLq1shB0wwYbVltg3", 354773);
+            var samplerInput = SamplerIn_P.Create(samplerInputContext);
             var result = this;
             // No texture and the default coordinate set at start; the cache is created lazily in
             // Update.
             TexcoordIndex = default;
             Texture = default;
-            OffsetInput = Vector2In;
-            ScaleInput = Vector2In_1;
-            SamplerStateNode = SamplerState;
-            OffsetBeforeScaleInput = Vector2In_2;
-            ColorInput = ColorIn;
-            TextureInput = TextureIn;
-            SamplerInput = SamplerIn;
+            OffsetInput = offsetInput;
+            ScaleInput = scaleInput;
+            SamplerStateNode = samplerStateNode;
+            OffsetBeforeScaleInput = offsetBeforeScaleInput;
+            ColorInput = colorInput;
+            TextureInput = textureInput;
+            SamplerInput = samplerInput;
             TexcoordCache = default;
             return result;
         }
