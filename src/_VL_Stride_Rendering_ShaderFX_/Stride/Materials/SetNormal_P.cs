@@ -109,66 +109,66 @@ public sealed class SetNormal_P : VL.Core.PatchedObject<SetNormal_P>, System.IDi
     {
         var applicationContext = this.__GetContext__();
         
-        var Input_In_5 = Input_In;
+        var input = Input_In;
         
-        var switchOn_C1sTEJ1ipXKOEtezbKkFbr = Enable_In;
+        var enabled = Enable_In;
         
-        var Normal_In_9 = Normal_In;
+        var normal = Normal_In;
         
-        var Scale_A_Offset_In_12 = Scale_A_Offset_In;
+        var scaleAndOffset = Scale_A_Offset_In;
         
-        var Reconstruct_Z_In_13 = Reconstruct_Z_In;
+        var reconstructZ = Reconstruct_Z_In;
         
-        global::Stride.Rendering.Material Output_Out_45;
+        global::Stride.Rendering.Material output;
         
-        __EsU4WtKm5t1PJGgO6me8Ve __state_of_Dpq4h0XcneeODNjeiFZWox = VL.AppServices.CompilationHelper.Restore<__EsU4WtKm5t1PJGgO6me8Ve>(__if_Dpq4h0XcneeODNjeiFZWox, applicationContext);
+        __EsU4WtKm5t1PJGgO6me8Ve enabledState = VL.AppServices.CompilationHelper.Restore<__EsU4WtKm5t1PJGgO6me8Ve>(__if_Dpq4h0XcneeODNjeiFZWox, applicationContext);
         
         // Enable off skips the cache entirely and returns Input unchanged. The cached state is
         // still written back below, so the cached material survives until Enable turns on again.
-        if (switchOn_C1sTEJ1ipXKOEtezbKkFbr)
+        if (enabled)
         {
-			if(__state_of_Dpq4h0XcneeODNjeiFZWox is null)
+			if(enabledState is null)
 			{
-				__state_of_Dpq4h0XcneeODNjeiFZWox = new __EsU4WtKm5t1PJGgO6me8Ve();
+				enabledState = new __EsU4WtKm5t1PJGgO6me8Ve();
 			}
-            var cacheIgnoringErrors_KW94gr906zyNe2hvoEoyu2 = 0;
-            var cache_EPytsvkavqlQk9Y6bbiTLi = true;
+            var forceUpdate = 0;
+            var disposeOutputs = true;
             // The cache starts with a default (null) material as its output, so a cache that has
             // never been built holds no material to dispose.
-            var __cache_KW94gr906zyNe2hvoEoyu2 = __state_of_Dpq4h0XcneeODNjeiFZWox.__cache_KW94gr906zyNe2hvoEoyu2 ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Material,VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4>,System.Boolean,System.Boolean>, System.ValueTuple<global::Stride.Rendering.Material>>(System.ValueTuple.Create<global::Stride.Rendering.Material>(default));
-            var inputs_EPytsvkavqlQk9Y6bbiTLi = System.ValueTuple.Create(Input_In_5, Normal_In_9, Scale_A_Offset_In_12, Reconstruct_Z_In_13);
-            var __cachedResult_KW94gr906zyNe2hvoEoyu2 = __cache_KW94gr906zyNe2hvoEoyu2.Outputs;
+            var cache = enabledState.__cache_KW94gr906zyNe2hvoEoyu2 ?? new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<global::Stride.Rendering.Material,VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Color4>,System.Boolean,System.Boolean>, System.ValueTuple<global::Stride.Rendering.Material>>(System.ValueTuple.Create<global::Stride.Rendering.Material>(default));
+            var cacheInputs = System.ValueTuple.Create(input, normal, scaleAndOffset, reconstructZ);
+            var cachedResult = cache.Outputs;
             // The cache rebuilds only when the tuple of Input, Normal, Scale & Offset and
             // Reconstruct Z differs from the last call. Enable is not part of the key, so toggling
             // it alone never forces a rebuild.
-            if ((cacheIgnoringErrors_KW94gr906zyNe2hvoEoyu2 > 0) || __cache_KW94gr906zyNe2hvoEoyu2.InputsChanged(inputs_EPytsvkavqlQk9Y6bbiTLi))
+            if ((forceUpdate > 0) || cache.InputsChanged(cacheInputs))
             {
-                if (cache_EPytsvkavqlQk9Y6bbiTLi)
+                if (disposeOutputs)
                 {
                     // Outputs from the previous build are disposed before the new material is
                     // made, so at most one built material per node is alive at any time.
-                    __cache_KW94gr906zyNe2hvoEoyu2.DisposeOutputs();
+                    cache.DisposeOutputs();
                 }
                 
-                var __state_of_EPytsvkavqlQk9Y6bbiTLi = VL.AppServices.CompilationHelper.Restore<__VUadMTKRkzkMbJiQfQ86Kz>(__cache_KW94gr906zyNe2hvoEoyu2.State, applicationContext);
-				if (__state_of_EPytsvkavqlQk9Y6bbiTLi is null)
+                var cacheState = VL.AppServices.CompilationHelper.Restore<__VUadMTKRkzkMbJiQfQ86Kz>(cache.State, applicationContext);
+				if (cacheState is null)
 				{
-					__state_of_EPytsvkavqlQk9Y6bbiTLi = new __VUadMTKRkzkMbJiQfQ86Kz();
+					cacheState = new __VUadMTKRkzkMbJiQfQ86Kz();
 				}
                 
-                bool hasValue_nb53qNqYBBILcvdjx33lcI;
-			    bool isAssignable_nb53qNqYBBILcvdjx33lcI;
-                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Normal_In_9, out hasValue_nb53qNqYBBILcvdjx33lcI, out isAssignable_nb53qNqYBBILcvdjx33lcI);
-                bool hasValue_Qk1uc8YrsyQM1PfheA5l3B;
-			    bool isAssignable_Qk1uc8YrsyQM1PfheA5l3B;
-                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(Input_In_5, out hasValue_Qk1uc8YrsyQM1PfheA5l3B, out isAssignable_Qk1uc8YrsyQM1PfheA5l3B);
+                bool normalAssigned;
+			    bool normalUnassigned;
+                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(normal, out normalAssigned, out normalUnassigned);
+                bool inputAssigned;
+			    bool inputUnassigned;
+                _CoreLibBasics_.Primitive.Object._Operations_.IsAssigned(input, out inputAssigned, out inputUnassigned);
                 bool CombinedHasValue;
-                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(hasValue_Qk1uc8YrsyQM1PfheA5l3B, hasValue_nb53qNqYBBILcvdjx33lcI, out CombinedHasValue);
-                var SetByPin_tvnyJmLeqBDPkZdxCJNwrI39 = Input_In_5;
+                _CoreLibBasics_.Primitive.Boolean._Operations_.AND(inputAssigned, normalAssigned, out CombinedHasValue);
+                var targetMaterial = input;
                 
-                global::Stride.Rendering.Material Output_Out_107;
+                global::Stride.Rendering.Material rebuiltOutput;
                 
-                __ExGcHjjYzn1PCyMgdHmJNq __state_of_LaMtVrb0kVvLQXtKVm3HSV = VL.AppServices.CompilationHelper.Restore<__ExGcHjjYzn1PCyMgdHmJNq>(__state_of_EPytsvkavqlQk9Y6bbiTLi.__if_LaMtVrb0kVvLQXtKVm3HSV, applicationContext);
+                __ExGcHjjYzn1PCyMgdHmJNq assignedState = VL.AppServices.CompilationHelper.Restore<__ExGcHjjYzn1PCyMgdHmJNq>(cacheState.__if_LaMtVrb0kVvLQXtKVm3HSV, applicationContext);
                 
                 // The material is built only when both Input and Normal are assigned. If either is
                 // missing, Input is passed through as it is, so an unassigned Normal never yields
@@ -179,55 +179,55 @@ public sealed class SetNormal_P : VL.Core.PatchedObject<SetNormal_P>, System.IDi
 						// The two child nodes are created lazily on the first call that has both
 						// inputs, and they are kept in state. Later rebuilds reuse them rather
 						// than creating new ones.
-						if (__state_of_LaMtVrb0kVvLQXtKVm3HSV is null) {
-							__state_of_LaMtVrb0kVvLQXtKVm3HSV = new __ExGcHjjYzn1PCyMgdHmJNq();
-							__state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_FjIDrvK7uq7ML190Q83mkO = VL.AppServices.CompilationHelper.CreateNodeById(applicationContext
+						if (assignedState is null) {
+							assignedState = new __ExGcHjjYzn1PCyMgdHmJNq();
+							assignedState.__p_FjIDrvK7uq7ML190Q83mkO = VL.AppServices.CompilationHelper.CreateNodeById(applicationContext
 								.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp","FjZRwgR5ur5JV591V17vmG"), "Normal", "Stride.Materials.GeometryAttributes");
 							
-							__state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_RrFpk2bIQkbNVZf6xhFsoO = SetMaterialAttribute_P.Create(applicationContext
+							assignedState.__p_RrFpk2bIQkbNVZf6xhFsoO = SetMaterialAttribute_P.Create(applicationContext
 								.CreateSubContext("IeOwK5mcmYGQCVIub1SUlp","RrZdp4tNLonBPUt7kdBwjM"));
 						}
                         
-                        var normal_FjIDrvK7uq7ML190Q83mkO = __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_FjIDrvK7uq7ML190Q83mkO;
+                        var normalNode = assignedState.__p_FjIDrvK7uq7ML190Q83mkO;
                         
                         
                         // Node: Normal, Stride.Materials.GeometryAttributes
                         
-                        VL.AppServices.CompilationHelper.WritePin(normal_FjIDrvK7uq7ML190Q83mkO.Inputs[0], ref Normal_In_9);
+                        VL.AppServices.CompilationHelper.WritePin(normalNode.Inputs[0], ref normal);
                         // The pin order here is 0 Normal, 1 Scale & Offset, 2 Reconstruct Z. The
                         // indices must match the input order of the Normal node in
                         // Stride.Materials.GeometryAttributes.
-                        VL.AppServices.CompilationHelper.WritePin(normal_FjIDrvK7uq7ML190Q83mkO.Inputs[1], ref Scale_A_Offset_In_12);
-                        VL.AppServices.CompilationHelper.WritePin(normal_FjIDrvK7uq7ML190Q83mkO.Inputs[2], ref Reconstruct_Z_In_13);
+                        VL.AppServices.CompilationHelper.WritePin(normalNode.Inputs[1], ref scaleAndOffset);
+                        VL.AppServices.CompilationHelper.WritePin(normalNode.Inputs[2], ref reconstructZ);
                         
-                        VL.AppServices.CompilationHelper.ReadPin(normal_FjIDrvK7uq7ML190Q83mkO.Outputs[0], out global::Stride.Rendering.Materials.MaterialNormalMapFeature Value_29);
-                        
-                        
-                        var normal_FjIDrvK7uq7ML190Q83mkO_out = Value_29;
+                        VL.AppServices.CompilationHelper.ReadPin(normalNode.Outputs[0], out global::Stride.Rendering.Materials.MaterialNormalMapFeature normalMapFeature);
                         
                         
-                        var setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO = __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_RrFpk2bIQkbNVZf6xhFsoO;
+                        var surfaceFeature = normalMapFeature;
+                        
+                        
+                        var setAttributeNode = assignedState.__p_RrFpk2bIQkbNVZf6xhFsoO;
                         
                         
                         // This function replaces only the Surface attribute of the incoming
                         // MaterialAttributes with the normal map feature and returns the same
                         // instance. All other attributes stay as they were.
-                        System.Func<global::Stride.Rendering.Materials.MaterialAttributes, global::Stride.Rendering.Materials.MaterialAttributes> Input_In_22 = (Input_In_32) =>
+                        System.Func<global::Stride.Rendering.Materials.MaterialAttributes, global::Stride.Rendering.Materials.MaterialAttributes> setSurface = (attributes) =>
                         {
                             
                             // The lambda may be invoked outside this Update call, so the app host
                             // is made current for its body if no host is current yet.
                             using ( var __appHostFrame = __GetAppHost__().MakeCurrentIfNone() )
                             {
-                                Input_In_32.Surface = normal_FjIDrvK7uq7ML190Q83mkO_out;
+                                attributes.Surface = surfaceFeature;
                                 
-                                return Input_In_32;
+                                return attributes;
                             }
                         };
                         
-                        setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO = setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO.Update(SetByPin_tvnyJmLeqBDPkZdxCJNwrI39, Input_In_22, out global::Stride.Rendering.Material Output_34);
+                        setAttributeNode = setAttributeNode.Update(targetMaterial, setSurface, out global::Stride.Rendering.Material materialWithNormal);
                         
-                        Output_Out_107 = Output_34;
+                        rebuiltOutput = materialWithNormal;
                         
                         // The same write-back rule is used throughout Update. A mutable context
                         // stores the new state in place. An immutable context copies the state
@@ -235,15 +235,15 @@ public sealed class SetNormal_P : VL.Core.PatchedObject<SetNormal_P>, System.IDi
                         // its identity.
                         if(applicationContext.IsImmutable == false)
                         {
-                            __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_FjIDrvK7uq7ML190Q83mkO = normal_FjIDrvK7uq7ML190Q83mkO;
-                            __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_RrFpk2bIQkbNVZf6xhFsoO = setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO;
+                            assignedState.__p_FjIDrvK7uq7ML190Q83mkO = normalNode;
+                            assignedState.__p_RrFpk2bIQkbNVZf6xhFsoO = setAttributeNode;
                         }
-                        else if (!(object.Equals(normal_FjIDrvK7uq7ML190Q83mkO, __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_FjIDrvK7uq7ML190Q83mkO) && object.Equals(setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO, __state_of_LaMtVrb0kVvLQXtKVm3HSV.__p_RrFpk2bIQkbNVZf6xhFsoO)))
+                        else if (!(object.Equals(normalNode, assignedState.__p_FjIDrvK7uq7ML190Q83mkO) && object.Equals(setAttributeNode, assignedState.__p_RrFpk2bIQkbNVZf6xhFsoO)))
                         {
-                            var newState = new __ExGcHjjYzn1PCyMgdHmJNq(__state_of_LaMtVrb0kVvLQXtKVm3HSV);
-                            newState.__p_FjIDrvK7uq7ML190Q83mkO = normal_FjIDrvK7uq7ML190Q83mkO;
-                            newState.__p_RrFpk2bIQkbNVZf6xhFsoO = setpropertyandsetproperty_RrFpk2bIQkbNVZf6xhFsoO;
-                            __state_of_LaMtVrb0kVvLQXtKVm3HSV = newState;
+                            var newState = new __ExGcHjjYzn1PCyMgdHmJNq(assignedState);
+                            newState.__p_FjIDrvK7uq7ML190Q83mkO = normalNode;
+                            newState.__p_RrFpk2bIQkbNVZf6xhFsoO = setAttributeNode;
+                            assignedState = newState;
                         }
                     }
                 }
@@ -252,63 +252,63 @@ public sealed class SetNormal_P : VL.Core.PatchedObject<SetNormal_P>, System.IDi
                     // This else branch covers the case where the cache key changed but Input or
                     // Normal is unassigned. The pass-through value is cached like a built result
                     // until the inputs change again.
-                    Output_Out_107 = SetByPin_tvnyJmLeqBDPkZdxCJNwrI39;
+                    rebuiltOutput = targetMaterial;
                 }
                 
                 if(applicationContext.IsImmutable == false)
                 {
-                    __state_of_EPytsvkavqlQk9Y6bbiTLi.__if_LaMtVrb0kVvLQXtKVm3HSV = __state_of_LaMtVrb0kVvLQXtKVm3HSV;
+                    cacheState.__if_LaMtVrb0kVvLQXtKVm3HSV = assignedState;
                 }
-                else if (!object.Equals(__state_of_LaMtVrb0kVvLQXtKVm3HSV, __state_of_EPytsvkavqlQk9Y6bbiTLi.__if_LaMtVrb0kVvLQXtKVm3HSV))
+                else if (!object.Equals(assignedState, cacheState.__if_LaMtVrb0kVvLQXtKVm3HSV))
                 {
-                    var newState = new __VUadMTKRkzkMbJiQfQ86Kz(__state_of_EPytsvkavqlQk9Y6bbiTLi);
-                    newState.__if_LaMtVrb0kVvLQXtKVm3HSV = __state_of_LaMtVrb0kVvLQXtKVm3HSV;
-                    __state_of_EPytsvkavqlQk9Y6bbiTLi = newState;
+                    var newState = new __VUadMTKRkzkMbJiQfQ86Kz(cacheState);
+                    newState.__if_LaMtVrb0kVvLQXtKVm3HSV = assignedState;
+                    cacheState = newState;
                 }
-                __cachedResult_KW94gr906zyNe2hvoEoyu2 = System.ValueTuple.Create(Output_Out_107);
+                cachedResult = System.ValueTuple.Create(rebuiltOutput);
                 // The rebuilt output and the inner state are stored with the new inputs. On an
                 // immutable context, Update returns a new manager, which is why its result is
                 // reassigned here.
-                __cache_KW94gr906zyNe2hvoEoyu2 = __cache_KW94gr906zyNe2hvoEoyu2.Update(inputs_EPytsvkavqlQk9Y6bbiTLi, applicationContext.IsImmutable, cache_EPytsvkavqlQk9Y6bbiTLi, __state_of_EPytsvkavqlQk9Y6bbiTLi, __cachedResult_KW94gr906zyNe2hvoEoyu2);
+                cache = cache.Update(cacheInputs, applicationContext.IsImmutable, disposeOutputs, cacheState, cachedResult);
             }
             else
             {
                 // When nothing changed, only the bookkeeping is refreshed and the previous Outputs
                 // are returned. The material is neither rebuilt nor disposed.
-                __cache_KW94gr906zyNe2hvoEoyu2.Update(inputs_EPytsvkavqlQk9Y6bbiTLi, applicationContext.IsImmutable, cache_EPytsvkavqlQk9Y6bbiTLi);
+                cache.Update(cacheInputs, applicationContext.IsImmutable, disposeOutputs);
             }
-            Output_Out_45 = __cachedResult_KW94gr906zyNe2hvoEoyu2.Item1;
+            output = cachedResult.Item1;
             if(applicationContext.IsImmutable == false)
             {
-                __state_of_Dpq4h0XcneeODNjeiFZWox.__cache_KW94gr906zyNe2hvoEoyu2 = __cache_KW94gr906zyNe2hvoEoyu2;
+                enabledState.__cache_KW94gr906zyNe2hvoEoyu2 = cache;
             }
-            else if (!object.Equals(__cache_KW94gr906zyNe2hvoEoyu2, __state_of_Dpq4h0XcneeODNjeiFZWox.__cache_KW94gr906zyNe2hvoEoyu2))
+            else if (!object.Equals(cache, enabledState.__cache_KW94gr906zyNe2hvoEoyu2))
             {
-                var newState = new __EsU4WtKm5t1PJGgO6me8Ve(__state_of_Dpq4h0XcneeODNjeiFZWox);
-                newState.__cache_KW94gr906zyNe2hvoEoyu2 = __cache_KW94gr906zyNe2hvoEoyu2;
-                __state_of_Dpq4h0XcneeODNjeiFZWox = newState;
+                var newState = new __EsU4WtKm5t1PJGgO6me8Ve(enabledState);
+                newState.__cache_KW94gr906zyNe2hvoEoyu2 = cache;
+                enabledState = newState;
             }
         }
         else
         {
-            Output_Out_45 = Input_In_5;
+            output = input;
         }
         
-        Output_Out = Output_Out_45;
+        Output_Out = output;
         
-        var __self_0gKG55k1yBHQOHUPkJj8px = this;
+        var result = this;
         if(applicationContext.IsImmutable == false)
         {
-            __self_0gKG55k1yBHQOHUPkJj8px.__if_Dpq4h0XcneeODNjeiFZWox = __state_of_Dpq4h0XcneeODNjeiFZWox;
+            result.__if_Dpq4h0XcneeODNjeiFZWox = enabledState;
         }
-        else if (!object.Equals(__state_of_Dpq4h0XcneeODNjeiFZWox, __if_Dpq4h0XcneeODNjeiFZWox))
+        else if (!object.Equals(enabledState, __if_Dpq4h0XcneeODNjeiFZWox))
         {
             var newState = new SetNormal_P(this);
-            newState.__if_Dpq4h0XcneeODNjeiFZWox = __state_of_Dpq4h0XcneeODNjeiFZWox;
-            __self_0gKG55k1yBHQOHUPkJj8px = newState;
+            newState.__if_Dpq4h0XcneeODNjeiFZWox = enabledState;
+            result = newState;
         }
         
-        return __self_0gKG55k1yBHQOHUPkJj8px;
+        return result;
     }
     
     [System.Serializable]
