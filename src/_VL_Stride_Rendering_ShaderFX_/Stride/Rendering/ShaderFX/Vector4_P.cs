@@ -155,60 +155,60 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             int version = 0;
             
             bool useCache = false;
-            var __slot_NefxnE0NIzvQZTr8A78THd = __cache_NefxnE0NIzvQZTr8A78THd;
+            var cache = __cache_NefxnE0NIzvQZTr8A78THd;
             
             // On the first call a cache is created whose stored output is a default Vector4
             // variable. InputsChanged then triggers the first build.
-            if (__slot_NefxnE0NIzvQZTr8A78THd is null)
-                __slot_NefxnE0NIzvQZTr8A78THd = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>), System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4>>>(System.ValueTuple.Create(default(VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4>)))
+            if (cache is null)
+                cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>, VL.Stride.Shaders.ShaderFX.SetVar<System.Single>), System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4>>>(System.ValueTuple.Create(default(VL.Stride.Shaders.ShaderFX.SetVar<global::Stride.Core.Mathematics.Vector4>)))
                 ;
             // The four input variables together form the cache key. A new output variable is
             // declared only when any of them differs from the previous call.
             var inputKeys = (X, Y, Z, W);
-            var Output = __slot_NefxnE0NIzvQZTr8A78THd.Outputs.Item1;
-            if (version != 0 || __slot_NefxnE0NIzvQZTr8A78THd.InputsChanged(inputKeys))
+            var Output = cache.Outputs.Item1;
+            if (version != 0 || cache.InputsChanged(inputKeys))
             {
-                if (useCache) __slot_NefxnE0NIzvQZTr8A78THd.DisposeOutputs();
-                var  X_13 = X;
-                var  Y_13 = Y;
-                var  Z_13 = Z;
-                var  W_13 = W;
-                var  __slot_SccNLKLndeXNvMXH5ft6Z7_3 = __slot_SccNLKLndeXNvMXH5ft6Z7;
-                var  __slot_E7F1YDDtr4nNnJecyEOThD_3 = __slot_E7F1YDDtr4nNnJecyEOThD;
+                if (useCache) cache.DisposeOutputs();
+                var  xVar = X;
+                var  yVar = Y;
+                var  zVar = Z;
+                var  wVar = W;
+                var  wDefault = __slot_SccNLKLndeXNvMXH5ft6Z7;
+                var  variableName = __slot_E7F1YDDtr4nNnJecyEOThD;
                 // X, Y and Z fall back to 0 when their variable has no value; W falls back to the
                 // static slot value instead.
-                var  Variable_00 = 0.0f;
-                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(X_13, Variable_00, out var Output_00);
-                var  Variable_01 = 0.0f;
-                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(Y_13, Variable_01, out var Output_01);
-                var  Variable_02 = 0.0f;
-                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(Z_13, Variable_02, out var Output_02);
-                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(W_13, __slot_SccNLKLndeXNvMXH5ft6Z7_3, out var Output_03);
-                var  JoinVector4_00 = new VL.Stride.Shaders.ShaderFX.JoinVector4(Output_00, Output_01, Output_02, Output_03);
-                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<VL.Stride.Shaders.ShaderFX.JoinVector4, global::Stride.Core.Mathematics.Vector4>(__slot_E7F1YDDtr4nNnJecyEOThD_3, JoinVector4_00, out var Output_04);
-                var __Map_Output = Output_04;
+                var  xDefault = 0.0f;
+                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(xVar, xDefault, out var xValue);
+                var  yDefault = 0.0f;
+                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(yVar, yDefault, out var yValue);
+                var  zDefault = 0.0f;
+                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(zVar, zDefault, out var zValue);
+                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<System.Single>(wVar, wDefault, out var wValue);
+                var  joined = new VL.Stride.Shaders.ShaderFX.JoinVector4(xValue, yValue, zValue, wValue);
+                _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<VL.Stride.Shaders.ShaderFX.JoinVector4, global::Stride.Core.Mathematics.Vector4>(variableName, joined, out var joinedVar);
+                var newOutput = joinedVar;
                 
-                Output = __Map_Output;
+                Output = newOutput;
                 
                 // This stores the new inputs and output. The returned manager may be a new
                 // instance in an immutable context, so it is reassigned.
-                __slot_NefxnE0NIzvQZTr8A78THd = __slot_NefxnE0NIzvQZTr8A78THd.Update(inputKeys, Context.IsImmutable, useCache, null, System.ValueTuple.Create(Output));
-            } else __slot_NefxnE0NIzvQZTr8A78THd.Update(inputKeys, Context.IsImmutable, useCache);
+                cache = cache.Update(inputKeys, Context.IsImmutable, useCache, null, System.ValueTuple.Create(Output));
+            } else cache.Update(inputKeys, Context.IsImmutable, useCache);
             
-            var Output_3 = Output;
+            var finalOutput = Output;
             
-            Output_Out = Output_3;
+            Output_Out = finalOutput;
             var result = this;
             
             // As in __WITH__, an unchanged cache keeps this instance, and an immutable context
             // gets a copy carrying the new cache.
             if (__GetContext__().IsImmutable) {
-                if (object.Equals(__slot_NefxnE0NIzvQZTr8A78THd, __cache_NefxnE0NIzvQZTr8A78THd))
+                if (object.Equals(cache, __cache_NefxnE0NIzvQZTr8A78THd))
                     return result;
                 result = new Vector4_P(this);
-                result.__cache_NefxnE0NIzvQZTr8A78THd = __slot_NefxnE0NIzvQZTr8A78THd;
+                result.__cache_NefxnE0NIzvQZTr8A78THd = cache;
             } else {
-                __cache_NefxnE0NIzvQZTr8A78THd = __slot_NefxnE0NIzvQZTr8A78THd;
+                __cache_NefxnE0NIzvQZTr8A78THd = cache;
             }
             
             return result;
