@@ -25,8 +25,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: global::VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true)]
 		public static SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T> Create([global::VL.Core.CompilerServices.PinAttribute("Node Context", VL.Model.PinVisibility.Hidden, false)] global::VL.Core.NodeContext Node_Context)
 		{
-			var On = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(Node_Context, NewIdentity());
-			return On.__Create__(Node_Context);
+			var instance = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(Node_Context, NewIdentity());
+			return instance.__Create__(Node_Context);
 		}
 
 		[global::VL.Core.CompilerServices.CreateDefaultAttribute()]
@@ -35,8 +35,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		[return: global::VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true)]
 		public static SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T> CreateDefault()
 		{
-			var On = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(NodeContext.Default, NewIdentity());
-			return On.__CreateDefault__();
+			var instance = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(NodeContext.Default, NewIdentity());
+			return instance.__CreateDefault__();
 		}
 
 		[global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "IAghgY85jiFMGTsJ16I9eX", Name = "Update")]
@@ -45,127 +45,127 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		public SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T> Update<AdM>(global::VL.Stride.Shaders.ShaderFX.SetVar<T> Min_In, global::VL.Stride.Shaders.ShaderFX.SetVar<T> Max_In, global::VL.Stride.Shaders.ShaderFX.SetVar<T> X_In, global::System.Boolean Force_In, [global::VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, false)] out global::VL.Stride.Shaders.ShaderFX.SetVar<T> Output_Out) where AdM : struct, IAdaptiveCreateDefault<T>
 		{
 			var context = base.__GetContext__();
-			AdM ez = default(AdM);
+			AdM adaptive = default(AdM);
 			var cacheIsInvalidated = false;
-			var __cache_HUy4NI37XU4OhydrZSexCD = this.__cache_HUy4NI37XU4OhydrZSexCD;
+			var cache = this.__cache_HUy4NI37XU4OhydrZSexCD;
 			// The cache manager is created lazily on the first Update; its outputs start as a
 			// tuple holding a default SetVar.
-			if (__cache_HUy4NI37XU4OhydrZSexCD is null)
+			if (cache is null)
 			{
-				__cache_HUy4NI37XU4OhydrZSexCD = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>(global::System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>(default));
+				cache = new global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>(global::System.ValueTuple.Create<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>(default));
 			}
 			var inputs = (Min_In, Max_In, X_In);
-			var outputs = __cache_HUy4NI37XU4OhydrZSexCD.Outputs;
+			var outputs = cache.Outputs;
 			// The output is rebuilt only when Force is set or one of Min, Max or X differs from
 			// the tuple the cache last saw; otherwise the cached SetVar is returned unchanged, so
 			// shader variables keep their identity across frames.
-			if (Force_In || __cache_HUy4NI37XU4OhydrZSexCD.InputsChanged(inputs))
+			if (Force_In || cache.InputsChanged(inputs))
 			{
 				// cacheIsInvalidated is set to false above and never changed here, so previous
 				// outputs are not disposed before a rebuild.
 				if (cacheIsInvalidated)
 				{
-					__cache_HUy4NI37XU4OhydrZSexCD.DisposeOutputs();
+					cache.DisposeOutputs();
 				}
 
 				// State is restored from the cache for this context; when none exists yet, a fresh
 				// state with an empty spread is created.
-				var __state = global::VL.AppServices.CompilationHelper.Restore<SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState>(__cache_HUy4NI37XU4OhydrZSexCD.State, context);
-				if (__state is null)
+				var inputPinState = global::VL.AppServices.CompilationHelper.Restore<SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState>(cache.State, context);
+				if (inputPinState is null)
 				{
-					__state = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState()
+					inputPinState = new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState()
 					{
 						__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk = default,
 					};
 				}
-				var __pin_group_Input_local_name = NodeName;
-				var __pin_group_Input_Value_min_name = MinPinName;
-				var __pin_group_Input_Value_max_name = MaxPinName;
-				var __pin_group_Input_Value_x_name = XPinName;
-				var __pin_first_slice = IsFunction;
+				var operationName = NodeName;
+				var minName = MinPinName;
+				var maxName = MaxPinName;
+				var xName = XPinName;
+				var isFunction = IsFunction;
 				// A default value of T from the adaptive AdM serves as the fallback source when an
 				// input SetVar carries no value of its own.
-				ez.CreateDefault(out T __pin_ivalue_Min_In_value_source_VIiHIU9LEBQPy6MMDTv39H);
-				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN;
-				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Min_In, __pin_ivalue_Min_In_value_source_VIiHIU9LEBQPy6MMDTv39H, out __pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN);
-				var __slot_Min_In_value_Min_In_RcI8Z8WM8fRPsiArPCmpl0 = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_Min_In_slot_3g2k7u7dcT9LlmqXXBAcKN, __pin_group_Input_Value_min_name);
-				ez.CreateDefault(out T __pin_ivalue_Max_In_value_source_5zpPXlXW8izOMR3hIfZ7Tf);
-				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4;
-				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Max_In, __pin_ivalue_Max_In_value_source_5zpPXlXW8izOMR3hIfZ7Tf, out __pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4);
-				var __slot_Max_In_value_Max_In_QO9QmjDBE9sM2m1HM6TFFq = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_Max_In_slot_4ByoatNd516MSpY8nhqRY4, __pin_group_Input_Value_max_name);
-				ez.CreateDefault(out T __pin_ivalue_X_In_value_source_9cbnyaariTqLuT2fnmdaq0);
-				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> __pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i;
-				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(X_In, __pin_ivalue_X_In_value_source_9cbnyaariTqLuT2fnmdaq0, out __pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i);
-				var __slot_X_In_value_X_In_R4NiBFH299xQCVquRwmJEH = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)__pin_value_X_In_slot_3VsHSM8lFrUO8yCbLeyq7i, __pin_group_Input_Value_x_name);
+				adaptive.CreateDefault(out T minDefault);
+				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> minValue;
+				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Min_In, minDefault, out minValue);
+				var minInput = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)minValue, minName);
+				adaptive.CreateDefault(out T maxDefault);
+				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> maxValue;
+				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(Max_In, maxDefault, out maxValue);
+				var maxInput = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)maxValue, maxName);
+				adaptive.CreateDefault(out T xDefault);
+				global::VL.Stride.Shaders.ShaderFX.IComputeValue<T> xValue;
+				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.GetVarValue<T>(X_In, xDefault, out xValue);
+				var xInput = new global::VL.Stride.Shaders.ShaderFX.ShaderInput((global::Stride.Rendering.Materials.IComputeNode)xValue, xName);
 				// The builder is seeded with the previous spread so that, when the three inputs
 				// produce an equal spread, Commit can hand back the existing instance and the
 				// equality check below keeps the old state.
-				var __pin_group_Input_Spread_VimOO6i2ladMeig9RMxqP2 = global::VL.Core.Utils.CollectionBuilders.GetBuilder<global::VL.Stride.Shaders.ShaderFX.ShaderInput>(__state.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk, 3);
+				var inputsBuilder = global::VL.Core.Utils.CollectionBuilders.GetBuilder<global::VL.Stride.Shaders.ShaderFX.ShaderInput>(inputPinState.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk, 3);
 				// Order matters: the inputs are added as Min, Max, X, and the operation's inputs
 				// are passed in this order.
-				__pin_group_Input_Spread_VimOO6i2ladMeig9RMxqP2.Add(__slot_Min_In_value_Min_In_RcI8Z8WM8fRPsiArPCmpl0);
-				__pin_group_Input_Spread_VimOO6i2ladMeig9RMxqP2.Add(__slot_Max_In_value_Max_In_QO9QmjDBE9sM2m1HM6TFFq);
-				__pin_group_Input_Spread_VimOO6i2ladMeig9RMxqP2.Add(__slot_X_In_value_X_In_R4NiBFH299xQCVquRwmJEH);
-				var __pin_group_Input_Spread_DroP2Nmob9DPRe9fLjUy34 = __pin_group_Input_Spread_VimOO6i2ladMeig9RMxqP2.Commit();
-				_VL_Collections_.Collections.Spread._Operations_.Cons<global::VL.Stride.Shaders.ShaderFX.ShaderInput>(__pin_group_Input_Spread_DroP2Nmob9DPRe9fLjUy34, out var __pin_group_Input_All1_KrpMPTyyVIIMRcd4gL8YIb);
-				global::System.Collections.Generic.IEnumerable<global::VL.Stride.Shaders.ShaderFX.ShaderInput> __pin_group_Input_In_KrpMPTyyVIIMRcd4gL8YIb = __pin_group_Input_All1_KrpMPTyyVIIMRcd4gL8YIb;
-				global::System.Object[] __pin_free_params = _VL_Collections_.Collections.Mutable.MutableArray._Operations_.CreateDefault<global::System.Object>();
+				inputsBuilder.Add(minInput);
+				inputsBuilder.Add(maxInput);
+				inputsBuilder.Add(xInput);
+				var inputSpread = inputsBuilder.Commit();
+				_VL_Collections_.Collections.Spread._Operations_.Cons<global::VL.Stride.Shaders.ShaderFX.ShaderInput>(inputSpread, out var allInputs);
+				global::System.Collections.Generic.IEnumerable<global::VL.Stride.Shaders.ShaderFX.ShaderInput> operationInputs = allInputs;
+				global::System.Object[] extraParameters = _VL_Collections_.Collections.Mutable.MutableArray._Operations_.CreateDefault<global::System.Object>();
 				// IsFunction is passed as the first-slice flag and the empty object array supplies
 				// no extra parameters; NodeName names both the operation and the declared
 				// variable.
-				var __operation_Output_local_MxrcX7ytIEYNM64vQuQoeY = new global::VL.Stride.Shaders.ShaderFX.MultiInputOperation<T>(__pin_group_Input_local_name, __pin_group_Input_In_KrpMPTyyVIIMRcd4gL8YIb, __pin_first_slice, __pin_free_params);
-				global::VL.Stride.Shaders.ShaderFX.SetVar<T> __operation_Output_setVar_PiberwFLX6PKCaCNiEjpHY;
-				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.MultiInputOperation<T>, T>(__pin_group_Input_local_name, __operation_Output_local_MxrcX7ytIEYNM64vQuQoeY, out __operation_Output_setVar_PiberwFLX6PKCaCNiEjpHY);
+				var operation = new global::VL.Stride.Shaders.ShaderFX.MultiInputOperation<T>(operationName, operationInputs, isFunction, extraParameters);
+				global::VL.Stride.Shaders.ShaderFX.SetVar<T> outputVar;
+				_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables._Operations_.DeclAndSetVar<global::VL.Stride.Shaders.ShaderFX.MultiInputOperation<T>, T>(operationName, operation, out outputVar);
 				// Ties the output and all three inputs to the same type argument T.
-				_CoreLibBasics_.Primitive.TypeHelpers._Operations_.ConstrainTypes<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>(__operation_Output_setVar_PiberwFLX6PKCaCNiEjpHY, Min_In, Max_In, X_In);
+				_CoreLibBasics_.Primitive.TypeHelpers._Operations_.ConstrainTypes<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>(outputVar, Min_In, Max_In, X_In);
 				// Immutable contexts get a new InputPinState only when the spread differs from the
 				// stored one, so an unchanged state keeps its identity; mutable contexts overwrite
 				// the field in place.
 				if (this.__GetContext__().IsImmutable)
 				{
-					var __tmp__0 = global::System.Collections.Generic.EqualityComparer<global::VL.Lib.Collections.Spread<global::VL.Stride.Shaders.ShaderFX.ShaderInput>>.Default.Equals(__pin_group_Input_Spread_DroP2Nmob9DPRe9fLjUy34, __state.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk) ? __state : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState(__state)
+					var newState = global::System.Collections.Generic.EqualityComparer<global::VL.Lib.Collections.Spread<global::VL.Stride.Shaders.ShaderFX.ShaderInput>>.Default.Equals(inputSpread, inputPinState.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk) ? inputPinState : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>.InputPinState(inputPinState)
 					{
-						__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk = __pin_group_Input_Spread_DroP2Nmob9DPRe9fLjUy34,
+						__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk = inputSpread,
 					};
-					__state = __tmp__0;
+					inputPinState = newState;
 				}
 				else
 				{
-					__state.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk = __pin_group_Input_Spread_DroP2Nmob9DPRe9fLjUy34;
+					inputPinState.__pin_group_Input_In_VucWfqukaXGL0DW3vmbMkk = inputSpread;
 				}
 
-				outputs = global::System.ValueTuple.Create(__operation_Output_setVar_PiberwFLX6PKCaCNiEjpHY);
+				outputs = global::System.ValueTuple.Create(outputVar);
 				// Update may return a different cache manager instance, which is why the result is
 				// stored back into the local before being written to the node.
-				__cache_HUy4NI37XU4OhydrZSexCD = __cache_HUy4NI37XU4OhydrZSexCD.Update(inputs, context.IsImmutable, cacheIsInvalidated, __state, outputs);
+				cache = cache.Update(inputs, context.IsImmutable, cacheIsInvalidated, inputPinState, outputs);
 			}
 			else
 			{
 				// Even without a rebuild the cache is told about this frame's inputs so it can
 				// track them; outputs stay as they were.
-				__cache_HUy4NI37XU4OhydrZSexCD.Update(inputs, context.IsImmutable, cacheIsInvalidated);
+				cache.Update(inputs, context.IsImmutable, cacheIsInvalidated);
 			}
 
-			var __slot_Output_Out_infgL2WJHjoQXSybOuqfvg = outputs.Item1;
-			Output_Out = __slot_Output_Out_infgL2WJHjoQXSybOuqfvg;
-			var __tmp = this;
+			var output = outputs.Item1;
+			Output_Out = output;
+			var result = this;
 			// In an immutable context this node is never mutated: if the cache manager is the same
 			// instance it had, this instance is returned, otherwise a copy carrying the new cache
 			// is returned. In a mutable context the field is simply overwritten.
 			if (this.__GetContext__().IsImmutable)
 			{
-				var __tmp__1 = global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>>.Default.Equals(__cache_HUy4NI37XU4OhydrZSexCD, this.__cache_HUy4NI37XU4OhydrZSexCD) ? __tmp : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(this)
+				var updated = global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>>.Default.Equals(cache, this.__cache_HUy4NI37XU4OhydrZSexCD) ? result : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(this)
 				{
-					__cache_HUy4NI37XU4OhydrZSexCD = __cache_HUy4NI37XU4OhydrZSexCD,
+					__cache_HUy4NI37XU4OhydrZSexCD = cache,
 				};
-				__tmp = __tmp__1;
+				result = updated;
 			}
 			else
 			{
-				this.__cache_HUy4NI37XU4OhydrZSexCD = __cache_HUy4NI37XU4OhydrZSexCD;
+				this.__cache_HUy4NI37XU4OhydrZSexCD = cache;
 			}
 
-			return __tmp;
+			return result;
 		}
 
 		[VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal | VL.Core.SymbolSmell.Hidden)]
@@ -174,12 +174,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		{
 			// Guards against stack overflow when node creation recurses deeply.
 			System.Runtime.CompilerServices.RuntimeHelpers.EnsureSufficientExecutionStack();
-			var __tmp__0 = this;
+			var node = this;
 
 			// Creation leaves the cache empty; it is built on the first Update.
-			__tmp__0.__cache_HUy4NI37XU4OhydrZSexCD = default;
+			node.__cache_HUy4NI37XU4OhydrZSexCD = default;
 
-			return __tmp__0;
+			return node;
 		}
 
 		[VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.Internal | VL.Core.SymbolSmell.Hidden)]
@@ -187,11 +187,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		public SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T> __CreateDefault__()
 		{
 			var Node_Context = global::VL.Core.NodeContext.Default;
-			var __tmp__0 = this;
+			var node = this;
 
-			__tmp__0.__cache_HUy4NI37XU4OhydrZSexCD = default;
+			node.__cache_HUy4NI37XU4OhydrZSexCD = default;
 
-			return __tmp__0;
+			return node;
 		}
 
 		[global::VL.AppServices.CompilerServices.ElementAttribute(TracingId = 338605U, DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "TxQo2UoyrK8NrZM5wVR72r", Name = "__slot_TxQo2UoyrK8NrZM5wVR72r")]
@@ -261,21 +261,21 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
 		/// </summary>
 		internal SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T> __WITH__(global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>> __cache_HUy4NI37XU4OhydrZSexCD)
 		{
-			var __tmp = this;
+			var result = this;
 			if (this.__GetContext__().IsImmutable)
 			{
-				var __tmp__0 = global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>>.Default.Equals(__cache_HUy4NI37XU4OhydrZSexCD, this.__cache_HUy4NI37XU4OhydrZSexCD) ? __tmp : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(this)
+				var updated = global::System.Collections.Generic.EqualityComparer<global::VL.AppServices.CompilerServices.Intrinsics.CacheManager<global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>, global::VL.Stride.Shaders.ShaderFX.SetVar<T>>, global::System.ValueTuple<global::VL.Stride.Shaders.ShaderFX.SetVar<T>>>>.Default.Equals(__cache_HUy4NI37XU4OhydrZSexCD, this.__cache_HUy4NI37XU4OhydrZSexCD) ? result : new SmoothStep_ArNxGrf1vXXPa8uIhBLpvS<T>(this)
 				{
 					__cache_HUy4NI37XU4OhydrZSexCD = __cache_HUy4NI37XU4OhydrZSexCD,
 				};
-				__tmp = __tmp__0;
+				result = updated;
 			}
 			else
 			{
 				this.__cache_HUy4NI37XU4OhydrZSexCD = __cache_HUy4NI37XU4OhydrZSexCD;
 			}
 
-			return __tmp;
+			return result;
 		}
 
 		public void Dispose()
