@@ -36,8 +36,8 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             // The node context is tagged with this definition's ids before creating the instance,
             // so child contexts made in Update derive from it.
             Node_Context = Node_Context.WithDefinitionId("BzGvoB2aLhzP7WO4jVw5sI", "RSKE8N5EedLQJ1NtjpIjIt");
-            var @this = new Circle_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
-            return @this.__Create__(Node_Context);
+            var instance = new Circle_P(Node_Context, VL.Core.PatchedObject.NewIdentity());
+            return instance.__Create__(Node_Context);
         }
         
         /// <summary>
@@ -60,9 +60,9 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
             // throws, so a later CreateDefault on this thread is not mistaken for recursion.
             try
             {
-                var __nodeContext__ = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("BzGvoB2aLhzP7WO4jVw5sI", "RSKE8N5EedLQJ1NtjpIjIt");
-                var __state__ = __instanceBeingConstructed__ = new Circle_P(__nodeContext__, VL.Core.PatchedObject.NewIdentity());
-                return __state__.__CreateDefault__();
+                var nodeContext = VL.Core.NodeContext.CurrentRoot.WithDefinitionId("BzGvoB2aLhzP7WO4jVw5sI", "RSKE8N5EedLQJ1NtjpIjIt");
+                var instance = __instanceBeingConstructed__ = new Circle_P(nodeContext, VL.Core.PatchedObject.NewIdentity());
+                return instance.__CreateDefault__();
             }
             finally
             {
@@ -113,174 +113,174 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                     global::Stride.Graphics.PixelFormat Output_Format_In, 
                     [VL.Core.Import.PinAttribute(Name = "Output")] out global::Stride.Graphics.Texture Output_Out)
         {
-            var context_227254095 = this.__GetContext__();
+            var context = this.__GetContext__();
             // The tuple order must match the cache's tuple type field by field, since comparison
             // is positional. Adding an input that affects the picture without adding it here would
             // leave the cached texture stale when only that input changes.
-            var __input__ = (Position_In, Radius_In, Fill_Color_In, Fill_Enabled_In, Stroke_Offset_In, Stroke_Color_In, Stroke_Width_In, Stroke_Enabled_In, Transformation_In, Output_Size_In, Background_Color_In, Output_Format_In);
-            var __cacheIndex__ = 0;
-            var __invalidate__ = false;
-            var __cache__ = __cache_Rqpyq3ydGSDOqKmRzszrhp;
-            if (__cache__ is null)
+            var inputs = (Position_In, Radius_In, Fill_Color_In, Fill_Enabled_In, Stroke_Offset_In, Stroke_Color_In, Stroke_Width_In, Stroke_Enabled_In, Transformation_In, Output_Size_In, Background_Color_In, Output_Format_In);
+            var forceUpdate = 0;
+            var disposeOutputs = false;
+            var cache = __cache_Rqpyq3ydGSDOqKmRzszrhp;
+            if (cache is null)
             {
-                __cache__ = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Vector2 Position, float Radius, global::Stride.Core.Mathematics.Color4 FillColor, bool FillEnabled, float StrokeOffset, global::Stride.Core.Mathematics.Color4 StrokeColor, float StrokeWidth, bool StrokeEnabled, global::Stride.Core.Mathematics.Matrix Transformation, global::Stride.Core.Mathematics.Int2 OutputSize, global::Stride.Core.Mathematics.Color4 Background, global::Stride.Graphics.PixelFormat OutputFormat), System.ValueTuple<global::Stride.Graphics.Texture>>(System.ValueTuple.Create(default(global::Stride.Graphics.Texture)));
+                cache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Core.Mathematics.Vector2 Position, float Radius, global::Stride.Core.Mathematics.Color4 FillColor, bool FillEnabled, float StrokeOffset, global::Stride.Core.Mathematics.Color4 StrokeColor, float StrokeWidth, bool StrokeEnabled, global::Stride.Core.Mathematics.Matrix Transformation, global::Stride.Core.Mathematics.Int2 OutputSize, global::Stride.Core.Mathematics.Color4 Background, global::Stride.Graphics.PixelFormat OutputFormat), System.ValueTuple<global::Stride.Graphics.Texture>>(System.ValueTuple.Create(default(global::Stride.Graphics.Texture)));
             }
-            var __innerInput__ = __input__;
-            var __innerOutput__ = __cache__.Outputs;
+            var cacheInputs = inputs;
+            var cacheOutputs = cache.Outputs;
             // Drawing runs only when an input differs from the last cached one. Otherwise the
             // cached texture from the previous run is returned unchanged, so no Skia or Stride
             // work happens on a frame where nothing changed.
-            if ((__cacheIndex__ != 0 ? true : __cache__.InputsChanged(__innerInput__)))
+            if ((forceUpdate != 0 ? true : cache.InputsChanged(cacheInputs)))
             {
-                if (__invalidate__)
+                if (disposeOutputs)
                 {
-                    __cache__.DisposeOutputs();
+                    cache.DisposeOutputs();
                 }
                 // The inner node state is kept inside the cache and restored here. It is null only
                 // on the first run or after the cache was rebuilt, and then all child nodes are
                 // created once and reused on later runs.
-                var __state__ = VL.AppServices.CompilationHelper.Restore<__TdGHrXpgrwNOP7UylHUgqu>(__cache__.State, context_227254095);
-                if (__state__ is null)
+                var nodeState = VL.AppServices.CompilationHelper.Restore<__TdGHrXpgrwNOP7UylHUgqu>(cache.State, context);
+                if (nodeState is null)
                 {
                     // The stored layer list starts as null, so the collection builder on the first
                     // run always produces a new list rather than reusing one.
-                    __state__ = new __TdGHrXpgrwNOP7UylHUgqu()
+                    nodeState = new __TdGHrXpgrwNOP7UylHUgqu()
                     {
                         __pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn = null,
                     };
-                    var __pfx_p_227254095__RYCHCjks8wxNPUtEB4VEfa = default(VL.Stride.SkiaTexture);
-                    __pfx_p_227254095__RYCHCjks8wxNPUtEB4VEfa = new VL.Stride.SkiaTexture(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "RYUUDstk3vsCJCePE4HUrg"));
-                    __state__.__p_RYCHCjks8wxNPUtEB4VEfb = __pfx_p_227254095__RYCHCjks8wxNPUtEB4VEfa;
-                    var __pfx_p_227254095__TE4h1kgkuBqNmW75KUHwZa = default(_VL_Skia_.Graphics.Skia.Transform.Transform_P);
-                    __pfx_p_227254095__TE4h1kgkuBqNmW75KUHwZa = _VL_Skia_.Graphics.Skia.Transform.Transform_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "TE3n7najrPvSmS71XDAeFr"));
-                    __state__.__p_TE4h1kgkuBqNmW75KUHwZj = __pfx_p_227254095__TE4h1kgkuBqNmW75KUHwZa;
-                    var __pfx_p_227254095__GReUIZDvDr4OlCuAZEra = default(_VL_Skia_.Graphics.Skia.Group_P);
-                    __pfx_p_227254095__GReUIZDvDr4OlCuAZEra = _VL_Skia_.Graphics.Skia.Group_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "GRqCXVJaOf7DsTjIADkozg"));
-                    __state__.__p_GReUIZDvDr4OlCuAZErdkn = __pfx_p_227254095__GReUIZDvDr4OlCuAZEra;
-                    var __pfx_p_227254095__CDqA14I2Ah1PkXhPcAg8Fa = default(_VL_Skia_.Graphics.Skia.Layers.Circle_P);
-                    __pfx_p_227254095__CDqA14I2Ah1PkXhPcAg8Fa = _VL_Skia_.Graphics.Skia.Layers.Circle_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "CDxR57G2Mz6BnVpCqRl6Ho"));
-                    __state__.__p_CDqA14I2Ah1PkXhPcAg8Fn = __pfx_p_227254095__CDqA14I2Ah1PkXhPcAg8Fa;
-                    var __pfx_p_227254095__BjUf2crzdNaN5zYnuO02aa = default(_VL_Skia_.Graphics.Skia.Paint.Fill_P);
-                    __pfx_p_227254095__BjUf2crzdNaN5zYnuO02aa = _VL_Skia_.Graphics.Skia.Paint.Fill_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "BjUb9kqqoMxN2hDhkV83ec"));
-                    __state__.__p_BjUf2crzdNaN5zYnuO02tk = __pfx_p_227254095__BjUf2crzdNaN5zYnuO02aa;
-                    var __pfx_p_227254095__OJgRY39pjO1NJ685P0aaa = default(_VL_Skia_.Graphics.Skia.Layers.Circle_P);
-                    __pfx_p_227254095__OJgRY39pjO1NJ685P0aaa = _VL_Skia_.Graphics.Skia.Layers.Circle_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "OJqUV51moO8CA056W6cpol"));
-                    __state__.__p_OJgRY39pjO1NJ685P0fjfz = __pfx_p_227254095__OJgRY39pjO1NJ685P0aaa;
-                    var __pfx_p_227254095__Awtu5bHWcl8LxfPD0V86aa = default(_VL_Skia_.Graphics.Skia.Paint.Stroke_P);
-                    __pfx_p_227254095__Awtu5bHWcl8LxfPD0V86aa = _VL_Skia_.Graphics.Skia.Paint.Stroke_P.Create(context_227254095.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "Awnd5wKTtr5DrgOZ7M32LJ"));
-                    __state__.__p_Awtu5bHWcl8LxfPD0V86QV = __pfx_p_227254095__Awtu5bHWcl8LxfPD0V86aa;
+                    var newSkiaTexture = default(VL.Stride.SkiaTexture);
+                    newSkiaTexture = new VL.Stride.SkiaTexture(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "RYUUDstk3vsCJCePE4HUrg"));
+                    nodeState.__p_RYCHCjks8wxNPUtEB4VEfb = newSkiaTexture;
+                    var newTransform = default(_VL_Skia_.Graphics.Skia.Transform.Transform_P);
+                    newTransform = _VL_Skia_.Graphics.Skia.Transform.Transform_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "TE3n7najrPvSmS71XDAeFr"));
+                    nodeState.__p_TE4h1kgkuBqNmW75KUHwZj = newTransform;
+                    var newGroup = default(_VL_Skia_.Graphics.Skia.Group_P);
+                    newGroup = _VL_Skia_.Graphics.Skia.Group_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "GRqCXVJaOf7DsTjIADkozg"));
+                    nodeState.__p_GReUIZDvDr4OlCuAZErdkn = newGroup;
+                    var newFillCircle = default(_VL_Skia_.Graphics.Skia.Layers.Circle_P);
+                    newFillCircle = _VL_Skia_.Graphics.Skia.Layers.Circle_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "CDxR57G2Mz6BnVpCqRl6Ho"));
+                    nodeState.__p_CDqA14I2Ah1PkXhPcAg8Fn = newFillCircle;
+                    var newFill = default(_VL_Skia_.Graphics.Skia.Paint.Fill_P);
+                    newFill = _VL_Skia_.Graphics.Skia.Paint.Fill_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "BjUb9kqqoMxN2hDhkV83ec"));
+                    nodeState.__p_BjUf2crzdNaN5zYnuO02tk = newFill;
+                    var newStrokeCircle = default(_VL_Skia_.Graphics.Skia.Layers.Circle_P);
+                    newStrokeCircle = _VL_Skia_.Graphics.Skia.Layers.Circle_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "OJqUV51moO8CA056W6cpol"));
+                    nodeState.__p_OJgRY39pjO1NJ685P0fjfz = newStrokeCircle;
+                    var newStroke = default(_VL_Skia_.Graphics.Skia.Paint.Stroke_P);
+                    newStroke = _VL_Skia_.Graphics.Skia.Paint.Stroke_P.Create(context.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "Awnd5wKTtr5DrgOZ7M32LJ"));
+                    nodeState.__p_Awtu5bHWcl8LxfPD0V86QV = newStroke;
                 }
-                var __input_p_227254095__BjUf2crzdNaN5zYnuO02tk = __state__.__p_BjUf2crzdNaN5zYnuO02tk;
-                var __pin__NpCMziOYuQVNJArGgYUCnb = __v_NpCMziOYuQVNJArGgYUCnb;
+                var fillNode = nodeState.__p_BjUf2crzdNaN5zYnuO02tk;
+                var fillInputPaint = __v_NpCMziOYuQVNJArGgYUCnb;
                 // No shader is passed, so the fill uses only Fill Color.
-                SkiaSharp.SKShader __pin_p_227254095_stCEvcZRE4iPWIbZpuNG37_Index_6988_7006 = null;
-                var __ioresult_227254095__BjUf2crzdNaN5zYnuO02tk = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
-                __input_p_227254095__BjUf2crzdNaN5zYnuO02tk = __input_p_227254095__BjUf2crzdNaN5zYnuO02tk.Update(__pin__NpCMziOYuQVNJArGgYUCnb, Fill_Color_In, __pin_p_227254095_stCEvcZRE4iPWIbZpuNG37_Index_6988_7006, ref __ioresult_227254095__BjUf2crzdNaN5zYnuO02tk);
-                var __input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn = __state__.__p_CDqA14I2Ah1PkXhPcAg8Fn;
-                var __pin__LffMAMx0dUTOxL4KWoHgn0 = __v_LffMAMx0dUTOxL4KWoHgn0;
-                var __ioresult_227254095__CDqA14I2Ah1PkXhPcAg8Fn = default(VL.Skia.ILayer);
-                __input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn = __input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn.Update(Position_In, Radius_In, __pin__LffMAMx0dUTOxL4KWoHgn0, __ioresult_227254095__BjUf2crzdNaN5zYnuO02tk, Fill_Enabled_In, ref __ioresult_227254095__CDqA14I2Ah1PkXhPcAg8Fn);
+                SkiaSharp.SKShader fillShader = null;
+                var fillPaint = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
+                fillNode = fillNode.Update(fillInputPaint, Fill_Color_In, fillShader, ref fillPaint);
+                var fillCircleNode = nodeState.__p_CDqA14I2Ah1PkXhPcAg8Fn;
+                var fillCircleAnchor = __v_LffMAMx0dUTOxL4KWoHgn0;
+                var fillCircleLayer = default(VL.Skia.ILayer);
+                fillCircleNode = fillCircleNode.Update(Position_In, Radius_In, fillCircleAnchor, fillPaint, Fill_Enabled_In, ref fillCircleLayer);
                 // The outline circle's radius is Radius plus Stroke Offset, so the offset grows or
                 // shrinks only the outline and never the fill. Example: Radius 0.5 and offset 0.1
                 // draw the outline at radius 0.6; a negative offset pulls it inside the fill.
-                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Radius_In, Stroke_Offset_In, out var __pin_p_227254095_JxjpVE1kDq1MjQJpCaYoYp_Index_6988_7006);
-                var __input_p_227254095__Awtu5bHWcl8LxfPD0V86QV = __state__.__p_Awtu5bHWcl8LxfPD0V86QV;
-                var __pin__UrxDYymPzqtNEqMHqASYSr = __v_UrxDYymPzqtNEqMHqASYSr;
-                var __pin__RjBh9S9Wr5sN9o49taUtJc = __v_RjBh9S9Wr5sN9o49taUtJc;
-                var __pin__RC7fWoFUVJWOmb85as8M1F = __v_RC7fWoFUVJWOmb85as8M1F;
+                _CoreLibBasics_.Primitive.Float32._Operations_.OperatorPlus(Radius_In, Stroke_Offset_In, out var strokeRadius);
+                var strokeNode = nodeState.__p_Awtu5bHWcl8LxfPD0V86QV;
+                var strokeInputPaint = __v_UrxDYymPzqtNEqMHqASYSr;
+                var strokeJoin = __v_RjBh9S9Wr5sN9o49taUtJc;
+                var strokeCap = __v_RC7fWoFUVJWOmb85as8M1F;
                 // A stroke value of zero is passed here along with the fixed Miter join and Butt
                 // cap.
-                var __pin_p_227254095_gawjfN8ZoZERS_t5utgLbp_Index_6988_7006 = default(float);
-                var __ioresult_227254095__Awtu5bHWcl8LxfPD0V86QV = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
-                __input_p_227254095__Awtu5bHWcl8LxfPD0V86QV = __input_p_227254095__Awtu5bHWcl8LxfPD0V86QV.Update(__pin__UrxDYymPzqtNEqMHqASYSr, Stroke_Color_In, Stroke_Width_In, __pin__RjBh9S9Wr5sN9o49taUtJc, __pin__RC7fWoFUVJWOmb85as8M1F, __pin_p_227254095_gawjfN8ZoZERS_t5utgLbp_Index_6988_7006, ref __ioresult_227254095__Awtu5bHWcl8LxfPD0V86QV);
-                var __input_p_227254095__OJgRY39pjO1NJ685P0fjfz = __state__.__p_OJgRY39pjO1NJ685P0fjfz;
-                var __pin__RcSLOb7hnekL1HvKyLl3uq = __v_RcSLOb7hnekL1HvKyLl3uq;
-                var __ioresult_227254095__OJgRY39pjO1NJ685P0fjfz = default(VL.Skia.ILayer);
-                __input_p_227254095__OJgRY39pjO1NJ685P0fjfz = __input_p_227254095__OJgRY39pjO1NJ685P0fjfz.Update(Position_In, __pin_p_227254095_JxjpVE1kDq1MjQJpCaYoYp_Index_6988_7006, __pin__RcSLOb7hnekL1HvKyLl3uq, __ioresult_227254095__Awtu5bHWcl8LxfPD0V86QV, Stroke_Enabled_In, ref __ioresult_227254095__OJgRY39pjO1NJ685P0fjfz);
-                var __input_p_227254095__GReUIZDvDr4OlCuAZErdkn = __state__.__p_GReUIZDvDr4OlCuAZErdkn;
-                var __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn_Enumerable = false;
-                var __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn_Flatten = true;
+                var strokeMiter = default(float);
+                var strokePaint = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);
+                strokeNode = strokeNode.Update(strokeInputPaint, Stroke_Color_In, Stroke_Width_In, strokeJoin, strokeCap, strokeMiter, ref strokePaint);
+                var strokeCircleNode = nodeState.__p_OJgRY39pjO1NJ685P0fjfz;
+                var strokeCircleAnchor = __v_RcSLOb7hnekL1HvKyLl3uq;
+                var strokeCircleLayer = default(VL.Skia.ILayer);
+                strokeCircleNode = strokeCircleNode.Update(Position_In, strokeRadius, strokeCircleAnchor, strokePaint, Stroke_Enabled_In, ref strokeCircleLayer);
+                var groupNode = nodeState.__p_GReUIZDvDr4OlCuAZErdkn;
+                var renderChildrenFirst = false;
+                var groupOpacityLikeFigma = true;
                 // The group always receives exactly two layers, fill circle first and outline
                 // circle second. Skia layers paint in order, so the outline is drawn over the
                 // fill; swapping the two Add calls would let the fill cover the inner half of the
                 // stroke.
-                var __inputBuilder_p_227254095__GReUIZDvDr4OlCuAZErdkn = VL.Core.Utils.CollectionBuilders.GetBuilder<VL.Skia.ILayer>(__state__.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn, 2);
-                __inputBuilder_p_227254095__GReUIZDvDr4OlCuAZErdkn.Add(__ioresult_227254095__CDqA14I2Ah1PkXhPcAg8Fn);
-                __inputBuilder_p_227254095__GReUIZDvDr4OlCuAZErdkn.Add(__ioresult_227254095__OJgRY39pjO1NJ685P0fjfz);
-                var __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn = __inputBuilder_p_227254095__GReUIZDvDr4OlCuAZErdkn.Commit();
-                var __ioresult_227254095__GReUIZDvDr4OlCuAZErdkn = default(VL.Skia.ILayer);
-                __input_p_227254095__GReUIZDvDr4OlCuAZErdkn = __input_p_227254095__GReUIZDvDr4OlCuAZErdkn.Update(__pin_p_227254095__GReUIZDvDr4OlCuAZErdkn, __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn_Enumerable, __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn_Flatten, ref __ioresult_227254095__GReUIZDvDr4OlCuAZErdkn);
-                var __input_p_227254095__TE4h1kgkuBqNmW75KUHwZj = __state__.__p_TE4h1kgkuBqNmW75KUHwZj;
-                var __ioresult_227254095__TE4h1kgkuBqNmW75KUHwZj = default(VL.Skia.ILayer);
+                var layersBuilder = VL.Core.Utils.CollectionBuilders.GetBuilder<VL.Skia.ILayer>(nodeState.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn, 2);
+                layersBuilder.Add(fillCircleLayer);
+                layersBuilder.Add(strokeCircleLayer);
+                var layers = layersBuilder.Commit();
+                var groupLayer = default(VL.Skia.ILayer);
+                groupNode = groupNode.Update(layers, renderChildrenFirst, groupOpacityLikeFigma, ref groupLayer);
+                var transformNode = nodeState.__p_TE4h1kgkuBqNmW75KUHwZj;
+                var transformedLayer = default(VL.Skia.ILayer);
                 // The transformation is applied to the whole group, so fill and outline always
                 // move together and the outline offset is applied before the transform.
-                __input_p_227254095__TE4h1kgkuBqNmW75KUHwZj = __input_p_227254095__TE4h1kgkuBqNmW75KUHwZj.Update(__ioresult_227254095__GReUIZDvDr4OlCuAZErdkn, Transformation_In, ref __ioresult_227254095__TE4h1kgkuBqNmW75KUHwZj);
-                var __input_p_227254095__RYCHCjks8wxNPUtEB4VEfb = __state__.__p_RYCHCjks8wxNPUtEB4VEfb;
+                transformNode = transformNode.Update(groupLayer, Transformation_In, ref transformedLayer);
+                var skiaTextureNode = nodeState.__p_RYCHCjks8wxNPUtEB4VEfb;
                 // Normalized space makes Position, Radius and Stroke Width relative to the output
                 // rather than in pixels, so the defaults (radius 0.5, stroke width 0.02) keep the
                 // same look at any Output Size.
-                var __pin_p_227254095_k0S8CtyZQWuPdoxOjdVFy7_Type_7478 = VL.Skia.CommonSpace.Normalized;
-                var __pin_p_227254095_zgkVmQkNRjXMWMy6qBRlI2_Index_7478 = true;
-                var __pin_p_227254095_r2qfSQDyPhqPeuFJ95rA76_Index_7478 = false;
-                var __ioresult_227254095__RYCHCjks8wxNPUtEB4VEfb = __input_p_227254095__RYCHCjks8wxNPUtEB4VEfb.Update(__ioresult_227254095__TE4h1kgkuBqNmW75KUHwZj, Output_Size_In, __pin_p_227254095_k0S8CtyZQWuPdoxOjdVFy7_Type_7478, __pin_p_227254095_zgkVmQkNRjXMWMy6qBRlI2_Index_7478, Background_Color_In, Output_Format_In, __pin_p_227254095_r2qfSQDyPhqPeuFJ95rA76_Index_7478);
+                var space = VL.Skia.CommonSpace.Normalized;
+                var drawTextBounds = true;
+                var multisampling = false;
+                var texture = skiaTextureNode.Update(transformedLayer, Output_Size_In, space, drawTextBounds, Background_Color_In, Output_Format_In, multisampling);
                 // In immutable mode the state object is never changed in place. A copy is made
                 // only when some child node or the layer list actually changed, so earlier
                 // snapshots that hold the old state stay valid.
-                if (context_227254095.IsImmutable)
+                if (context.IsImmutable)
                 {
-                    if (!(object.Equals(__input_p_227254095__BjUf2crzdNaN5zYnuO02tk, __state__.__p_BjUf2crzdNaN5zYnuO02tk) && object.Equals(__input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn, __state__.__p_CDqA14I2Ah1PkXhPcAg8Fn) && object.Equals(__input_p_227254095__Awtu5bHWcl8LxfPD0V86QV, __state__.__p_Awtu5bHWcl8LxfPD0V86QV) && object.Equals(__input_p_227254095__OJgRY39pjO1NJ685P0fjfz, __state__.__p_OJgRY39pjO1NJ685P0fjfz) && object.Equals(__pin_p_227254095__GReUIZDvDr4OlCuAZErdkn, __state__.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn) && object.Equals(__input_p_227254095__GReUIZDvDr4OlCuAZErdkn, __state__.__p_GReUIZDvDr4OlCuAZErdkn) && object.Equals(__input_p_227254095__TE4h1kgkuBqNmW75KUHwZj, __state__.__p_TE4h1kgkuBqNmW75KUHwZj) && object.Equals(__input_p_227254095__RYCHCjks8wxNPUtEB4VEfb, __state__.__p_RYCHCjks8wxNPUtEB4VEfb)))
+                    if (!(object.Equals(fillNode, nodeState.__p_BjUf2crzdNaN5zYnuO02tk) && object.Equals(fillCircleNode, nodeState.__p_CDqA14I2Ah1PkXhPcAg8Fn) && object.Equals(strokeNode, nodeState.__p_Awtu5bHWcl8LxfPD0V86QV) && object.Equals(strokeCircleNode, nodeState.__p_OJgRY39pjO1NJ685P0fjfz) && object.Equals(layers, nodeState.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn) && object.Equals(groupNode, nodeState.__p_GReUIZDvDr4OlCuAZErdkn) && object.Equals(transformNode, nodeState.__p_TE4h1kgkuBqNmW75KUHwZj) && object.Equals(skiaTextureNode, nodeState.__p_RYCHCjks8wxNPUtEB4VEfb)))
                     {
-                        __state__ = new __TdGHrXpgrwNOP7UylHUgqu(__state__);
-                        __state__.__p_BjUf2crzdNaN5zYnuO02tk = __input_p_227254095__BjUf2crzdNaN5zYnuO02tk;
-                        __state__.__p_CDqA14I2Ah1PkXhPcAg8Fn = __input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn;
-                        __state__.__p_Awtu5bHWcl8LxfPD0V86QV = __input_p_227254095__Awtu5bHWcl8LxfPD0V86QV;
-                        __state__.__p_OJgRY39pjO1NJ685P0fjfz = __input_p_227254095__OJgRY39pjO1NJ685P0fjfz;
-                        __state__.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn = __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn;
-                        __state__.__p_GReUIZDvDr4OlCuAZErdkn = __input_p_227254095__GReUIZDvDr4OlCuAZErdkn;
-                        __state__.__p_TE4h1kgkuBqNmW75KUHwZj = __input_p_227254095__TE4h1kgkuBqNmW75KUHwZj;
-                        __state__.__p_RYCHCjks8wxNPUtEB4VEfb = __input_p_227254095__RYCHCjks8wxNPUtEB4VEfb;
+                        nodeState = new __TdGHrXpgrwNOP7UylHUgqu(nodeState);
+                        nodeState.__p_BjUf2crzdNaN5zYnuO02tk = fillNode;
+                        nodeState.__p_CDqA14I2Ah1PkXhPcAg8Fn = fillCircleNode;
+                        nodeState.__p_Awtu5bHWcl8LxfPD0V86QV = strokeNode;
+                        nodeState.__p_OJgRY39pjO1NJ685P0fjfz = strokeCircleNode;
+                        nodeState.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn = layers;
+                        nodeState.__p_GReUIZDvDr4OlCuAZErdkn = groupNode;
+                        nodeState.__p_TE4h1kgkuBqNmW75KUHwZj = transformNode;
+                        nodeState.__p_RYCHCjks8wxNPUtEB4VEfb = skiaTextureNode;
                     }
                 }
                 else
                 {
-                    __state__.__p_BjUf2crzdNaN5zYnuO02tk = __input_p_227254095__BjUf2crzdNaN5zYnuO02tk;
-                    __state__.__p_CDqA14I2Ah1PkXhPcAg8Fn = __input_p_227254095__CDqA14I2Ah1PkXhPcAg8Fn;
-                    __state__.__p_Awtu5bHWcl8LxfPD0V86QV = __input_p_227254095__Awtu5bHWcl8LxfPD0V86QV;
-                    __state__.__p_OJgRY39pjO1NJ685P0fjfz = __input_p_227254095__OJgRY39pjO1NJ685P0fjfz;
-                    __state__.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn = __pin_p_227254095__GReUIZDvDr4OlCuAZErdkn;
-                    __state__.__p_GReUIZDvDr4OlCuAZErdkn = __input_p_227254095__GReUIZDvDr4OlCuAZErdkn;
-                    __state__.__p_TE4h1kgkuBqNmW75KUHwZj = __input_p_227254095__TE4h1kgkuBqNmW75KUHwZj;
-                    __state__.__p_RYCHCjks8wxNPUtEB4VEfb = __input_p_227254095__RYCHCjks8wxNPUtEB4VEfb;
+                    nodeState.__p_BjUf2crzdNaN5zYnuO02tk = fillNode;
+                    nodeState.__p_CDqA14I2Ah1PkXhPcAg8Fn = fillCircleNode;
+                    nodeState.__p_Awtu5bHWcl8LxfPD0V86QV = strokeNode;
+                    nodeState.__p_OJgRY39pjO1NJ685P0fjfz = strokeCircleNode;
+                    nodeState.__pin_group_Input_In_GReUIZDvDr4OlCuAZErdkn = layers;
+                    nodeState.__p_GReUIZDvDr4OlCuAZErdkn = groupNode;
+                    nodeState.__p_TE4h1kgkuBqNmW75KUHwZj = transformNode;
+                    nodeState.__p_RYCHCjks8wxNPUtEB4VEfb = skiaTextureNode;
                 }
-                __innerOutput__ = System.ValueTuple.Create(__ioresult_227254095__RYCHCjks8wxNPUtEB4VEfb);
+                cacheOutputs = System.ValueTuple.Create(texture);
                 // The new inner state and texture are stored together with the inputs that
                 // produced them, so the next call compares against these inputs.
-                __cache__ = __cache__.Update(__innerInput__, context_227254095.IsImmutable, __invalidate__, __state__, __innerOutput__);
+                cache = cache.Update(cacheInputs, context.IsImmutable, disposeOutputs, nodeState, cacheOutputs);
             }
             else
             {
                 // The cache is updated even when nothing is redrawn, passing the same inputs but
                 // no new state or outputs.
-                __cache__.Update(__innerInput__, context_227254095.IsImmutable, __invalidate__);
+                cache.Update(cacheInputs, context.IsImmutable, disposeOutputs);
             }
-            var __outputValue__ = __innerOutput__.Item1;
-            Output_Out = __outputValue__;
-            var __gc_node_state__ = this;
+            var output = cacheOutputs.Item1;
+            Output_Out = output;
+            var result = this;
             // In immutable mode a new Circle_P is returned only when the cache object changed;
             // otherwise the same instance is returned, so callers can compare by reference to
             // detect change.
-            if (context_227254095.IsImmutable)
+            if (context.IsImmutable)
             {
-                __gc_node_state__ = (object.Equals(__cache__, __cache_Rqpyq3ydGSDOqKmRzszrhp) ? __gc_node_state__ : new Circle_P(this)
+                result = (object.Equals(cache, __cache_Rqpyq3ydGSDOqKmRzszrhp) ? result : new Circle_P(this)
                 {
-                    __cache_Rqpyq3ydGSDOqKmRzszrhp = __cache__,
+                    __cache_Rqpyq3ydGSDOqKmRzszrhp = cache,
                 });
             }
             else
             {
-                __cache_Rqpyq3ydGSDOqKmRzszrhp = __cache__;
+                __cache_Rqpyq3ydGSDOqKmRzszrhp = cache;
             }
-            return __gc_node_state__;
+            return result;
         }
         
         /// <summary>
