@@ -39,11 +39,11 @@ namespace _VL_Stride_Rendering_TextureFX_ {
            out global::Stride.Graphics.Texture @Output_Out
         )
         {
-            global::Stride.Graphics.Texture @Output_Output;
+            global::Stride.Graphics.Texture defaultTexture;
             _CoreLibBasics_.Primitive._Operations_.CreateDefault_Generic<global::Stride.Graphics.Texture>(
-                out @Output_Output
+                out defaultTexture
             );
-            Output_Out = @Output_Output;
+            Output_Out = defaultTexture;
         }
         public static void OperatorMinus(
            global::Stride.Core.Mathematics.Vector2 @Input_In,
@@ -53,14 +53,14 @@ namespace _VL_Stride_Rendering_TextureFX_ {
         {
             // Inputs are copied into locals before the call; Vector2 is a struct, so the call
             // cannot alter the caller's values.
-            global::Stride.Core.Mathematics.Vector2 @_A1 = Input_In;
-            global::Stride.Core.Mathematics.Vector2 @_A2 = Input_2_In;
-            global::Stride.Core.Mathematics.Vector2 @Output_Output;
+            global::Stride.Core.Mathematics.Vector2 left = Input_In;
+            global::Stride.Core.Mathematics.Vector2 right = Input_2_In;
+            global::Stride.Core.Mathematics.Vector2 difference;
             _CoreLibBasics_._2D.Vector2._Operations_.OperatorMinus(
-                @_A1, @_A2,
-                out @Output_Output
+                left, right,
+                out difference
             );
-            Output_Out = @Output_Output;
+            Output_Out = difference;
         }
         public static void OperatorPlus(
            global::Stride.Core.Mathematics.Vector2 @Input_In,
@@ -68,14 +68,14 @@ namespace _VL_Stride_Rendering_TextureFX_ {
            out global::Stride.Core.Mathematics.Vector2 @Output_Out
         )
         {
-            global::Stride.Core.Mathematics.Vector2 @_A1 = Input_In;
-            global::Stride.Core.Mathematics.Vector2 @_A2 = Input_2_In;
-            global::Stride.Core.Mathematics.Vector2 @Output_Output;
+            global::Stride.Core.Mathematics.Vector2 left = Input_In;
+            global::Stride.Core.Mathematics.Vector2 right = Input_2_In;
+            global::Stride.Core.Mathematics.Vector2 sum;
             _CoreLibBasics_._2D.Vector2._Operations_.OperatorPlus(
-                @_A1, @_A2,
-                out @Output_Output
+                left, right,
+                out sum
             );
-            Output_Out = @Output_Output;
+            Output_Out = sum;
         }
         public static void OperatorMultiply(
            global::Stride.Core.Mathematics.Vector2 @Input_In,
@@ -83,16 +83,16 @@ namespace _VL_Stride_Rendering_TextureFX_ {
            out global::Stride.Core.Mathematics.Vector2 @Output_Out
         )
         {
-            global::Stride.Core.Mathematics.Vector2 @_A1 = Input_In;
-            global::Stride.Core.Mathematics.Vector2 @_A2 = Input_2_In;
-            global::Stride.Core.Mathematics.Vector2 @Output_Output;
+            global::Stride.Core.Mathematics.Vector2 left = Input_In;
+            global::Stride.Core.Mathematics.Vector2 right = Input_2_In;
+            global::Stride.Core.Mathematics.Vector2 product;
             // Forwarded unchanged; whether the product is per-component, as in (2,3)*(4,5)=(8,15),
             // depends on the Vector2 operation called here.
             _CoreLibBasics_._2D.Vector2._Operations_.OperatorMultiply(
-                @_A1, @_A2,
-                out @Output_Output
+                left, right,
+                out product
             );
-            Output_Out = @Output_Output;
+            Output_Out = product;
         }
         public static void OperatorDivide(
            global::Stride.Core.Mathematics.Vector2 @Input_In,
@@ -100,17 +100,17 @@ namespace _VL_Stride_Rendering_TextureFX_ {
            out global::Stride.Core.Mathematics.Vector2 @Output_Out
         )
         {
-            global::Stride.Core.Mathematics.Vector2 @_A1 = Input_In;
-            global::Stride.Core.Mathematics.Vector2 @_A2 = Input_2_In;
-            global::Stride.Core.Mathematics.Vector2 @Output_Output;
+            global::Stride.Core.Mathematics.Vector2 left = Input_In;
+            global::Stride.Core.Mathematics.Vector2 right = Input_2_In;
+            global::Stride.Core.Mathematics.Vector2 quotient;
             // Division is forwarded as is; a zero component in the divisor follows float rules,
             // giving infinity or NaN rather than an exception, if that operation divides per
             // component.
             _CoreLibBasics_._2D.Vector2._Operations_.OperatorDivide(
-                @_A1, @_A2,
-                out @Output_Output
+                left, right,
+                out quotient
             );
-            Output_Out = @Output_Output;
+            Output_Out = quotient;
         }
     }
     /// <summary>
@@ -125,29 +125,29 @@ namespace _VL_Stride_Rendering_TextureFX_ {
         {
             // Each overload only forwards to the type's own CreateDefault; any recursion check or
             // context setup lives in that factory, not here.
-            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.TextureFXDrawer_C @Output_0 = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.TextureFXDrawer_C.CreateDefault();
-            Output_Out = @Output_0;
+            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.TextureFXDrawer_C drawer = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.TextureFXDrawer_C.CreateDefault();
+            Output_Out = drawer;
         }
         public static void CreateDefault(
         out _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Resize_Relative_C @Output_Out
         )
         {
-            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Resize_Relative_C @Output_0 = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Resize_Relative_C.CreateDefault();
-            Output_Out = @Output_0;
+            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Resize_Relative_C resizeRelative = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Resize_Relative_C.CreateDefault();
+            Output_Out = resizeRelative;
         }
         public static void CreateDefault(
         out _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_UV_C @Output_Out
         )
         {
-            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_UV_C @Output_0 = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_UV_C.CreateDefault();
-            Output_Out = @Output_0;
+            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_UV_C cropUv = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_UV_C.CreateDefault();
+            Output_Out = cropUv;
         }
         public static void CreateDefault(
         out _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C @Output_Out
         )
         {
-            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C @Output_0 = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C.CreateDefault();
-            Output_Out = @Output_0;
+            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C crop = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C.CreateDefault();
+            Output_Out = crop;
         }
     }
 }
