@@ -100,75 +100,75 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         {
             {
                 var context = __GetContext__();
-                var Input_In = Texture_In;
-                var Input_In_1 = Sampler_In;
-                var Input_In_2 = Tex_Coord_In;
-                var Input_In_3 = LOD_In;
+                var texture = Texture_In;
+                var sampler = Sampler_In;
+                var texCoord = Tex_Coord_In;
+                var lod = LOD_In;
 
-                var k = 0;
-                SetVar<T> Output_OutCache;
+                var forceUpdate = 0;
+                SetVar<T> cachedOutput;
                 var invalid = false;
 
-                var _cache_ = __cache_Ekwg1SWa7X8MzPHq0Wt0j5;
+                var cache = __cache_Ekwg1SWa7X8MzPHq0Wt0j5;
                 { // Code
-                    if (_cache_ == null)
-                        _cache_ = new CacheManager<ValueTuple<DeclTexture, DeclSampler, SetVar<Vector2>, SetVar<float>>, ValueTuple<SetVar<T>>>(ValueTuple.Create<SetVar<T>>(null));
-                    var inputs = (Input_In, Input_In_1, Input_In_2, Input_In_3);
-                    var outputs = _cache_.Outputs;
+                    if (cache == null)
+                        cache = new CacheManager<ValueTuple<DeclTexture, DeclSampler, SetVar<Vector2>, SetVar<float>>, ValueTuple<SetVar<T>>>(ValueTuple.Create<SetVar<T>>(null));
+                    var inputs = (texture, sampler, texCoord, lod);
+                    var outputs = cache.Outputs;
 
                     // The cache is rebuilt only when one of the four inputs changes; otherwise the
-                    // previously built shader variable is handed out again. k is always 0 here, so
+                    // previously built shader variable is handed out again. forceUpdate is always 0 here, so
                     // the input comparison alone decides.
-                    if (k != 0 || _cache_.InputsChanged(inputs))
+                    if (forceUpdate != 0 || cache.InputsChanged(inputs))
                     {
                         if (invalid)
-                            _cache_.DisposeOutputs();
+                            cache.DisposeOutputs();
 
                         var destSlot = __slot_PE0gJgimZHJNweafcltii4;
                         var varnameSlot = __slot_EsC01k8qweWM3IamTFoifw;
 
                         // Sampler and coordinates are defaulted before building the sample, so
                         // SampleTexture never receives a null sampler or null coordinates.
-                        SampleTexture._Operations_.DefaultSamplerIfNull(Input_In_1, out var Output_Out_0);
+                        SampleTexture._Operations_.DefaultSamplerIfNull(sampler, out var samplerOrDefault);
 
-                        SampleTexture._Operations_.DefaultTextCoordIfNull(Input_In_2, out var Output_Out_1);
+                        SampleTexture._Operations_.DefaultTextCoordIfNull(texCoord, out var texCoordOrDefault);
 
                         var useLocal = true;
                         // The coordinates are read as a local variable, matching the useLocal
                         // flag.
-                        IComputeValue<Vector2> Texture_Coordinates_Value = new GetVar<Vector2>(Output_Out_1, useLocal);
-                        var LOD = 0f;
+                        IComputeValue<Vector2> Texture_Coordinates_Value = new GetVar<Vector2>(texCoordOrDefault, useLocal);
+                        var lodDefault = 0f;
 
                         // A null LOD input resolves to the value 0, so sampling then uses the most
                         // detailed mip level.
-                        Variables._Operations_.GetVarValue<float>(Input_In_3, LOD, out var Output_Out_2);
+                        Variables._Operations_.GetVarValue<float>(lod, lodDefault, out var lodValue);
 
                         var TextureComputeValue = false;
                         var sampleModeValue = __v_IqnLTBzA0hvON2JvRD3iid;
                         // The sample is built as a non-compute value; destSlot and the static
                         // sample mode are passed through as stored in the static fields.
-                        var Texture_Value = new SampleTexture<T>(Input_In, Output_Out_0, Texture_Coordinates_Value, Output_Out_2, TextureComputeValue, destSlot, sampleModeValue);
+                        var Texture_Value = new SampleTexture<T>(texture, samplerOrDefault, Texture_Coordinates_Value, lodValue, TextureComputeValue, destSlot, sampleModeValue);
 
                         // The sample result is declared under the fixed name "TextureValue", so
                         // downstream nodes refer to this variable rather than recomputing the
                         // sample.
-                        Variables._Operations_.DeclAndSetVar<SampleTexture<T>, T>(varnameSlot, Texture_Value, out var Output_Out_3);
+                        Variables._Operations_.DeclAndSetVar<SampleTexture<T>, T>(varnameSlot, Texture_Value, out var sampleVar);
 
-                        outputs = ValueTuple.Create(Output_Out_3);
+                        outputs = ValueTuple.Create(sampleVar);
                         // Update may return a new cache manager, so the result is reassigned and
                         // later compared against the field.
-                        _cache_ = _cache_.Update(inputs, context.IsImmutable, invalid, null, outputs);
+                        cache = cache.Update(inputs, context.IsImmutable, invalid, null, outputs);
                     }
                     else
                     {
                         // Unchanged inputs only refresh bookkeeping; the existing outputs are
                         // kept.
-                        _cache_.Update(inputs, context.IsImmutable, invalid);
+                        cache.Update(inputs, context.IsImmutable, invalid);
                     }
-                    Output_OutCache = outputs.Item1;
+                    cachedOutput = outputs.Item1;
                 }
 
-                Output_Out = Output_OutCache;
+                Output_Out = cachedOutput;
 
                 var originalInstance = this;
 
@@ -177,14 +177,14 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
                     // In an immutable context the node is never mutated: a copy carrying the new
                     // cache is returned when the cache object changed, else the same instance.
                     // Callers must keep the returned state.
-                    var instance = !object.Equals(_cache_, __cache_Ekwg1SWa7X8MzPHq0Wt0j5) ? new SampleLevelTexture_P<T>(this) { __cache_Ekwg1SWa7X8MzPHq0Wt0j5 = _cache_ } : originalInstance;
+                    var instance = !object.Equals(cache, __cache_Ekwg1SWa7X8MzPHq0Wt0j5) ? new SampleLevelTexture_P<T>(this) { __cache_Ekwg1SWa7X8MzPHq0Wt0j5 = cache } : originalInstance;
                     return instance;
                 }
                 else
                 {
                     // In a mutable context the cache is stored in place and the same instance is
                     // returned.
-                    __cache_Ekwg1SWa7X8MzPHq0Wt0j5 = _cache_;
+                    __cache_Ekwg1SWa7X8MzPHq0Wt0j5 = cache;
                     return originalInstance;
                 }
             }
@@ -243,8 +243,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         public static SampleLevelTexture_P<T> Create([Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)] NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("IeOwK5mcmYGQCVIub1SUlp", "V47sUpFeibDUhayMej3jXA");
-            var @this = new SampleLevelTexture_P<T>(Node_Context, NewIdentity());
-            return @this.__Create__(Node_Context);
+            var instance = new SampleLevelTexture_P<T>(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [ThreadStatic()]
@@ -385,8 +385,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations
         public static Frac_P<T> Create([Pin(Name = "Node Context", Visibility = PinVisibility.Hidden)] NodeContext Node_Context)
         {
             Node_Context = Node_Context.WithDefinitionId("IeOwK5mcmYGQCVIub1SUlp", "EVlQZPhvf5REVmPBipKNc2");
-            var @this = new Frac_P<T>(Node_Context, NewIdentity());
-            return @this.__Create__(Node_Context);
+            var instance = new Frac_P<T>(Node_Context, NewIdentity());
+            return instance.__Create__(Node_Context);
         }
 
         [ThreadStatic()]
