@@ -311,7 +311,7 @@ namespace _VL_Stride_Engine_.Stride.Input
 							if (idleSoFar)
 							{
 								// The handle is created lazily the first time its location is
-								// processed with the channel true. Line 296 stores the if-state
+								// processed with the channel true. The if-state is stored back below
 								// even on skipped frames, so the handle and its drag state
 								// survive.
 								if (handleState == null)
