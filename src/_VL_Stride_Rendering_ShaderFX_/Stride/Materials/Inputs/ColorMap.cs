@@ -92,7 +92,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             var updatedScaleInput = ScaleInput.Update(out var Scale);
             var updatedOffsetInput = OffsetInput.Update(out var Offset);
             var ForceUpdate = 0;
-            bool ResourceAlreadyCreated = false;
+            bool disposeOutputs = false;
             var Cache = TexcoordCache;
             if ((Cache is null))
             {
@@ -108,7 +108,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             // frames.
             if (((ForceUpdate != 0) || Cache.InputsChanged(CacheInput)))
             {
-                if (ResourceAlreadyCreated)
+                if (disposeOutputs)
                 {
                     Cache.DisposeOutputs();
                 }
@@ -180,14 +180,14 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
                 // Storing the state together with the result lets the next rebuild restore the
                 // same nodes instead of creating new ones.
                 CacheResult = ValueTuple.Create<SetVar<Vector4>>(SampledColor);
-                Cache = Cache.Update(CacheInput, Context.IsImmutable, ResourceAlreadyCreated, State, CacheResult);
+                Cache = Cache.Update(CacheInput, Context.IsImmutable, disposeOutputs, State, CacheResult);
             }
             else
             {
                 // When the input is unchanged, the cache still gets the current input and
                 // mutability, but keeps its stored outputs. CacheResult then holds the value read
                 // from Cache.Outputs above.
-                Cache.Update(CacheInput, Context.IsImmutable, ResourceAlreadyCreated);
+                Cache.Update(CacheInput, Context.IsImmutable, disposeOutputs);
             }
             var CachedColor = CacheResult.Item1;
             // When no texture is assigned, the fallback colour from ColorInput becomes the output.

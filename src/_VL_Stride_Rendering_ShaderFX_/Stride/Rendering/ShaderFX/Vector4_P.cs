@@ -150,11 +150,11 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var Z = Z_In;
             var W = W_In;
             
-            // version and useCache stay at 0 and false, so recomputation is driven only by
+            // version and disposeOutputs stay at 0 and false, so recomputation is driven only by
             // InputsChanged, and previous outputs are never disposed here.
             int version = 0;
             
-            bool useCache = false;
+            bool disposeOutputs = false;
             var cache = __cache_NefxnE0NIzvQZTr8A78THd;
             
             // On the first call a cache is created whose stored output is a default Vector4
@@ -168,7 +168,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             var Output = cache.Outputs.Item1;
             if (version != 0 || cache.InputsChanged(inputKeys))
             {
-                if (useCache) cache.DisposeOutputs();
+                if (disposeOutputs) cache.DisposeOutputs();
                 var  xVar = X;
                 var  yVar = Y;
                 var  zVar = Z;
@@ -192,8 +192,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 
                 // This stores the new inputs and output. The returned manager may be a new
                 // instance in an immutable context, so it is reassigned.
-                cache = cache.Update(inputKeys, Context.IsImmutable, useCache, null, System.ValueTuple.Create(Output));
-            } else cache.Update(inputKeys, Context.IsImmutable, useCache);
+                cache = cache.Update(inputKeys, Context.IsImmutable, disposeOutputs, null, System.ValueTuple.Create(Output));
+            } else cache.Update(inputKeys, Context.IsImmutable, disposeOutputs);
             
             var finalOutput = Output;
             

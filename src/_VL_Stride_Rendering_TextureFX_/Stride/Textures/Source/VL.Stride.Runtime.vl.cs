@@ -188,7 +188,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source
                 var strokeInputPaint = __v_UrxDYymPzqtNEqMHqASYSr;
                 var strokeJoin = __v_RjBh9S9Wr5sN9o49taUtJc;
                 var strokeCap = __v_RC7fWoFUVJWOmb85as8M1F;
-                // A stroke value of zero is passed here along with the fixed Miter join and Butt
+                // A stroke miter of zero is passed here along with the fixed Miter join and Butt
                 // cap.
                 var strokeMiter = default(float);
                 var strokePaint = default(_VL_Skia_.Graphics.Skia.SkiaPaint_R);

@@ -107,7 +107,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
 
                 var forceUpdate = 0;
                 SetVar<T> cachedOutput;
-                var invalid = false;
+                var disposeOutputs = false;
 
                 var cache = __cache_Ekwg1SWa7X8MzPHq0Wt0j5;
                 { // Code
@@ -121,7 +121,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
                     // the input comparison alone decides.
                     if (forceUpdate != 0 || cache.InputsChanged(inputs))
                     {
-                        if (invalid)
+                        if (disposeOutputs)
                             cache.DisposeOutputs();
 
                         var destSlot = __slot_PE0gJgimZHJNweafcltii4;
@@ -157,13 +157,13 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
                         outputs = ValueTuple.Create(sampleVar);
                         // Update may return a new cache manager, so the result is reassigned and
                         // later compared against the field.
-                        cache = cache.Update(inputs, context.IsImmutable, invalid, null, outputs);
+                        cache = cache.Update(inputs, context.IsImmutable, disposeOutputs, null, outputs);
                     }
                     else
                     {
                         // Unchanged inputs only refresh bookkeeping; the existing outputs are
                         // kept.
-                        cache.Update(inputs, context.IsImmutable, invalid);
+                        cache.Update(inputs, context.IsImmutable, disposeOutputs);
                     }
                     cachedOutput = outputs.Item1;
                 }
