@@ -50,8 +50,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
             Parameters_Out = this.Parameters;
             Value_Out = Value_In;
             var KeyCache = this.__cache_C5S6rm6iA4hOKYMePzQh1b;
-            // A null cache is replaced by a local cache seeded with a null key; the key read below
-            // then comes from that seed.
+            // A null cache is replaced by a local cache seeded with a null key. The cache is null
+            // only before SetAcessor, when Parameters is still empty, so nothing is written.
             if (KeyCache is null)
             {
                 KeyCache = new CoreLibIntrinsics_.CacheManager<ValueTuple<string>, ValueTuple<ObjectParameterKey<T>>>(ValueTuple.Create<ObjectParameterKey<T>>(null));

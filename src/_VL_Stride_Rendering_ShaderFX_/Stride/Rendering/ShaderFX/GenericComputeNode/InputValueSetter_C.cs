@@ -21,8 +21,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
     internal sealed partial class InputValueSetter_C<T, AdC> : InputValueSetter_C<T> where T : struct where AdC : struct, IAdaptiveCreateDefault<T>
     {
         /// <summary>
-        /// Shader parameter name given at creation. Update never reads it; it only travels through
-        /// copy, With and ReadProperty.
+        /// Shader parameter name given at creation. SetAcessor makes the key "Class Name.Name" from
+        /// it; Update writes through that key.
         /// </summary>
         [global::VL.AppServices.CompilerServices.ElementAttribute(DocumentId = "IeOwK5mcmYGQCVIub1SUlp", PersistentId = "VJIGmMhuFfONM1ml0tt3uZ")]
         public string Name;
@@ -54,8 +54,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.GenericComput
             Parameters_Out = this.Parameters;
             Value_Out = Value_In;
             var KeyCache = this.__cache_ImMo2G7QV95NidwAz7ZpO2;
-            // A null cache is replaced by a fresh local one, seeded with a null key, so the key
-            // read below is the seed value in that case.
+            // A null cache is replaced by a fresh local one, seeded with a null key. The cache is
+            // null only before SetAcessor, when Parameters is still empty, so nothing is written.
             if (KeyCache is null)
             {
                 KeyCache = new CoreLibIntrinsics_.CacheManager<ValueTuple<string>, ValueTuple<ValueParameterKey<T>>>(ValueTuple.Create<ValueParameterKey<T>>(null));
