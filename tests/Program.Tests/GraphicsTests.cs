@@ -140,6 +140,11 @@ namespace Program.Tests
             c3.Update(new Int3(2, 1, 2), new VL.Stride.Graphics.IGraphicsDataProvider[] { data }, 1, 1, PixelFormat.R8G8B8A8_UNorm, true, false, false, out var texture3D, out _);
             Assert.Equal((2, 1, 2, TextureDimension.Texture3D), (texture3D.Width, texture3D.Height, texture3D.Depth, texture3D.Description.Dimension));
             Assert.Equal(Pixels(4, 11).ToArray(), texture3D.GetData<uint>(cmd));
+
+            // Unordered access and render target asked for together both come out.
+            var both = ComputeTexture3D_SO197zGpVYsOMINttv8noS.Create(host.Context);
+            both.Update(new Int3(2, 1, 2), null, 1, 1, PixelFormat.R8G8B8A8_UNorm, true, true, false, out var textureBoth, out _);
+            Assert.Equal(TextureFlags.ShaderResource | TextureFlags.UnorderedAccess | TextureFlags.RenderTarget, textureBoth.Flags);
         }
 
         private static Texture ArrayTexture(Host host, int slices)

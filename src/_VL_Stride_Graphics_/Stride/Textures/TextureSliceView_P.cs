@@ -317,12 +317,12 @@ namespace _VL_Stride_Graphics_.Stride.Textures
         [VL.Core.Import.Smell(VL.Core.SymbolSmell.Patchable)]
         public static void TextureFlags([VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.Pin(Name = "Is Unordered Access")] bool Is_Unordered_Access_In, [VL.AppServices.CompilerServices.SerializedDefaultValue("True", false)] [VL.Core.Import.Pin(Name = "Is Render Target")] bool Is_Render_Target_In, [VL.Core.Import.Pin(Name = "Is Depth Stencil")] bool Is_Depth_Stencil_In, [VL.Core.Import.Pin(Name = "Is Shared")] bool Is_Shared_In, [VL.Core.Import.Pin(Name = "Output")]out global::Stride.Graphics.TextureFlags Output_Out, [VL.Core.Import.Pin(Name = "Options")]out global::Stride.Graphics.TextureOptions Options_Out)
         {
-            // Flags are exclusive by priority: depth stencil beats render target, which beats
-            // unordered access. With all three switches on, only ShaderResource | DepthStencil
-            // comes out; with unordered access and render target on, only ShaderResource |
-            // RenderTarget. ShaderResource is always included, and Options is Shared only when Is
-            // Shared is on.
-            var result = (__slot_TBsnc30a3R6ObAeNqWhmn3 | ((Is_Unordered_Access_In && !(Is_Render_Target_In || Is_Depth_Stencil_In)) ? __slot_GjkQDtXH9tcOX2C71bZkjY : global::Stride.Graphics.TextureFlags.None) | ((Is_Render_Target_In && !Is_Depth_Stencil_In) ? __slot_QwEFCAIgUnGMPOhQtXm5Sy : global::Stride.Graphics.TextureFlags.None) | (Is_Depth_Stencil_In ? __slot_Md3hdJcao6GQCTeV1nHoGj : global::Stride.Graphics.TextureFlags.None), Is_Shared_In ? __slot_BbKBgKsMCruPMx5IZ0U50I : global::Stride.Graphics.TextureOptions.None);
+            // Unordered access and render target combine; depth stencil excludes both, since a
+            // depth-stencil resource can be neither. With all three switches on, only
+            // ShaderResource | DepthStencil comes out; with unordered access and render target on,
+            // ShaderResource | UnorderedAccess | RenderTarget. ShaderResource is always included,
+            // and Options is Shared only when Is Shared is on.
+            var result = (__slot_TBsnc30a3R6ObAeNqWhmn3 | ((Is_Unordered_Access_In && !Is_Depth_Stencil_In) ? __slot_GjkQDtXH9tcOX2C71bZkjY : global::Stride.Graphics.TextureFlags.None) | ((Is_Render_Target_In && !Is_Depth_Stencil_In) ? __slot_QwEFCAIgUnGMPOhQtXm5Sy : global::Stride.Graphics.TextureFlags.None) | (Is_Depth_Stencil_In ? __slot_Md3hdJcao6GQCTeV1nHoGj : global::Stride.Graphics.TextureFlags.None), Is_Shared_In ? __slot_BbKBgKsMCruPMx5IZ0U50I : global::Stride.Graphics.TextureOptions.None);
             Output_Out = result.Item1;
             Options_Out = result.Item2;
         }
