@@ -261,6 +261,11 @@ namespace Program.Tests
             var rectanglePixels = rectangleTexture.GetData<byte>(CommandList(host));
             Assert.Equal(new byte[] { 255, 0, 0, 255 }, rectanglePixels.Skip((1 * 6 + 2) * 4).Take(4)); // inside the unit square around the center
             Assert.Equal(new byte[] { 0, 0, 0, 255 }, rectanglePixels.Take(4)); // a corner keeps the background
+            // Changing only Stroke Offset (with Stroke Enabled) redraws the outline at its new size.
+            rectangle.Update(Vector2.Zero, new Vector2(2, 2), Vector2.Zero, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(1, 0, 0, 1), true, Color4.White, 0.5f, SkiaSharp.SKStrokeJoin.Miter, 1.5f, Vector2.Zero, true, new Int2(6, 4), PixelFormat.R8G8B8A8_UNorm, out rectangleTexture);
+            var strokedPixels = rectangleTexture.GetData<byte>(CommandList(host));
+            rectangle.Update(Vector2.Zero, new Vector2(2, 2), Vector2.Zero, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(1, 0, 0, 1), true, Color4.White, 0.5f, SkiaSharp.SKStrokeJoin.Miter, 1.5f, new Vector2(-1, -1), true, new Int2(6, 4), PixelFormat.R8G8B8A8_UNorm, out rectangleTexture);
+            Assert.NotEqual(strokedPixels, rectangleTexture.GetData<byte>(CommandList(host)));
             var circle = _VL_Stride_Rendering_TextureFX_.Stride.Textures.Source.Circle_P.Create(host.Context);
             circle.Update(Vector2.Zero, 0.5f, Matrix.Identity, new Color4(0, 0, 0, 1), new Color4(0, 1, 0, 1), true, Color4.White, 0.1f, 0f, false, new Int2(10, 6), PixelFormat.B8G8R8A8_UNorm, out var circleTexture);
             Assert.Equal((10, 6, PixelFormat.B8G8R8A8_UNorm), (circleTexture.Width, circleTexture.Height, circleTexture.Format));
