@@ -288,8 +288,12 @@ namespace Program.Tests
             textureIn.Update(out var declTexture);
             textureIn.SetValue(texture);
             var samplerIn = SamplerIn.Create(Sub(host, "SamplerIn"));
+            // SetValue before the first Update has no sampler to write to and does nothing.
+            samplerIn.SetValue(sampler);
             samplerIn.Update("PerMaterial", out var declSampler);
             samplerIn.SetValue(sampler);
+            SamplerIn_P.Create(Sub(host, "SamplerIn_P")).SetValue(sampler).Update("PerMaterial", out var declSamplerP).SetValue(sampler);
+            Assert.Same(sampler, declSamplerP.Resource);
             BufferIn.Create(Sub(host, "BufferIn")).Update(buffer, out var declBuffer);
 
             var uv = Constant(host, new Vector2(0.25f, 0.75f));

@@ -96,11 +96,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
         public SamplerIn SetValue([Pin("Value", VL.Model.PinVisibility.Visible, false, VL.Model.PinGroupKind.None, 0)] global::Stride.Graphics.SamplerState Value_In)
         {
             var context = __GetContext__();
-            // Before the first Update the fallback cache holds a null sampler, so the cast
-            // succeeds but the assignment throws a NullReferenceException; SetValue needs Update
-            // to have run once.
+            // Before the first Update the fallback cache holds a null sampler, so nothing is
+            // written then.
             var cache = this.Cache ?? new SamplerCache(ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
-            ((VL.Stride.Shaders.ShaderFX.DeclResource<global::Stride.Graphics.SamplerState>)cache.Outputs.Item1).Resource = Value_In;
+            var sampler = (VL.Stride.Shaders.ShaderFX.DeclResource<global::Stride.Graphics.SamplerState>)cache.Outputs.Item1;
+            if (sampler != null)
+                sampler.Resource = Value_In;
             return this;
         }
 

@@ -138,12 +138,14 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Texture
             var samplerState = Value_In;
             var samplerCache = __cache_K0JIwtyOmCgNaPNoPyhXQb;
             // A cache created here is not stored back into the field, so it is discarded when this
-            // method returns.
+            // method returns. It holds a null DeclSampler, so nothing is written then.
             if (samplerCache is null)
             {
                 samplerCache = new VL.AppServices.CompilerServices.Intrinsics.CacheManager<System.ValueTuple<string>, System.ValueTuple<VL.Stride.Shaders.ShaderFX.DeclSampler>>(System.ValueTuple.Create((VL.Stride.Shaders.ShaderFX.DeclSampler)null));
             }
-            samplerCache.Outputs.Item1.Resource = samplerState;
+            var sampler = samplerCache.Outputs.Item1;
+            if (sampler != null)
+                sampler.Resource = samplerState;
             // Always returns this unchanged, even in an immutable context, because the only effect
             // is a mutation of the shared DeclSampler object.
             return this;
