@@ -482,6 +482,10 @@ namespace Program.Tests
                 var source = Assert.IsType<ShaderClassString>(instance.Source).ShaderSourceCode;
                 Assert.Matches(@"cbuffer PerDraw\s*\{\s*float4x4 WorldViewProjection;", source);
             }
+
+            // The default instance draws its sphere too.
+            var defaultInstance = TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm.CreateDefault().Update(out _);
+            Assert.NotNull(defaultInstance.Renderer.Mesh);
         }
 
         public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>

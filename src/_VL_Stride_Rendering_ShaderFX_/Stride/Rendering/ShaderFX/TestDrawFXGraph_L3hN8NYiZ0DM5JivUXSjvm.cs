@@ -227,8 +227,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public static TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm CreateDefault()
         {
-            // CreateDefault uses the default node context, and the instance it returns has no
-            // sphere mesh node.
+            // CreateDefault uses the default node context.
             var instance = new TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm(VL.Core.NodeContext.Default, VL.Core.PatchedObject.NewIdentity());
             return instance.__CreateDefault__();
         }
@@ -286,8 +285,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
                 rendererWithEffect = this.Renderer.SetEffect(customEffect);
 
             // The sphere mesh node is only read here, never updated, so the mesh is whatever the
-            // node last produced. It is null when the instance came from __CreateDefault__, where
-            // SphereMesh is null, so the dereference here throws in that case.
+            // node last produced.
             VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Mesh>(this.SphereMesh.Outputs[0], out var mesh);
             var rendererCountInput = 1;
             var rendererName = "Mesh Renderer";
@@ -434,8 +432,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
         public TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm __CreateDefault__()
         {
-            // __CreateDefault__ builds default nodes without any context. SphereMesh is left null,
-            // so an instance made this way is not ready for Update.
+            // __CreateDefault__ builds the typed default nodes without any context. The sphere mesh
+            // node is created by name in this instance's context as in __Create__, because Update
+            // reads its pins.
             _ = VL.Core.NodeContext.Default;
             var instance = this;
             instance.EffectCode = "";
@@ -450,7 +449,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX
             instance.Input = ShaderInputNode<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
             instance.DrawGraph = DrawFXGraph.CreateDefault();
             instance.Renderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-            instance.SphereMesh = null;
+            instance.SphereMesh = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "SphereMesh", "Stride.Models.Meshes");
             return instance;
         }
     }
