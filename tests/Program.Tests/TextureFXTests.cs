@@ -244,6 +244,8 @@ namespace Program.Tests
             crop.SetInput(input, new Int2(50, 25), new Int2(40, 20), new Int2(8, 4)).SetOutputFormat(PixelFormat.R16G16B16A16_Float).SetMode(ResizeInterpolationType.Linear).Update(out cropped);
             Assert.Equal((8, 4, PixelFormat.R16G16B16A16_Float), (cropped.Width, cropped.Height, cropped.Format));
             Assert.Equal(ResizeInterpolationType.Linear, effect["Mode"]);
+            _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C.CreateDefault().SetInput(input, new Int2(50, 25), new Int2(40, 20), default).Update(out cropped);
+            Assert.Equal((40, 20), (cropped.Width, cropped.Height));
 
             // RenderTargetFrom2Inputs: a render target of the chosen input's size and format, or of Size and New Format.
             var second = NewTexture(host, 30, 10, PixelFormat.R16G16B16A16_Float);

@@ -307,8 +307,9 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
 		[global::VL.Core.Import.SmellAttribute((VL.Core.SymbolSmell)24)]
 		public global::_VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils.Crop_C __CreateDefault__()
 		{
-			// The default instance holds no inner node at all.
-			__p_VRbjdQ7QisiO0MqhSMbgkA = null;
+			// The default instance also gets its inner crop node, because Update and the setters
+			// read and write its pins.
+			__p_VRbjdQ7QisiO0MqhSMbgkA = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "VRjzdU3AsncZ3TxyFCdhrU"), "Crop (Internal)", "Stride.Textures.Utils");
 			return this;
 		}
 		
