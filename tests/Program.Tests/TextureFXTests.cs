@@ -82,6 +82,8 @@ namespace Program.Tests
             Assert.Equal((object)new Vector2(0, 1), pass1["Direction"]);
             Assert.Same(strength, pass0["Strength"]);
             Assert.Equal(false, pass1["Aspect"]);
+            DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS.CreateDefault().Update(input, strength, new Vector2(0, 1), new Vector2(0.5f, 0.5f), false, control, null, new Int2(20, 10), PixelFormat.None, true, out blurOut);
+            Assert.Equal((20, 10), (blurOut.Width, blurOut.Height));
         }
 
         [Fact]

@@ -39,8 +39,8 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Filter
         [return: global::VL.Core.CompilerServices.PinAttribute("Output", global::VL.Model.PinVisibility.Visible, true, global::VL.Model.PinGroupKind.None, 0)]
         public static DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS CreateDefault()
         {
-            // The default instance has null Pass0Node and Pass1Node, so calling Update on it fails
-            // at the first pin write. Only Dispose and the copy paths cope with the nulls.
+            // The default instance gets its own Pass0Node and Pass1Node, made by name as in
+            // __Create__, so Update can run on it.
             var __this__ = new DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS(NodeContext.Default, NewIdentity());
             return __this__.__CreateDefault__();
         }
@@ -145,8 +145,8 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Filter
         {
             var Node_Context = NodeContext.Default;
             var __node_here__ = this;
-            __node_here__.Pass0Node = null;
-            __node_here__.Pass1Node = null;
+            __node_here__.Pass0Node = CompilationHelper.CreateNodeById(Node_Context, "DirectionalBlur (Pass0 Internal)", "Stride.Textures.Filter");
+            __node_here__.Pass1Node = CompilationHelper.CreateNodeById(Node_Context, "DirectionalBlur (Pass1 Internal)", "Stride.Textures.Filter");
             return __node_here__;
         }
 
@@ -163,7 +163,6 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Filter
             }
             finally
             {
-                // These calls are reached with null fields on a CreateDefault instance.
                 CompilationHelper.ShieldedDisposeForManagedFields(Pass0Node);
                 CompilationHelper.ShieldedDisposeForManagedFields(Pass1Node);
             }
