@@ -70,6 +70,8 @@ namespace Program.Tests
                 Assert.Equal(new object[] { 0.7f, 0.1f, 0.2f, 1.5f, 0.9f, 0.3f, 2f, 6f }, new[] { "Amount", "Shape", "Highlight Boost", "Exposure", "Saturation", "Auto Exposure Factor", "Max Radius", "Pre Blur Width" }.Select(n => pass[n]));
                 Assert.Same(control, pass["Control"]);
             }
+            GlowFilter.CreateDefault().Update(input, true, 0.7f, 0.1f, 0.2f, 1.5f, 0.9f, 0.3f, 2f, 6f, control, null, default, PixelFormat.None, PixelFormat.R8G8B8A8_UNorm_SRgb, null, true, out glowOut);
+            Assert.Equal((64, 32), (glowOut.Width, glowOut.Height));
 
             // DirectionalBlur: pass 1 reads what pass 0 drew; both carry the direction and strength.
             var blur = DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS.Create(host.Context);

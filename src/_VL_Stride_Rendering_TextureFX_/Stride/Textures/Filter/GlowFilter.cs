@@ -197,11 +197,11 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Filter
         {
             _ = global::VL.Core.NodeContext.Default;
             GlowFilter __v = this;
-            // CreateDefault leaves all three nodes null. Update then throws NullReferenceException
-            // on the first pin access, so only an instance built through Create can be updated.
-            __v.GlowPreNode = ((VL.Core.IVLNode)(null));
-            __v.GlowMainNode = ((VL.Core.IVLNode)(null));
-            __v.GlowMixNode = ((VL.Core.IVLNode)(null));
+            // The default instance also gets its three nodes, made by name as in __Create__,
+            // because Update reads and writes their pins.
+            __v.GlowPreNode = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__(), "GlowPre (Internal)", "Stride.Textures.Filter");
+            __v.GlowMainNode = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__(), "GlowMain (Internal)", "Stride.Textures.Filter");
+            __v.GlowMixNode = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__(), "GlowMix (Internal)", "Stride.Textures.Filter");
             return __v;
         }
         
