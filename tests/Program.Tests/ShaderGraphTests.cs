@@ -486,6 +486,7 @@ namespace Program.Tests
             // The default instance draws its sphere too.
             var defaultInstance = TestDrawFXGraph_L3hN8NYiZ0DM5JivUXSjvm.CreateDefault().Update(out _);
             Assert.NotNull(defaultInstance.Renderer.Mesh);
+            Assert.NotNull(TestDrawFXGraph_P.CreateDefault().Update(out _).__p_H6fODEbxK0nQPuNuDvUPpK.Mesh);
         }
 
         public struct UIntAdaptive : _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<uint>, _CoreLibBasics_.Primitive.IAdaptiveCreateDefault<float>

@@ -154,9 +154,7 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
         meshRendererNode = meshRendererNode.SetTopology(__slot_JR9Lx3oUDveNyO2QjHHPiN);
         var sphereMeshNode = this.__p_FHVeYrP850bP8pGMeSvt1h;
         global::Stride.Rendering.Mesh sphereMesh;
-        // The sphere node is created by id in __Create__, so its mesh is read from its first
-        // output pin; after CreateDefault the node field is default, and only __Create__ assigns
-        // it.
+        // The sphere node is created by id, so its mesh is read from its first output pin.
         VL.AppServices.CompilationHelper.ReadPin(sphereMeshNode.Outputs[0], out sphereMesh);
         var mesh = sphereMesh;
         var instanceCount = 1;
@@ -276,8 +274,8 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
     public TestDrawFXGraph_P __CreateDefault__()
     {
             var result = this;
-            // Default construction uses empty child defaults, while the sphere node stays default
-            // and has no outputs to read.
+            // Default construction uses empty child defaults; the sphere node is created by id as
+            // in __Create__, because Update reads its output.
             __slot_Teu9ik6Q29PMtOBprlRhlp = global::System.String.Empty;
             __p_SB5ygewL9zQLRbZ8xUSEPz = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.POSITION_P.CreateDefault();
             __p_Tog8BiuHHOlLMM1gwjWMUk = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Variables.VectorComponentX<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
@@ -290,7 +288,7 @@ public sealed class TestDrawFXGraph_P : VL.Core.PatchedObject<TestDrawFXGraph_P>
             __p_K3c3sxbN8j9L3o7VZKCUgw = In_P<global::Stride.Core.Mathematics.Color4>.CreateDefault();
             __p_OmJGpPHmSmkOuoTkF7OwBe = DrawFXGraph_P.CreateDefault();
             __p_H6fODEbxK0nQPuNuDvUPpK = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-            __p_FHVeYrP850bP8pGMeSvt1h = default(VL.Core.IVLNode);
+            __p_FHVeYrP850bP8pGMeSvt1h = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext(DocumentId: "IeOwK5mcmYGQCVIub1SUlp", PersistentId: "FHVeYrP850bP8pGMeSvt1h"), "SphereMesh", "Stride.Models.Meshes");
             return result;
     }
 
