@@ -284,6 +284,8 @@ namespace Program.Tests
                 Assert.Equal(0.5f, System.Math.Abs(vertices[i].X));
             }
             AssertDrawnWith(host, renderer, transformation);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.BoxFrameRenderer_P.CreateDefault().Update(transformation, new Color4(0, 1, 0, 1), true, out renderer);
+            Assert.Equal(24, Vertices(host, renderer).Length);
         }
 
         [Fact]

@@ -339,9 +339,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         [return: Pin(IsState = true)]
         public BoxFrameRenderer_P __CreateDefault__()
         {
-            // The default instance has no shader node, so Update on it would fail at the pin
-            // write; it serves only as a placeholder value.
-            this.__p_DTVzBi01hPKPwvXkDXXutY = null;
+            // The default instance also gets its shader node, because Update writes its pins.
+            this.__p_DTVzBi01hPKPwvXkDXXutY = CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext(@"PwY6LKPeo6iO0yovVrdC7t", @"DTVzBi01hPKPwvXkDXXutY"), "WColorShader", "Stride.Rendering.DrawShaders");
             this.__cache_K5O3ZhALKT7Li5StodZ7zk = null;
             this.__p_DRN54fm7b0eMVsV5coBa3h = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             return this;
