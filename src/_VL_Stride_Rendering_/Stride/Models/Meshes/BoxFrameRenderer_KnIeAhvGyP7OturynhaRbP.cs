@@ -213,7 +213,8 @@ public sealed class BoxFrameRenderer_KnIeAhvGyP7OturynhaRbP : global::VL.Core.Pa
     public BoxFrameRenderer_KnIeAhvGyP7OturynhaRbP __CreateDefault__()
     {
         var result = this;
-        WColorShader = default;
+        // The default instance also gets its shader node, because Update writes its pins.
+        WColorShader = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "WColorShader", "Stride.Rendering.DrawShaders");
 
         __cache_K5O3ZhALKT7Li5StodZ7zk = default;
 
