@@ -298,6 +298,8 @@ namespace Program.Tests
             Assert.Equal(new Vector3(1, 1, 1), Xyz(vertices[0]));
             Assert.Equal(new Vector3(1, 1, -3), Xyz(vertices[1]));
             AssertDrawnWith(host, renderer, Matrix.Identity);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.RayRenderer_P.CreateDefault().Update(Matrix.Identity, 4f, new Color4(1, 1, 0, 1), new Ray(new Vector3(1, 1, 1), new Vector3(0, 0, -2)), true, out renderer);
+            Assert.Equal(new Vector3(1, 1, -3), Xyz(Vertices(host, renderer)[1]));
         }
 
         [Fact]

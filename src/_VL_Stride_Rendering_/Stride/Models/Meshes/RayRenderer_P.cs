@@ -304,9 +304,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         {
             var __node__ = this;
             {
-                // The default instance has no shader node and no cache. Only the renderer is
-                // created.
-                __node__.__p_Hd3GbAvpJ8xLYFPtszgBsV = null;
+                // The default instance has no cache yet, but it gets its shader node, because
+                // Update writes its pins.
+                __node__.__p_Hd3GbAvpJ8xLYFPtszgBsV = CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Hd3OyOtvG2pZJBLzlanTbS"), "WColorShader", "Stride.Rendering.DrawShaders");
                 __node__.__cache_SRRCxZu0fitMBJGoXGs0DY = null;
                 __node__.__p_TIwZOHAG3OfLHOqMFOppKU = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             }
