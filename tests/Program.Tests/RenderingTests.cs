@@ -239,6 +239,8 @@ namespace Program.Tests
             }
             Assert.All(vertices, v => Assert.Equal(new Color4(1, 0.5f, 0, 1).ToRgba(), ColorOf(v).ToRgba()));
             AssertDrawnWith(host, renderer, transformation);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.ArrowRenderer_P.CreateDefault().Update(transformation, Vector3.Zero, new Vector3(0, 2, 0), new Color4(1, 0.5f, 0, 1), 1f, true, out var defaultRenderer);
+            Assert.Equal(10, Vertices(host, defaultRenderer).Length);
 
             // Disabled, a draw does not reach the effect.
             node.Update(transformation, Vector3.Zero, new Vector3(0, 2, 0), new Color4(1, 0.5f, 0, 1), 1f, false, out renderer);

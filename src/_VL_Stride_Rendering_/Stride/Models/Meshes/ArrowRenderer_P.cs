@@ -290,9 +290,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         {
             var __this__ = this;
             
-            // The default instance has no shader node, so the read in Update of its first output
-            // does not apply to it; only Create wires the shader.
-            __p_N60tTLLXwTVQZ75nzmWPuK = null;
+            // The default instance also gets its shader node, because Update writes its input and
+            // reads its first output.
+            __p_N60tTLLXwTVQZ75nzmWPuK = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "N65sXAIVrFMYA72scsVAfV"), "WColorShader", "Stride.Rendering.DrawShaders");
             __cache_Pmsrc3dNacNNv8nIvKhpO5 = default;
             __p_RCnzWaBFBXON0VpjwDM4Ag = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             return __this__;
