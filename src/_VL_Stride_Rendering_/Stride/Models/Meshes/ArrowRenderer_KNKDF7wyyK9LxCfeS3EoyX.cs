@@ -195,8 +195,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         }
         
         /// <summary>
-        /// Default instance has no colour shader, so Update writing to ColorShader.Inputs would
-        /// need a created node, not a default one.
+        /// Default instance also gets its colour shader node, because Update writes to
+        /// ColorShader.Inputs.
         /// </summary>
         [VL.Core.CompilerServices.SmellAttribute(VL.Core.SymbolSmell.ImpureConstructor)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", VL.Model.PinVisibility.Visible, true, VL.Model.PinGroupKind.None, 0)]
@@ -205,7 +205,7 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             _ = VL.Core.NodeContext.Default;
             
             var result = this;
-            ColorShader = default(VL.Core.IVLNode);
+            ColorShader = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "WColorShader", "Stride.Rendering.DrawShaders");
             MeshCache = null;
             Renderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             return result;
