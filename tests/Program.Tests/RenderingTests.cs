@@ -263,6 +263,8 @@ namespace Program.Tests
             Assert.Equal(new Color4(1, 0, 0, 1), ColorOf(vertices[0]));
             Assert.Equal(new Color4(0, 0, 1, 1), ColorOf(vertices[5]));
             AssertDrawnWith(host, renderer, Matrix.Identity);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.AxisRenderer_P.CreateDefault().Update(Matrix.Identity, 3, true, out renderer);
+            Assert.Equal(new Vector3(3, 0, 0), Xyz(Vertices(host, renderer)[1]));
 
             // A radius below one is taken as one.
             var other = _VL_Stride_Rendering_.Stride.Models.Meshes.AxisRenderer_Rl7n8bbU7VcNlMrO3hNPfM.Create(host.Context);

@@ -257,9 +257,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             var @__p_My4jxwcjl7FOXWZKUlW0og = this.__p_My4jxwcjl7FOXWZKUlW0og;
             NodeBuilding_Name_5dff35b0a029427899fdc229c2c1c330_instance = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             @__state.__p_OKA115ZXjFGMNvizXeqQ6j = NodeBuilding_Name_5dff35b0a029427899fdc229c2c1c330_instance;
-            // The default instance has no shader node. Update reads its inputs directly, so it
-            // expects an instance made through __Create__.
-            @__p_My4jxwcjl7FOXWZKUlW0og = null;
+            // The default instance also gets its shader node, because Update reads its inputs
+            // directly.
+            @__p_My4jxwcjl7FOXWZKUlW0og = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "My9ujmtpp9CFEQPWUxB1gm"), "WColorShader", "Stride.Rendering.DrawShaders");
             @__state.__p_My4jxwcjl7FOXWZKUlW0og = @__p_My4jxwcjl7FOXWZKUlW0og;
             @__state.__cache_EwEggbqKVMVNqMEqy70wop = null;
             return @__state;
