@@ -270,6 +270,8 @@ namespace Program.Tests
             var other = _VL_Stride_Rendering_.Stride.Models.Meshes.AxisRenderer_Rl7n8bbU7VcNlMrO3hNPfM.Create(host.Context);
             other.Update(Matrix.Identity, 0, out var otherRenderer);
             Assert.Equal(new Vector3(1, 0, 0), Xyz(Vertices(host, otherRenderer)[1]));
+            _VL_Stride_Rendering_.Stride.Models.Meshes.AxisRenderer_Rl7n8bbU7VcNlMrO3hNPfM.CreateDefault().Update(Matrix.Identity, 0, out otherRenderer);
+            Assert.Equal(new Vector3(1, 0, 0), Xyz(Vertices(host, otherRenderer)[1]));
         }
 
         [Fact]

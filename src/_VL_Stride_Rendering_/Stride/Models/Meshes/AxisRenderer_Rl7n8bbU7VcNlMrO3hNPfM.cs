@@ -210,9 +210,9 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
             #pragma warning disable 0162
             var context = NodeContext.Default;
             var _this_ = this;
-            // The default instance has no colour shader node, so it leaves the node null; Update
-            // reads ColorShaderNode without a null check.
-            ColorShaderNode = (null);
+            // The default instance also gets its colour shader node, because Update reads
+            // ColorShaderNode without a null check.
+            ColorShaderNode = VL.AppServices.CompilationHelper.CreateNodeById(context, @"WColorShader", @"Stride.Rendering.DrawShaders");
             MeshCache = (null);
             MeshRenderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             return _this_;
