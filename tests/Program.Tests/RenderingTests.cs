@@ -321,6 +321,8 @@ namespace Program.Tests
 
             node.Update(Matrix.Identity, false, true, new Color4(0.2f, 0.2f, 0.2f, 1), 2, out renderer);
             Assert.Equal(5 * 4, Vertices(host, renderer).Length);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.AxisAndGridRenderer_RRQcBWAYpcdOUpU0QSEDtQ.CreateDefault().Update(Matrix.Identity, true, true, new Color4(0.2f, 0.2f, 0.2f, 1), 2, out renderer);
+            Assert.Equal(4 * 4 + 6, Vertices(host, renderer).Length);
         }
 
         /// <summary>A mesh of the host's device whose vertex buffer holds positions and normals (Pos3Norm3) and whose index buffer holds the indices.</summary>

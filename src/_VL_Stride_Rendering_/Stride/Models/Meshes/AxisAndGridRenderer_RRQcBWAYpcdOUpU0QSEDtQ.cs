@@ -356,9 +356,8 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
         {
             var context = global::VL.Core.NodeContext.Default;
             var result = this;
-            // The default instance has no shader node. Calling Update on it will fail at the pin
-            // access, so it is only meant as a placeholder value.
-            __p_ERUE1ATE8xtMuu6Gyt6pgX = null;
+            // The default instance also gets its shader node, because Update accesses its pins.
+            __p_ERUE1ATE8xtMuu6Gyt6pgX = VL.AppServices.CompilationHelper.CreateNodeById(context, "WColorShader", "Stride.Rendering.DrawShaders");
             __cache_FngBTv3PuVjQA8DCq55MgH = null;
             Renderer = global::_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
             return result;
