@@ -215,9 +215,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Rendering
             this.TransformNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.Operations.Transform_A8kd66GYo7COkrlNmdH1Tu<global::Stride.Core.Mathematics.Vector4>.CreateDefault();
             this.DrawFxGraphNode = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.DrawFXGraph.CreateDefault();
             this.Renderer = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-            // The default instance has no plane mesh node; Update expects one created through
-            // __Create__, since it indexes the node's pins.
-            this.PlaneMeshNode = default(VL.Core.IVLNode);
+            // The default instance also gets a plane mesh node, because Update indexes its pins.
+            this.PlaneMeshNode = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "PlaneMesh", "Stride.Models.Meshes");
             return node;
         }
 
