@@ -249,9 +249,9 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Utils
             __pin_group_Input_In_QIHhTxX6ayHP1j0R6cjrbg = default;
             @as.__p_BsbKwEiAN3hMmtGwgaNMPr = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.FullscreenQuadRenderer_P.CreateDefault();
             @as.__p_UyLQJepADZcNRMvPF7rjRJ = _VL_Stride_Rendering_.Stride.Models.Meshes.QuadRenderer_P.CreateDefault();
-            // The default instance has no node here. Update expects one, so only instances from
-            // Create are fit for rendering.
-            @as.__p_O7ec6Z7KxXqNf5jl2ahi45 = default;
+            // The default instance also gets the node made by name, because Update reads and
+            // writes its pins.
+            @as.__p_O7ec6Z7KxXqNf5jl2ahi45 = CompilationHelper.CreateNodeById(__subContext.CreateSubContext("BzGvoB2aLhzP7WO4jVw5sI", "O7ex9P6ViUtJy2gk7okp23"), "WithinCommonSpace", "Stride.Rendering.Advanced");
             @as.__p_QIHhTxX6ayHP1j0R6cjrbg = _VL_Stride_Rendering_.Stride.Rendering.Group_P.CreateDefault();
             @as.__p_VLipELxfaTSPukEduG9P13 = _VL_Stride_Engine_.Stride.RenderTexture_P.CreateDefault();
             return @as;
