@@ -994,6 +994,8 @@ namespace Program.Tests
             Assert.Equal(new Color4(0, 0, 1, 1), effect.Parameters.Get(DrawEffect.ColorKey));
             Assert.NotNull(renderer.Mesh);
             AssertDrawnWith(host, renderer, transformation);
+            _VL_Stride_Rendering_.Stride.Models.Meshes.QuadRenderer_THN6uQm7kG3OaRum91XHwL.CreateDefault().Update(transformation, null, new Color4(0, 0, 1, 1), default, default, default, VL.Lib.Mathematics.SizeMode.FitIn, VL.Lib.Mathematics.RectangleAnchor.Center, out var defaultRenderer);
+            Assert.NotNull(defaultRenderer.Mesh);
 
             // With a texture it draws the texture, tinted by the color.
             var texture = NewPixelTexture(host);

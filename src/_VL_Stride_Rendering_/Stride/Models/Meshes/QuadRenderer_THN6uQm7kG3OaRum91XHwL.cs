@@ -352,12 +352,12 @@ namespace _VL_Stride_Rendering_.Stride.Models.Meshes
     [return: VL.Core.CompilerServices.PinAttribute("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
     public QuadRenderer_THN6uQm7kG3OaRum91XHwL __CreateDefault__()
     {
-      // The default instance gets a default mesh renderer but no plane mesh node. Only Create
-      // builds the plane mesh.
+      // The default instance gets a default mesh renderer and, as in Create, a plane mesh node
+      // made by name, because Update reads its pins.
       _ = NodeContext.Default;
       var resultPatch = this;
       resultPatch.MeshDrawer = global::_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-      resultPatch.PlaneMeshNode = null;
+      resultPatch.PlaneMeshNode = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "PlaneMesh", "Stride.Models.Meshes");
       return resultPatch;
     }
     
