@@ -186,6 +186,9 @@ namespace Program.Tests
             Assert.Equal(new Color4(0.2f, 0.4f, 0.6f, 1), clear.Color);
             Assert.Equal(0.5f, clear.Depth);
             Assert.False(clear.Enabled);
+            var defaultNode = _VL_Stride_Rendering_.Stride.Rendering.ClearRenderer_P.CreateDefault().SetDepth(0.25f);
+            VL.AppServices.CompilationHelper.ReadPin<global::Stride.Rendering.Compositing.ClearRenderer>(defaultNode.__p_Osqk4sRkJLHMoYjX8ehIJY.Outputs[0], out var defaultClear);
+            Assert.Equal(0.25f, defaultClear.Depth);
             output.Draw(NewDrawContext());
             Assert.Equal(new[] { "input" }, log);
         }

@@ -347,9 +347,12 @@ namespace _VL_Stride_Rendering_.Stride.Rendering
         public ClearRenderer_P __CreateDefault__()
         {
             __pin_group_Input_In_EhOj4F0Pto6Nz3LlgdhRi2 = null;
-            // A default instance has no clear node, so Update and the setters would fail on it
-            // until __Create__ has run.
-            __p_Osqk4sRkJLHMoYjX8ehIJY = null;
+            // A default instance also gets its clear node, made by name as in __Create__, because
+            // Update and the setters use its pins.
+            __p_Osqk4sRkJLHMoYjX8ehIJY = CompilationHelper.CreateNodeById(
+                __GetContext__().CreateSubContext("PwY6LKPeo6iO0yovVrdC7t", "Ostl7hKhQQIZgDpM5jdMOA"),
+                "ClearRenderer",
+                "Stride.Rendering.Advanced.Compositing");
             // The default group is built through Group_P.CreateDefault, which guards against
             // recursive default construction.
             __p_EhOj4F0Pto6Nz3LlgdhRi2 = Group_P.CreateDefault();
