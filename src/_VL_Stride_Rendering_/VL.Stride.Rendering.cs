@@ -323,8 +323,9 @@ namespace _VL_Stride_Rendering_
             {
                 var __instance__ = this;
                 __p_MY4bW2qbq8PPxDHolXSCs8 = _VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-                // The default instance holds no PlaneMesh node, unlike one built by __Create__.
-                __p_DUwUEKqRSyGOw5Pl6KxTap = default(IVLNode);
+                // The default instance also holds a PlaneMesh node, as one built by __Create__,
+                // because Update reads its pins.
+                __p_DUwUEKqRSyGOw5Pl6KxTap = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("PwY6LKPeo6iO0yovVrdC7t" , "DUvDOJhOLnGMs5Ic1CwKkr"), "PlaneMesh", "Stride.Models.Meshes");
 
                 return __instance__;
             }
