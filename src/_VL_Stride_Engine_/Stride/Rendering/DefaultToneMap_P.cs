@@ -151,9 +151,10 @@ return this;
 public DefaultToneMap_P __CreateDefault__()
 {
 DefaultToneMap_P instance = this;
-// The default instance holds no inner nodes; both fields stay null until __Create__ runs.
-__p_E27cohpPEVnM1g4CtMEHfr = default;
-__p_OBZqfoQOcOkMaAyeGw92GA = default;
+// The default instance also gets both inner nodes, made by name as in __Create__, because Update
+// reads and writes their pins.
+__p_E27cohpPEVnM1g4CtMEHfr = CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext(@"UFzEbZy7D3GNY8xnLUU17p", @"E27cohpPEVnM1g4CtMEHfr"), "Hejl2", "Stride.Rendering.PostFX.ColorTransforms.ToneMapOperators");
+__p_OBZqfoQOcOkMaAyeGw92GA = CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext(@"UFzEbZy7D3GNY8xnLUU17p", @"OBZqfoQOcOkMaAyeGw92GA"), "ToneMap", "Stride.Rendering.PostFX.ColorTransforms");
 return instance;
 }
 public void Dispose()
