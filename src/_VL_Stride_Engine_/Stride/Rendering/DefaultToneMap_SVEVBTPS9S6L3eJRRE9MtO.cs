@@ -123,14 +123,14 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         [return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
         public DefaultToneMap_SVEVBTPS9S6L3eJRRE9MtO __CreateDefault__()
         {
-            // The value is read but not used, and this instance gets no nodes.
+            // The value is read but not used.
             _ = NodeContext.Default;
             var __newResult__ = this;
             DefaultToneMap_SVEVBTPS9S6L3eJRRE9MtO __result__ = __newResult__;
-            // Both nodes stay null on a default instance. Calling Update on it dereferences
-            // Hejl2Node and throws NullReferenceException, so it is only usable as a placeholder.
-            __result__.Hejl2Node = null;
-            __result__.ToneMapNode = null;
+            // A default instance also gets both nodes, made by name as in __Create__, because
+            // Update dereferences Hejl2Node and ToneMapNode.
+            __result__.Hejl2Node = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "Hejl2", "Stride.Rendering.PostFX.ColorTransforms.ToneMapOperators");
+            __result__.ToneMapNode = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "ToneMap", "Stride.Rendering.PostFX.ColorTransforms");
             return __result__;
         }
 
