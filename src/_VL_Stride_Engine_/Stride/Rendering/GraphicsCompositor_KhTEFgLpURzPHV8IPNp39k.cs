@@ -278,12 +278,12 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)(8))]
         public GraphicsCompositor_KhTEFgLpURzPHV8IPNp39k __CreateDefault__()
         {
-           // The default instance has no nodes. Update dereferences SceneRendererCollectionNode
-           // and CompositorNode, so it needs an instance made by Create.
+           // The default instance also gets both nodes, made by name as in Create, because Update
+           // dereferences SceneRendererCollectionNode and CompositorNode.
            var _ = this;
             _.Cache = null;
-            _.SceneRendererCollectionNode = null;
-            _.CompositorNode = null;
+            _.SceneRendererCollectionNode = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "SceneRendererCollection", "Stride.Rendering.Advanced.Compositing");
+            _.CompositorNode = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__(), "GraphicsCompositor", "Stride.Rendering.Advanced.Compositing");
             _.WarningState = _PublicAPI_.VL.Session.Warning.CreateDefault();
             return _;
         }
