@@ -274,6 +274,11 @@ namespace Program.Tests
             node.Compositor(out var compositor);
             Assert.Equal(9, compositor.RenderStages.Count);
             Assert.Same(allStages[0], compositor.RenderStages[0]);
+            var defaultNode = _VL_Stride_Engine_.Stride.Rendering.GraphicsCompositor_P.CreateDefault();
+            defaultNode.Update(scene, camera, null, allStages, new Stride.Rendering.RootRenderFeature[0],
+                VL.Lib.Collections.Spread<Stride.Rendering.Compositing.ISceneRenderer>.Empty, true);
+            defaultNode.Compositor(out var defaultCompositor);
+            Assert.Equal(9, defaultCompositor.RenderStages.Count);
 
             var source = new InputSourceStandIn(new Vector2(800, 600));
             var renderContext = new Stride.Rendering.RenderContext();

@@ -394,8 +394,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         }
 
         /// <summary>
-        /// Default instance: no compositor nodes and no cache. Only the warning is created, so
-        /// Update and Compositor need the instance from Create to produce output.
+        /// Default instance: no cache yet; the compositor nodes are made by name as in Create,
+        /// because Update reads and writes their pins, and the warning is the default one.
         /// </summary>
         [VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.Pin(IsState = true)]
@@ -403,8 +403,8 @@ namespace _VL_Stride_Engine_.Stride.Rendering
         {
             var result = this;
             @__cache_SUUvO99Tr10NbI5YNppUoi = default;
-            @__p_RUcAzL3EUueMstgjrDjQib = default;
-            @__p_PZgOzGVwNZ7PfK1qS8nn09 = default;
+            @__p_RUcAzL3EUueMstgjrDjQib = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RUkUrV5JWlpLzljkhJpDmm"), "SceneRendererCollection", "Stride.Rendering.Advanced.Compositing");
+            @__p_PZgOzGVwNZ7PfK1qS8nn09 = VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "PZlCfMGaFI5RkG2lI1ci64"), "GraphicsCompositor", "Stride.Rendering.Advanced.Compositing");
             @__p_Iu8QPneK2c7OehVWrMkGGj = _PublicAPI_.VL.Session.Warn_P.CreateDefault();
             return result;
         }
