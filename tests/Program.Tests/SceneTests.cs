@@ -339,6 +339,8 @@ namespace Program.Tests
             Assert.Same(instance, c.EntityManager);
             Assert.Null(a.EntityManager);
             Assert.Null(childSceneOut.Parent);
+            RootScene_P.CreateDefault().Update(SpreadOf<Entity>(), SpreadOf<Scene>(), true, out instance);
+            Assert.NotNull(instance);
         }
 
         [Fact]

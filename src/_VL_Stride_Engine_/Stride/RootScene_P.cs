@@ -161,11 +161,11 @@ namespace _VL_Stride_Engine_.Stride
         [return: VL.Core.Import.PinAttribute(IsState=true)]
         public RootScene_P __CreateDefault__()
         {
-            // The default instance has no scene instance system node (the field is null). Only the
-            // scene and scheduler get defaults.
+            // The scene and scheduler get defaults; the scene instance system node is made by name
+            // as in __Create__, because Update reads and writes its pins.
             var @this = this;
             __p_QB0VnYKQRO4PwMRzWK7MH2 = Scene_P.CreateDefault();
-            __p_RrYEL1ZyLINPuwiGBReJ5V = default;
+            __p_RrYEL1ZyLINPuwiGBReJ5V = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "RrWQW8GvNPYGsdbBOMqP5Y"), "SceneInstanceSystem", "Stride.Advanced");
             __p_EpZHcSWN1mGO7AbBzCB6zl = _VL_Stride_Games_.Stride.Utils.GameSystemScheduler_P.CreateDefault();
             return @this;
         }
