@@ -26,8 +26,7 @@ namespace _VL_Stride_Engine_.Stride {
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
         public static RootScene CreateDefault() {
-            // Builds a placeholder through the default context. This path creates no
-            // SceneInstanceSystem node.
+            // Builds an instance through the default context.
             RootScene instance = new RootScene(VL.Core.NodeContext.Default, NewIdentity());
             return instance.__CreateDefault__();
         }
@@ -36,8 +35,8 @@ namespace _VL_Stride_Engine_.Stride {
         [VL.Core.CompilerServices.SmellAttribute((VL.Core.SymbolSmell)8)]
         [return: VL.Core.CompilerServices.PinAttribute("State Output", (VL.Model.PinVisibility)0, true, (VL.Model.PinGroupKind)0, 0)]
         public RootScene Update([VL.Core.CompilerServices.PinAttribute("Child", (VL.Model.PinVisibility)2, false, (VL.Model.PinGroupKind)1, 2)] VL.Lib.Collections.Spread<global::Stride.Engine.Entity> Child_In, [VL.Core.CompilerServices.PinAttribute("Child Scenes", (VL.Model.PinVisibility)1, false, (VL.Model.PinGroupKind)0, 0)] VL.Lib.Collections.Spread<global::Stride.Engine.Scene> Child_Scenes_In, [VL.AppServices.CompilerServices.SerializedDefaultValueAttribute("True", false)] [VL.Core.CompilerServices.PinAttribute("Enabled", (VL.Model.PinVisibility)0, false, (VL.Model.PinGroupKind)0, 0)] bool Enabled_In, [VL.Core.CompilerServices.PinAttribute("Output", (VL.Model.PinVisibility)0, false, (VL.Model.PinGroupKind)0, 0)] out global::Stride.Engine.SceneInstance Output_Out) {
-            // Update reads SceneInstanceNode's pins without a null check. It therefore needs an
-            // instance built by Create, because CreateDefault leaves that field null.
+            // Update reads SceneInstanceNode's pins without a null check; Create and CreateDefault
+            // both set that field.
             this.__GetContext__();
             SceneNode ReferenceEquals_2_5_298F0DC8 = this.SceneSlot;
             if (true) {
@@ -129,7 +128,7 @@ namespace _VL_Stride_Engine_.Stride {
             VL.Core.NodeContext context = VL.Core.NodeContext.Default;
             RootScene ReferenceEquals_26_5_298F0DC8 = this;
             this.SceneSlot = SceneNode.CreateDefault();
-            this.SceneInstanceNode = null;
+            this.SceneInstanceNode = VL.AppServices.CompilationHelper.CreateNodeById(context, "SceneInstanceSystem", "Stride.Advanced");
             this.SchedulerSlot = _VL_Stride_Games_.Stride.Utils.GameSystemScheduler_P.CreateDefault();
             return ReferenceEquals_26_5_298F0DC8;
         }
