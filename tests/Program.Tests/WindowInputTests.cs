@@ -123,6 +123,8 @@ namespace Program.Tests
             Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, api.Api);
             Assert.Equal(1.5f, api.ResolutionScale);
             Assert.Same(overlay, Assert.Single(settings.Overlays));
+            _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_P.CreateDefault().Update(false, true, true, false, Stride.VirtualReality.VRApi.OpenVR, 1.5f, new[] { overlay }, true, true, out settings);
+            Assert.Equal(Stride.VirtualReality.VRApi.OpenVR, Assert.Single(settings.RequiredApis).Api);
 
             // The other version offers OpenXR, Oculus and OpenVR, each at the resolution scale given.
             var three = _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H.Create(host.Context);

@@ -288,9 +288,9 @@ namespace _VL_Stride_Engine_.Stride.VirtualReality
         {
 
             var patchedObject = this;
-            // The default instance holds no node, so calling Update on it without Create would
-            // fail when the node inputs are accessed.
-            patchedObject.__p_K05abP6eT3eL4L4b3Js6Bl = default;
+            // The default instance also holds the node, made by name as in __Create__, because
+            // Update accesses its inputs.
+            patchedObject.__p_K05abP6eT3eL4L4b3Js6Bl = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "K02arJ0aD0gJ1K6a8Ob5Oz"), "VRSettings", "Stride.Experimental.VirtualReality");
             patchedObject.__cache_SVQGmVfqJGzL8mew29HbmZ = default;
             patchedObject.__cache_OdkDFaiI791NQbYI8r2DnD = default;
             return patchedObject;
