@@ -131,6 +131,8 @@ namespace Program.Tests
             three.Update(true, true, false, false, 1.5f, true, new[] { overlay }, out settings);
             Assert.Equal(new[] { Stride.VirtualReality.VRApi.OpenXR, Stride.VirtualReality.VRApi.Oculus, Stride.VirtualReality.VRApi.OpenVR }, System.Linq.Enumerable.Select(settings.RequiredApis, d => d.Api));
             Assert.All(settings.RequiredApis, d => Assert.Equal(1.5f, d.ResolutionScale));
+            _VL_Stride_Engine_.Stride.VirtualReality.DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H.CreateDefault().Update(true, true, false, false, 1.5f, true, new[] { overlay }, out settings);
+            Assert.Equal(3, settings.RequiredApis.Count);
         }
 
         [Fact]

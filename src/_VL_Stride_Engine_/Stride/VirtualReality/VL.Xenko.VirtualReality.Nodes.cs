@@ -333,7 +333,8 @@ public sealed class DefaultVRSettings_NbgmW4B8ts3NMZwAFRY16H : global::VL.Core.P
     {
         var nodeContext = global::VL.Core.NodeContext.Default;
         var instance = this;
-        __p_K05abP6eT3eL4L4b3Js6Bl = default;
+        // The default instance also gets the VRSettings node, because Update writes its pins.
+        __p_K05abP6eT3eL4L4b3Js6Bl = CompilationHelper.CreateNodeById(nodeContext, "VRSettings", "Stride.Experimental.VirtualReality");
         __cache_SVQGmVfqJGzL8mew29HbmZ = default;
         __cache_OdkDFaiI791NQbYI8r2DnD = default;
         return instance;
