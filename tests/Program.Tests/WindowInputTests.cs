@@ -384,6 +384,12 @@ namespace Program.Tests
             // No renderers: no views.
             grid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[0], new[] { left, right }, out settings);
             Assert.Empty(settings.Views);
+
+            var defaultGrid = _VL_Stride_Engine_.Stride.Rendering.Compositing.ViewportGrid_P.CreateDefault();
+            defaultGrid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[] { scene }, new[] { left, right }, out settings);
+            settings.RenderInfo.RenderSize = new Vector2(800, 400);
+            defaultGrid.Update(new Int2(2, 1), new Stride.Rendering.IGraphicsRendererBase[] { scene }, new[] { left, right }, out settings);
+            Assert.Equal(2, settings.Views.Count);
         }
 
         [Fact]

@@ -356,17 +356,17 @@ namespace _VL_Stride_Engine_.Stride.Rendering.Compositing
         [return: VL.Core.Import.Pin(IsState = true)]
         public _VL_Stride_Engine_.Stride.Rendering.Compositing.ViewportGrid_P __CreateDefault__()
         {
-            // Leaves child nodes null apart from the grid construction, so Update is not meant to
-            // run on a default instance.
+            // The child nodes made by name are created as in __Create__, because Update uses
+            // their pins; the grid construction gets its default instance.
             var result = this;
             this.__pin_group_Input_In_NIeSL9jJ2efNBuNlBEMP9N = null;
-            this.__p_E6kBFrhTPZeQcgIvuc0Zay = null;
+            this.__p_E6kBFrhTPZeQcgIvuc0Zay = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "E6eHGifGVBqScnUmsa7Ysv"), "ViewportRenderInfo", "Stride.Rendering.Advanced.Compositing.Experimental");
             this.__p_LWNqse8sFOvMybemeLAxRD = _VL_Stride_Engine_.Stride.Rendering.Compositing.ViewportGridConstruction_P.CreateDefault();
             this.__cp_UQsF35sSNHZLsRwrQp8q8P = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::Stride.Engine.CameraComponent>();
-            this.__p_Ib99c2J3f2lLEM1dFUrlKe = null;
+            this.__p_Ib99c2J3f2lLEM1dFUrlKe = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "Ib09f7R6e4rCWH6sQUibPe"), "CameraComponent", "Stride.Cameras");
             this.__loop_NOQQsPlGJHuNkj6xQNgIVu = default(VL.AppServices.CompilerServices.Intrinsics.LifetimeManager);
             this.__cp_K6hE6atkacjPn6XtjDbH5t = _VL_Collections_.Collections.Spread._Operations_.CreateDefault<global::VL.Stride.Rendering.ViewportView>();
-            this.__p_UuzgUjHpFvRPnpbq8uDheE = null;
+            this.__p_UuzgUjHpFvRPnpbq8uDheE = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "UugyUiGmRmAGbofj3vVehS"), "ViewportSettings", "Stride.Rendering.Advanced.Compositing.Experimental");
             return result;
         }
 
