@@ -266,12 +266,12 @@ namespace _VL_Stride_Engine_.Stride
 		public RenderTexture_P __CreateDefault__()
 		{
 			var __this__ = this;
-			// Generic node references stay null in default instances; only the typed child patches
-			// get default instances, so Update must not be called on a default-created object.
-			__this__.__p_AbomsMDpwI2LzSuetlilxc = null!;
+			// The typed child patches get default instances; the generic node references are made
+			// by name as in __Create__, because Update writes their pins.
+			__this__.__p_AbomsMDpwI2LzSuetlilxc = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "AbomsMDpwI2LzSuetlilxc"), "WithRenderView", "Stride.Rendering.Advanced");
 			__this__.__p_QxGeksspRthMjXO4jOEz0z = global::_VL_Stride_Graphics_.Stride.Textures.ComputeTexture2D_P.CreateDefault();
 			__this__.__p_DAxZe0fp0iSNWZdGG963sg = global::_VL_Stride_Rendering_.Stride.Rendering.ClearRenderer_P.CreateDefault();
-			__this__.__p_EfJuk33dxUKMcy7EvKcMwn = null!;
+			__this__.__p_EfJuk33dxUKMcy7EvKcMwn = VL.AppServices.CompilationHelper.CreateNodeById(base.__GetContext__().CreateSubContext("UFzEbZy7D3GNY8xnLUU17p", "EfXwt40ptYAPwr3RdYeWlk"), "WithRenderTargetAndViewPort", "Stride.Rendering");
 			__this__.__p_AAs41ZS80hhMSGQunjLVmQ = global::_VL_Stride_Games_.Stride.Utils.RendererScheduler_P.CreateDefault();
 			return __this__;
 		}
