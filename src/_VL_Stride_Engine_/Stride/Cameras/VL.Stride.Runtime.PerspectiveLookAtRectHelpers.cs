@@ -105,8 +105,9 @@ namespace _VL_Stride_Engine_.Stride.Cameras
         }
 
         /// <summary>
-        /// The default instance has no node context, so the two nodes created by id (the shader and
-        /// the sphere mesh) stay null; Update must not be called on an instance made this way.
+        /// The default instance works in the default node context; the two nodes created by id
+        /// (the shader and the sphere mesh) are made there as in __Create__, because Update uses
+        /// their pins.
         /// </summary>
         [Smell(SymbolSmell.Internal | SymbolSmell.Hidden)]
         [return: Pin(Name = "Output")]
@@ -115,9 +116,9 @@ namespace _VL_Stride_Engine_.Stride.Cameras
             var subContext = NodeContext.Default;
             this.GroupInput = null;
             this.CameraFrustumRenderer = global::_VL_Stride_Rendering_.Stride.Models.Meshes.CameraFrustumRenderer_RMy8liSCtzxO74oqZmIQDt.CreateDefault();
-            this.ConstantColorShader = null;
+            this.ConstantColorShader = (VL.Core.IVLNode)CompilationHelper.CreateNodeById(subContext, @"ConstantColorShader", @"Stride.Rendering.DrawShaders");
             this.MeshRenderer = global::_VL_Stride_Rendering_.Stride.Rendering.MeshRenderer_C.CreateDefault();
-            this.SphereMesh = null;
+            this.SphereMesh = (VL.Core.IVLNode)CompilationHelper.CreateNodeById(subContext, @"SphereMesh", @"Stride.Models.Meshes");
             this.RectangleRenderer = global::_VL_Stride_Rendering_.Stride.Models.Meshes.RectangleRenderer_P.CreateDefault();
             this.Group = global::_VL_Stride_Rendering_.Stride.Rendering.Group_JjpUJ7D6yd9L6tZwkMXdAR.CreateDefault();
             this.RenderEntity = global::_VL_Stride_Engine_.Stride.Rendering.RenderEntity_P.CreateDefault();
