@@ -255,6 +255,9 @@ namespace Program.Tests
             Assert.NotNull(Resource<SamplerState>(colorSample));
             Assert.Contains("TEXCOORD0", colorSample.Source);
             Assert.Contains(".Sample(", colorSample.Source);
+            var defaultColorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.CreateDefault().SetFiltering(TextureFilter.Point);
+            CompilationHelper.ReadPin(defaultColorMap.SamplerStateNode.Outputs[0], out SamplerState defaultColorSampler);
+            Assert.Equal(TextureFilter.Point, defaultColorSampler.Description.Filter);
 
             // ValueMap: one channel of the sampled texture, or the fallback value.
             var valueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap.Create(context.CreateSubContext("test", "valueMap"));

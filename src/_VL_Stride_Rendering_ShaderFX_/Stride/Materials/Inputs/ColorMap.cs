@@ -206,8 +206,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             }
             // Filtering, address modes and border colour are not stored on this object. They live
             // as pins on SamplerStateNode, and its first output is read here on every Update and
-            // written into the sampler input. SamplerStateNode must be non-null at this point.
-            // Only the Create path sets it; CreateDefault leaves it null.
+            // written into the sampler input. SamplerStateNode must be non-null at this point;
+            // both Create and CreateDefault set it.
             CompilationHelper.ReadPin<global::Stride.Graphics.SamplerState>(SamplerStateNode.Outputs[0], out var samplerState);
             var setSamplerValue = 1;
             var newSamplerInput = updatedSamplerInput;
@@ -518,8 +518,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
         [return: Pin("Output", PinVisibility.Visible, true, PinGroupKind.None, 0)]
         public ColorMap __CreateDefault__()
         {
-            // This path gives every input node its default instance and leaves SamplerStateNode
-            // null. It has no node context from which to create the sampler node.
+            // This path gives every input node its default instance and creates SamplerStateNode
+            // by name as __Create__ does, because Update and the setters use its pins.
             _ = NodeContext.Default;
             var result = this;
             TexcoordIndex = default;
@@ -531,7 +531,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             ScaleInput = ShaderInputNode<Vector2>.CreateDefault();
             OffsetInput = ShaderInputNode<Vector2>.CreateDefault();
             TexcoordCache = default;
-            SamplerStateNode = default;
+            SamplerStateNode = CompilationHelper.CreateNodeById(base.__GetContext__(), "SamplerState", "Stride.Graphics.Advanced");
             return result;
         }
         
