@@ -576,9 +576,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             __p_OtweUJnjF1tLleNO31svgO = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             __p_S7bMjIBq1MTLr73w8iWrtw = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             __cache_FOsKmiEm7QuQaAcAVKIgQA = null;
-            // A default instance has no sampler node, so Update and the setters that touch pins
-            // require an instance made through Create.
-            __p_As60W3TInAjOBnwnSeQ1cm = null;
+            // A default instance also gets its sampler node, made by name as in Create, because
+            // Update and the setters touch its pins.
+            __p_As60W3TInAjOBnwnSeQ1cm = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "As38E1UTlHgUFbvwWqN5zm"), @"SamplerState", "Stride.Graphics.Advanced");
             return this;
         }
         
