@@ -269,6 +269,9 @@ namespace Program.Tests
             Assert.Same(texture, Resource<Texture>(valueSample));
             Assert.Contains("TEXCOORD1", valueSample.Source);
             Assert.Contains("TextureValue.g;", valueSample.Source);
+            var defaultValueMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ValueMap.CreateDefault().SetFiltering(TextureFilter.Point);
+            CompilationHelper.ReadPin(defaultValueMap.__p_DNGYls8icagOvjh5hYJlCI.Outputs[0], out SamplerState defaultValueSampler);
+            Assert.Equal(TextureFilter.Point, defaultValueSampler.Description.Filter);
 
             // VectorMap: the sampled texture as a vector, or the fallback vector.
             var vectorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.VectorMap_P<Vector4>.Create<_VL_Stride_Rendering_ShaderFX_.__AdaptiveImplementations__IeOwK5mcmYGQCVIub1SUlp>(context.CreateSubContext("test", "vectorMap"));

@@ -542,9 +542,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             this.ScaleInput = global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.ShaderInputNode<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             this.OffsetInput = global::_VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.ShaderInputNode<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             this.__cache_NtTW0UaLIaaP3lxabFg1wX = default;
-            // In the default instance the sampler node is null, so Update and the address, filter
-            // and border setters would dereference null if they were called on it.
-            this.__p_DNGYls8icagOvjh5hYJlCI = default;
+            // The default instance also gets its sampler node, made by name as in __Create__,
+            // because Update and the address, filter and border setters use its pins.
+            this.__p_DNGYls8icagOvjh5hYJlCI = global::VL.AppServices.CompilationHelper.CreateNodeById(context, "SamplerState", "Stride.Graphics.Advanced");
             return __ToReturn__;
         }
         void System.IDisposable.Dispose()
