@@ -167,8 +167,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
         }
 
         /// <summary>
-        /// Default instance: the pins come from their own defaults, and the sampler state node and
-        /// cache stay null, so Update must not run on it before Create.
+        /// Default instance: the pins come from their own defaults, the cache stays null, and the
+        /// sampler state node is made by name as in Create.
         /// </summary>
         [VL.Core.Import.Smell((VL.Core.SymbolSmell)8)]
         [return: VL.Core.Import.Pin(IsState = true)]
@@ -185,7 +185,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             __p_OClBZTAh9UiMolHv9z01dm = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<Vector2>.CreateDefault();
             __p_KMC92KNmz2KPdxcWgRNiYN = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<Vector2>.CreateDefault();
             __cache_NtTW0UaLIaaP3lxabFg1wX = default(VL.AppServices.CompilerServices.Intrinsics.CacheManager<(global::Stride.Rendering.Materials.TextureCoordinate, global::Stride.Rendering.Materials.ColorChannel), System.ValueTuple<VL.Stride.Shaders.ShaderFX.SetVar<float>>>);
-            __p_DNGYls8icagOvjh5hYJlCI = default(VL.Core.IVLNode);
+            __p_DNGYls8icagOvjh5hYJlCI = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "DNMSdz2vqhnErgz7aUKtLS"), "SamplerState", "Stride.Graphics.Advanced");
             return @__instance__;
         }
 
