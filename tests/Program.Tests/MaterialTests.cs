@@ -280,6 +280,9 @@ namespace Program.Tests
             Assert.Equal(new Vector4(1, 2, 3, 4), GenerateWithParameters(fallbackVector).Parameters.Get(fallbackVectorInput.Key));
             vectorMap.SetTexure(texture).Update(out var sampledVector);
             Assert.Same(texture, Resource<Texture>(GenerateWithParameters(sampledVector)));
+            var defaultVectorMap = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.VectorMap_P<Vector4>.CreateDefault().SetFiltering(TextureFilter.Point);
+            CompilationHelper.ReadPin(defaultVectorMap.__p_DYu8QNIHyw0NTD04sCOEPC.Outputs[0], out SamplerState defaultVectorSampler);
+            Assert.Equal(TextureFilter.Point, defaultVectorSampler.Description.Filter);
         }
         [Fact]
         public void ASetterThatIsDisabledOrHasNoInput_PassesTheMaterialOnUnchanged()

@@ -308,9 +308,8 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             New__p_PJJvsHsBlieN9576JzWIDg = New__p_PJJvsHsBlieN9576JzWIDg.SetValue(VarTexture);
             var New__p_DYu8QNIHyw0NTD04sCOEPC = __p_DYu8QNIHyw0NTD04sCOEPC;
             // The sampler state is read from output 0 of the SamplerState node, whose inputs the
-            // SetFiltering, SetAddress and SetBorderColor methods write. This field is set to null
-            // in __CreateDefault__ and is not assigned anywhere in this class, so it must be
-            // filled in before Update runs.
+            // SetFiltering, SetAddress and SetBorderColor methods write. This field is filled in by
+            // __Create__ and __CreateDefault__.
             VL.AppServices.CompilationHelper.ReadPin<global::Stride.Graphics.SamplerState>(New__p_DYu8QNIHyw0NTD04sCOEPC.Outputs[0], out var VarSamplerState);
             New__p_IcKoT78vBCnPZ40xZvNTYg = New__p_IcKoT78vBCnPZ40xZvNTYg.SetValue(VarSamplerState);
             Output_Out = VarOutput;
@@ -395,8 +394,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
         public VectorMap_P<T> __CreateDefault__()
         {
             var OutputBoxValue = this;
-            // Defaults: texcoord set 0, no texture (so the fallback is output), and a cache and
-            // SamplerState node that are both null.
+            // Defaults: texcoord set 0, no texture (so the fallback is output), a null cache, and
+            // the SamplerState node made by name as in __Create__, because Update and the setters
+            // use its pins.
             __slot_JnebFtexMbSMXjV4vECVc0 = global::Stride.Rendering.Materials.TextureCoordinate.Texcoord0;
             Texture = null;
             __p_LDJOD6b7kBjMad0Iu3J4kf = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<T>.CreateDefault();
@@ -406,7 +406,7 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs
             __p_JHb4Zbb3mHqNLvif2ux78H = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             __p_TYNukRbvTxHOdWqQs2KlAN = _VL_Stride_Rendering_ShaderFX_.Stride.Rendering.ShaderFX.In_P<global::Stride.Core.Mathematics.Vector2>.CreateDefault();
             __cache_CnRjH9qDP5WMZoE1kQQqT4 = null;
-            __p_DYu8QNIHyw0NTD04sCOEPC = null;
+            __p_DYu8QNIHyw0NTD04sCOEPC = VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "DYu8QNIHyw0NTD04sCOEPC"), "SamplerState", "Stride.Graphics.Advanced");
             return OutputBoxValue;
         }
 
