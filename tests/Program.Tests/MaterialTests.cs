@@ -166,6 +166,8 @@ namespace Program.Tests
             var emissiveMap = Assert.IsType<MaterialEmissiveMapFeature>(textured.Descriptor.Attributes.Emissive).EmissiveMap;
             Assert.Same(texture, Resource<Texture>(GenerateWithParameters(emissiveMap)));
             Assert.Equal(CullMode.None, textured.Descriptor.Attributes.CullMode);
+            var defaultTextureMaterial = TextureMaterial.CreateDefault().SetCullMode(CullMode.None);
+            Assert.Equal(CullMode.None, defaultTextureMaterial.MiscAttributes.Inputs[3].BoxedValue);
 
             // SetMetalness on it replaces the metalness map.
             var half = Var("Metalness", 0.5f);

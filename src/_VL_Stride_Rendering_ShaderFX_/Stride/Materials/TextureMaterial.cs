@@ -401,12 +401,12 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         {
             var nodeContext = global::VL.Core.NodeContext.Default;
             this.ColorMap = global::_VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap.CreateDefault();
-            // Every node field is left null, so only ColorMap-only setters are usable on a default
-            // instance. SetCullMode, SetTransparency and Update would dereference null.
-            this.Emissive = default;
-            this.ShadingAttributes = default;
-            this.Material = default;
-            this.MiscAttributes = default;
+            // The node fields are made by name as in __Create__, because SetCullMode,
+            // SetTransparency and Update use their pins.
+            this.Emissive = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext, "Emissive", "Stride.Materials.ShadingAttributes");
+            this.ShadingAttributes = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext, "ShadingAttributes", "Stride.Advanced.Materials");
+            this.Material = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext, "Material", "Stride.Advanced.Materials");
+            this.MiscAttributes = global::VL.AppServices.CompilationHelper.CreateNodeById(nodeContext, "MiscAttributes", "Stride.Advanced.Materials");
             return this;
         }
         
