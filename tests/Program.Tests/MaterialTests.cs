@@ -379,6 +379,8 @@ namespace Program.Tests
             var texture = NewTexture(context);
             TextureMaterial_P.Create(context.CreateSubContext("test", "textureMaterial")).SetTexture(texture).Update(out var textured);
             Assert.Same(texture, Resource<Texture>(GenerateWithParameters(((MaterialEmissiveMapFeature)textured.Descriptor.Attributes.Emissive).EmissiveMap)));
+            var defaultTextureMaterial = TextureMaterial_P.CreateDefault().SetCullMode(CullMode.None);
+            Assert.Equal(CullMode.None, defaultTextureMaterial.__p_JX5TPqXvMAePUiXUwMBEJV.Inputs[3].BoxedValue);
 
             var attributes = m7.Descriptor.Attributes;
             Assert.Same(otherDiffuse, ((MaterialDiffuseMapFeature)attributes.Diffuse).DiffuseMap);

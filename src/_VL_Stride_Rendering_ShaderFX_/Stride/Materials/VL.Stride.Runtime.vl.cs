@@ -373,24 +373,24 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         [return: global::VL.Core.Import.PinAttribute(IsState = true)]
         public _VL_Stride_Rendering_ShaderFX_.Stride.Materials.TextureMaterial_P __CreateDefault__()
         {
-            // The default instance holds a default colour map but null nodes. Update would fail on
-            // it at the first node access, so Update needs an instance built by __Create__.
+            // The default instance holds a default colour map, and its nodes are made by name as in
+            // __Create__, because Update accesses them.
             var @__node__ = this;
 
             // IeOwK5mcmYGQCVIub1SUlp/Q5eJ65son3BM97KnTHtNir: Inputs/ColorMap@Stride.Materials
             @__node__.__p_Q5eJ65son3BM97KnTHtNir = _VL_Stride_Rendering_ShaderFX_.Stride.Materials.Inputs.ColorMap_P.CreateDefault();
 
             // IeOwK5mcmYGQCVIub1SUlp/CDICnMtTLv8NpartvcOuRE: Stride.Materials.ShadingAttributes.Emissive@Stride.Materials.ShadingAttributes
-            @__node__.__p_CDICnMtTLv8NpartvcOuRE = null;
+            @__node__.__p_CDICnMtTLv8NpartvcOuRE = global::VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "CDXOhJnGYs9TllsvenTqON"), "Emissive", "Stride.Materials.ShadingAttributes");
 
             // IeOwK5mcmYGQCVIub1SUlp/QtCohoZZTpCNog08F5cOrF: Stride.Advanced.Materials.ShadingAttributes@Stride.Advanced.Materials
-            @__node__.__p_QtCohoZZTpCNog08F5cOrF = null;
+            @__node__.__p_QtCohoZZTpCNog08F5cOrF = global::VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "QtYslwKFNfLKsd93P1cGpU"), "ShadingAttributes", "Stride.Advanced.Materials");
 
             // IeOwK5mcmYGQCVIub1SUlp/IM7QZsAUh4SQO9glfD6w0A: Stride.Advanced.Materials.Material@Stride.Advanced.Materials
-            @__node__.__p_IM7QZsAUh4SQO9glfD6w0A = null;
+            @__node__.__p_IM7QZsAUh4SQO9glfD6w0A = global::VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "IM3IBpKAm3TBG0pqjW7n2L"), "Material", "Stride.Advanced.Materials");
 
             // IeOwK5mcmYGQCVIub1SUlp/JX5TPqXvMAePUiXUwMBEJV: Stride.Advanced.Materials.MiscAttributes@Stride.Advanced.Materials
-            @__node__.__p_JX5TPqXvMAePUiXUwMBEJV = null;
+            @__node__.__p_JX5TPqXvMAePUiXUwMBEJV = global::VL.AppServices.CompilationHelper.CreateNodeById(this.__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "JX0EEgSdFQeDYsSVxCQHRE"), "MiscAttributes", "Stride.Advanced.Materials");
 
             return @__node__;
         }
