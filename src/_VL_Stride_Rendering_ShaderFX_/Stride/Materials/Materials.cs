@@ -559,9 +559,9 @@ namespace _VL_Stride_Rendering_ShaderFX_.Stride.Materials
         public SetMaterialAttribute_P __CreateDefault__()
         {
             var result = this;
-            // A default instance has no descriptor node, so Update on it throws when it reaches
-            // the node's pins; only instances from Create are usable.
-            result.__p_AP83oXxKT0LPStFZlgrh95 = null;
+            // A default instance also gets its descriptor node, made by name as in __Create__,
+            // because Update reaches the node's pins.
+            result.__p_AP83oXxKT0LPStFZlgrh95 = global::VL.AppServices.CompilationHelper.CreateNodeById(__GetContext__().CreateSubContext("IeOwK5mcmYGQCVIub1SUlp", "AP88sQjZV5YLCfBLsyxp36"), "Material (Descriptor Internal)", "Stride.Advanced.Materials");
             return result;
         }
         
