@@ -381,6 +381,8 @@ namespace Program.Tests
             Assert.Same(texture, Resource<Texture>(GenerateWithParameters(((MaterialEmissiveMapFeature)textured.Descriptor.Attributes.Emissive).EmissiveMap)));
             var defaultTextureMaterial = TextureMaterial_P.CreateDefault().SetCullMode(CullMode.None);
             Assert.Equal(CullMode.None, defaultTextureMaterial.__p_JX5TPqXvMAePUiXUwMBEJV.Inputs[3].BoxedValue);
+            SetMaterialAttribute_O8mKyh2nzQQO04VykvC7Li.CreateDefault().Update(material, unchanged => unchanged, out var fromDefault);
+            Assert.Same(material.Descriptor, fromDefault.Descriptor);
 
             var attributes = m7.Descriptor.Attributes;
             Assert.Same(otherDiffuse, ((MaterialDiffuseMapFeature)attributes.Diffuse).DiffuseMap);

@@ -29,7 +29,7 @@ namespace @_VL_Stride_Rendering_ShaderFX_.Stride.Materials
 		}
 
 		/// <summary>
-		/// Builds an instance with no inner node. It is not usable for Update.
+		/// Builds an instance in the default node context, with its descriptor node made by name.
 		/// </summary>
 		[VL.Core.CompilerServices.CreateDefault]
 		[VL.AppServices.CompilerServices.Element(Name = "CreateDefault")]
@@ -58,9 +58,8 @@ namespace @_VL_Stride_Rendering_ShaderFX_.Stride.Materials
 		    descriptor.@Attributes = @attributes;
 		    
 		    // The descriptor goes into input 0 before output 0 is read, so the material read back
-		    // comes after this call's descriptor has been supplied. materialNode is set only by
-		    // __Create__. An instance from CreateDefault holds null here, so Update needs one
-		    // built through Create.
+		    // comes after this call's descriptor has been supplied. materialNode is set by
+		    // __Create__ and __CreateDefault__.
 		    CompilationHelper.WritePin<global::Stride.Rendering.Materials.@MaterialDescriptor>(materialNode.Inputs[0], ref descriptor);
 		    global::Stride.Rendering.@Material @Material_Out_temp;
 		    CompilationHelper.ReadPin<global::Stride.Rendering.@Material>(materialNode.Outputs[0], out @Material_Out_temp);
@@ -100,7 +99,9 @@ namespace @_VL_Stride_Rendering_ShaderFX_.Stride.Materials
 		        {
 		            var node = VL.Core.NodeContext.Default;
 		            var __ret__ = this;
-		            materialNode = default;
+		            // The default instance also gets its descriptor node, made by name as in __Create__,
+		            // because Update writes and reads its pins.
+		            materialNode = CompilationHelper.CreateNodeById(node, "Material (Descriptor Internal)", "Stride.Advanced.Materials");
 		            return __ret__;
 		        }
 

@@ -28,7 +28,7 @@ namespace _VL_Stride_Rendering_TextureFX_.Stride.Textures.Filter
         public static DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS Create([global::VL.Core.CompilerServices.PinAttribute("Node Context", global::VL.Model.PinVisibility.Hidden, false, global::VL.Model.PinGroupKind.None, 0)] Context Node_Context)
         {
             // Create builds both pass nodes through __Create__, so Update can index their pins
-            // right away. CreateDefault leaves both nodes null.
+            // right away. __CreateDefault__ builds them too.
             var __this__ = new DirectionalBlur_JQMxtk4r0EVPNzXMfWWGlS(Node_Context, NewIdentity());
             return __this__.__Create__(Node_Context);
         }
